@@ -1,0 +1,14 @@
+using Honeywell.Licensing.Common.Tools.Interfaces;
+
+namespace Honeywell.Licensing.Common.Tools.Models.Requests
+{
+    public class SaveLicenseRequest
+    {
+        public string serialNumber { get; set; }
+        public string panelAddress { get; set; }
+        /// <summary>
+        /// Raw licence file bytes; this type does no null or length check.
+        /// </summary>
+        public byte[] fileContents { get; set; }
+    }
+}

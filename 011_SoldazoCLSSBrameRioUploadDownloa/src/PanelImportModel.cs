@@ -15,6 +15,8 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
         public IEnumerable<PanelModel> PanelList { get; set; }
         public int AccountID { get; set; }
         public IList<PanelImportAssociationModel> PanelAssociationList { get; set; }
+        public int siteId { get; set; }
+        public int buildingId { get; set; }
     }
 
 

@@ -8,5 +8,6 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
         public int Status { get; set; } = 0;
         public string Message { get; set; } = null;
         public int FileMetaId { get; set; } = 0;
+        public int BuildingId { get; set; }
     }
 }

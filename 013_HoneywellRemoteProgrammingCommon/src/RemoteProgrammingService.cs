@@ -1,6 +1,7 @@
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.Models;
 using Honeywell.Licensing.Common.Tools.Models.Responses;
 using Microsoft.AspNet.SignalR.Client;
+using Soldazo.CLSS.BrameRio.UploadDownloadCSR;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -602,7 +603,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
         /// <summary>
         /// Lists backup files for a building. Any failure or non-list body gives an empty list.
         /// </summary>
-        public async Task<List<filesBackupList>> GetProjectBackupFiles(string jwtToken, string buildingId)
+        public async Task<List<BlobFileInfo>> GetProjectBackupFiles(string jwtToken, string buildingId)
         {
             string Url = ConfigurationManager.AppSettings["FMServiceUrl"] + "Inventory/" + buildingId + "/files";
             var response = new HttpResponseMessage();
@@ -612,13 +613,13 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                 {
                     await AddAuthorizationHeader(httpClient, jwtToken);
                     response = await httpClient.GetAsync(Url);
-                    List<filesBackupList> result = JsonConvert.DeserializeObject<List<filesBackupList>>(await response.Content.ReadAsStringAsync());
+                    List<BlobFileInfo> result = JsonConvert.DeserializeObject<List<BlobFileInfo>>(await response.Content.ReadAsStringAsync());
                     return result;
                 }
             }
             catch (Exception)
             {
-                return new List<filesBackupList>();
+                return new List<BlobFileInfo>();
             };
         }
 
@@ -626,7 +627,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
         /// Same as GetProjectBackupFiles, but from the filesURI endpoint, which returns file
         /// entries with storage links.
         /// </summary>
-        public async Task<List<filesBackupList>> GetProjectBackupFilesUri(string jwtToken, string buildingId)
+        public async Task<List<BlobFileInfo>> GetProjectBackupFilesUri(string jwtToken, string buildingId)
         {
             string Url = ConfigurationManager.AppSettings["FMServiceUrl"] + "Inventory/" + buildingId + "/filesURI";
             var response = new HttpResponseMessage();
@@ -636,13 +637,13 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                 {
                     await AddAuthorizationHeader(httpClient, jwtToken);
                     response = await httpClient.GetAsync(Url);
-                    List<filesBackupList> result = JsonConvert.DeserializeObject<List<filesBackupList>>(await response.Content.ReadAsStringAsync());
+                    List<BlobFileInfo> result = JsonConvert.DeserializeObject<List<BlobFileInfo>>(await response.Content.ReadAsStringAsync());
                     return result;
                 }
             }
             catch (Exception)
             {
-                return new List<filesBackupList>();
+                return new List<BlobFileInfo>();
             };
         }
 
@@ -650,7 +651,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
         /// First step of a backup import: upload the file. A 200 statusCode is set on success.
         /// Failure results carry no statusCode, only responseDescription.
         /// </summary>
-        public async Task<CLSSBackupResponse<CLSSImportConfigResponse>> UploadFiletoInventory(string jwtToken, string fileName, string buildingId, bool isoverWrite)
+        public async Task<MetaDataResponse<FileModel>> UploadFiletoInventory(string jwtToken, string fileName, string buildingId, bool isoverWrite)
         {
             HttpClient httpClient = new HttpClient();
             httpClient.Timeout = TimeSpan.FromMinutes(CSRUploadConfigFileTimeout);
@@ -678,14 +679,14 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     // unparsed.
                     if (response.ReasonPhrase == "Bad Request")
                     {
-                        return new CLSSBackupResponse<CLSSImportConfigResponse>()
+                        return new MetaDataResponse<FileModel>()
                         {
                             responseDescription = response.Content.ReadAsStringAsync().Result,
                             parameterValues = null
                         };
                     }
-                    CLSSImportConfigResponse result = JsonConvert.DeserializeObject<CLSSImportConfigResponse>(await response.Content.ReadAsStringAsync());
-                    return new CLSSBackupResponse<CLSSImportConfigResponse>()
+                    FileModel result = JsonConvert.DeserializeObject<FileModel>(await response.Content.ReadAsStringAsync());
+                    return new MetaDataResponse<FileModel>()
                     {
                         parameterValues = result,
                         statusCode = 200
@@ -694,7 +695,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             }
             catch (Exception ex)
             {
-                return new CLSSBackupResponse<CLSSImportConfigResponse>()
+                return new MetaDataResponse<FileModel>()
                 {
                     responseDescription = ex.Message,
                     parameterValues = null
@@ -706,14 +707,14 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
         /// Second import step. It links the uploaded file to panels using the file id from the
         /// upload step. statusCode 201 is set locally on success and is not read from the response.
         /// </summary>
-        public async Task<CLSSBackupResponse<AssociatePanelResponse>> AssociatePanels(string jwtToken, string fileId, int buildingId, int brandId, int fileParserId)
+        public async Task<MetaDataResponse<PanelImportModel>> AssociatePanels(string jwtToken, string fileId, int buildingId, int brandId, int fileParserId)
         {
             string Url = $"{ConfigurationManager.AppSettings["FMServiceUrl"]}Inventory/{buildingId}/Import/{fileId}/AssociatePanels";            
             var response = new HttpResponseMessage();            
-            configFileParserInput fileparserd = new configFileParserInput()
+            ConfigFileParseInput fileparserd = new ConfigFileParseInput()
             {
-                brandId = brandId,
-                fileParserId = fileParserId
+                BrandId = brandId,
+                FileParserId = fileParserId
             };            
             try
             {
@@ -725,14 +726,14 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     response = await httpClient.PostAsync(Url, json);                    
                     if (response.ReasonPhrase == "Bad Request")
                     {
-                        return new CLSSBackupResponse<AssociatePanelResponse>()
+                        return new MetaDataResponse<PanelImportModel>()
                         {
                             responseDescription = response.Content.ReadAsStringAsync().Result,
                             parameterValues = null
                         };
                     }
-                    AssociatePanelResponse result = JsonConvert.DeserializeObject<AssociatePanelResponse>(await response.Content.ReadAsStringAsync());
-                    return new CLSSBackupResponse<AssociatePanelResponse>()
+                    PanelImportModel result = JsonConvert.DeserializeObject<PanelImportModel>(await response.Content.ReadAsStringAsync());
+                    return new MetaDataResponse<PanelImportModel>()
                     {
                         statusCode = 201,
                         parameterValues = result
@@ -741,7 +742,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             }
             catch (Exception ex)
             {
-                return new CLSSBackupResponse<AssociatePanelResponse>()
+                return new MetaDataResponse<PanelImportModel>()
                 {
                     parameterValues = null,
                     responseDescription = ex.Message
@@ -753,19 +754,19 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
         /// Final import step. It sends back the association result from AssociatePanels along with
         /// the file id. userAccountId is always sent as 0.
         /// </summary>
-        public async Task<CLSSBackupResponse<string>> Finalize(string jwtToken, string fileId, int buildingId, AssociatePanelResponse panelResponse)
+        public async Task<MetaDataResponse<string>> Finalize(string jwtToken, string fileId, int buildingId, PanelImportModel panelResponse)
         {
             var response = new HttpResponseMessage();            
             string Url = $"{ConfigurationManager.AppSettings["FMServiceUrl"]}Inventory/{buildingId}/Import/{fileId}/Finalize";
-            FinalizedApiRequest request = new FinalizedApiRequest()
+            PanelImportPostModel request = new PanelImportPostModel()
             {
-                panelAssociationList = panelResponse.panelAssociationList,
-                userAccountId = 0,
-                accountID = panelResponse.accountID,
+                PanelAssociationList = panelResponse.PanelAssociationList,
+                UserAccountId = 0,
+                AccountID = panelResponse.AccountID,
                 siteId = panelResponse.siteId,
                 buildingId = panelResponse.buildingId,
-                customerId = panelResponse.customerId,
-                fileName = panelResponse.fileName
+                customerId = panelResponse.CustomerID,
+                FileName = panelResponse.FileName
             };
             try
             {
@@ -777,14 +778,14 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     response = await httpClient.PostAsync(Url, json);                    
                     if (response.ReasonPhrase == "Bad Request")
                     {
-                        return new CLSSBackupResponse<string>()
+                        return new MetaDataResponse<string>()
                         {
                             responseDescription = response.Content.ReadAsStringAsync().Result,
                             parameterValues = null
                         };
                     }
                     string result = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-                    return new CLSSBackupResponse<string>()
+                    return new MetaDataResponse<string>()
                     {
                         statusCode = 201,
                         parameterValues = result
@@ -793,7 +794,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             }
             catch (Exception ex)
             {
-                return new CLSSBackupResponse<string>()
+                return new MetaDataResponse<string>()
                 {
                     responseDescription = ex.Message,
                     parameterValues = null
@@ -863,7 +864,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             hubConnection.Headers.Add("Authorization", jwtToken);
             // The handler is registered before Start so that no notification sent right after
             // connecting is missed.
-            myHub.On<CSRNotificationModel>("ReceiveCSRNotification", csrNotification =>
+            myHub.On<UploadConfigResponse>("ReceiveCSRNotification", csrNotification =>
                 Console.WriteLine(string.Format("Building Id:{0}\u200B\u200B\u200B\u200B, Status:{1}\u200B\u200B\u200B\u200B, Message:{2}\u200B\u200B\u200B\u200B, File Meta Id:{3}\u200B\u200B\u200B\u200B. Connection Id:{4}\u200B\u200B\u200B\u200B", csrNotification.BuildingId, csrNotification.Status, csrNotification.Message, csrNotification.FileMetaId, hubConnection.ConnectionId))
             );
             // The connection was just created, so this is not Connected on entry and Start always

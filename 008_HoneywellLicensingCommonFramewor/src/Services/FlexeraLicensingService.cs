@@ -17,7 +17,7 @@ using FileCapabilityResponse = System.Collections.Generic.IEnumerable<Honeywell.
 
 namespace Honeywell.Licensing.Common.Framework.Services
 {
-    public class FlexeraLicensingService : IFlexeraLicensingService
+    public class FlexeraLicensingService : ILicensingService
     {
         private const string apiSuccessResponseMessage = "Success";
         private const string apiErrorResponseMessage = "An error has occurred. Please try again.";

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Collections;
 using System.Runtime.InteropServices;
-using Honeywell.Zenvefen.PKPackage.FACPConventional;
 
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 {
@@ -807,13 +806,13 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             {
                 byte[] temp;
                 temp = new byte[objCom.BytesToRead];
-                objCom.Read(temp, 0, objCom.BytesToRead);
+                objCom.Read(temp, 0, temp.Length);
                 Utility.updateLogs(temp, "DataRead From Event");
 
-                Utility.updateLogs(byteResponseForModem, "PANEL TO PC UP");
-                for (int i = 0; i < byteResponseForModem.Length; i++)
+                Utility.updateLogs(temp, "PANEL TO PC UP");
+                for (int i = 0; i < temp.Length; i++)
                 {
-                    udtArrayResponse.Add(byteResponseForModem[i]);
+                    udtArrayResponse.Add(temp[i]);
                 }
                 // This requires strictly more than intPacketLength bytes, whereas ReadPackets
                 // accepts an equal count.

@@ -1,6 +1,5 @@
 using System;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Manager;
 using System.IO.Ports;
 using System.Timers;
 namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional

@@ -837,7 +837,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                     bytTxPacket[nCurrentPosition] = bytReserved[nIndex];
                     nCurrentPosition++;
                 }
-                bytTxPacket[nCurrentPosition] = System.Convert.ToByte(Utility.DecToHex(nDataHN.ToString()));
+                bytTxPacket[nCurrentPosition] = System.Convert.ToByte(nDataHN);
                 nCurrentPosition++;
                 bytTxPacket[nCurrentPosition] = System.Convert.ToByte(nDataLN.ToString());
                 nCurrentPosition++;

@@ -4,6 +4,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     using System;
     using System.Collections;
     using System.IO;
+    using System.Reflection;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Xml.Schema;
     using System.Xml.Serialization;
@@ -256,6 +257,134 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         public XmlSchema GetSchema()
         {
             return null;
+        }
+
+        /// <summary>
+        /// Writes the report input XML read by the report library (DataSet.ReadXml): the customer and
+        /// panel details, then the rows of the report chosen by the static iReportType. Every row is
+        /// one flat element, so each list becomes one table.
+        /// </summary>
+        public void WriteXml(System.Xml.XmlWriter w)
+        {
+            w.WriteElementString("iReportType", iReportType.ToString());
+            w.WriteElementString("strCustomerName", strCustomerName);
+            w.WriteElementString("strCustomerNameSecond", strCustomerNameSecond);
+            w.WriteElementString("strCustomerPhoneNumber", strCustomerPhoneNumber);
+            w.WriteElementString("strCustomerPhoneNumberSecond", strCustomerPhoneNumberSecond);
+            w.WriteElementString("strAddress", strAddress);
+            w.WriteElementString("strAddressSecond", strAddressSecond);
+            w.WriteElementString("strConfigurationType", strConfigurationType);
+            w.WriteElementString("strConfigurationTypeSecond", strConfigurationTypeSecond);
+            w.WriteElementString("strPanelRevisionText", strPanelRevisionText);
+            w.WriteElementString("strPanelRevisionTextSecond", strPanelRevisionTextSecond);
+            w.WriteElementString("strDateModified", strDateModified);
+            w.WriteElementString("FSToolsVersion", FSToolsVersion);
+
+            switch (iReportType)
+            {
+                case 2:
+                    WriteReportRows(w, "WalktestEvents", walktestData.WalktestEvents);
+                    break;
+                case 3:
+                    WriteReportRows(w, "historyEvents", historyData.historyEvents);
+                    break;
+                case 4:
+                    WriteReportRows(w, "udtDetectorSensitivityMembers", detectorSensitivity.udtDetectorSensitivityMembers);
+                    break;
+                case 5:
+                    WriteReportRows(w, "arrDiffSysInfo", arrDiffSysInfo);
+                    WriteReportRows(w, "arrDiffModules", arrDiffModules);
+                    WriteReportRows(w, "arrDiffDetectors", arrDiffDetectors);
+                    WriteReportRows(w, "arrEventCodes", arrEventCodes);
+                    WriteReportRows(w, "arrDiffZones", arrDiffZones);
+                    break;
+                case 6:
+                    WriteReportRows(w, "arrDiffUpldDownld", arrDiffUpldDownld);
+                    WriteReportRows(w, "arrDiffDeviceType", arrDiffDeviceType);
+                    WriteReportRows(w, "arrEventCodes", arrEventCodes);
+                    break;
+                case 7:
+                    WriteReportRows(w, "arrVerfyData", arrVerfyData);
+                    break;
+                case 8:
+                    WriteReportRows(w, "arrEventCdDevPriCS", arrEventCdDevPriCS);
+                    WriteReportRows(w, "arrEventCdDevSecCS", arrEventCdDevSecCS);
+                    break;
+                case 9:
+                    WriteFeatureRows(w, "recordOfCompletion", recordOfCompletion);
+                    break;
+                case 10:
+                    WriteFeatureRows(w, "inspectionTesting", inspectionTesting);
+                    break;
+                default:
+                    WriteFeatureRows(w, "systemConfigData", systemConfigData);
+                    WriteFeatureRows(w, "deviceConfigData", deviceConfigData);
+                    break;
+            }
+        }
+
+        // One element named strRowName per item: a text item (history, walk test event) gives one
+        // child strEvent, any other item one child per public field (a FeatureMap its strFeatureValue).
+        private static void WriteReportRows(System.Xml.XmlWriter w, string strRowName, IEnumerable lstRows)
+        {
+            if (lstRows == null)
+                return;
+            foreach (object objRow in lstRows)
+            {
+                if (objRow == null)
+                    continue;
+                w.WriteStartElement(strRowName);
+                if (objRow is string)
+                {
+                    w.WriteElementString("strEvent", (string)objRow);
+                }
+                else
+                {
+                    foreach (FieldInfo field in objRow.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                    {
+                        object objValue = field.GetValue(objRow);
+                        if (objValue is FeatureMap)
+                            w.WriteElementString(field.Name, ((FeatureMap)objValue).strFeatureValue);
+                        else if (!(objValue is IEnumerable) || objValue is string)
+                            w.WriteElementString(field.Name, Convert.ToString(objValue));
+                    }
+                }
+                w.WriteEndElement();
+            }
+        }
+
+        // One Feature row (strPath, strFeatureName, strFeatureValue, strFeatureValueDesc) for every
+        // FeatureMap or plain value under objNode, walking its public fields, arrays and lists.
+        private static void WriteFeatureRows(System.Xml.XmlWriter w, string strPath, object objNode)
+        {
+            if (objNode == null)
+                return;
+            if (objNode is FeatureMap || objNode is string || objNode.GetType().IsPrimitive || objNode.GetType().IsEnum)
+            {
+                FeatureMap udtFeature = (objNode is FeatureMap) ? (FeatureMap)objNode : new FeatureMap();
+                w.WriteStartElement("Feature");
+                w.WriteElementString("strPath", strPath);
+                w.WriteElementString("strFeatureName", udtFeature.strFeatureName);
+                w.WriteElementString("strFeatureValue", (objNode is FeatureMap) ? udtFeature.strFeatureValue : Convert.ToString(objNode));
+                w.WriteElementString("strFeatureValueDesc", udtFeature.strFeatureValueDesc);
+                w.WriteEndElement();
+                return;
+            }
+            if (objNode is IEnumerable)
+            {
+                int intIndex = 0;
+                foreach (object objItem in (IEnumerable)objNode)
+                {
+                    WriteFeatureRows(w, strPath + "[" + intIndex + "]", objItem);
+                    intIndex++;
+                }
+                return;
+            }
+            foreach (FieldInfo field in objNode.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!field.IsNotSerialized)
+                    WriteFeatureRows(w, strPath + "." + field.Name, field.GetValue(objNode));
+            }
         }
 
         private bool IsOneCharFormat(int iSelectedFormatType)

@@ -386,6 +386,20 @@ namespace Honeywell.Zenvefen.PSTools.Globals
             WenlockRelease = 10,
             ES1000Release = 11
         }
+
+        /// <summary>
+        /// Panel revision ids as stored in PanelRevisionId; REVISION_n is n.
+        /// </summary>
+        public enum PanelRevisions
+        {
+            REVISION_4 = 4,
+            REVISION_5 = 5,
+            REVISION_6 = 6,
+            REVISION_7 = 7,
+            REVISION_8 = 8,
+            REVISION_9 = 9,
+            REVISION_10 = 10
+        }
         #endregion
 
         #region Constants
@@ -705,5 +719,21 @@ namespace Honeywell.Zenvefen.PSTools.Globals
              "Comm Fault 2", "24 VDC Fault", "ACS/ANN-Bus Fault" };
 
         #endregion
+    }
+
+    /// <summary>
+    /// Device type codes Shared tests a device against. The four detectors are the fire/CO types that
+    /// carry fireCO zones: 26 and 27 are sent with heat sub-types, 28 and 29 with photo sub-types
+    /// (the same codes PacketConstructionES_Series checks). SIGNAL_SILENCE to ZONE10_SINGLE_CLASS_BASE
+    /// is the control module range, idControlModuleStart to idControlModuleEnd.
+    /// </summary>
+    public enum EDeviceIds
+    {
+        FIRECOMBO_DETECTOR = (int)Constants.DeviceTypeCodes.DET_MULT_FIRE_CO,
+        HEAT_DETECTOR = (int)Constants.DeviceTypeCodes.DET_USER_DEFINED_12,
+        PHOTO_DETECTOR = (int)Constants.DeviceTypeCodes.DET_PHOTO_CO,
+        CO_DETECTOR = (int)Constants.DeviceTypeCodes.DET_USER_DEFINED_13,
+        SIGNAL_SILENCE = Constants.idControlModuleStart,
+        ZONE10_SINGLE_CLASS_BASE = Constants.idControlModuleEnd
     }
 }

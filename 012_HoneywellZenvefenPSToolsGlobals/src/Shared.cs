@@ -9,7 +9,6 @@ namespace Honeywell.Zenvefen.PSTools.Globals
  using System.IO;
  using System.Text.RegularExpressions;
  using Honeywell.Zenvefen.PKPlus.Panel;
- using Honeywell.Zenvefen.PKPlus.Device;
  using Microsoft.Win32;
  using System.Reflection;
  using System.Net.Sockets;

@@ -1,0 +1,159 @@
+using System;
+using System.Collections;
+using System.Text;
+using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using Xunit;
+
+namespace Tests
+{
+    // Conventional panel protocol (004): request frames with their CRC (native STLutil, stubs/STLutil),
+    // reply decoding, and the modem dialogue's packets and replies. Modem mode (intCommModeTest 1):
+    // a reply is the bare frame, data from byte 12.
+    public class CommConventionalTests
+    {
+        public CommConventionalTests()
+        {
+            ProtocolManager.intCommModeTest = 1;
+        }
+
+        // Job: a connection request is framed (header, code, reserved, length, secret code digits)
+        // with its CRC, and the CRC checks back.
+        [Fact]
+        public void InitializePanel_FramesRequestWithCrc()
+        {
+            ProtocolManager pm = new ProtocolManager();
+
+            byte[] bytFrame = pm.InitializePanel(InitializeProgramCode.VERIFY_SECRET_CODE, "1234");
+
+            Assert.Equal(new byte[] { 0x10, 0x01, 0x01, 0xFE, 0x10, 0x50, 0, 0, 0, 0, 0x00, 0x04, 1, 2, 3, 4, 0x04, 0xB7 }, bytFrame);
+            Assert.True(pm.checkCRC(bytFrame));
+        }
+
+        // Rule: a reply whose CRC does not match its bytes fails the check.
+        [Fact]
+        public void CheckCRC_BadCrc_Fails()
+        {
+            ProtocolManager pm = new ProtocolManager();
+            byte[] bytFrame = pm.createTxPacket("SOH", new byte[] { 0x20, 0x70 }, new byte[] { 12, 31, 24, 23, 59, 58 });
+
+            bytFrame[bytFrame.Length - 1] ^= 0x01;
+
+            Assert.False(pm.checkCRC(bytFrame));
+        }
+
+        // Rule: the length field carries the data length high byte first, also from 2560 bytes up.
+        [Fact]
+        public void CreateTxPacket_LongData_GivesLengthHighByteFirst()
+        {
+            ProtocolManager pm = new ProtocolManager();
+
+            byte[] bytFrame = pm.createTxPacket("SOH", new byte[] { 0x30, 0x10 }, new byte[2600]);
+
+            Assert.Equal(0x0A, bytFrame[10]);
+            Assert.Equal(0x28, bytFrame[11]);
+            Assert.True(pm.checkCRC(bytFrame));
+        }
+
+        // Job: an upload request names the data asked for; history group 3 gives code 0x2082.
+        [Fact]
+        public void Upload_HistoryGroup_GivesItsCode()
+        {
+            CommunicationManager comMgr = new CommunicationManager();
+            comMgr.intHistoryGroupFlag = 3;
+            UploadFilters filters = new UploadFilters();
+            filters.blnHistoryData = true;
+
+            byte[] bytFrame = comMgr.Upload(filters);
+
+            Assert.Equal(new byte[] { 0x20, 0x82 }, new byte[] { bytFrame[4], bytFrame[5] });
+            Assert.Equal(14, bytFrame.Length);
+        }
+
+        // Job: the time/date download carries the clock set for it: month, day, year, hour, minute, seconds.
+        [Fact]
+        public void Download_TimeDate_CarriesSetClock()
+        {
+            CommunicationManager comMgr = new CommunicationManager();
+            ProtocolManager.setDateTime(new DateTime(2024, 3, 5, 14, 30, 15));
+
+            byte[] bytFrame = comMgr.Download(0, DownloadProgramCode.DOWNLOAD_CODE_TIME_DATE);
+
+            Assert.Equal(new byte[] { 0x30, 0x70 }, new byte[] { bytFrame[4], bytFrame[5] });
+            Assert.Equal(new byte[] { 3, 5, 24, 14, 30, 15 }, new byte[] { bytFrame[12], bytFrame[13], bytFrame[14], bytFrame[15], bytFrame[16], bytFrame[17] });
+        }
+
+        // Job: a time/date reply is decoded into the uploaded FACP.
+        [Fact]
+        public void TranslatePanelPackets_TimeDateReply_FillsClock()
+        {
+            ProtocolManager pm = new ProtocolManager();
+            byte[] bytReply = pm.createTxPacket("SOH", new byte[] { 0x20, 0x70 }, new byte[] { 12, 31, 24, 23, 59, 58 });
+
+            Assert.True(pm.TranslatePanelPackets(bytReply));
+
+            Assert.Equal("12", pm.udtFACPUploadConfigData.timeDateData.Month.strFeatureValue);
+            Assert.Equal("31", pm.udtFACPUploadConfigData.timeDateData.Day.strFeatureValue);
+            Assert.Equal("24", pm.udtFACPUploadConfigData.timeDateData.Year.strFeatureValue);
+            Assert.Equal("58", pm.udtFACPUploadConfigData.timeDateData.Seconds.strFeatureValue);
+        }
+
+        // Job: a history reply is decoded into its group, the event time from the packed long word.
+        [Fact]
+        public void TranslatePanelPackets_HistoryReply_FillsGroupWithEventTime()
+        {
+            ProtocolManager pm = new ProtocolManager();
+            // 2024-03-05 14:30 packed: year 24 << 25 | 3 << 21 | 5 << 16 | 14 << 11 | 30 << 5.
+            int intWord = (24 << 25) | (3 << 21) | (5 << 16) | (14 << 11) | (30 << 5);
+            byte[] bytRecord = { 2, 7, 1, (byte)(intWord >> 24), (byte)(intWord >> 16), (byte)(intWord >> 8), (byte)intWord };
+            byte[] bytReply = pm.createTxPacket("SOH", new byte[] { 0x20, 0x81 }, bytRecord);
+
+            Assert.True(pm.TranslatePanelPackets(bytReply));
+
+            Honeywell.Zenvefen.PKPackage.Panel.HistoryEvent historyEvent = pm.udtFACPUploadConfigData.historyData[1].historyEvents[0];
+            Assert.Equal("2", historyEvent.historyEventType.strFeatureValue);
+            Assert.Equal("7", historyEvent.historyEventNumber.strFeatureValue);
+            Assert.Equal("24", historyEvent.historyEventDateTime.Year.strFeatureValue);
+            Assert.Equal("3", historyEvent.historyEventDateTime.Month.strFeatureValue);
+            Assert.Equal("5", historyEvent.historyEventDateTime.Day.strFeatureValue);
+            Assert.Equal("14", historyEvent.historyEventDateTime.Hour.strFeatureValue);
+            Assert.Equal("30", historyEvent.historyEventDateTime.Minute.strFeatureValue);
+        }
+
+        // Job: the panel's acknowledgement of a verify-secret-code request marks the code verified.
+        [Fact]
+        public void TranslatePanelPackets_AckOfVerify_SetsVerified()
+        {
+            ProtocolManager pm = new ProtocolManager();
+            pm.SecreteCodeVerified = false;
+            pm.InitializePanel(InitializeProgramCode.VERIFY_SECRET_CODE, "0000");
+            byte[] bytAck = pm.createTxPacket("SOH", new byte[] { 0x10, 0x50 }, new byte[] { ProtocolManager.ACK });
+
+            Assert.True(pm.TranslatePanelPackets(bytAck));
+
+            Assert.True(pm.SecreteCodeVerified);
+            Assert.False(pm.InitialPackets);
+        }
+
+        // Job: the modem dial command is ATDT, the number, CR LF; CONNECT with a speed sets the port's baud.
+        [Fact]
+        public void Modem_DialAndConnect_SetsBaudFromConnect()
+        {
+            ModemManager modem = new ModemManager();
+
+            Assert.Equal("ATDT5551234\r\n", Encoding.ASCII.GetString(modem.createDialPhoneNumber("5551234")));
+            Assert.True(modem.boolDecodeSuccessResponseConnect(Encoding.ASCII.GetBytes("\r\nCONNECT 2400\r\n")));
+            Assert.Equal(2400, ModemManager.objCom.BaudRate);
+        }
+
+        // Rule: a line reply holding NO CARRIER is no panel frame and is reported as a dropped line.
+        [Fact]
+        public void Modem_NoCarrier_IsRejectedAndDetected()
+        {
+            ModemManager modem = new ModemManager();
+            byte[] bytReply = Encoding.ASCII.GetBytes("\r\nNO CARRIER\r\n");
+
+            Assert.Equal(-1, modem.decodeLineResponse(bytReply));
+            Assert.Equal(0, modem.checkForNoCarrier(new ArrayList(bytReply)));
+        }
+    }
+}

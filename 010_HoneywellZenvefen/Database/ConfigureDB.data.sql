@@ -1,0 +1,10 @@
+-- Reference rows of the addressable configuration database read by the PKPlus Manager (016): the upload
+-- types getUploadTypeId looks up by the names the upload screens pass, the connection settings row
+-- (Id 1) and the communication mode.
+INSERT INTO UploadTypeMaster (UploadTypeId, UploadTypeDescription) VALUES (1, 'History');
+INSERT INTO UploadTypeMaster (UploadTypeId, UploadTypeDescription) VALUES (2, 'Walktest');
+INSERT INTO UploadTypeMaster (UploadTypeId, UploadTypeDescription) VALUES (3, 'PointStatus');
+INSERT INTO UploadTypeMaster (UploadTypeId, UploadTypeDescription) VALUES (4, 'DetectorSensitivity');
+INSERT INTO UploadTypeMaster (UploadTypeId, UploadTypeDescription) VALUES (5, 'SystemStatus');
+INSERT INTO ConnectionSettings (Id, Port, DialNumber, HangupString, InitializationString, PrefixOutsideLine, PrefixDisableCallWait) VALUES (1, 'COM1', '', 'ATH', 'ATZ', '', '');
+INSERT INTO AppSettings (CommMode) VALUES ('1');

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Diagnostics;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using System.Data;
+
+namespace MS5Report
+{
+    /// <summary>
+    /// Print reports of the conventional panels: loads the XML that PanelConfigutaion writes for an
+    /// upload into a DataSet, binds it to the report of the type, exports a PDF and opens it.
+    /// </summary>
+    public class MS5ReportLib
+    {
+        /// <summary>
+        /// iReportType 2 is history, 3 walk test and 4 system status. Returns false, with nothing
+        /// written, when the XML file is missing or the type has no report; other failures reach
+        /// the caller as exceptions.
+        /// </summary>
+        static public bool GenerateReportForUploadDownload(string strXMLFileName, string strReportFileName, int iReportType)
+        {
+            ReportClass udtReport;
+            if (iReportType == 2)
+                udtReport = new History_Report();
+            else if (iReportType == 3)
+                udtReport = new Walktest_Report();
+            else if (iReportType == 4)
+                udtReport = new SystemStatus_Report();
+            else
+                return false;
+            if (!File.Exists(strXMLFileName))
+                return false;
+
+            DataSet DSTempReport = new DataSet();
+            DSTempReport.ReadXml(strXMLFileName);
+            udtReport.SetDataSource(DSTempReport);
+
+            DiskFileDestinationOptions CrDiskFileDestinationOptions = new DiskFileDestinationOptions();
+            udtReport.ExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
+            udtReport.ExportOptions.ExportFormatType = ExportFormatType.PortableDocFormat;
+            CrDiskFileDestinationOptions.DiskFileName = strReportFileName;
+            udtReport.ExportOptions.DestinationOptions = CrDiskFileDestinationOptions;
+            udtReport.Export();
+            if (File.Exists(CrDiskFileDestinationOptions.DiskFileName))
+            {
+                ProcessStartInfo psi = new ProcessStartInfo();
+                psi.UseShellExecute = true;
+                psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
+                psi.WindowStyle = ProcessWindowStyle.Hidden;
+                Process.Start(psi);
+            }
+            return true;
+        }
+    }
+}

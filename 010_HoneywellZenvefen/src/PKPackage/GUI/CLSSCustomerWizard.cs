@@ -313,9 +313,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // finishes.
                 Task<ServiceResponse<FileModel>> t = Task.Run(async () => await CLSSProjectUpload());
                 t.Wait();
-                // Success requires both a non-empty FileId and an OK status code. Any other result
+                // Success requires both a non-empty FileId and a Success status code. Any other result
                 // shows nothing here.
-                if (!string.IsNullOrEmpty(t?.Result?.Result.FileId) && t?.Result?.StatusCode == StatusCode.OK)
+                if (!string.IsNullOrEmpty(t?.Result?.Result.FileId) && t?.Result?.StatusCode == StatusCode.Success)
                 {
                     CLSSBackupSuccess success = new CLSSBackupSuccess();
                     success.ShowDialog();

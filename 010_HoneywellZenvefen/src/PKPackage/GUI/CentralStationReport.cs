@@ -8,18 +8,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Application;
-using Honeywell.Zenvefen.PKPlus.Global;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Zenvefen.PractiXL.Core.Data;
-using Honeywell.Zenvefen.Utilities;
-using Honeywell.Zenvefen.PS_Tools.AuthManagement;
+using PS_Tools.AuthManagement;
 using System.Diagnostics;
 using Honeywell.Licensing.Common.Framework.Models;
-using Honeywell.Zenvefen.PKPlus.Panel.Conventional.Classes;
-using Honeywell.Zenvefen.PKPlus.Conventional;
+using Customer = Honeywell.Licensing.Common.Framework.Models.Customer;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.Models;
-using PKPlus.Reporting;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
@@ -33,7 +28,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private bool _isBuildingInitializing = false;
         private CSRPanelInfo _cSRPanelInfo;
         private List<Building> _buildingDetails = null;
-        private string _filePath = string.Empty;
+        private string _filePath = Shared.ExportFilePath;
         private OfflineTokenInfo _token; //acts as a cache for Token
         private bool _isSupportedBrand = true;
         /// <summary>
@@ -699,6 +694,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
+                SetUIText();
                 LblProjectValue.Text = Path.GetFileName(_filePath);
                 FillReportTypeComboBox();
             }

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Honeywell.Licensing.Common.Tools.Models.Responses;
+using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.Models;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using PS_Tools.AuthManagement;
+using PS_Tools.AuthManagement.Screens;
+using Soldazo.CLSS.BrameRio.UploadDownloadCSR;
+using Xunit;
+using LicensedCustomer = Honeywell.Licensing.Common.Framework.Models.Customer;
+
+namespace Tests
+{
+    /// <summary>
+    /// The stand-in's address is one app setting for the whole process, so these run alone, not
+    /// beside CloudTests with its own stand-in.
+    /// </summary>
+    [CollectionDefinition("Clss", DisableParallelization = true)]
+    public class ClssCollection
+    {
+    }
+
+    /// <summary>
+    /// CLSS sign-in, project sync and the central-station report against the cloud stand-in. The
+    /// forms are built as the main window builds them; async work runs on the pool as the forms
+    /// run it behind their progress form.
+    /// </summary>
+    [Collection("Clss")]
+    public class ClssTests : IClassFixture<CloudTests.CloudService>
+    {
+        static readonly byte[] Bytes = Enumerable.Range(0, 2000).Select(i => (byte)(i * 3)).ToArray();
+        static readonly string[] TokenFiles = { "offline.token", "cloudCallAccessToken.token", "refresh.token" };
+
+        public ClssTests(CloudTests.CloudService service)
+        {
+        }
+
+        static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "clsstests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static void SignIn(string user)
+        {
+            using (var login = new Login())
+            {
+                ((TextBox)login.Controls["TxtUserName"]).Text = user;
+                ((TextBox)login.Controls["TxtPassword"]).Text = "secret";
+                Call(login, "BtnLogin_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+        }
+
+        static string Jwt(long exp)
+        {
+            Func<string, string> part = json => Convert.ToBase64String(Encoding.UTF8.GetBytes(json)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            return part("{\"alg\":\"HS256\",\"typ\":\"JWT\"}") + "." + part("{\"sub\":\"technician\",\"exp\":" + exp + "}") + ".c2ln";
+        }
+
+        [Fact]
+        public void SignInStoresTheTokensTheValidatorAcceptsAndShowsTheLicenceInformation()
+        {
+            foreach (string strFile in TokenFiles)
+                File.Delete(strFile);
+
+            SignIn("technician");
+
+            var validator = new OfflineTokenValidators();
+            Assert.True(validator.TokenValidator("offline.token"));
+            Assert.True(validator.TokenValidator("cloudCallAccessToken.token"));
+            Assert.NotEqual(string.Empty, File.ReadAllText("refresh.token"));
+            using (var info = new LicInformationOptions())
+            {
+                Assert.Equal("technician", ((Label)info.Controls["LblUserValue"]).Text);
+                Assert.EndsWith("days left", ((Label)info.Controls["LblDaysValue"]).Text);
+            }
+        }
+
+        [Fact]
+        public void WithoutAValidSignInTheValidatorRefuses()
+        {
+            foreach (string strFile in TokenFiles)
+                File.Delete(strFile);
+            var validator = new OfflineTokenValidators();
+            Assert.False(validator.TokenValidator("offline.token"));
+
+            File.WriteAllText("offline.token", Jwt(DateTimeOffset.UtcNow.AddMinutes(-1).ToUnixTimeSeconds()));
+            Assert.False(validator.TokenValidator("offline.token"));
+            File.WriteAllText("offline.token", Jwt(DateTimeOffset.UtcNow.AddMinutes(10).ToUnixTimeSeconds()));
+            Assert.True(validator.TokenValidator("offline.token"));
+        }
+
+        [Fact]
+        public void LogoutEndsTheSession()
+        {
+            SignIn("technician");
+            using (var main = new CustomerDetail())
+            {
+                Call(main, "logoutToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+
+            Assert.False(new OfflineTokenValidators().TokenValidator("offline.token"));
+            Assert.False(PersistentVariables.Instance.ToolsLicensePermissions.LoginStatus);
+        }
+
+        [Fact]
+        public void AMissingCloudCallTokenIsRenewedWithTheRefreshToken()
+        {
+            SignIn("technician");
+            File.WriteAllText("cloudCallAccessToken.token", string.Empty);
+            using (var main = new CustomerDetail())
+            {
+                OfflineTokenInfo token = Task.Run(() => main.GenerateAndGetAccessToken()).Result;
+
+                Assert.NotNull(token);
+                Assert.Equal(token.cloudCallAccessToken, File.ReadAllText("cloudCallAccessToken.token"));
+                Assert.True(new OfflineTokenValidators().TokenValidator("cloudCallAccessToken.token"));
+            }
+        }
+
+        [Fact]
+        public void ProjectIsBackedUpToABuildingAndDownloadedBack()
+        {
+            SignIn("technician");
+            string strProject = Path.Combine(NewDir(), "Project.fsb");
+            File.WriteAllBytes(strProject, Bytes);
+            using (var main = new CustomerDetail())
+            using (var sync = new CLSSProjectSync(main))
+            {
+                var customers = Task.Run(() => (Task<DataResponse<IEnumerable<LicensedCustomer>>>)Call(sync, "LoadCustomerSiteBuildingList")).Result.Data;
+                Assert.Equal(700, customers.Single().Sites.Single().Buildings.Single().Id);
+
+                using (var backup = new CLSSCustomerWizard(false, customers, main))
+                {
+                    Field<CLSSCustomer>(backup, "_cLSSCustomer").BuildingID = 700;
+                    backup.GetType().GetField("_filePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(backup, strProject);
+                    var upload = Task.Run(() => (Task<ServiceResponse<FileModel>>)Call(backup, "CLSSProjectUpload")).Result;
+                    Assert.Equal(StatusCode.Success, upload.StatusCode);
+                    Assert.False(string.IsNullOrEmpty(upload.Result.FileId));
+                }
+
+                using (var download = new CLSSCustomerWizard(true, customers, main))
+                {
+                    var page = Field<CLSSCustomer>(download, "_cLSSCustomer");
+                    var files = Task.Run(() => (Task<List<BlobFileInfo>>)Call(page, "LoadFilesList", (int?)700)).Result;
+                    var file = files.Single(f => f.FileName == "Project.fsb");
+                    page.CLSSSelectedProject = new CLSSProjectInfo { FileName = Path.Combine(NewDir(), file.FileName), FileId = file.FileId, FileUri = file.FileURI };
+                    Task.Run(() => (Task<ServiceResponse<bool>>)Call(download, "CLSSProjectDownload")).Wait();
+
+                    Assert.Equal(page.CLSSSelectedProject.FileName, Field<string>(download, "_tempConfigFilePath"));
+                    Assert.Equal(Bytes, File.ReadAllBytes(page.CLSSSelectedProject.FileName));
+                }
+            }
+        }
+
+        [Fact]
+        public void CentralStationReportIsGeneratedForTheBuilding()
+        {
+            SignIn("technician");
+            string strExport = Path.Combine(NewDir(), "Export.fsb");
+            File.WriteAllBytes(strExport, Bytes);
+            using (var main = new CustomerDetail())
+            {
+                var brands = Task.Run(() => main.GetBrandDetails()).Result;
+                Assert.Equal(new int?[] { 3 }, brands.Select(b => b.Id).ToArray());
+                var customers = Task.Run(() => main.LoadCustomerSiteBuildingList()).Result.Data;
+
+                using (var form = new CentralStationCLSS(customers, brands))
+                {
+                    var report = (Honeywell.Zenvefen.PKPackage.GUI.CentralStationReport)form.Controls["centralStationReport"];
+                    report.GetType().GetField("_cSRPanelInfo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(report,
+                        new CSRPanelInfo { filePath = strExport, nodeAddress = 1, buildingID = 700, brandId = 3, fileParserID = 5 });
+                    var upload = Task.Run(() => (Task<CSRConfigResponse>)Call(report, "CSRProjectUpload")).Result;
+                    Assert.True(upload.status);
+
+                    var request = new UdactCSRReportRequest { buildingIds = new[] { 700 }, reportFormatTypeId = 1, fileMetaId = upload.fileId.Value, accountNumber = "4711" };
+                    string strZip = Task.Run(() => (Task<string>)Call(report, "DownloadReport", request)).Result;
+                    string strDir = NewDir();
+                    ZipFile.ExtractToDirectory(strZip, strDir);
+                    string strReport = Directory.GetFiles(strDir).Single();
+                    Assert.Equal(".pdf", Path.GetExtension(strReport));
+                    Assert.Contains("4711", File.ReadAllText(strReport));
+                }
+            }
+        }
+    }
+}

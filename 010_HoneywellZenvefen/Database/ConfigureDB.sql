@@ -65,7 +65,8 @@ CREATE TABLE ConnectionSettings (
     PrefixDisableCallWait TEXT COLLATE NOCASE
 );
 CREATE TABLE AppSettings (
-    CommMode TEXT COLLATE NOCASE
+    CommMode TEXT COLLATE NOCASE,
+    DownloadPassword YESNO DEFAULT 0
 );
 CREATE TABLE VersionInfoAddr (
     Version TEXT COLLATE NOCASE

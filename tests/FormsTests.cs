@@ -1,0 +1,74 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+
+namespace Tests
+{
+    // PKPlus.Panel.Security on the addressable configuration database, and the ES thumb-drive dialog.
+    public class FormsTests : IClassFixture<AddressableDbFixture>
+    {
+        readonly AddressableDbFixture _db;
+
+        public FormsTests(AddressableDbFixture db)
+        {
+            _db = db;
+        }
+
+        // Job: the panel secret code read from a panel is kept for its customer; a customer with none gives null.
+        [Fact]
+        public void Security_SecretCodeStoredForCustomer()
+        {
+            Customer objCustomer = new Customer();
+            objCustomer.FirstName = "Sam";
+            objCustomer.PanelType = "FacpES200";
+            Assert.Equal(0, objCustomer.SaveCustomer());
+
+            Assert.Equal(0, Security.updateSecreteCode(objCustomer.CustomerID, "4321"));
+            Assert.Equal("4321", Security.getSecreteCode(objCustomer.CustomerID));
+            Assert.Equal(-1, Security.updateSecreteCode(-5, "4321"));
+            Assert.Null(Security.getSecreteCode(-5));
+        }
+
+        // Job: the download-password state is stored and read back.
+        [Fact]
+        public void Security_DownloadPasswordStateRoundTrip()
+        {
+            bool boolState = false;
+            Assert.Equal(0, Security.SetDownloadPasswordState(true));
+            Assert.Equal(0, Security.GetDownloadPasswordState(ref boolState));
+            Assert.True(boolState);
+            Assert.Equal(0, Security.SetDownloadPasswordState(false));
+            Assert.Equal(0, Security.GetDownloadPasswordState(ref boolState));
+            Assert.False(boolState);
+        }
+
+        // Job: a configuration written to a thumb drive (a folder stands for it) is read back from it.
+        [Fact]
+        public void ThumbDrive_ExportThenImport()
+        {
+            string strDrive = Path.Combine(_db.strDir, "ThumbDrive");
+            Directory.CreateDirectory(strDrive);
+            ArrayList arThumbDrive = new ArrayList { "Computer => THUMB (" + strDrive + ") => " };
+            ArrayList arlDrives = new ArrayList { strDrive };
+            byte[] byteFile = { 0x10, 0x01, 0x01, 0xFE, 0x42 };
+
+            PS_Tools.ThumbDrive objExport = new PS_Tools.ThumbDrive(true, arThumbDrive, arlDrives, "FS_200.cfg", byteFile);
+            ClickOK(objExport);
+            Assert.Equal(byteFile, File.ReadAllBytes(Path.Combine(strDrive, "FS_200.cfg")));
+
+            PS_Tools.ThumbDrive objImport = new PS_Tools.ThumbDrive(false, arThumbDrive, arlDrives, string.Empty, null);
+            ClickOK(objImport);
+            Assert.Equal(System.Windows.Forms.DialogResult.OK, objImport.DialogResult);
+            Assert.Equal(byteFile, objImport.byteAllResponse);
+        }
+
+        static void ClickOK(PS_Tools.ThumbDrive objForm)
+        {
+            typeof(PS_Tools.ThumbDrive).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(objForm, new object[] { null, EventArgs.Empty });
+        }
+    }
+}

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Xml;
@@ -7,7 +8,7 @@ namespace Tests
 {
     public class AppConfigurationTests
     {
-        static string Exe => Path.Combine(Path.GetDirectoryName(typeof(AppConfigurationTests).Assembly.Location),
+        static string Exe => Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
             "..", "..", "..", "..", "006_HoneywellZenvefenPKPackageConfig", "bin", "Debug", "net48", "AppConfiguration.exe");
 
         static int Run(params string[] args)

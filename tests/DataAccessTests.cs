@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Data;
 using System.Data.SqlClient;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
@@ -12,7 +13,15 @@ namespace Tests
     // The parameters are plain IDataParameter objects: the layer binds them by position.
     public class DataAccessTests
     {
-        private const string strConventionalDB = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=Database\\ConfigureDB_Conventional.mdb;User ID=Admin;Password=;";
+        // A copy of the conventional configuration database, so the rows written here stay out of the other tests.
+        private static readonly string strConventionalDB = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + CopyOfDatabase() + ";User ID=Admin;Password=;";
+
+        private static string CopyOfDatabase()
+        {
+            string strCopy = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "ConfigureDB_Conventional.mdb"), strCopy);
+            return strCopy;
+        }
 
         private static int InsertCustomer(DataAccessLayerBaseClass objDal, string strFirstName)
         {

@@ -1,12 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Framework;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.NFPA;
-using Honeywell.Zenvefen.NFPAServices.DataServices;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace ApplicationNFPA

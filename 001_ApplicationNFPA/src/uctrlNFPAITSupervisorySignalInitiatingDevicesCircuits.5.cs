@@ -657,7 +657,7 @@ namespace ApplicationNFPA
                     {
                         // Help.ShowHelp takes the topic id as a string, so the enum member is
                         // turned into its integer value and then into text.
-                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFile9200, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIds9200.HelpID.HELPID_NFPA_SUPERVISORY_SIGNAL_INITIATING_DEVICES_CIRCUITS).ToString());
+                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFile9200, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIds9200.HelpID.SupervisorySignalInitiatingDevicesandCircuit).ToString());
                     }
                 }
                 else if (Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES200)
@@ -671,7 +671,7 @@ namespace ApplicationNFPA
                     }
                     else
                     {
-                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFileES200, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIdsES200.HelpID.HelpNFPASupervisorySignalInitiatingDevices).ToString());
+                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFileES200, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIdsES200.HelpID.Supervisory_Signal_Initiating_Devices).ToString());
                     }
                 }
                 else if (Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES50)
@@ -685,7 +685,7 @@ namespace ApplicationNFPA
                     }
                     else
                     {
-                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFileES50, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIdsES200.HelpID.HelpNFPASupervisorySignalInitiatingDevices).ToString());
+                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFileES50, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIdsES200.HelpID.Supervisory_Signal_Initiating_Devices).ToString());
                     }
                 }
                 else if ((Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9600))
@@ -699,7 +699,7 @@ namespace ApplicationNFPA
                     }
                     else
                     {
-                       Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFile9600, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIDs9600.HelpID.HELPID_NFPA_IT_SUPERVISORY_SIGNAL_INITIATING_DEVICES_CIRCUITS).ToString());
+                       Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFile9600, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIDs9600.HelpID.SupervisorySignalInitiatingDevicesandCircuit).ToString());
                     }
                 }
                 else if ((Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9050))
@@ -713,7 +713,7 @@ namespace ApplicationNFPA
                     }
                     else
                     {
-                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFile9050, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIDs9050.HelpID.HelpID_NFPA_IT_SUPERVISORY_SIGNAL_INITIATING_DEVICES).ToString());
+                        Help.ShowHelp(this, Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strStaticHelpFile9050, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPlus.GUI.HelpIDs9050.HelpID.SupervisorySignalInitiatingDevicesandCircuit).ToString());
                     }
                 }
                     
@@ -721,6 +721,31 @@ namespace ApplicationNFPA
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// Stores the description of the other supervisory devices.
+        /// </summary>
+        private void txtOtherSupervisingInitiatingDesc_Leave(object sender, EventArgs e)
+        {
+            NFPAPageHelper.setDataChanged(bIsAddressable);
+            if (bIsAddressable)
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp.inspectionTesting.supervisorySignalInitiatingDevice.otherSupervisorySignalInitiatingDeviceDesc.strFeatureValue = txtOtherSupervisingInitiatingDesc.Text;
+            else
+                Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.udtFACPForDataPopulation.inspectionTesting.supervisorySignalInitiatingDevice.otherSupervisorySignalInitiatingDeviceDesc.strFeatureValue = txtOtherSupervisingInitiatingDesc.Text;
+        }
+
+        /// <summary>
+        /// Returns 0 when the file exists and -1 otherwise, which is what the help handler tests
+        /// for.
+        /// </summary>
+        private int fileExists(string strFileName)
+        {
+            System.IO.FileInfo finfo = new System.IO.FileInfo(strFileName);
+            if (finfo.Exists)
+                return 0;
+            else
+                return -1;
         }
     }
 }

@@ -3,12 +3,8 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using FACPAddressable;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.NFPA;
-using FS_Tools;
-using PanelApplication;
-using PanelNFPA;
 
 namespace ApplicationNFPA
 {

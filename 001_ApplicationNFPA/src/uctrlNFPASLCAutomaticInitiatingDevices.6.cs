@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.UserManagement;
 using Honeywell.Zenvefen.NFPA;
-using Honeywell.Zenvefen.Conventional;
-using Honeywell.Zenvefen.FACPLib;
 
 //Framework Addressable References
 using Honeywell.Zenvefen.PKPlus.GUI;

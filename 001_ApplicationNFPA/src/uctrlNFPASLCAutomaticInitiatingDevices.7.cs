@@ -298,6 +298,167 @@ namespace ApplicationNFPA
 
         #region Basic Winform methods
 
+        /// <summary>
+        /// Returns 0 when the text holds only letters, digits, spaces and control characters, and
+        /// -1 after one message otherwise.
+        /// </summary>
+        private int inputChecker(string strCheck)
+        {
+            try
+            {
+                char[] arrData = strCheck.ToCharArray();
+                for (int i = 0; i < arrData.Length; i++)
+                {
+                    if (!char.IsLetterOrDigit(arrData[i]) && !char.IsWhiteSpace(arrData[i]) && !char.IsControl(arrData[i]))
+                    {
+                        MessageBox.Show(strMessageInvChar, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return -1;
+                    }
+                }
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Returns 0 when every character is numeric or a control character, and -1 after one
+        /// message otherwise.
+        /// </summary>
+        private int inputCheckerQuantity(string strCheck)
+        {
+            try
+            {
+                char[] arrData = strCheck.ToCharArray();
+                for (int i = 0; i < arrData.Length; i++)
+                {
+                    if (!char.IsNumber(arrData[i]) && !char.IsControl(arrData[i]))
+                    {
+                        MessageBox.Show(strMessageInvChar, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return -1;
+                    }
+                }
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// The record this page edits: SystemInformation.objFacp for an addressable panel,
+        /// PanelConfigutaion.udtFACPForDataPopulation for a conventional one.
+        /// </summary>
+        private Honeywell.Zenvefen.NFPA.RecordOfCompletion getRecordOfCompletion()
+        {
+            if (bIsAddressable)
+                return Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp.recordOfCompletion;
+            return PanelConfigutaion.udtFACPForDataPopulation.recordOfCompletion;
+        }
+
+        /// <summary>
+        /// Quantity and class of the signaling line and alarm initiating circuits of each loop:
+        /// a class must be letters or digits, a quantity digits; rejected text is not stored.
+        /// </summary>
+        private void txtLoop_Leave(object sender, EventArgs e)
+        {
+            TextBox txtSender = (TextBox)sender;
+            bool bIsClass = txtSender == txtClass || txtSender == txtClassLoop2SLC || txtSender == txtClassLoop3SLC || txtSender == txtClassAlrmInitiatingLoop1;
+            if ((bIsClass ? inputChecker(txtSender.Text.Trim()) : inputCheckerQuantity(txtSender.Text.Trim())) == -1)
+            {
+                txtSender.Select();
+                return;
+            }
+            NFPAPageHelper.setDataChanged(bIsAddressable);
+            Honeywell.Zenvefen.NFPA.RecordOfCompletion objROC = getRecordOfCompletion();
+            if (txtSender == txtQuantity)
+                objROC.signalLineCircuitsLoop1.quantity.strFeatureValue = txtQuantity.Text;
+            else if (txtSender == txtClass)
+                objROC.signalLineCircuitsLoop1.classType.strFeatureValue = txtClass.Text.Trim();
+            else if (txtSender == txtLoop2QuantitySLC)
+                objROC.signalLineCircuitsLoop2.quantity.strFeatureValue = txtLoop2QuantitySLC.Text;
+            else if (txtSender == txtClassLoop2SLC)
+                objROC.signalLineCircuitsLoop2.classType.strFeatureValue = txtClassLoop2SLC.Text.Trim();
+            else if (txtSender == txtLoop3QuantitySLC)
+                objROC.signalLineCircuitsLoop3.quantity.strFeatureValue = txtLoop3QuantitySLC.Text;
+            else if (txtSender == txtClassLoop3SLC)
+                objROC.signalLineCircuitsLoop3.classType.strFeatureValue = txtClassLoop3SLC.Text.Trim();
+            else if (txtSender == txtQuantityAlarmInitiating)
+                objROC.alarmInitiatingCircuitsLoop1.quantity.strFeatureValue = txtQuantityAlarmInitiating.Text;
+            else if (txtSender == txtClassAlrmInitiatingLoop1)
+                objROC.alarmInitiatingCircuitsLoop1.classType.strFeatureValue = txtClassAlrmInitiatingLoop1.Text.Trim();
+            else if (txtSender == txtLoop2QuantityAlarmInitiatingDevices)
+                objROC.alarmInitiatingCircuitsLoop2.quantity.strFeatureValue = txtLoop2QuantityAlarmInitiatingDevices.Text;
+            else if (txtSender == txtLoop3QuantityAlarmInitiatingDevices)
+                objROC.alarmInitiatingCircuitsLoop3.quantity.strFeatureValue = txtLoop3QuantityAlarmInitiatingDevices.Text;
+        }
+
+        /// <summary>
+        /// Device counts and the alarm verification time: digits only; a count over the panel's
+        /// limit is cleared by fnNumOfDevicesAllowed before it is stored.
+        /// </summary>
+        private void txtNumOfDevices_Leave(object sender, EventArgs e)
+        {
+            TextBox txtSender = (TextBox)sender;
+            if (inputCheckerQuantity(txtSender.Text.Trim()) == -1)
+            {
+                txtSender.Select();
+                return;
+            }
+            NFPAPageHelper.setDataChanged(bIsAddressable);
+            if (txtSender != txtSeconds && txtSender.Text != "")
+                txtSender.Text = fnNumOfDevicesAllowed(txtSender.Text);
+            Honeywell.Zenvefen.NFPA.RecordOfCompletion objROC = getRecordOfCompletion();
+            if (txtSender == txtNumManualPullStation)
+                objROC.manualPullStations.numOfDevices.strFeatureValue = txtNumManualPullStation.Text;
+            else if (txtSender == txtNumAreaSmokeDetect)
+                objROC.areaSmokeDetectors.numOfDevices.strFeatureValue = txtNumAreaSmokeDetect.Text;
+            else if (txtSender == txtNumOfDevicesAlarmVerification)
+                objROC.alarmVerification.numOfDevices.strFeatureValue = txtNumOfDevicesAlarmVerification.Text;
+            else if (txtSender == txtSeconds)
+                objROC.alarmVerification.seconds.strFeatureValue = txtSeconds.Text;
+        }
+
+        private void cmbStyleLoopSLC_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            NFPAPageHelper.setDataChanged(bIsAddressable);
+            Honeywell.Zenvefen.NFPA.RecordOfCompletion objROC = getRecordOfCompletion();
+            if (sender == cmbStyleLoop1SLC)
+                objROC.signalLineCircuitsLoop1.style.strFeatureValue = Convert.ToString(cmbStyleLoop1SLC.SelectedItem);
+            else if (sender == cmbStyleLoop2SLC)
+                objROC.signalLineCircuitsLoop2.style.strFeatureValue = Convert.ToString(cmbStyleLoop2SLC.SelectedItem);
+            else if (sender == cmbStyleLoop3SLC)
+                objROC.signalLineCircuitsLoop3.style.strFeatureValue = Convert.ToString(cmbStyleLoop3SLC.SelectedItem);
+        }
+
+        /// <summary>
+        /// Sensing technology of the area smoke detectors, coverage of the multi-criteria
+        /// detectors and alarm verification on or off: each control stores its own state.
+        /// </summary>
+        private void chkOption_CheckedChanged(object sender, EventArgs e)
+        {
+            NFPAPageHelper.setDataChanged(bIsAddressable);
+            Honeywell.Zenvefen.NFPA.RecordOfCompletion objROC = getRecordOfCompletion();
+            string strValue = (sender is RadioButton ? ((RadioButton)sender).Checked : ((CheckBox)sender).Checked) ? strTrue : strFalse;
+            if (sender == chkPhotoelectricAreaSmokeDetectors)
+                objROC.areaSmokeDetectors.detSensingTech.photoelectric.strFeatureValue = strValue;
+            else if (sender == chkIonizationAreaSmokeDetectors)
+                objROC.areaSmokeDetectors.detSensingTech.ionization.strFeatureValue = strValue;
+            else if (sender == chkCompleteAreaCoverageMultiDet)
+                objROC.multiCriteriaDetectors.coverageType.complete_Area.strFeatureValue = strValue;
+            else if (sender == chkPartialAreaCoverageMultiDet)
+                objROC.multiCriteriaDetectors.coverageType.partial_Area.strFeatureValue = strValue;
+            else if (sender == chkNonReqpartialAreaCoverageMultiDet)
+                objROC.multiCriteriaDetectors.coverageType.nonrequired_partial_area.strFeatureValue = strValue;
+            else if (sender == radEnabledAlarmVerification)
+                objROC.alarmVerification.alrmEnabled.strFeatureValue = strValue;
+            else if (sender == radDisabledAlarmVerification)
+                objROC.alarmVerification.alrmDisabled.strFeatureValue = strValue;
+        }
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;                   //For Regular expressions.
-using Honeywell.Zenvefen.PKPlus.Generic;
-using Honeywell.Zenvefen.Utility;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.FACPConvTypes.Performance;
 using Honeywell.Zenvefen.NFPA;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 

@@ -4,6 +4,7 @@ using Honeywell.Zenvefen.PKPlus.GUI;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace ApplicationNFPA
 {

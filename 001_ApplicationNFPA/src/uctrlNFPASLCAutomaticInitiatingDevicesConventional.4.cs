@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using Honeywell.Zenvefen.GeneralObserver;
 using Honeywell.Zenvefen.NFPA;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
@@ -621,7 +620,7 @@ namespace ApplicationNFPA
                         }
 
                         // The topic is passed as the decimal text of the enum value.
-                        Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9200, HelpNavigator.TopicId, Convert.ToInt32(HelpIds9200.HelpID.PanelConfiguration_9200).ToString());
+                        Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9200, HelpNavigator.TopicId, Convert.ToInt32(HelpIds9200.HelpID.SignalingLineCircuit).ToString());
                     }
                     else if(SystemInformation.objFacp is Facp9600)
                     {
@@ -635,7 +634,7 @@ namespace ApplicationNFPA
                             return;
                         }
 
-                        Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9600, HelpNavigator.TopicId, Convert.ToInt32(HelpIDs9600.HelpID.PanelConfig9600).ToString());
+                        Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9600, HelpNavigator.TopicId, Convert.ToInt32(HelpIDs9600.HelpID.SignalingLineCircuit).ToString());
                     }
                     else if(SystemInformation.objFacp is Facp9050)
                     {
@@ -649,7 +648,7 @@ namespace ApplicationNFPA
                             return;
                         }
                         
-                        Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9050, HelpNavigator.TopicId, Convert.ToInt32(HelpIDs9050.HelpID.PanelConfig_9050).ToString());
+                        Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9050, HelpNavigator.TopicId, Convert.ToInt32(HelpIDs9050.HelpID.SignalingLineCircuit).ToString());
                     }
 
                 }
@@ -665,7 +664,7 @@ namespace ApplicationNFPA
                         return;
                     }
                     
-                    Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPackage.GUI.HelpIds.HelpID.PanelConfiguration_PK).ToString());
+                    Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(Honeywell.Zenvefen.PKPackage.GUI.HelpIds.HelpID.ZonesROC).ToString());
 
                 }
                  

@@ -1,7 +1,4 @@
-using Honeywell.Zenvefen.PKPackage.Card;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.ZenveFen.Tools.Features;
-using Honeywell.ZenveFen.Tools.GuiComponents;
 using System;
 using System.Windows.Forms;
 

@@ -2,11 +2,6 @@ using System;
 using System.Text;
 using System.Collections;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using FACPAddressable;
-using ManagerAddressable;
-using FACPAddressable.Module;
-using ResourceAddressable;
-using ConfigurationAddressable;
 using Honeywell.Zenvefen.PSTools.Globals;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication

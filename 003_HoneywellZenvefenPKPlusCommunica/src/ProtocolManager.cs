@@ -308,10 +308,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 string HexData = "";
                 // Bytes 10 and 11 hold the payload length, high byte first. They are turned into
-                // one hex string and parsed back. For example, 0x01 and 0x2C give "1" + "2C" =
-                // "12C" = 300.
+                // one hex string and parsed back; the low byte is padded to two digits. For
+                // example, 0x01 and 0x05 give "1" + "05" = "105" = 261.
                 HexData = HexData + Utility.DecToHex(Byteresponse[10].ToString());
-                HexData = HexData + Utility.DecToHex(Byteresponse[11].ToString());
+                HexData = HexData + Utility.DecToHex(Byteresponse[11].ToString()).PadLeft(2, '0');
                 HexData = Utility.HexToDec(HexData);
                 int intLen = System.Convert.ToInt32(HexData);
                 // The 12 is the fixed frame prefix: 4 header bytes, 2 transaction bytes, 4
@@ -699,7 +699,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// The system programming packet size, NAC count and layout flag all come from function
         /// code 3010 in the spec.
         /// </summary>
-        private byte[] createSystemProgrammingDataPacket()
+        protected virtual byte[] createSystemProgrammingDataPacket()
         {
             int iRetVal = 0;
             try
@@ -1528,7 +1528,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         // A null code throws here, so the method returns null for
                         // CHANGE_SECRET_CODE.
                         byt2 = new byte[strSecreteCode.Length];
-                        if ((strSecreteCode.Trim() != null) || (strSecreteCode.Trim() != ""))
+                        if (strSecreteCode.Trim() != "")
                             byt2 = Utility.ConvertToByteArray(strSecreteCode);
                         byt0 = createTxPacket("SOH", byt1, byt2);
                         break;
@@ -4698,7 +4698,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 string HexData = "";
                 HexData = HexData + Utility.DecToHex(byteResponse[10].ToString());
-                HexData = HexData + Utility.DecToHex(byteResponse[11].ToString());
+                HexData = HexData + Utility.DecToHex(byteResponse[11].ToString()).PadLeft(2, '0');
                 HexData = Utility.HexToDec(HexData);
                 int intLen = System.Convert.ToInt32(HexData);
                 int iFirmwareVer = 0;

@@ -405,7 +405,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         }
 
         //For DAT Version 4.0
-        private byte[] createDACTDataPacket()
+        public override byte[] createDACTDataPacket()
         {
             try
             {
@@ -465,7 +465,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             return null;
         }// End of createANNBusPacket
 
-        private byte[] createSystemProgrammingDataPacket()
+        protected override byte[] createSystemProgrammingDataPacket()
         {
             try
             {

@@ -1,9 +1,6 @@
-using COM;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System;
 using System.Xml.XPath;
-using static Honeywell.Zenvefen.PKPlus.PK.SystemConfig;
-using static Honeywell.Zenvefen.PKPlus.PK.SystemStatus;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {
@@ -30,7 +27,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         }
 
-        private byte[] createSystemProgrammingDataPacket()
+        protected override byte[] createSystemProgrammingDataPacket()
         {
             try
             {

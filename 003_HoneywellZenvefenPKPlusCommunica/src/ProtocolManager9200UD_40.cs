@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PSTools.Globals;
 using CLI;
 using System.Xml.XPath;
-using Honeywell.Zenvefen.PKPlus.Panel.Device;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {

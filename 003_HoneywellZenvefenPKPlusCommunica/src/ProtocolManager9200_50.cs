@@ -1,8 +1,6 @@
 using System;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Zenvefen.PGPro.Serial_Communication;
-using static Honeywell.Zenvefen.PGPro.Serial_Communication.ProtocolManager;
-using static Honeywell.Zenvefen.PGPro.Serial_Communication.Utility;
+using static Honeywell.Zenvefen.PKPlus.Communication.Utility;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {

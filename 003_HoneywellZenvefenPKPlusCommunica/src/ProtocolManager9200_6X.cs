@@ -3,9 +3,6 @@ using System.Collections;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using FACPAddressable;
-using ManagerAddressable;
-using CommunicationAddressable;
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {
     public class ProtocolManager9200_6X : ProtocolManager9200_50
@@ -491,7 +488,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             }
         }
 
-		private byte[] createSystemProgrammingDataPacket()
+		protected override byte[] createSystemProgrammingDataPacket()
 		{
 			// Builds the system-programming request; PackLen comes from the 'SystemProg60' command
 			// node, while the NAC count and version flag come from the '3010' node.

@@ -111,7 +111,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// read from the 3010 entry. Both entries must agree with what create9200_7x_SystemPacket
         /// writes.
         /// </summary>
-        private byte[] createSystemProgrammingDataPacket()
+        protected override byte[] createSystemProgrammingDataPacket()
         {
             int funcRet = 0;
             try

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.FACPAddressable;
 using System.Xml.XPath;
 using Honeywell.Zenvefen.PSTools.Globals;
 

@@ -5,13 +5,9 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Xml.Xsl;
 
-using Honeywell.Zenvefen.PKPlus.XMLParser;
 
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Configuration;
 using System.Xml.XPath;
-using Honeywell.Zenvefen.PKPlus.Communication.ToFacpAddressabl;
-using Honeywell.Zenvefen.PKPlus.Communication.ToFacpAddressable2;
 
 namespace Honeywell.Zenvefen.PKPlus.Communication
 {
@@ -23,7 +19,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 		/// missing, the buffer has zero length. Any exception is shown in a message box and gives
 		/// null.
 		/// </summary>
-		private byte[] createSystemProgrammingDataPacket()
+		protected override byte[] createSystemProgrammingDataPacket()
 		{
 			int intReturn = 0;
 			try

@@ -25,8 +25,8 @@ CREATE TABLE ConfigDetails (
     ConfigType TEXT COLLATE NOCASE,
     SystemInfo BLOB,
     DeviceInfo BLOB,
-    Loop1 INTEGER,
-    Loop2 INTEGER,
+    Loop1 INTEGER DEFAULT 0,
+    Loop2 INTEGER DEFAULT 0,
     dtmLastModified TEXT,
     RecordOfCompletion BLOB,
     InspectionTesting BLOB

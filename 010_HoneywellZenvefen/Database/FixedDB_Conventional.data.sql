@@ -1,10 +1,12 @@
 -- Reference rows of the conventional fixed database (FixedDB_Conventional.mdb), applied after
 -- FixedDB_Conventional.sql. The 5/10 zone panel (revision 1, the text getPanelRevision is given) and its
 -- feature map: every group and feature description Manager.fillFACP / updateFeatureValFromFACP look up,
--- in the order of the stored ';' value string. strValueContent lists "value:description" choices (or
--- plain words, for the zone nouns and adjectives saveCustomData checks); its first entry is the factory
--- default. "Ann-Bus Module Type" and "Ann-Bus Relay Type" are repeated by their group count (8, 10).
--- Event codes are "00000" (not reported) for every communication format fillEventCodes is asked for.
+-- in the order of the stored ';' value string. strValueContent lists "value:description" choices as the
+-- configuration screens set them (or plain words, for the zone nouns and adjectives saveCustomData
+-- checks); its first entry is the factory default. "Ann-Bus Module Type" and "Ann-Bus Relay Type" are
+-- repeated by their group count (8, 10). Event codes are "00000" (not reported) for each communication
+-- format fillEventCodes is asked for. Then the messages the screens show by index, the upload types and
+-- the zone adjectives / nouns of UploadType1.
 INSERT INTO Panel VALUES (1, '5/10 Zones Conv.', 10, 4);
 INSERT INTO PanelRevision VALUES (1, 1, '', '5/10 Zones Conv.');
 INSERT INTO GlobalGroup VALUES (1, 1, 'Input Output');
@@ -526,16 +528,16 @@ INSERT INTO Feature VALUES (485, 'Canadian Option');
 INSERT INTO Feature VALUES (486, 'Panel Firmware');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (1, 1, 1, 1, '', 'String', 10, '', '', 0, '', 1, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (2, 2, 1, 1, '', 'String', 10, '', '', 0, '', 2, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (3, 3, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 3, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (4, 4, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 4, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (5, 5, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 5, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (6, 6, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 6, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (7, 7, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 7, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (8, 8, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 8, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (9, 9, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 9, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (10, 10, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 10, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (11, 11, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 11, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (12, 12, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 1, '', '', 0, '', 12, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (3, 3, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 3, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (4, 4, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 4, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (5, 5, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 5, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (6, 6, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 6, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (7, 7, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 7, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (8, 8, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 8, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (9, 9, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 9, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (10, 10, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 10, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (11, 11, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 11, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (12, 12, 1, 2, '6:2-Wire Det;1:Pull Station;2:Waterflow;3:Waterflow NS;4:Combo;5:Combo AR Supervisory;7:N O Contact;8:Fire;9:Tamper;10:Supervisory;11:AR Supervisory;12:Medical Alert;13:Hazard Alert;14:Tornado Alert;15:Process Mon;16:Procmon AR;17:AC Loss Monitor;18:Ack Switch;19:Silence Switch;20:Drill Switch;21:Reset Switch;22:PAS Bypass Switch;23:Drill Switch AR', 'Integer', 2, '', '', 0, '', 12, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (13, 13, 1, 2, '1:Enabled;0:Disabled', 'Integer', 1, '', '', 0, '', 13, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (14, 14, 1, 2, '1:Enabled;0:Disabled', 'Integer', 1, '', '', 0, '', 14, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (15, 15, 1, 2, '1:Enabled;0:Disabled', 'Integer', 1, '', '', 0, '', 15, 0, '', '');
@@ -624,10 +626,10 @@ INSERT INTO RevisionFeatureValuesUIControlMap VALUES (97, 97, 1, 3, '0:Silenceab
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (98, 98, 1, 3, '0:Silenceable;1:Non-Silenceable', 'Integer', 1, '', '', 0, '', 98, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (99, 99, 1, 3, '0:Silenceable;1:Non-Silenceable', 'Integer', 1, '', '', 0, '', 99, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (100, 100, 1, 3, '0:Silenceable;1:Non-Silenceable', 'Integer', 1, '', '', 0, '', 100, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (101, 101, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 101, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (102, 102, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 102, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (103, 103, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 103, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (104, 104, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 104, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (101, 101, 1, 3, '0:No Silence Inhibit;1:Silence Inhibit', 'Integer', 1, '', '', 0, '', 101, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (102, 102, 1, 3, '0:No Silence Inhibit;1:Silence Inhibit', 'Integer', 1, '', '', 0, '', 102, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (103, 103, 1, 3, '0:No Silence Inhibit;1:Silence Inhibit', 'Integer', 1, '', '', 0, '', 103, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (104, 104, 1, 3, '0:No Silence Inhibit;1:Silence Inhibit', 'Integer', 1, '', '', 0, '', 104, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (105, 105, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 105, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (106, 106, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 106, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (107, 107, 1, 3, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 107, 0, '', '');
@@ -943,32 +945,32 @@ INSERT INTO RevisionFeatureValuesUIControlMap VALUES (416, 416, 1, 12, '00000', 
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (417, 417, 1, 12, '00000', 'String', 5, '', '', 0, '', 417, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (418, 418, 1, 12, '00000', 'String', 5, '', '', 0, '', 418, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (419, 419, 1, 12, '00000', 'String', 5, '', '', 0, '', 419, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (420, 420, 1, 13, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 420, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (421, 421, 1, 14, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 421, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (422, 422, 1, 14, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 422, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (423, 423, 1, 14, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 423, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (424, 424, 1, 14, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 424, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (420, 420, 1, 13, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 420, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (421, 421, 1, 14, '0:Backup Only;1:Both;2:First Available', 'Integer', 1, '', '', 0, '', 421, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (422, 422, 1, 14, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 422, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (423, 423, 1, 14, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 423, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (424, 424, 1, 14, '0:Enabled;2:Disabled', 'Integer', 1, '', '', 0, '', 424, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (425, 425, 1, 15, '', 'String', 20, '', '', 0, '', 425, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (426, 426, 1, 15, '0:Ademco Contact ID;1:SIA 8;2:SIA 20', 'Integer', 1, '', '', 0, '', 426, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (426, 426, 1, 15, '0:SIA DCS 8;1:SIA DCS 20;2:ADEMCO CONTACT ID', 'Integer', 1, '', '', 0, '', 426, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (427, 427, 1, 15, '0000', 'String', 4, '', '', 0, '', 427, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (428, 428, 1, 15, '0000', 'String', 4, '', '', 0, '', 428, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (429, 429, 1, 15, '24:24 Hour;12:12 Hour;8:8 Hour;6:6 Hour', 'Integer', 2, '', '', 0, '', 429, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (430, 430, 1, 16, '1:Touch-tone;2:Rotary', 'Integer', 1, '', '', 0, '', 430, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (431, 431, 1, 16, '1:67/33;2:62/38', 'Integer', 1, '', '', 0, '', 431, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (429, 429, 1, 15, '0:24 Hours;1:12 Hours;2:8 Hours;3:6 Hours', 'Integer', 1, '', '', 0, '', 429, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (430, 430, 1, 16, '2:Touch Tone;1:Rotary', 'Integer', 1, '', '', 0, '', 430, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (431, 431, 1, 16, '4:Rotary 67/33;1:Rotary 60/40', 'Integer', 1, '', '', 0, '', 431, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (432, 432, 1, 17, '', 'String', 20, '', '', 0, '', 432, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (433, 433, 1, 17, '0:Ademco Contact ID;1:SIA 8;2:SIA 20', 'Integer', 1, '', '', 0, '', 433, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (433, 433, 1, 17, '0:SIA DCS 8;1:SIA DCS 20;2:ADEMCO CONTACT ID', 'Integer', 1, '', '', 0, '', 433, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (434, 434, 1, 17, '0000', 'String', 4, '', '', 0, '', 434, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (435, 435, 1, 17, '0000', 'String', 4, '', '', 0, '', 435, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (436, 436, 1, 17, '24:24 Hour;12:12 Hour;8:8 Hour;6:6 Hour', 'Integer', 2, '', '', 0, '', 436, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (437, 437, 1, 18, '1:Touch-tone;2:Rotary', 'Integer', 1, '', '', 0, '', 437, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (438, 438, 1, 18, '1:67/33;2:62/38', 'Integer', 1, '', '', 0, '', 438, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (436, 436, 1, 17, '0:24 Hours;1:12 Hours;2:8 Hours;3:6 Hours', 'Integer', 1, '', '', 0, '', 436, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (437, 437, 1, 18, '2:Touch Tone;1:Rotary', 'Integer', 1, '', '', 0, '', 437, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (438, 438, 1, 18, '4:Rotary 67/33;1:Rotary 60/40', 'Integer', 1, '', '', 0, '', 438, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (439, 439, 1, 19, '', 'String', 20, '', '', 0, '', 439, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (440, 440, 1, 19, '0:0;1:1;2:2;3:3;4:4;5:5;6:6;7:7;8:8;9:9;10:10;11:11;12:12;13:13;14:14;15:15', 'Integer', 2, '', '', 0, '', 440, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (441, 441, 1, 19, '', 'String', 20, '', '', 0, '', 441, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (442, 442, 1, 19, '', 'String', 20, '', '', 0, '', 442, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (443, 443, 1, 20, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 443, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (444, 444, 1, 20, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 444, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (445, 445, 1, 20, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 445, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (443, 443, 1, 20, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 443, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (444, 444, 1, 20, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 444, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (445, 445, 1, 20, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 445, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (446, 446, 1, 21, '0:None;1:ANN-80;2:ANN-I/O;3:ANN-LED;4:ANN-RLY;5:ANN-S/PG;6:ANN-AUDIO', 'Integer', 1, '', '', 0, '', 446, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (447, 447, 1, 22, '0:None;1:ANN-80;2:ANN-I/O;3:ANN-LED;4:ANN-RLY;5:ANN-S/PG;6:ANN-AUDIO', 'Integer', 1, '', '', 0, '', 447, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (448, 448, 1, 22, '0:None;1:ANN-80;2:ANN-I/O;3:ANN-LED;4:ANN-RLY;5:ANN-S/PG;6:ANN-AUDIO', 'Integer', 1, '', '', 0, '', 448, 0, '', '');
@@ -978,37 +980,37 @@ INSERT INTO RevisionFeatureValuesUIControlMap VALUES (451, 451, 1, 22, '0:None;1
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (452, 452, 1, 22, '0:None;1:ANN-80;2:ANN-I/O;3:ANN-LED;4:ANN-RLY;5:ANN-S/PG;6:ANN-AUDIO', 'Integer', 1, '', '', 0, '', 452, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (453, 453, 1, 22, '0:None;1:ANN-80;2:ANN-I/O;3:ANN-LED;4:ANN-RLY;5:ANN-S/PG;6:ANN-AUDIO', 'Integer', 1, '', '', 0, '', 453, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (454, 454, 1, 22, '0:None;1:ANN-80;2:ANN-I/O;3:ANN-LED;4:ANN-RLY;5:ANN-S/PG;6:ANN-AUDIO', 'Integer', 1, '', '', 0, '', 454, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (455, 455, 1, 23, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 455, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (456, 456, 1, 23, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 456, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (457, 457, 1, 23, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 457, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (458, 458, 1, 23, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 458, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (459, 459, 1, 23, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 459, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (460, 460, 1, 23, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 460, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (461, 461, 1, 24, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 461, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (462, 462, 1, 25, '12:Not Used;0:Alarm;1:Trouble;2:Supervisory;3:Supervisory AR;4:Silenceable Alarm;5:Process Monitor', 'Integer', 2, '', '', 0, '', 462, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (463, 463, 1, 26, '0:None;1:Printer;2:PC', 'Integer', 1, '', '', 0, '', 463, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (455, 455, 1, 23, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 455, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (456, 456, 1, 23, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 456, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (457, 457, 1, 23, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 457, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (458, 458, 1, 23, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 458, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (459, 459, 1, 23, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 459, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (460, 460, 1, 23, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 460, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (461, 461, 1, 24, '0:Disabled;1:Enabled', 'Integer', 1, '', '', 0, '', 461, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (462, 462, 1, 25, '6:Input Zone 1;7:Input Zone 2;8:Input Zone 3;9:Input Zone 4;10:Input Zone 5;11:Input Zone 6;12:Input Zone 7;13:Input Zone 8;14:Input Zone 9;15:Input Zone 10;0:Alarm;1:Trouble;2:Supervisory;3:Supervisory AR;4:Silenceable Alarm;5:Process Monitor', 'Integer', 2, '', '', 0, '', 462, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (463, 463, 1, 26, '0:Parallel;1:Serial', 'Integer', 1, '', '', 0, '', 463, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (464, 464, 1, 26, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 464, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (465, 465, 1, 26, '9600:9600;4800:4800;2400:2400', 'Integer', 4, '', '', 0, '', 465, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (466, 466, 1, 26, '0:None;1:Odd;2:Even', 'Integer', 1, '', '', 0, '', 466, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (467, 467, 1, 26, '8:8;7:7', 'Integer', 1, '', '', 0, '', 467, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (468, 468, 1, 26, '1:1;2:2', 'Integer', 1, '', '', 0, '', 468, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (469, 469, 1, 26, '60:60;30:30;0:0', 'Integer', 3, '', '', 0, '', 469, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (465, 465, 1, 26, '11:9600;8:2400;12:19200', 'Integer', 2, '', '', 0, '', 465, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (466, 466, 1, 26, '0:None;1:Even;2:Odd', 'Integer', 1, '', '', 0, '', 466, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (467, 467, 1, 26, '3:8;2:7;1:6;0:5', 'Integer', 1, '', '', 0, '', 467, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (468, 468, 1, 26, '1:1;2:2;0:0.5', 'Integer', 1, '', '', 0, '', 468, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (469, 469, 1, 26, '60', 'Integer', 3, '', '', 0, '', 469, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (470, 470, 1, 27, '0:12 Hour;1:24 Hour', 'Integer', 1, '', '', 0, '', 470, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (471, 471, 1, 28, '0:Factory Banner;1:User Banner', 'Integer', 1, '', '', 0, '', 471, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (471, 471, 1, 28, '1:Factory;0:User', 'Integer', 1, '', '', 0, '', 471, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (472, 472, 1, 28, '', 'String', 40, '', '', 0, '', 472, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (473, 473, 1, 29, '15', 'Integer', 3, '', '', 0, '', 473, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (474, 474, 1, 29, '60', 'Integer', 3, '', '', 0, '', 474, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (475, 475, 1, 29, '0', 'Integer', 2, '', '', 0, '', 475, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (476, 476, 1, 29, '2', 'Integer', 2, '', '', 0, '', 476, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (477, 477, 1, 30, '1:Enabled;0:Disabled', 'Integer', 1, '', '', 0, '', 477, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (478, 478, 1, 30, '3', 'Integer', 2, '', '', 0, '', 478, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (479, 479, 1, 30, '2', 'Integer', 1, '', '', 0, '', 479, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (480, 480, 1, 30, '11', 'Integer', 2, '', '', 0, '', 480, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (481, 481, 1, 30, '1', 'Integer', 1, '', '', 0, '', 481, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (482, 482, 1, 31, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 482, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (483, 483, 1, 31, '1:Enabled;0:Disabled', 'Integer', 1, '', '', 0, '', 483, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (477, 477, 1, 30, '1:Enable;0:Disable', 'Integer', 1, '', '', 0, '', 477, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (478, 478, 1, 30, '3:MARCH;4:APRIAL;5:MAY', 'Integer', 2, '', '', 0, '', 478, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (479, 479, 1, 30, '2:WEEK2;1:WEEK1;3:WEEK3;4:WEEK4;5:LAST WEEK', 'Integer', 1, '', '', 0, '', 479, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (480, 480, 1, 30, '11:NOVEMBER;9:SEPTEMBER;10:OCTOBER', 'Integer', 2, '', '', 0, '', 480, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (481, 481, 1, 30, '1:WEEK1;2:WEEK2;3:WEEK3;4:WEEK4;5:LAST WEEK', 'Integer', 1, '', '', 0, '', 481, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (482, 482, 1, 31, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 482, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (483, 483, 1, 31, '1:Enable;0:Disable', 'Integer', 1, '', '', 0, '', 483, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (484, 484, 1, 31, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 484, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (485, 485, 1, 31, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 485, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (485, 485, 1, 31, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 485, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (486, 486, 1, 31, '01.01', 'String', 5, '', '', 0, '', 486, 0, '', '');
 INSERT INTO EventCodeFeatureMap VALUES (1, 116, '00000', 5, '', '', 'Primary', '0');
 INSERT INTO EventCodeFeatureMap VALUES (1, 116, '00000', 5, '', '', 'Primary', '1');

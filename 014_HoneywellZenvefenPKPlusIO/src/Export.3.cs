@@ -21,7 +21,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
 
                 bool bTest;
                 Excel.Worksheet worksheet = null;
-                iRetVal = getWorkSheet(out worksheet);
+                iRetVal = getWorkSheet(ref worksheet);
 
                 if (iRetVal < 0)
                     return -1;
@@ -420,7 +420,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
         private int ExportFunctionKeyConfiguration(Panel.FACP objFacp)
         {
             Excel.Worksheet worksheet = null;
-            iRetVal = getWorkSheet(out worksheet);
+            iRetVal = getWorkSheet(ref worksheet);
 
             if (iRetVal < 0)
                 return -1;

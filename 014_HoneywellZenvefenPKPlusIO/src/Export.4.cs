@@ -1,4 +1,5 @@
 using System;
+using Excel = Microsoft.Office.Interop.Excel;
 using Honeywell.Zenvefen.PKPlus.Panel;
 
 namespace Honeywell.Zenvefen.PKPlus.IO

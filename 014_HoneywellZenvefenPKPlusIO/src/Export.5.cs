@@ -1,4 +1,5 @@
 using System;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Honeywell.Zenvefen.PKPlus.IO
 {

@@ -2,10 +2,8 @@ using System;
 using System.Xml.Serialization;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using Honeywell.Zenvefen.PKPlus.Utility;
 
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Manager;
 
 using Microsoft.Win32;
 

@@ -1,6 +1,7 @@
 using System;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Excel;
+using Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace Honeywell.Zenvefen.PKPlus.IO

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Diagnostics;
+using Excel = Microsoft.Office.Interop.Excel;
 using Honeywell.Zenvefen.PKPlus.IO;
 using Honeywell.Zenvefen.PKPlus.Panel;
 
@@ -138,8 +139,8 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 }
             }
             //either i==0 or i points to the right EXCEL process that has to be killed
-            Process pActualExcel = pAfterExcelProcess[i];
-            pActualExcel.Kill();
+            if (i < pAfterExcelProcess.Length)
+                pAfterExcelProcess[i].Kill();
         } // end of ReleaseObjects()
         #endregion  // export to Excel
 

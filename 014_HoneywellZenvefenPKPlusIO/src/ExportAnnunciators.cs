@@ -1,5 +1,4 @@
-using Excel;
-using exel = Excel;
+using exel = Microsoft.Office.Interop.Excel;
 
 using System;
 using Honeywell.Zenvefen.PKPlus.Panel;

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using System.Reflection;
 using System.Xml;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 
@@ -2099,8 +2100,8 @@ namespace Honeywell.Zenvefen.PKPackage.IO
             }
 
             //Now, using the id, close the process
-            Process pExcelProcess = pAfterExcelProcess[index];
-            pExcelProcess.Kill();
+            if (index < pAfterExcelProcess.Length)
+                pAfterExcelProcess[index].Kill();
         }
 
         #endregion

@@ -579,11 +579,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 if (strPhoneNo != null)
                 {
                     DataAccessLayerBaseClass dbHelper = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OleDB, strConnectionString);
-                    query = "Select COUNT(*) from customer where strPhoneNumber = '" + EscapeSql(strPhoneNo) + "'";
+                    query = "Select COUNT(*) from CustomerInfo where Phone = '" + EscapeSql(strPhoneNo) + "'";
                     int intTotal = Int32.Parse(dbHelper.ExecuteScalar(query, CommandType.Text).ToString());
                     if (intTotal > 0)
                     {
-                        query = "SELECT lngCustomerID from Customer WHERE strPhoneNumber = '" + EscapeSql(strPhoneNo) + "'";
+                        query = "SELECT CustomerId from CustomerInfo WHERE Phone = '" + EscapeSql(strPhoneNo) + "'";
                         intCustId = Int32.Parse(dbHelper.ExecuteScalar(query, CommandType.Text).ToString());
                     }
                     else

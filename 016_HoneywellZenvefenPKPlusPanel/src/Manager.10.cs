@@ -2,22 +2,11 @@ using System;
 using Honeywell.Zenvefen.PKPlus;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Fdcp;
-using Honeywell.Zenvefen.PKPlus.Util;
 using System.Threading;
-using Honeywell.Zenvefen.PKPlus.SendReceiveToPanel;
 
-using Honeywell.Zenvefen.PKPlus.System;
-using Honeywell.Zenvefen.PKPlus.Serial;
-using Honeywell.Zenvefen.IO;
-using Honeywell.Zenvefen.Fileio;
-using Honeywell.Zenvefen.Xml;
-using Honeywell.Zenvefen.CommonControls;
 using System.Diagnostics.Eventing.Reader;
-using Honeywell.Zenvefen.PKPlus.UX;
 using System.Runtime.CompilerServices;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Zenvefen.PKPlus.Util.ReportGenerator;
 
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections;
 using System.Data;
 
-using Honeywell.Zenvefen.ZentevikUtilities;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

@@ -1,6 +1,5 @@
 #region Namespaces
 
-using Honeywell.Zenvefen.PKPlus.Globals;
 using System;
 using System.Collections;
 using System.Threading;

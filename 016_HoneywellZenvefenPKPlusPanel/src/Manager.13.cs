@@ -2,13 +2,8 @@ using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using System;
 using System.Data;
 using System.Collections;
-using Honeywell.Zenvefen.GlobalDefinations.Models;
-using Honeywell.Zenvefen.PKPlus.Panel.Strings;
-using Honeywell.Zenvefen.PK;
-using Honeywell.Zenvefen.PKPlus.Panel.Facp9200;
 using System.Linq;
 using System.Windows.Forms;
-using iop = Honeywell.Zenvefen.IO.Lib;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {
@@ -78,11 +73,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     dsFeatureValueMap = new DataSet();
                     string strFeatureValueCMD = "";
-                    // DACT panels only load feature categories 1, 2 and 3 for this firmware. No
-                    // space is placed before "and", so the SQL text relies on the number being
-                    // followed directly by the keyword.
+                    // DACT panels only load feature categories 1, 2 and 3 for this firmware.
                     if (bIsDact)
-                        strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + "and (f.FeatureCategoryId=1 or f.FeatureCategoryId=2 or f.FeatureCategoryId=3) order by f.FeatureID";
+                        strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + " and (f.FeatureCategoryId=1 or f.FeatureCategoryId=2 or f.FeatureCategoryId=3) order by f.FeatureID";
                     else
                     {
                         if (bIs92002x == true)
@@ -249,7 +242,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                         // Only the category-11 rows for this exact firmware id are read, with no
                         // merging across firmware ids.
-                        strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + "and f.FeatureCategoryId=11 order by f.FeatureID";
+                        strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + " and f.FeatureCategoryId=11 order by f.FeatureID";
                     
                     dsFeatureValueMap = dataAccessFixed.ExecuteDataSet(strFeatureValueCMD, CommandType.Text);
                     if (dsFeatureValueMap.Tables[0].Rows.Count > 0)
@@ -785,10 +778,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     dsFeatureValueMap = new DataSet();
                     string strFeatureValueCMD = "";
 
-                    // There is no space between the id and "and". The id is numeric, so the text
-                    // reads like "3and (...)" and depends on the database accepting it.
                     strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + 
-                        "and (f.FeatureCategoryId<>17 and f.FeatureCategoryId<>14 and f.FeatureCategoryId<>15 and f.FeatureCategoryId<>16 and f.FeatureCategoryId<>5 and f.FeatureCategoryId<>1) order by f.FeatureID";
+                        " and (f.FeatureCategoryId<>17 and f.FeatureCategoryId<>14 and f.FeatureCategoryId<>15 and f.FeatureCategoryId<>16 and f.FeatureCategoryId<>5 and f.FeatureCategoryId<>1) order by f.FeatureID";
                     
                     dsFeatureValueMap = dataAccessFixed.ExecuteDataSet(strFeatureValueCMD, CommandType.Text);
                     if (dsFeatureValueMap.Tables[0].Rows.Count > 0)
@@ -926,7 +917,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     dsFeatureValueMap = new DataSet();
                     string strFeatureValueCMD = "";
 
-                    strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + "and f.FeatureCategoryId=17 order by f.FeatureID";
+                    strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + " and f.FeatureCategoryId=17 order by f.FeatureID";
 
                     dsFeatureValueMap = dataAccessFixed.ExecuteDataSet(strFeatureValueCMD, CommandType.Text);
                     if (dsFeatureValueMap.Tables[0].Rows.Count > 0)
@@ -1041,7 +1032,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     // Zones use only category 5. This is one of the categories the
                     // system-programming query leaves out, so the two loaders do not overlap.
-                    strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + "and f.FeatureCategoryId=5 order by f.FeatureID";
+                    strFeatureValueCMD = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + " and f.FeatureCategoryId=5 order by f.FeatureID";
                     dsFeatureValueMap = dataAccessFixed.ExecuteDataSet(strFeatureValueCMD, CommandType.Text);
                     if (dsFeatureValueMap.Tables[0].Rows.Count > 0)
                     {

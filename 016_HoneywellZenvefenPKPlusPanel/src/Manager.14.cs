@@ -811,7 +811,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 arrSequences.Clear();
 
                 // The ID is an int, so the concatenated text is always a plain number.
-                string strSql = "SELECT Index FROM EventCodeDiffDownload where PanelRevisionID = " + nPanelFirmwareID;
+                string strSql = "SELECT [Index] FROM EventCodeDiffDownload where PanelRevisionID = " + nPanelFirmwareID;
                 dsIndex = dataAccessFixed.ExecuteDataSet(strSql, CommandType.Text);
                 if (dsIndex.Tables[0].Rows.Count > 0)
                 {

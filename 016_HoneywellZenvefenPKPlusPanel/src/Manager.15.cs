@@ -191,19 +191,19 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
             OleDbParameter oleDBParameter_intCustomerId = new OleDbParameter("@intCustomerId", OleDbType.Integer);
             oleDBParameter_intCustomerId.Value = intCustomerID;
-            AParams[2] = oleDBParameter_intCustomerId;
+            AParams[4] = oleDBParameter_intCustomerId;
 
             OleDbParameter oleDBParameter_strConfigurationName = new OleDbParameter("@strConfigurationName", OleDbType.VarChar);
             oleDBParameter_strConfigurationName.Value = strConfigType;
-            AParams[3] = oleDBParameter_strConfigurationName;
+            AParams[5] = oleDBParameter_strConfigurationName;
 
             OleDbParameter oleDBParameter_ROCobject = new OleDbParameter("@RecordOfCompletion", OleDbType.VarBinary);
             oleDBParameter_ROCobject.Value = recordOfCompletion_byteArray;
-            AParams[4] = oleDBParameter_ROCobject;
+            AParams[2] = oleDBParameter_ROCobject;
 
             OleDbParameter oleDBParameter_InspectionTesting = new OleDbParameter("@InspectionTesting", OleDbType.VarBinary);
             oleDBParameter_InspectionTesting.Value = inspectionTesting_byteArray;
-            AParams[5] = oleDBParameter_InspectionTesting;
+            AParams[3] = oleDBParameter_InspectionTesting;
 
             //execute the query
             dataAccessConfigure = PKPackage.Data.DataAccess.DataAccessLayerFactory.GetDataAccessLayer(PKPackage.Data.DataAccess.DataProviderType.SQLCe, strConnectionStringConfigureDB);

@@ -2,10 +2,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.Utility.ConfigHandler;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Utility;
-using Honeywell.Zenvefen.PKPackage.PanelLibrary;
 #endregion
 
 

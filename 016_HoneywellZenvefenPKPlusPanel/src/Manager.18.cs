@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Reflection;
 
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Utility.Encryption;
 using Honeywell.Zenvefen.PKPlus.IO;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.IO; 

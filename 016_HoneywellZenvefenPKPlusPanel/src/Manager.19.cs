@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Honeywell.Zenvefen.PKPackage;
-using Honeywell.Zenvefen.PKPackage.Data;
 using Honeywell.Zenvefen.PKPlus.Application;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using System.Text;

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Collections;
 using Honeywell.Zenvefen.PKPlus.Panel ;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPlus.Bases ;
-using FileInfo = Honeywell.Zenvefen.PKPlus.Bases.FileInfo;
 using Microsoft.Win32;
-using Common.Utilities;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.SysAdmin;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -17,7 +13,6 @@ using Honeywell.Zenvefen.NFPA;
 using System.IO;
 using System.Configuration;
 using System.Resources;
-using Honeywell.SystemMessage;
 
 
 
@@ -256,6 +251,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
         }
 
+        /// <summary>
+        /// Schema upgrade of an older configuration database, run once its factory default templates
+        /// are rebuilt: adds the columns and the version table that newer versions read.
+        /// </summary>
+        public void UpgradeDB()
+        {
+            AddColumnsInConfigDB(strVersionNum);
+        }
+
         private void AddColumnsInConfigDB(string strVersion)
         {
             try
@@ -491,7 +495,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     objManager.fillFacpWithFactoryDefaultsSecondaryAnnBus(ref objOldFacp);
                                     objManager.FillFacpWithDefaults(ref objOldFacp);
                                     //do conversion
-                                    ImportedAndOldDBUpgrade(ref objFacp, ref objOldFacp);
+                                    PKPackage.GUI.CustomerDetail.ImportedAndOldDBUpgrade(ref objFacp, ref objOldFacp);
                                     obSysConfig = objBlob.SerializeObject(objOldFacp.systemConfigData);
                                     bDeviceConfig = objBlob.SerializeObject(objOldFacp.deviceConfigData);
                                 }
@@ -507,7 +511,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     objManager.fillFacpWithFactoryDefaultsSecondaryAnnBus(ref objOldFacp);
                                     objManager.FillFacpWithDefaults(ref objOldFacp);
                                     //do conversion
-                                    ImportedAndOldDBUpgrade(ref objFacp, ref objOldFacp);
+                                    PKPackage.GUI.CustomerDetail.ImportedAndOldDBUpgrade(ref objFacp, ref objOldFacp);
                                     obSysConfig = objBlob.SerializeObject(objOldFacp.systemConfigData);
                                     bDeviceConfig = objBlob.SerializeObject(objOldFacp.deviceConfigData);
                                 }
@@ -523,7 +527,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     objManager.fillFacpWithFactoryDefaultsSecondaryAnnBus(ref objOldFacp);
                                     objManager.FillFacpWithDefaults(ref objOldFacp);
                                     //do conversion
-                                    ImportedAndOldDBUpgrade(ref objFacp, ref objOldFacp);
+                                    PKPackage.GUI.CustomerDetail.ImportedAndOldDBUpgrade(ref objFacp, ref objOldFacp);
                                     obSysConfig = objBlob.SerializeObject(objOldFacp.systemConfigData);
                                     bDeviceConfig = objBlob.SerializeObject(objOldFacp.deviceConfigData);
                                 }

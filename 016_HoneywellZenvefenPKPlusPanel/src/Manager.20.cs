@@ -1,7 +1,4 @@
 using System;
-using Honeywell.Zenvefen.PKPlus.Panel.NFPA;
-using Honeywell.Zenvefen.PKPlus.Panel.NFPA.Reports;
-using Honeywell.Zenvefen.PKPlus.Panel.NFPA.Reports.ReportElements;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

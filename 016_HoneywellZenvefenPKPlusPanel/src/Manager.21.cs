@@ -1,11 +1,10 @@
   using Honeywell.Zenvefen.NFPA;
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Utility;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {
-    public class Manager
+    public partial class Manager
     {
         #region Public Methods
 

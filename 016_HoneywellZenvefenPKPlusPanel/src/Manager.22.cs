@@ -1,11 +1,5 @@
 using System;
 using System.Collections;
-using Honeywell.Zenvefen.PKPlus.Panel.Global;
-using Honeywell.Zenvefen.PKPlus.Panel.PSA;   
-using UtilitiesAddressable;
-using DataAccess;
-using PanelAddressable;
-using Honeywell.Zenvefen.PKPlus.Panel.IO;
 using System.Windows.Forms; 
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using HSDKController;
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {
     public partial class Manager

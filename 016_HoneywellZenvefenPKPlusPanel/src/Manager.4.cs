@@ -5,7 +5,6 @@ using System.Data;
 using System.Configuration;
 using System.Collections;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Utilities;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.OleDb;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Utilities.ConfigureCMS;
 using System.Configuration;
 
 

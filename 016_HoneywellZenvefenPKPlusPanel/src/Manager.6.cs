@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Configuration;
 
-using Honeywell.XLink.Globals;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Zenvefen.PKPackage.XMLToolKit;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

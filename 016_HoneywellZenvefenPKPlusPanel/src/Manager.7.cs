@@ -2,9 +2,6 @@ using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using System;
 using System.Data;
 using System.Configuration;
-using Faceplate = IO.Faceplate;
-using IO.Installation;
-using BaseObject = IO.Client.BaseObject;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {
@@ -135,7 +132,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objFACP.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValue = row["Value"].ToString();
                             // On a Facp9050, a stored phone line value of "3" is replaced with
                             // "1". All other values are kept as read.
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 if (objFACP.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValue == "3")
                                 {
@@ -148,7 +145,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValue = row["Value"].ToString();
                             // Applies the same "3" to "1" replacement for the secondary line on a
                             // Facp9050.
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 if (objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValue == "3")
                                 {
@@ -237,7 +234,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             // Inside the foreach, continue skips straight to the next row. In this
                             // switch it has the same effect as break, and this field is left
                             // untouched on a Facp9050.
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
@@ -245,7 +242,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "PrinterBaud":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
@@ -308,98 +305,98 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         case "NAC3AutoSil":
                             // A Facp9050 ignores every NAC3 and NAC4 row, so nacs[2] and nacs[3]
                             // are never read or written for that model.
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].autoSilence.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC3Coding":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].coding.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC3Enable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].nACEnabled.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC3Silenceable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].silenceable.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC3SilInhibit":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].oneminuteSilenceInhibit.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC3Sync_Type":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].synchronizationType.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC3Type":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[2].typeCode.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4AutoSil":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[3].autoSilence.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4Coding":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[3].coding.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4Enable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[3].nACEnabled.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4Silenceable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[3].silenceable.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4SilInhibit":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
                             objFACP.systemConfigData.inputOutput.nacs[3].oneminuteSilenceInhibit.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4Sync_Type":
-                             if (objFACP is IO.FACPAddressable.Facp9050)
+                             if (objFACP is Facp9050)
                              {
                                  continue;
                              }
                             objFACP.systemConfigData.inputOutput.nacs[3].synchronizationType.strFeatureValue = row["Value"].ToString();
                             break;
                         case "NAC4Type":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
@@ -424,7 +421,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         // ignored for other panels. After the value is stored, the matching entry
                         // in udtDefault supplies the display text.
                         case "LockEnable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.ann80Options.lockEnable.strFeatureValue = row["Value"].ToString();
                                 // If no udtDefault entry matches, strFeatureValueDesc keeps its
@@ -442,7 +439,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AckEnable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.ann80Options.ackEnable.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.ann80Options.ackEnable.udtDefault.Length; i++)
@@ -458,7 +455,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "SilenceEnable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.ann80Options.silenceEnable.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.ann80Options.silenceEnable.udtDefault.Length; i++)
@@ -474,7 +471,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "PiezoEnable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.ann80Options.annPiezo.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.ann80Options.annPiezo.udtDefault.Length; i++)
@@ -490,7 +487,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "ResetEnable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.ann80Options.resetEnable.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.ann80Options.resetEnable.udtDefault.Length; i++)
@@ -506,7 +503,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "DrillEnable":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.ann80Options.drillEnable.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.ann80Options.drillEnable.udtDefault.Length; i++)
@@ -522,7 +519,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "PrinterSupervision":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.annSGPG.annPrinterSupervision.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.annSGPG.annPrinterSupervision.udtDefault.Length; i++)
@@ -538,7 +535,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AnnSerialBaud":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.annSGPG.serialBaud.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.annSGPG.serialBaud.udtDefault.Length; i++)
@@ -554,7 +551,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AnnSerialBits":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.annSGPG.serialBits.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.annSGPG.serialBits.udtDefault.Length; i++)
@@ -570,7 +567,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AnnStopBits":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.annSGPG.stopBits.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.annSGPG.stopBits.udtDefault.Length; i++)
@@ -586,7 +583,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AnnParityBits":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.annSGPG.parityBits.strFeatureValue = row["Value"].ToString();
                                 for (int i = 0; i < objFACP.systemConfigData.annBus.annSGPG.parityBits.udtDefault.Length; i++)
@@ -602,7 +599,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AnnOptionPrinter":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 // The stored value is inverted: "0" becomes "1" and "1" becomes
                                 // "0". Other values pass through unchanged. The description lookup
@@ -633,7 +630,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             }
                             break;
                         case "AnnSPGTimer":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 // The raw timer value doubles as its description; there is no
                                 // lookup through udtDefault.
@@ -643,7 +640,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "AnnBusEnabled":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.annBus.AnnBusEnable.strFeatureValue = row["Value"].ToString();
                                 // This loop does not break on a match, so if udtDefault holds
@@ -764,7 +761,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         case "NAC1Zone0":
                             // For the Facp9050, Facp9200 and Facp9600, the value "255" clears the
                             // zone to an empty string. On other panels, "255" is stored as read.
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone1.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone1.strFeatureValueDesc = "";
@@ -777,7 +774,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                 // first zone slot the replacement is "0", while the other slots
                                 // are cleared to "". A non-numeric value throws inside the inner
                                 // try and is kept unchanged.
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     // The length check avoids calling Convert on an empty string,
                                     // which would throw a FormatException.
@@ -802,7 +799,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC1Zone1":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone2.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone2.strFeatureValueDesc = "";
@@ -811,7 +808,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone2.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone2.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[0].zone2.strFeatureValue.Length > 0)
                                     {
@@ -836,7 +833,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC1Zone2":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone3.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone3.strFeatureValueDesc = "";
@@ -845,7 +842,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone3.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone3.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[0].zone3.strFeatureValue.Length > 0)
                                     {
@@ -868,7 +865,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC1Zone3":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone4.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone4.strFeatureValueDesc = "";
@@ -877,7 +874,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone4.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone4.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[0].zone4.strFeatureValue.Length > 0)
                                     {
@@ -900,7 +897,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC1Zone4":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone5.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone5.strFeatureValueDesc = "";
@@ -909,7 +906,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone5.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[0].zone5.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[0].zone5.strFeatureValue.Length > 0)
                                     {
@@ -932,7 +929,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC2Zone0":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValueDesc = "";
@@ -941,7 +938,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValue.Length > 0)
                                     {
@@ -966,7 +963,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC2Zone1":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValueDesc = "";
@@ -975,7 +972,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValue.Length > 0)
                                     {
@@ -998,7 +995,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC2Zone2":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValueDesc = "";
@@ -1007,7 +1004,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue.Length > 0)
                                     {
@@ -1030,7 +1027,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC2Zone3":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValueDesc = "";
@@ -1039,7 +1036,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValue.Length > 0)
                                     {
@@ -1062,7 +1059,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC2Zone4":
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValueDesc = "";
@@ -1071,7 +1068,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValue = row["Value"].ToString();
                                 objFACP.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValueDesc = row["Value"].ToString();
-                                if (objFACP is IO.FACPAddressable.Facp9050)
+                                if (objFACP is Facp9050)
                                 {
                                     if (objFACP.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValue.Length > 0)
                                     {
@@ -1097,11 +1094,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             // The Facp9050 exits here, so the later 255 test only ever applies to
                             // the Facp9200 and Facp9600, and no upper bound of 19 is applied to
                             // NAC3 or NAC4 zones.
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone1.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone1.strFeatureValueDesc = "";
@@ -1114,11 +1111,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC3Zone1":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone2.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone2.strFeatureValueDesc = "";
@@ -1131,11 +1128,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC3Zone2":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone3.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone3.strFeatureValueDesc = "";
@@ -1148,11 +1145,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC3Zone3":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone4.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone4.strFeatureValueDesc = "";
@@ -1165,11 +1162,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC3Zone4":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone5.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[2].zone5.strFeatureValueDesc = "";
@@ -1182,11 +1179,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC4Zone0":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone1.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone1.strFeatureValueDesc = "";
@@ -1199,11 +1196,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC4Zone1":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone2.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone2.strFeatureValueDesc = "";
@@ -1216,11 +1213,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC4Zone2":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone3.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone3.strFeatureValueDesc = "";
@@ -1233,11 +1230,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC4Zone3":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone4.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone4.strFeatureValueDesc = "";
@@ -1250,11 +1247,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             break;
 
                         case "NAC4Zone4":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 continue;
                             }
-                            if (row["Value"].ToString() == "255" && ((objFACP is IO.FACPAddressable.Facp9050) || (objFACP is IO.FACPAddressable.Facp9200) || (objFACP is IO.FACPAddressable.Facp9600)))
+                            if (row["Value"].ToString() == "255" && ((objFACP is Facp9050) || (objFACP is Facp9200) || (objFACP is Facp9600)))
                             {
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone5.strFeatureValue = "";
                                 objFACP.systemConfigData.inputOutput.nacs[3].zone5.strFeatureValueDesc = "";
@@ -1309,21 +1306,21 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         // The Zone17, Zone18 and Zone19 rows are used only on a Facp9050, where
                         // they fill the zone97, zone98 and zone99 settings.
                         case "Zone17PAS":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.inputOutput.zone97PAS.strFeatureValue = row["Value"].ToString();
                             }                                 
                             break;
 
                         case "Zone18Pre":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.inputOutput.zone98PreSignal.strFeatureValue = row["Value"].ToString();
                             }                                 
                             break;
 
                         case "Zone19Future":
-                            if (objFACP is IO.FACPAddressable.Facp9050)
+                            if (objFACP is Facp9050)
                             {
                                 objFACP.systemConfigData.inputOutput.zone99TwoStage.strFeatureValue = row["Value"].ToString();
                             }                            

@@ -1,11 +1,7 @@
 namespace Honeywell.Zenvefen.PKPlus.Panel {
     using System;
-    using Honeywell.Zenvefen.PKPlus.SystemDBFunctions;
     using Honeywell.Zenvefen.NFPA;
     using System.Windows.Forms;
-    using Honeywell.Zenvefen.PKPlus.SystemInterface;
-    using Honeywell.Zenvefen.NotifierProducts;
-    using Honeywell.Zenvefen.PKPlus.RecordsMaintenance;
 
     public partial class Manager {
         /// <summary>

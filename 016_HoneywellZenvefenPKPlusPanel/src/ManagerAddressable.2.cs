@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.OleDb;
-using Honeywell.Zenvefen.Utilities.Logger;
-using Honeywell.Zenvefen.PKPlus.Constants;
-using Honeywell.Zenvefen.PKPlus.Globals;
 using Honeywell.Zenvefen.PKPlus.Application;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 
@@ -339,8 +336,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     foreach (DataRow dr in dsPanelRevision.Tables[0].Rows)
                     {
                         objPanelRevisionAddr.lngPanelRevisionID = int.Parse(dr["PanelRevisionId"].ToString());
-                        objPanelRevisionAddr.strAssemblyName = dr["RevisionText"].ToString();
-                        objPanelRevisionAddr.strpanelRevisiontext = dr["AssemblyName"].ToString();
+                        objPanelRevisionAddr.strAssemblyName = dr["AssemblyName"].ToString();
+                        objPanelRevisionAddr.strpanelRevisiontext = dr["RevisionText"].ToString();
                     }
                 }
                 return objPanelRevisionAddr;
@@ -589,7 +586,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 string strselectquery = "";             
                 // The filter FeatureCategoryId=17 limits the rows to the ANN bus features that the
                 // public caller reports.
-                strselectquery = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + "and f.FeatureCategoryId=17 order by f.FeatureID";
+                strselectquery = "SELECT * FROM FeaturesDiffDownload f WHERE f.PanelFirmwareId= " + nPanelFirmwareID + " and f.FeatureCategoryId=17 order by f.FeatureID";
                 
                 dsFeatureValueMap = dataAccessFixed.ExecuteDataSet(strselectquery, CommandType.Text);
                 // The shared diff list is cleared only when rows come back. On a -3 result,

@@ -3,18 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Panel.Common;
-using Honeywell.Zenvefen.Panel.Common;
-using Honeywell.Zenvefen.PKPlus.Panel.Device;
-using Honeywell.Zenvefen.Panel.Device;
-using Honeywell.Zenvefen.Panel.Device.Addressable;
-using Honeywell.Zenvefen.PKPlus.Panel.Database;
-using Honeywell.Zenvefen.PKPlus.Panel.Database.Addressable;
-using Honeywell.Zenvefen.Panel.FACP;
-using Honeywell.Zenvefen.Panel.FACP.Addressable;
 using Honeywell.Zenvefen.PSTools.Globals;
-using static Honeywell.Zenvefen.PKPlus.Panel.Common.DACT;
-using Honeywell.Zenvefen.PKPlus.Panel.Database.FACP;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -1,25 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Honeywell.Zenvefen.UCMS;
-using Honeywell.Zenvefen.Base;
-using Honeywell.Zenvefen.Base.Globals;
-using Honeywell.Zenvefen.Entity;
-using Honeywell.Zenvefen.Entity.Panel;
-using Honeywell.Zenvefen.Entity.GUI;
-using Honeywell.Zenvefen.Entity.Panel.Addressable;
-using Honeywell.Zenvefen.Entity.Panel.Addressable.Devices;
-using Honeywell.Zenvefen.Entity.Plugins;
-using Honeywell.Zenvefen.Entity.Builder.Addressable;
-using Honeywell.Zenvefen.Entity.Builder.Addressable.Devices;
-using Honeywell.Zenvefen.Entity.Builder.Conventional;
-using Honeywell.Zenvefen.Entity.Builder.Conventional.Devices;
-using Honeywell.Zenvefen.DAL.Addressable;
-using Honeywell.Zenvefen.DAL.Addressable.Devices;
-using Honeywell.Zenvefen.Entity.SBC.Devices;
-using Honeywell.Zenvefen.DAL.SBC.Devices;
-using Honeywell.Zenvefen.Persistence;
-using Honeywell.Zenvefen.Persistence.EntityClasses;
-using Honeywell.Zenvefen.Persistence.HelperClasses;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
 {

@@ -3,9 +3,6 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using Honeywell.Globals;
-    using FACPDatabase;
-    using Honeywell.Zenvefen.PKPlus.Database.SQLite;
 
     /// <summary>
     /// class Manager

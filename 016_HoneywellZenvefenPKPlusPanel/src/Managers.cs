@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Honeywell.Zenvefen.PKPlus.ApplicationLibrary;
-using Honeywell.Zenvefen.PKPlusDataAccess;
-using Honeywell.Zenvefen.PKPlus.Logging;
-using Honeywell.Zenvefen.NetworkProtocol;
 using System.Reflection;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel

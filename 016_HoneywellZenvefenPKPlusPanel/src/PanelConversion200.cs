@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using PkPlusUploadPanel;
 using Honeywell.Zenvefen.PSTools.Globals;
 
 namespace Honeywell.Zenvefen.PKPlus.Panel
@@ -27,7 +26,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 //IM 20160126 converting as the intPaneltype value from pk plus(4) to deltascan(5)
                 upgraded.intPanelType = 5;
                 //Get the Event label from Database based on Protocol Type and assign it in the below way
-                PKPlus.Manager objMngr = new PKPlus.Manager();
+                Manager objMngr = new Manager();
                 // Starts at Contact ID's protocol type. Each communicator branch below sets it
                 // again before use.
                 int iProtocolType = 1;

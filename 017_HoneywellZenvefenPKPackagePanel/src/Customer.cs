@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic; 
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess; 
 using Honeywell.Zenvefen.PKPackage.Panel; 
-using Honeywell.Zenvefen.PKPackage.Utility;
 using System.Data;
 using System.Configuration;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using Honeywell.Zenvefen.PKPackage.Utility;
-using Honeywell.Zenvefen.PKPackage.Data;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Panel.Base_Classes;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {

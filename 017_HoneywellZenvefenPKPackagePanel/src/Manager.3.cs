@@ -17,6 +17,14 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         }
 
         /// <summary>
+        /// Splits the text at each delimiter; empty pieces are kept, so "a;b;" gives "a", "b", "".
+        /// </summary>
+        public static string[] parseString(char chrDelimiter, string strText)
+        {
+            return strText.Split(chrDelimiter);
+        }
+
+        /// <summary>
         ///  Saves custom data (noun or adjective) in panel configuration database.
         /// </summary>
         /// <param name="strCustomType">Specifies the type of custom data (Noun or Adjective).</param>

@@ -1,7 +1,5 @@
 using System;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Reporting;
-using FACP;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {

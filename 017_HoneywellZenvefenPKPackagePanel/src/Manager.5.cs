@@ -1,9 +1,7 @@
 using System;
 using System.Threading;
-using Honeywell.Zenvefen.DataAccess;
 using Honeywell.Zenvefen.PKPackage;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.Utility;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {

@@ -127,14 +127,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the text can sit inside a quoted SQL literal; null passes
-        /// through as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string strValue)
-        {
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
         #endregion
 
         #region History
@@ -541,6 +533,51 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             {
                 strErrorMsg = ex.Message.ToString();
                 return -1;
+            }
+        }
+
+        // Gets History Data from the uploaded history data string
+        public History GetHistoryDataFromDBForEachGroup(string strHistoryGroup, string strHistoryData, ref FACP facp)
+        {
+            // Each row is "type,number,zoneType,hour,minute,month,day,year" and ends with ';', as
+            // AddHistoryDataToDB writes it. The type and the number are decoded like the walk test
+            // event and the zone type like the walk test zone type, so each is run through
+            // GetWalktestDataFromDBForEachGroup as a walk test row without the other column.
+            History history = new History();
+
+            try
+            {
+                if (strHistoryData.Length > 0 && strHistoryData.EndsWith(";"))
+                {
+                    string[] strHistoryRows = parseString(';', strHistoryData);
+                    string strTypeRows = "";
+                    string strNumberRows = "";
+                    for (int i = 0; i < (strHistoryRows.Length - 1); i++)
+                    {
+                        string[] strHistoryColumn = parseString(',', strHistoryRows[i]);
+                        string strRest = string.Join(",", strHistoryColumn, 2, strHistoryColumn.Length - 2);
+                        strTypeRows += strHistoryColumn[0] + "," + strRest + ";";
+                        strNumberRows += strHistoryColumn[1] + "," + strRest + ";";
+                    }
+                    WalkTest udtTypes = GetWalktestDataFromDBForEachGroup(strHistoryGroup, strTypeRows, ref facp);
+                    WalkTest udtNumbers = GetWalktestDataFromDBForEachGroup(strHistoryGroup, strNumberRows, ref facp);
+                    for (int i = 0; i < (strHistoryRows.Length - 1); i++)
+                    {
+                        string[] strHistoryColumn = parseString(',', strHistoryRows[i]);
+                        history.historyEvents[i].historyEventType.strFeatureValue = strHistoryColumn[0];
+                        history.historyEvents[i].historyEventType.strFeatureValueDesc = udtTypes.walktestEvents[i].walktestEventNumber.strFeatureValue;
+                        history.historyEvents[i].historyEventNumber.strFeatureValue = udtNumbers.walktestEvents[i].walktestEventNumber.strFeatureValue;
+                        history.historyEvents[i].historyEventZoneType.strFeatureValue = strHistoryColumn[2];
+                        history.historyEvents[i].historyEventZoneType.strFeatureValueDesc = udtNumbers.walktestEvents[i].walktestEventZoneType.strFeatureValueDesc;
+                        history.historyEvents[i].historyEventDateTime = udtNumbers.walktestEvents[i].walktestEventTimeDate;
+                    }
+                }
+                return history;
+            }
+            catch (Exception objException)
+            {
+                strErrorMsg = objException.Message.ToString();
+                return null;
             }
         }
 

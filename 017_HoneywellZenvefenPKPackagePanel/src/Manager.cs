@@ -8,8 +8,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
     using System.Data;
     using Honeywell.Zenvefen.NFPA ;
     using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-    using Honeywell.Zenvefen.PKPackage.Data.BusinessObjects;
-    using Honeywell.Zenvefen.PKPackage.Data;
     using Honeywell.Zenvefen.PKPlus.Application;
     using System.Configuration;
     

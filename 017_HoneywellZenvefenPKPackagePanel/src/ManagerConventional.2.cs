@@ -7,15 +7,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
     public partial class Manager
     {
         /// <summary>
-        /// Doubles each single quote so a value can sit inside a quoted SQL literal; for example,
-        /// O'Neil becomes O''Neil. A null input stays null, and concatenating null adds nothing, so
-        /// the literal becomes ''.
-        /// </summary>
-        private static string EscapeSqlText(string strValue)
-        {
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
-        /// <summary>
         /// Returns 0, 1 or -1 according to the branch taken and the row count. Any exception is
         /// caught, its message is stored in strErrorMsg, and the method returns -1. The GroupNo
         /// argument is not read here.
@@ -88,7 +79,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     }
                     
                     int iRows = objDataAccessLayerFixedDB.ExecuteQuery(strQuery, CommandType.Text);
-                    if (iRows != 0)
+                    if (iRows == 0)
                         return -1;                   
                 }
                 return 0;

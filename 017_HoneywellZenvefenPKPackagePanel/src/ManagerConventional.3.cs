@@ -1,11 +1,6 @@
 using System;
 using System.Data;
-using Honeywell.Zenvefen.PKPackage.Data;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.ErrorLogging;
-using Honeywell.Zenvefen.PKPackage.Utility;
-using Honeywell.ZenveFen.PKPackage.Mapping;
-using Honeywell.Zenvefen.FACPConventional;
 
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {

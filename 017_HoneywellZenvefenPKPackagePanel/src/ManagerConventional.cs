@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using BlobManager = Honeywell.Zenvefen.PKPlus.Application.BlobManager;
 using DataAccessLayer = Honeywell.Zenvefen.PKPackage.Data.DataAccess.DataAccessLayerBaseClass;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.Utils;
 namespace Honeywell.Zenvefen.PKPackage.Panel
 {
     public partial class Manager

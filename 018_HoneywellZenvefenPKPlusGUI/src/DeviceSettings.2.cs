@@ -2,12 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Utility;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Utility;
-using Honeywell.Zenvefen.PKPlus.Factory;
-using Honeywell.Zenvefen.PKPlus.Common;
-using Honeywell.Zenvefen.PKPlus.Information;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     public partial class DeviceSettings : System.Windows.Forms.Form

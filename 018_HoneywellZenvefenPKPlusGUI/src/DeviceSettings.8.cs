@@ -5,12 +5,9 @@ using System.Collections;
 using Microsoft.Win32;
 using System.Linq;
 using Honeywell.Zenvefen;
-using CommunicationAddressable;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using PanelApplicationAddressable;
-using Honeywell.Zenvefen.PKPlus.GUI.Src;
-using ManagerAddressable;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

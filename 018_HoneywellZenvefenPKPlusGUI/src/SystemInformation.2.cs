@@ -1,16 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using FACPNFPA.BusinessObjects;
 
-using Honeywell.Zenvefen.PS_Tools.Packages.GUI;
-using Honeywell.Zenvefen.Stellent;
-using Honeywell.Zenvefen.PKAdmin.PkPlusReports;
-using Honeywell.Zenvefen.PKPlus.PkPlusReports;
-using Honeywell.Zenvefen.PkAdmin.PK97LegacyReports;
-using Honeywell.Zenvefen.PkAdmin.Ulmaps;
-using Honeywell.Zenvefen.FireSafeWeb;
-using Honeywell.Zenvefen.PKPlus.GUI.NFPAReports;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -7,7 +7,6 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using System.Xml.Serialization;
 using System.IO;
 using ReportManager = PkPlusReports.PkPlusReportLib;
-using Honeywell.Zenvefen.PKPlusAnnBusComm.Panel;
 /******************************************************************************
  * File Name           : Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.cs
  * System(s)           : Report Generator

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PanelApplication;
 using System.Drawing.Drawing2D;
-using Honeywell.Zenvefen.Utility;
 
 
 namespace Honeywell.Zenvefen.PKPlus.GUI 

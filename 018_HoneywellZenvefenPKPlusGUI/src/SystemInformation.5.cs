@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using ManagerAddressable.Common;
 using Microsoft.Win32;
-using PkPlusReports.Common;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI 
 {

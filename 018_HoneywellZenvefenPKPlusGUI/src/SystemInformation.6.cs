@@ -4,23 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using CommunicationAdd;
-using FACPAddressable;
-using ManagerApp;
-using ManagerApplication;
-using ApplicationAddressable;
 using NFPAReports;
 using ApplicationNFPA;
-using FACPDLL;
-using ApplicationUFPAddressable;
-using Manager;
-using FACPBVR;
-using FACPNFPA;
 using PanelApplicationAddressable;
-using Report;
 using PkPlusReports;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Zenvefen.PSTools.FileSystemOperations;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

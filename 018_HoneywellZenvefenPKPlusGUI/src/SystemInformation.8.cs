@@ -59,3 +59,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         #endregion
     }
 }
+
+namespace Honeywell.Zenvefen.PKPlus.GUI
+{
+    /// <summary>
+    /// Indexes into CustomerDetail.arlMessages (Messages.MessageId) used by the configuration screen.
+    /// </summary>
+    public enum MessageConstants
+    {
+        MSG_DATA_WILL_BE_SAVED = 3,
+        MSG_TITLE_INFORMATION = 4,
+        MSG_CONFIGURATION_SAVED = 5,
+        MSG_DUPLICATE_RECORD = 6,
+        MSG_OVERWRITE_CONFIGURATION = 7,
+        MSG_DATABASE_ERROR = 8,
+        MSG_TITLE_ERROR = 19,
+    }
+}

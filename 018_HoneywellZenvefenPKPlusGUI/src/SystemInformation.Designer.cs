@@ -7,9 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using Honeywell.Zenvefen.Interface;
-using Honeywell.Zenvefen.GUIUtility;
-using Honeywell.Zenvefen.Utility;
 
 #endregion Using directives
 

@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PK.DAL;
-using Honeywell.Zenvefen.PKPlus.Common;
-using Honeywell.Zenvefen.PKPlus.Interface;
-using Honeywell.Zenvefen.PKPlus.BLL;
 using Honeywell.Zenvefen.PSTools.Globals;
 
 

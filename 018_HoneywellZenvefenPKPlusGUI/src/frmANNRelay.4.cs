@@ -3,18 +3,9 @@ using System.Timers;
 using System.Resources;
 
 //Global object references
-using Honeywell.Zenvefen.PkPlus;
 using Honeywell.Zenvefen.PSTools.Globals;
 
 //Reference objects
-using FACPConfigurator.cFACP;
-using FACPConfigurator.cLCD;
-using FACPConfigurator.cZoneSeq;
-using FACPConfigurator.cFA;
-using FACPConfigurator.cNFPA;
-using FACPConfigurator.cPrintout;
-using FACPConfigurator.cSlc;
-using FACPConfigurator.cStatus;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Addressing;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
 	public partial class frmANNRelay : System.Windows.Forms.Form

@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommunicationAddressable;
-using FACPAddressable;
-using ManagerAddressable;
-using PanelTools;
 using Honeywell.Zenvefen.PSTools.Globals;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -1,14 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Database;
-using Honeywell.Zenvefen.PKPlus.Reports;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Zenvefen.PKPlus.Manager;
-using Honeywell.Zenvefen.PKPlus.CommunicationsManager;
-using Honeywell.Zenvefen.PSTools.Report;
-using Honeywell.Zenvefen.PSTools.FACP;
-using Honeywell.Zenvefen.PKPlus.FACP.S300;
-using Honeywell.Zenvefen.PKPlus.SerialCommunicator;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.LocalMessaging.Messages;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

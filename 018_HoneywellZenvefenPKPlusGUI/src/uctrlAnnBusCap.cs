@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PkplusTools;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

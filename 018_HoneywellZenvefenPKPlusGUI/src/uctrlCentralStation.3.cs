@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Util;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPlus.Addressable.Panel.Panel;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

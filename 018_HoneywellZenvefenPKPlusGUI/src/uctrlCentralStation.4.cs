@@ -1,4 +1,3 @@
-using Honeywell.Zenvefen.PKPlus.Global;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System;
 using System.Drawing;

@@ -3,16 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Honeywell.Zenvefen.Globals;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.Globals.Addressable;
-using Honeywell.Zenvefen.PKPlus.FACPCommunication;
-using Honeywell.Zenvefen.PKPlus.Addressable;
-using Honeywell.Zenvefen.PKPlus.FACPConfiguration;
-using Honeywell.Zenvefen.PKPlus.GlobalsVariables;
-using Honeywell.Zenvefen.PKPlus.FileIO;
-using Honeywell.Zenvefen.PKPlus.FACPOperations;
-using Honeywell.Zenvefen.PKPlus.FACPReports;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using PanelApplicationAddressable;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.Gui;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.IO;
 using iptb;

@@ -1,13 +1,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PkPlusReports;
-using Honeywell.Zenvefen.PKPlus.Reports;
-using FACPTools;
-using Report.Fonts;
 using Honeywell.Zenvefen.PSTools;
 using Honeywell.Zenvefen.PSTools.Globals;
-using FACP;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -4,13 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PkPlus.GUI;
-using Honeywell.Zenvefen.PKPlus.Config;
-using Honeywell.Zenvefen.PKPlus.Common;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PkPlus.Audit;
-using Honeywell.Zenvefen.PKPlus.Message;
-using FSUserControl;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -2,14 +2,9 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.DB;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.DB.Properties;
 
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPackage.Globals;
-using Honeywell.Zenvefen.PKPackage.Usermanagement;
-using PKPlusReport;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

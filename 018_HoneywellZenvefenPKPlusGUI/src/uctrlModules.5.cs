@@ -1,12 +1,7 @@
+using System;
 using System.Collections;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.ApplicationUI;
-using PKPModel.DeviceModel.MX;
-using Report.ReportDBAccess;
-using Report.ReportUI;
-using PkPlusReports.ProgramReportUI;
-using Honeywell.Zenvefen.Admin;
-using FSTools;
+using Honeywell.Zenvefen.PKPlus.Panel;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -21,6 +16,167 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         #endregion
+        /// <summary>
+        /// Grid column positions of gridModules: column 0 is the selection check box, the bound
+        /// columns of dtModules follow in table order.
+        /// </summary>
+        protected enum Cols
+        {
+            Loop = 1,
+            Address,
+            Type,
+            Activation,
+            Alarm,
+            Monitor,
+            Supr,
+            Trouble,
+        }
+
+        /// <summary>
+        /// The module rows of the configuration shown in gridModules; DeviceSettings adds and edits
+        /// rows of it.
+        /// </summary>
+        public static System.Data.DataTable dtModules;
+        public static InputOutputTypesForDevices[] objDeviceType;
+        public static bool bIsCanadianOption = false;
+
+        private bool bisEmpty = false;
+        private bool bSearchFlag = false;
+        private bool bIsSelectAll = false;
+        private bool SelectAllManual = false;
+        private int iCheckCounter = 0;
+        private int iGraphicalAddressIndexLoop1 = 0;
+        private int iGraphicalAddressIndexLoop2 = 0;
+        private int iGraphicalAddressIndexLoop3 = 0;
+        private string strMessage = "Unable to find FS-Tools Help file, Please reinstall the application for launching the application.";
+        private const string strEditMessage = "Selected devices are not of the same type. Please select devices of the same type to edit.";
+
+        public uctrlModules()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Builds dtModules from the configured modules of objFacp, binds it to gridModules and
+        /// draws the loop maps. Returns 0, or -1 if an exception is caught.
+        /// </summary>
+        public virtual int FillControls(ref Panel.FACP objFacp)
+        {
+            try
+            {
+                dtModules = new System.Data.DataTable("Modules");
+                foreach (string strColumn in new string[] { "Loop", "Address", "Type", "Z1", "Z2", "Z3", "Z4", "Z5", "Custom Label", "Status", "Silenceable", "WalkTest", "Presignal", "PAS", "Control Module DelayTimer Enable", "Device Installed", "MNS Override", "RowId" })
+                    dtModules.Columns.Add(strColumn);
+                for (int i = 0; i < objFacp.deviceConfigData.module.Length; i++)
+                {
+                    Panel.Device udtModule = objFacp.deviceConfigData.module[i];
+                    if (udtModule == null || string.IsNullOrEmpty(udtModule.DeviceAddress.strFeatureValue))
+                        continue;
+                    dtModules.Rows.Add(udtModule.LoopId.strFeatureValue, udtModule.DeviceAddress.strFeatureValue, udtModule.DeviceTypeDescription.strFeatureValueDesc,
+                        udtModule.Zone1.strFeatureValue, udtModule.Zone2.strFeatureValue, udtModule.Zone3.strFeatureValue, udtModule.Zone4.strFeatureValue, udtModule.Zone5.strFeatureValue,
+                        udtModule.CustomLabel.strFeatureValue, udtModule.Status.strFeatureValue == "1" ? "Enable" : "Disable", udtModule.DeviceSilenceable.strFeatureValueDesc,
+                        (udtModule.DeviceWalktestable.strFeatureValue == "1").ToString(), (udtModule.PreSignalEnabled.strFeatureValue == "1").ToString(), (udtModule.PASEnabled.strFeatureValue == "1").ToString(),
+                        (udtModule.Delay_Timer.strFeatureValue == "1").ToString(), (udtModule.DeviceInstalled.strFeatureValue == "1").ToString(), udtModule.MNSOverride.strFeatureValueDesc, dtModules.Rows.Count);
+                }
+                gridModules.DataSource = dtModules;
+                gridModules.Columns["RowId"].Visible = false;
+                foreach (DataGridView gridLoop in new DataGridView[] { gridModulesGraphicalLoop1, gridModulesGraphicalLoop2, gridModulesGraphicalLoop3 })
+                {
+                    gridLoop.Rows.Clear();
+                    gridLoop.Columns.Clear();
+                    for (int iColumn = 0; iColumn < 10; iColumn++)
+                        gridLoop.Columns.Add(new DataGridViewImageColumn());
+                    gridLoop.Rows.Add(16);
+                }
+                for (int iIndex = 0; iIndex < dtModules.Rows.Count; iIndex++)
+                    editGraphicalGrid(iIndex);
+                return 0;
+            }
+            catch (System.Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// The icon file of a device type code in the FSTool-Icons folder.
+        /// </summary>
+        private string getImage(string strDeviceType)
+        {
+            return "ICO" + strDeviceType + ".JPG";
+        }
+
+        /// <summary>
+        /// Loop maps hold 10 addresses a row: address 1 is row 0 column 0, address 11 row 1 column 0.
+        /// </summary>
+        private int getRowIndex(int iAddress)
+        {
+            return (iAddress - 1) / 10;
+        }
+
+        private int getColumnIndex(int iAddress)
+        {
+            return (iAddress - 1) % 10;
+        }
+
+        /// <summary>
+        /// Lists the distinct custom labels of the configured modules in cmbValue.
+        /// </summary>
+        private void populatelabelsInCombo()
+        {
+            cmbValue.Items.Clear();
+            for (int i = 0; i < SystemInformation.objFacp.deviceConfigData.module.Length; i++)
+            {
+                if (String.IsNullOrEmpty(SystemInformation.objFacp.deviceConfigData.module[i].DeviceAddress.strFeatureValueDesc))
+                    continue;
+                string strCustomLabel = SystemInformation.objFacp.deviceConfigData.module[i].CustomLabel.strFeatureValue;
+                if (!isDuplicate(strCustomLabel))
+                    cmbValue.Items.Add(strCustomLabel);
+            }
+            if (cmbValue.Items.Count > 0)
+                cmbValue.SelectedIndex = 0;
+        }
+
+        public void CanadianChange(bool bIsCanadian)
+        {
+            bIsCanadianOption = bIsCanadian;
+        }
+
+        /// <summary>
+        /// CLIP allows module addresses 1-99 only. Returns false, with the message, when a module
+        /// above 99 is configured and CLIP is chosen.
+        /// </summary>
+        public bool LoopProtocolChanges(int iSelectedIndex, out string strModuleMessage)
+        {
+            strModuleMessage = "";
+            if (iSelectedIndex != (int)ProtocolType.Clip || dtModules == null)
+                return true;
+            foreach (System.Data.DataRow row in dtModules.Rows)
+            {
+                if (Convert.ToInt32(row["Address"]) > 99)
+                {
+                    strModuleMessage = "CLIP Protocol selected for loop. Modules with addresses above 99 are configured.";
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private void btnAddDevice_Click(object sender, EventArgs e)
+        {
+            DeviceSettings.bIsCanadian = bIsCanadianOption;
+            DeviceSettings frm = null;
+            if ((SystemInformation.objFacp is Facp9200) || (SystemInformation.objFacp is Facp9050))
+                frm = new DeviceSettings9200(ref dtModules);
+            else
+                frm = new DeviceSettings(ref dtModules);
+            frm.ShowDialog();
+            dtModules.AcceptChanges();
+            for (int iIndex = 0; iIndex < dtModules.Rows.Count; iIndex++)
+                editGraphicalGrid(iIndex);
+            gridModules.Refresh();
+        }
+
         /// <summary>
         /// Static, so one counter is shared by every module control in the process; it starts at
         /// -1.
@@ -49,6 +205,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             iDeviceIOType = 0;
             iDeviceTypeId = 0;
+        }
+    }
+}
+
+namespace Honeywell.Zenvefen.PKPlus.GUI
+{
+    /// <summary>
+    /// Positions in deviceConfigData.udtModuleTypes of the generic module types.
+    /// </summary>
+    public class ModuleGeneric
+    {
+        public enum Type
+        {
+            Module = 0,
         }
     }
 }

@@ -541,7 +541,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             else if (Convert.ToInt32(dtModules.Rows[iIndex]["Loop"]) == 3)
                 iConfiguredIndex = iAddress + 318;
             
-            string strPath = Application.StartupPath;
+            string strPath = System.Windows.Forms.Application.StartupPath;
              if(IsDebugRelease)
             {
                  if(strPath.Contains("exe"))

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPlus.ApplicationUI;
-using PKPModel.DeviceModel.MX;
-using Report.ReportDBAccess;
-using Report.ReportUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.OleDb;
 using System.Xml; 
-using Honeywell.Zenvefen.PKPackage.FSTools;
-using Honeywell.Zenvefen.PkPlusReports;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
 #endregion

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Reports;
 using NFPAReports;
-using Report;
 
 using Honeywell.Zenvefen.PKPlus.GUI;
 using PkPlusReports;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen;
-using Honeywell.Zenvefen.PMPackage;
 using Honeywell.Zenvefen.PSTools;
 using Honeywell.Zenvefen.PSTools.Globals;
 namespace Honeywell.Zenvefen.PKPlus.GUI

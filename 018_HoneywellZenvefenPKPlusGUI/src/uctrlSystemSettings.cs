@@ -153,41 +153,41 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // false together whenever any one of them is checked.
                     if (SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9200)
                     {
-                        if ((this.btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked || this.uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked) || (this.uctrlNAC3.chk3MinuteSilenceInhibitEnabled.Checked || this.uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled.Checked))
+                        if ((btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked || uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked) || (uctrlNAC3.chk3MinuteSilenceInhibitEnabled.Checked || uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled.Checked))
                         {
-                            this.btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked = false;
-                            this.uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked = false;
-                            this.uctrlNAC3.chk3MinuteSilenceInhibitEnabled.Checked = false;
-                            this.uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled.Checked = false;
+                            btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked = false;
+                            uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked = false;
+                            uctrlNAC3.chk3MinuteSilenceInhibitEnabled.Checked = false;
+                            uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled.Checked = false;
                         }
                     }
                     // Remapping runs only when the option is turned on. Turning it off does not
                     // restore the earlier module types, so the mapping is one-way.
-                    if (this.uctrlModules.dtModules != null)
+                    if (uctrlModules.dtModules != null)
                     {
                         string str2 = "MNS EVENT";
                         string str3 = "PAS BYPASS";
                         string str4 = "TROUBLE MON";
-                        for (int j = 0; j < this.uctrlModules.dtModules.Rows.Count; j++)
+                        for (int j = 0; j < uctrlModules.dtModules.Rows.Count; j++)
                         {
                             int num3;
                             // A row whose type is "MONITOR" or the description at index 5 of the
                             // type table becomes a pull station. Both the grid row and the panel's
                             // module record are updated so the two stay in step.
-                            if ((this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "MONITOR") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[5].strDesc))
+                            if ((uctrlModules.dtModules.Rows[j]["Type"].ToString() == "MONITOR") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[5].strDesc))
                             {
                                 // The address column is one-based while the module array is
                                 // zero-based, so one is subtracted; a row on loop 2 is then
                                 // shifted by 0x9f (159). For example, address 5 on loop 1 gives
                                 // index 4, and address 5 on loop 2 gives index 4 + 159 = 163. Any
                                 // loop value other than 2 is treated like loop 1.
-                                num3 = Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Address"]);
+                                num3 = Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Address"]);
                                 num3--;
-                                if (Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
+                                if (Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
                                 {
                                     num3 += 0x9f;
                                 }
-                                this.uctrlModules.dtModules.Rows[j]["Type"] = "PULL STATION";
+                                uctrlModules.dtModules.Rows[j]["Type"] = "PULL STATION";
                                 SystemInformation.objFacp.deviceConfigData.module[num3].DeviceTypeDescription.strFeatureValueDesc = "PULL STATION";
                                 // The stored code is looked up by description on every pass. If no
                                 // table entry reads "PULL STATION", the description changes but
@@ -203,15 +203,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     }
                                 }
                             }
-                            else if ((this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "MEDIC ALERT") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "TORNADO ALRT") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "HAZARD ALERT") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "SUPERVSRY AR") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "PROCESS MON") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "PROCMON AR") || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[13].strDesc) || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[15].strDesc) || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x11].strDesc) || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x19].strDesc) || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x20].strDesc) || (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x22].strDesc))
+                            else if ((uctrlModules.dtModules.Rows[j]["Type"].ToString() == "MEDIC ALERT") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == "TORNADO ALRT") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == "HAZARD ALERT") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == "SUPERVSRY AR") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == "PROCESS MON") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == "PROCMON AR") || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[13].strDesc) || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[15].strDesc) || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x11].strDesc) || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x19].strDesc) || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x20].strDesc) || (uctrlModules.dtModules.Rows[j]["Type"].ToString() == SystemInformation.objFacp.deviceConfigData.udtModuleTypes[0x22].strDesc))
                             {
-                                num3 = Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Address"]);
+                                num3 = Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Address"]);
                                 num3--;
                                 // Here the grid row is rewritten before the loop shift is applied.
                                 // This order has no effect on the index, because the row's "Loop"
                                 // cell is read separately.
-                                this.uctrlModules.dtModules.Rows[j]["Type"] = "SUPERVISORY";
-                                if (Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
+                                uctrlModules.dtModules.Rows[j]["Type"] = "SUPERVISORY";
+                                if (Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
                                 {
                                     num3 += 0x9f;
                                 }
@@ -227,12 +227,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     }
                                 }
                             }
-                            else if (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == "DRILL SWITCH AR")
+                            else if (uctrlModules.dtModules.Rows[j]["Type"].ToString() == "DRILL SWITCH AR")
                             {
-                                num3 = Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Address"]);
+                                num3 = Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Address"]);
                                 num3--;
-                                this.uctrlModules.dtModules.Rows[j]["Type"] = "DRILL SWITCH";
-                                if (Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
+                                uctrlModules.dtModules.Rows[j]["Type"] = "DRILL SWITCH";
+                                if (Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
                                 {
                                     num3 += 0x9f;
                                 }
@@ -248,12 +248,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     }
                                 }
                             }
-                            else if (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == str2)
+                            else if (uctrlModules.dtModules.Rows[j]["Type"].ToString() == str2)
                             {
-                                num3 = Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Address"]);
+                                num3 = Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Address"]);
                                 num3--;
-                                this.uctrlModules.dtModules.Rows[j]["Type"] = str4;
-                                if (Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
+                                uctrlModules.dtModules.Rows[j]["Type"] = str4;
+                                if (Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
                                 {
                                     num3 += 0x9f;
                                 }
@@ -269,12 +269,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     }
                                 }
                             }
-                            else if (this.uctrlModules.dtModules.Rows[j]["Type"].ToString() == str3)
+                            else if (uctrlModules.dtModules.Rows[j]["Type"].ToString() == str3)
                             {
-                                num3 = Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Address"]);
+                                num3 = Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Address"]);
                                 num3--;
-                                this.uctrlModules.dtModules.Rows[j]["Type"] = str4;
-                                if (Convert.ToInt32(this.uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
+                                uctrlModules.dtModules.Rows[j]["Type"] = str4;
+                                if (Convert.ToInt32(uctrlModules.dtModules.Rows[j]["Loop"]) == 2)
                                 {
                                     num3 += 0x9f;
                                 }

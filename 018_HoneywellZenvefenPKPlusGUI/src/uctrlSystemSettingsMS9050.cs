@@ -1,15 +1,9 @@
 using System;
 using System.Data.SqlClient;
-using FACPCompilationCreation;
-using FACPCsvCreation;
-using FACPXmlCreation;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPackage.Reports;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using ManagerAddressable;
 using PkPlusReports;
-using Report;
 using System.Windows.Forms;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
@@ -220,18 +214,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (SystemInformation.objFacp is Facp9050)
                     {
                         // Both minute options are cleared together when either one is checked.
-                        if (uctrlNAC1.chkNAC1MinuteSilenceableEnabled.Checked || uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked)
+                        if (btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked || uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked)
                         {
-                            uctrlNAC1.chkNAC1MinuteSilenceableEnabled.Checked = false;
+                            btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked = false;
                             uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled.Checked = false;
                         }
                     }
 
                     //22-Sep-08: Set Auto - Silence for NAC1 & NAC2 as SILENCEABLE AFTER 8 MINUTES
-                    if (uctrlNAC1.cmbNACAutoSilence.SelectedIndex != 0)
+                    if (btnPrevious.cmbNACAutoSilence.SelectedIndex != 0)
                     {
-                        uctrlNAC1.cmbNACAutoSilence.SelectedIndex = 4;
-                        string StrSelDesc1 = uctrlNAC1.cmbNACAutoSilence.SelectedItem.ToString();
+                        btnPrevious.cmbNACAutoSilence.SelectedIndex = 4;
+                        string StrSelDesc1 = btnPrevious.cmbNACAutoSilence.SelectedItem.ToString();
                         for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].autoSilence.udtDefault.Length; i++)
                         {
                             if (StrSelDesc1 == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].autoSilence.udtDefault[i].strDesc)

@@ -78,7 +78,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // startup path ending in "Exe" becomes a path ending in "FSTool-Icons\". If the path
             // holds no "Exe", the file name is appended with no separator and Image.FromFile
             // throws FileNotFoundException.
-            String iconPath = Application.StartupPath;
+            String iconPath = System.Windows.Forms.Application.StartupPath;
             if (IsDebugRelease)
             {
                 if (iconPath.Contains("exe"))
@@ -154,7 +154,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if ((datagridVerify.Rows.Count > 0))
                 {
                     datagridVerify.Rows.Clear();
-                    String iconPath = Application.StartupPath;
+                    String iconPath = System.Windows.Forms.Application.StartupPath;
                     if (IsDebugRelease)
                     {
                         if (iconPath.Contains("exe"))
@@ -240,7 +240,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     foreach (DataGridViewRow gridRow in datagridVerify.Rows)
                     {
-                        String iconPath = Application.StartupPath;
+                        String iconPath = System.Windows.Forms.Application.StartupPath;
                         if (IsDebugRelease)
                         {
                             if (iconPath.Contains("exe"))

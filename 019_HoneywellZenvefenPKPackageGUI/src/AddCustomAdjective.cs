@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.GUI.Panel;
 using PanelApplicationConventional;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

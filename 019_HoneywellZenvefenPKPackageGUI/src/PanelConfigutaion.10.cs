@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
-using Honeywell.Zenvefen.PKPackage.Serial;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Report;
-using Honeywell.Zenvefen.PKPackage.EventHandling;
 using ManagerConsole = Honeywell.Zenvefen.PKPackage.Panel.Manager;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

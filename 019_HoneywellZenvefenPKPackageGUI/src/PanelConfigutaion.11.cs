@@ -1,12 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.ManagerPackage;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.GUI.RegulatoryControls;
-using Honeywell.Zenvefen.Utility;
-using Honeywell.Zenvefen.PKPackage.ApplicationModules;
-using FACPConventional;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     public partial class PanelConfigutaion : Form

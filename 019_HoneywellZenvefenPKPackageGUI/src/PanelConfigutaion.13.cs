@@ -1,13 +1,5 @@
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.ComFramework;
-using Honeywell.Zenvefen.PKPackage.ComFramework.TaskTypes;
-using Honeywell.Zenvefen.PKPackage.ComFramework.ExceptionHelper;
-using Honeywell.Zenvefen.Manager.NdlxReadWrite;
-using Honeywell.Zenvefen.Manager.FactoryDefaultRetrieval;
-using Honeywell.Zenvefen.Manager.DataPopulation;
-using Honeywell.Zenvefen.NFPAConventional.Data;
-using Honeywell.Zenvefen.NFPAConventional.Data.DataPopulation;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -1330,7 +1330,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.communicationformat.strFeatureValue == "2")
                         {
                             fillEventCodesForAdemcoSecondary();
-                            fillEventCodesSecondaryAdemco();
+                            fillEventCodesSecondaryNorvibex();
                         }
                         else
                         {

@@ -3,27 +3,8 @@ using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
 
-using Honeywell.AEServer;
-using Honeywell.AEServer.BusinessServices;
-using ZenveFen.PAI;
-using Honeywell.Zenvefen.Utility.GUI;
-using Honeywell.Zenvefen.Utility;
-using Honeywell.Zenvefen.Report.ReportFaults;
-using Honeywell.Zenvefen.Report.ReportWalktest;
-using Honeywell.Zenvefen.Report.ReportHistory;
-using Honeywell.Zenvefen.Report.ReportGeneral;
-using Honeywell.Zenvefen.Report.ReportSystemStatus;
-using Honeywell.Zenvefen.Report.ReportTroubleshoot;
-using Honeywell.Zenvefen.Report.ReportConfiguration;
-using Honeywell.Zenvefen.Report.ReportConfiguration.CentralStation;
-using Honeywell.Zenvefen.Report.ReportConfiguration.Printer;
-using Honeywell.Zenvefen.Report.ReportConfiguration.CA_X;
-using Honeywell.Zenvefen.Report.ReportBattery;
-using Honeywell.Zenvefen.Manager.ManagerGeneral;
-using Honeywell.Zenvefen.Manager.ManagerGUI.Conventional;
 using Element = Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.Manager.ManagerGUI;
-using Honeywell.Zenvefen.Manager.Conventional;
+using UploadDownload = Honeywell.Zenvefen.PKPackage.GUI.Upload_Download_Conventional;
 
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
@@ -181,7 +162,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     // keep the values that need to be printed
                                     sbEvent.Clear();
                                     sbEvent.Append(udtFACPForDataPopulation.historyData[0].historyEvents[g].historyEventType.strFeatureValueDesc);
-                                    SHistoryPrnt historyPrint = new SHistoryPrnt();
+                                    Element.FACP.SHistoryPrnt historyPrint = new Element.FACP.SHistoryPrnt();
                                     historyPrint.strEventNum = f.ToString();
                                     historyPrint.strEventDesc = sbEvent.ToString();
                                     historyPrint.strEventType = udtFACPForDataPopulation.historyData[0].historyEvents[g].historyEventNumber.strFeatureValue;
@@ -301,7 +282,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     gridHistory.Rows[rowIndex].Cells["ColZoneType"].Value = udtFACPForDataPopulation.historyData[page].historyEvents[eventIndex].historyEventZoneType.strFeatureValueDesc;
 
                                     // keep the values that need to be printed
-                                    SHistoryPrnt historyPrint = new SHistoryPrnt();
+                                    Element.FACP.SHistoryPrnt historyPrint = new Element.FACP.SHistoryPrnt();
                                     historyPrint.strEventNum = eventNumber.ToString();
                                     historyPrint.strEventDesc = sbEvent.ToString();
                                     historyPrint.strEventType = udtFACPForDataPopulation.historyData[page].historyEvents[eventIndex].historyEventNumber.strFeatureValue;
@@ -450,7 +431,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     gridWalkTest.Rows[rowIndex].Cells["ColDateOnWalkTest"].Value = sbDate.ToString();
 
                                     // keep the values that need to be printed
-                                    SWalktestPrnt walktestPrint = new SWalktestPrnt();
+                                    Element.FACP.SWalktestPrnt walktestPrint = new Element.FACP.SWalktestPrnt();
                                     walktestPrint.strEventNum = eventNumber.ToString();
                                     walktestPrint.strEventDesc = sbEvent.ToString();
                                     walktestPrint.strTime = sbTime.ToString();
@@ -617,7 +598,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // The print records are structs in an array, so each field can be set
                             // in place through its index. The 57 labels must stay in the same
                             // order as the grid rows above.
-                            SPanelFaultsPrnt[] arrTempPanelFaultPrnt = new SPanelFaultsPrnt[57];
+                            Element.FACP.SPanelFaultsPrnt[] arrTempPanelFaultPrnt = new Element.FACP.SPanelFaultsPrnt[57];
                             arrTempPanelFaultPrnt[0].strFault = "Drill";
                             arrTempPanelFaultPrnt[1].strFault = "AC Fault";
                             arrTempPanelFaultPrnt[2].strFault = "Zone 1 Open";
@@ -699,7 +680,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // The relay, LED and piezo rows are filled by fixed index. Entries 0
                             // to 2 are the three relays, 3 to 7 the LEDs, and 8 the piezo.
                             arrOthersStatusPrnt.Clear();
-                            SOthersStatusPrnt[] sTempOtherStatusPrnt = new SOthersStatusPrnt[9];
+                            Element.FACP.SOthersStatusPrnt[] sTempOtherStatusPrnt = new Element.FACP.SOthersStatusPrnt[9];
                             gridOthersStatus.Rows[0].Cells["ColOthers"].Value = "Relay 1";
                             gridOthersStatus.Rows[1].Cells["ColOthers"].Value = "Relay 2";
                             gridOthersStatus.Rows[2].Cells["ColOthers"].Value = "Relay 3";
@@ -778,7 +759,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                             arrZoneStatusPrnt.Clear();
 
-                            SZoneStatusPrnt[] arrZoneStatusPrntTemp = new SZoneStatusPrnt[udtFACPForDataPopulation.ConfigData.inputOutput.zone.Length];
+                            Element.FACP.SZoneStatusPrnt[] arrZoneStatusPrntTemp = new Element.FACP.SZoneStatusPrnt[udtFACPForDataPopulation.ConfigData.inputOutput.zone.Length];
                             foreach (DataGridViewRow eachRow in gridZoneStatus.Rows)
                             {
                                 // Cells 1 and 3 are written here, and cell 2 is not set by this
@@ -824,7 +805,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 }
                                 eachRow.Cells[3].Value = udtFACPForDataPopulation.SystemStatusData.panelStatus.nacStatus[z].nACSilenceInhibited.strFeatureValueDesc;
 
-                                SNACStatusPrnt sNacTemp = new SNACStatusPrnt();
+                                Element.FACP.SNACStatusPrnt sNacTemp = new Element.FACP.SNACStatusPrnt();
                                 sNacTemp.strNAC = "NAC " + x.ToString();
                                 sNacTemp.strStatus = udtFACPForDataPopulation.SystemStatusData.panelStatus.nacStatus[z].nACOn.strFeatureValueDesc;
                                 sNacTemp.strSilenced = udtFACPForDataPopulation.SystemStatusData.panelStatus.nacStatus[z].nACSilenced.strFeatureValueDesc;

@@ -5,11 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Zenvefen.Tools;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.Data;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPackage.CommunicationManager;
+using UploadDownload = Honeywell.Zenvefen.PKPackage.GUI.Upload_Download_Conventional;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Honeywell.Zenvefen.PKPackage.GUI.Resources;
-using Report2;
-using Honeywell.Zenvefen.Bussinesslayer;
 using ApplicationNFPA;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.Framework;
 
 #endregion
 

@@ -4,8 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ManagerConventional;
-using FACPConventional;
 using ApplicationNFPA;
 
 

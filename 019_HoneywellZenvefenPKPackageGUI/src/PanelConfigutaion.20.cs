@@ -1,11 +1,6 @@
 using System;
-using Honeywell.Zenvefen.PKPackage.GUI.BusinessLogicFacade;
-using Honeywell.Zenvefen.PKPackage.GUI.FACP;
-using Honeywell.Zenvefen.PKPackage.GUI.DeviceTemplates;
-using Honeywell.Zenvefen.PKPackage.GUI.ManagerIntegration;
 using System.Windows.Forms;
 using System.Drawing;
-using VerticalLabel;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Report;
 using Microsoft.Win32;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Manager;
-using FACPConventional;
 
 
 

@@ -1,13 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Utility;
-using Honeywell.Zenvefen.Utility.XMLUtility;
-using Honeywell.Zenvefen.PKPackage.Utility;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Panel.DACT;
-using Honeywell.Zenvefen.PKPackage.ApplicationLayer;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.BusinessEntity.Reports;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     partial class PanelConfigutaion

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Report;
 using System.Data.Services.Client;
 using System.Xml.Serialization;
 namespace Honeywell.Zenvefen.PKPackage.GUI

@@ -311,7 +311,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             lblOnSecondaryEvents.Text = "";
                             boolCommSecondaryChanged = false;
                         }
-                        fillEventCodesSecondaryAdemco();
+                        fillEventCodesSecondaryNorvibex();
                         fillEventCodesForAdemcoSecondary();
                         changeEventCodesForSecondary();
                         if (_800_600Set)
@@ -421,7 +421,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gbxSystemEventsSecondary.Width = 0x177;
             // The resolution helper runs here only when boolForFirstTimeLoading is false. The
             // format-change handler calls it itself when _800_600Set is set.
-            if (this.boolStyle && !this.boolForFirstTimeLoading)
+            if (this.boolStyle && !boolForFirstTimeLoading)
             {
                 CentralStationResolutionHelper();
             }

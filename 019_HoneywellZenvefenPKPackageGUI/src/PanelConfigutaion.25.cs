@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Text;
-using FACPConventional;
-using IDNConventional;
 using System.Windows.Forms;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

@@ -2,11 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using ZenveFenCS.Dataset;
-using Reporting;
-using NfpaApplication;
-using Honeywell.Zenvefen.IO;
-using Honeywell.Zenvefen.FilesManagement;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

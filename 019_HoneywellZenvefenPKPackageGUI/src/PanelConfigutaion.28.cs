@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Reporting;
-using Utility=Honeywell.Security.ISP.Utility;
-using Honeywell.Zenvefen.PKPackage.Diagnostics;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -21,16 +18,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <summary>
         /// This is read by index with the same position as the zone rows in gridSecondaryEvents.
         /// </summary>
-        private ArrayList udtZoneDescriptionContent;
-        private Manager udtManagerForFillingFACP;
         /// <summary>
         /// Row 0 of this grid corresponds to the sixth zone row of gridSecondaryEvents.
         /// </summary>
         public DataGridView gridZoneLastFive;
-        public DataGridView gridSystemEventsSecondary;
         public DataGridView gridUploadDownLoadSecondary;
         public DataGridView gridNacEventsSecondary;
-        public DataGridView gridSecondaryEvents;
         /// <summary>
         /// Rows 0 to 4 of this grid correspond to the first five zone rows of gridSecondaryEvents.
         /// </summary>
@@ -52,10 +45,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private DataGridViewTextBoxColumn ColDisableOnSecondaryEvents;
         private DataGridViewTextBoxColumn ColFaultCodeSecondaryEvents;
         private DataGridViewTextBoxColumn ColZoneMaintenanceOnSecondaryEvents;
-        /// <summary>
-        /// This is static, so all instances read event codes from the same FACP configuration.
-        /// </summary>
-        public static FACP udtFACPForDataPopulation;
         #endregion[Global Variables]
 
         #region[Methods]

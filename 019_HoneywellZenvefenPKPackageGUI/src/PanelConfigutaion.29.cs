@@ -4,18 +4,6 @@ using System.Resources;
 using System.Security.Permissions;
 using System.Windows.Forms;
 
-using Honeywell.Security.ApplicationSecurity;
-using Honeywell.Security.ApplicationSecurity.GUI;
-using Honeywell.Zenvefen.FACP_Manager;
-using Honeywell.Zenvefen.Backup;
-using Honeywell.Zenvefen.Update;
-using Honeywell.Zenvefen.Decoder;
-using Honeywell.Zenvefen.FACP_Device;
-using Honeywell.Zenvefen.ConfigSoft;
-using Honeywell.Calvania.ISASecure.BaseTypeLib;
-using Honeywell.UIControlLibrary.UserControls;
-using Honeywell.ZenveFen.ConfigurationParameterDef;
-using Honeywell.ZenveFen.ArtworkLogic;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
@@ -93,7 +81,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // are shown with the normal look. A null code is not highlighted, but the
                         // ToString() call that fills this cell then throws, which ends the whole
                         // zone section.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].alarmCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].alarmCode.strFeatureValue == "00000")
                         {
                             dg.Cells["ColAlarmCodeOnSecondaryEvents"].Style.ForeColor = Color.Black;
                             // The selection colours are set to the same khaki and black, so a
@@ -106,80 +94,80 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // The value is written whether or not the cell was highlighted; the check
                         // above affects only the colour. ToString() on a string gives the same
                         // text, but on a null reference it throws NullReferenceException.
-                        dg.Cells["ColAlarmCodeOnSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].alarmCode.strFeatureValue.ToString();
+                        dg.Cells["ColAlarmCodeOnSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].alarmCode.strFeatureValue.ToString();
 
                         // Restoral codes come from the parallel zonesRestoral array at the same
                         // index and with the same member names as the active codes. Here alarmCode
                         // feeds the alarm restoral column.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].alarmCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].alarmCode.strFeatureValue == "00000")
                         {
                             dg.Cells["ColAlarmRestoralCodeOnSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColAlarmRestoralCodeOnSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColAlarmRestoralCodeOnSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColAlarmRestoralCodeOnSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColAlarmRestoralCodeOnSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].alarmCode.strFeatureValue.ToString();
+                        dg.Cells["ColAlarmRestoralCodeOnSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].alarmCode.strFeatureValue.ToString();
 
                         // The disable pair uses the same pattern: zones[Zones].disableCode fills
                         // the disable column, and zonesRestoral[Zones].disableCode fills the
                         // disable restoral column below.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].disableCode.strFeatureValue == "00000")
                         {
                             dg.Cells["ColDisableOnSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColDisableOnSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColDisableOnSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColDisableOnSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColDisableOnSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].disableCode.strFeatureValue.ToString();
+                        dg.Cells["ColDisableOnSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].disableCode.strFeatureValue.ToString();
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].disableCode.strFeatureValue == "00000")
                         {
                             dg.Cells["ColDisableRestoralOnSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColDisableRestoralOnSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColDisableRestoralOnSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColDisableRestoralOnSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColDisableRestoralOnSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].disableCode.strFeatureValue.ToString();
+                        dg.Cells["ColDisableRestoralOnSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].disableCode.strFeatureValue.ToString();
 
                         // The fault pair: faultCode from zones fills the fault column, and
                         // faultCode from zonesRestoral fills the fault restoral column.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].faultCode.strFeatureValue == "00000")
                         {
                             dg.Cells["ColFaultCodeSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColFaultCodeSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColFaultCodeSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColFaultCodeSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColFaultCodeSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].faultCode.strFeatureValue.ToString();
+                        dg.Cells["ColFaultCodeSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].faultCode.strFeatureValue.ToString();
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].faultCode.strFeatureValue == "00000")
                         {
                             dg.Cells["ColFaultRestoralCodeSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColFaultRestoralCodeSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColFaultRestoralCodeSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColFaultRestoralCodeSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColFaultRestoralCodeSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].faultCode.strFeatureValue.ToString();
+                        dg.Cells["ColFaultRestoralCodeSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].faultCode.strFeatureValue.ToString();
 
                         // The maintenance pair is the last of the four per-zone pairs. Every zone
                         // row therefore gets eight codes, four active and four restoral.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].zoneMaintenance.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].zoneMaintenance.strFeatureValue == "00000")
                         {
                             dg.Cells["ColZoneMaintenanceOnSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColZoneMaintenanceOnSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColZoneMaintenanceOnSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColZoneMaintenanceOnSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColZoneMaintenanceOnSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].zoneMaintenance.strFeatureValue.ToString();
+                        dg.Cells["ColZoneMaintenanceOnSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zones[Zones].zoneMaintenance.strFeatureValue.ToString();
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].zoneMaintenance.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].zoneMaintenance.strFeatureValue == "00000")
                         {
                             dg.Cells["ColZoneMaintenanceRestoralSecondaryEvents"].Style.ForeColor = Color.Black;
                             dg.Cells["ColZoneMaintenanceRestoralSecondaryEvents"].Style.BackColor = Color.Khaki;
                             dg.Cells["ColZoneMaintenanceRestoralSecondaryEvents"].Style.SelectionForeColor = Color.Black;
                             dg.Cells["ColZoneMaintenanceRestoralSecondaryEvents"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        dg.Cells["ColZoneMaintenanceRestoralSecondaryEvents"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].zoneMaintenance.strFeatureValue.ToString();
+                        dg.Cells["ColZoneMaintenanceRestoralSecondaryEvents"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.zonesRestoral[Zones].zoneMaintenance.strFeatureValue.ToString();
                         // Both counters advance once per row, so strRoValue always equals Zones +
                         // 1.
                         Zones++; ;
@@ -267,7 +255,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // eight rows. Unlike the zone grid, the count comes from the nACs array
                         // itself. A zero-length array makes Rows.Add throw and leaves the NAC grid
                         // empty.
-                        gridNacEventsSecondary.Rows.Add(this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs.Length * 2);
+                        gridNacEventsSecondary.Rows.Add(udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs.Length * 2);
                     }
 
                     {
@@ -302,7 +290,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // NAC 1 (index 0) puts its disable code in row 0. In this grid the active
                         // column holds the code from nACs, and the restoral column holds the entry
                         // from nACsRestoral at the same index.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[0].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[0].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
@@ -311,150 +299,150 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         // Values here are assigned without ToString(), so a null code just leaves
                         // the cell empty instead of throwing as it would in the zone grid.
-                        gridNacEventsSecondary.Rows[0].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].disableCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[0].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].disableCode.strFeatureValue;
 
                         // The restoral for the same NAC and event comes from nACsRestoral at the
                         // same index.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[0].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[0].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[0].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[0].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[0].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].disableCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[0].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].disableCode.strFeatureValue;
 
                         // NAC 1's fault code goes in row 1, the odd row of its pair.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[1].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[1].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[1].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[1].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[1].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].faultCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[1].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[0].faultCode.strFeatureValue;
 
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[1].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[1].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[1].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[1].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[1].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].faultCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[1].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[0].faultCode.strFeatureValue;
 
                         // NAC 2 is index 1, so its rows are 2 and 3. The row is index × 2 for the
                         // disable code and index × 2 + 1 for the fault code.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[2].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[2].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[2].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[2].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[2].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].disableCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[2].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].disableCode.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[2].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[2].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[2].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[2].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[2].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].disableCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[2].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].disableCode.strFeatureValue;
 
                         // NAC 2's fault code goes in row 3, with its restoral read from
                         // nACsRestoral[1].
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[3].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[3].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[3].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[3].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[3].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].faultCode.strFeatureValue;
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].faultCode.strFeatureValue == "00000")
+                        gridNacEventsSecondary.Rows[3].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[1].faultCode.strFeatureValue;
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[3].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[3].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[3].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[3].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[3].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].faultCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[3].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[1].faultCode.strFeatureValue;
 
                         // NAC 3 is index 2, so it fills rows 4 and 5.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[4].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[4].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[4].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[4].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[4].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].disableCode.strFeatureValue;
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].disableCode.strFeatureValue == "00000")
+                        gridNacEventsSecondary.Rows[4].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].disableCode.strFeatureValue;
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[4].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[4].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[4].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[4].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[4].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].disableCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[4].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].disableCode.strFeatureValue;
 
                         // NAC 3's fault code goes in row 5.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[5].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[5].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[5].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[5].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[5].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].faultCode.strFeatureValue;
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].faultCode.strFeatureValue == "00000")
+                        gridNacEventsSecondary.Rows[5].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[2].faultCode.strFeatureValue;
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[5].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[5].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[5].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[5].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[5].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].faultCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[5].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[2].faultCode.strFeatureValue;
 
                         // NAC 4 is index 3, so it fills rows 6 and 7. This is the last pair the
                         // code fills, so nACs and nACsRestoral need at least four entries.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].disableCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[6].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[6].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[6].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[6].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[6].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].disableCode.strFeatureValue;
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].disableCode.strFeatureValue == "00000")
+                        gridNacEventsSecondary.Rows[6].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].disableCode.strFeatureValue;
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].disableCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[6].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[6].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[6].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[6].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[6].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].disableCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[6].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].disableCode.strFeatureValue;
 
                         // NAC 4's fault code goes in row 7, the last row written in this grid.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].faultCode.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[7].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[7].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[7].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[7].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[7].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].faultCode.strFeatureValue;
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].faultCode.strFeatureValue == "00000")
+                        gridNacEventsSecondary.Rows[7].Cells["ColActiveCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACs[3].faultCode.strFeatureValue;
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].faultCode.strFeatureValue == "00000")
                         {
                             gridNacEventsSecondary.Rows[7].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.BackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[7].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.ForeColor = Color.Black;
                             gridNacEventsSecondary.Rows[7].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridNacEventsSecondary.Rows[7].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridNacEventsSecondary.Rows[7].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].faultCode.strFeatureValue;
+                        gridNacEventsSecondary.Rows[7].Cells["ColRestoralCodeNacOnSecondaryEnevtCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.nACsRestoral[3].faultCode.strFeatureValue;
                     }
                 }
                 catch (Exception)
@@ -499,79 +487,79 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // The active column is filled for all four rows first, then the restoral
                         // column. The two passes touch different cells, so their order does not
                         // matter.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadRequest.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadRequest.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridUploadDownLoadSecondary.Rows[0].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadRequest.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[0].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadRequest.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadSuccessful.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadSuccessful.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridUploadDownLoadSecondary.Rows[1].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadSuccessful.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[1].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadSuccessful.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadFailed.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadFailed.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridUploadDownLoadSecondary.Rows[2].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadFailed.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[2].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.uploadDownloadFailed.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.downloadSuccessful.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.downloadSuccessful.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridUploadDownLoadSecondary.Rows[3].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.downloadSuccessful.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[3].Cells["ColActiveCodeUploadDownLoadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownload.downloadSuccessful.strFeatureValue;
 
                         // The restoral column reads uploadDownloadRestoral, which the code uses
                         // with the same four field names as uploadDownload.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadRequest.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadRequest.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[0].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridUploadDownLoadSecondary.Rows[0].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadRequest.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[0].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadRequest.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadSuccessful.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadSuccessful.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[1].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridUploadDownLoadSecondary.Rows[1].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadSuccessful.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[1].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadSuccessful.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadFailed.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadFailed.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[2].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridUploadDownLoadSecondary.Rows[2].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadFailed.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[2].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.uploadDownloadFailed.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.downloadSuccessful.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.downloadSuccessful.strFeatureValue == "00000")
                         {
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridUploadDownLoadSecondary.Rows[3].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridUploadDownLoadSecondary.Rows[3].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.downloadSuccessful.strFeatureValue;
+                        gridUploadDownLoadSecondary.Rows[3].Cells["ColRestoralCodeOnUploadDownloadOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.uploadDownloadRestoral.downloadSuccessful.strFeatureValue;
                     }
                 }
                 catch (Exception)
@@ -642,209 +630,209 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         // The active column is filled for all rows from faults, in row order. The
                         // restoral column follows from faultsRestoral, starting again at row 0.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.earth.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.earth.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[0].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[0].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[0].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[0].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[0].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.earth.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[0].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.earth.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoPrimaryLine.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoPrimaryLine.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[1].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[1].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[1].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[1].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[1].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoPrimaryLine.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[1].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoPrimaryLine.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.noBattery.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.noBattery.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[2].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[2].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[2].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[2].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[2].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.noBattery.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[2].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.noBattery.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.lowBattery.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.lowBattery.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[3].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[3].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[3].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[3].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[3].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.lowBattery.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[3].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.lowBattery.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.optionCard.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.optionCard.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[4].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[4].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[4].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[4].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[4].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.optionCard.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[4].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.optionCard.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.aCFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.aCFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[5].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[5].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[5].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[5].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[5].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.aCFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[5].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.aCFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault1.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault1.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[6].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[6].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[6].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[6].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[6].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault1.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[6].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault1.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault2.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault2.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[7].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[7].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[7].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[7].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[7].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault2.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[7].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.commFault2.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.totalCommFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.totalCommFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[8].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[8].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[8].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[8].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[8].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.totalCommFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[8].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.totalCommFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.future.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.future.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[9].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[9].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[9].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[9].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[9].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.future.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[9].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.future.strFeatureValue;
 
                         // Row 10 ("CS Calc Fault") reads memoryFault.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.memoryFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.memoryFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[10].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[10].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[10].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[10].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[10].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.memoryFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[10].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.memoryFault.strFeatureValue;
 
                         // Row 11 ("Power Supply Sync Fault") reads powerSupplyFault.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.powerSupplyFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.powerSupplyFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[11].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[11].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[11].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[11].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[11].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.powerSupplyFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[11].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.powerSupplyFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormal.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormal.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[12].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[12].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[12].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[12].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[12].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormal.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[12].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormal.strFeatureValue;
 
                         // Row 13 takes its active code from faults even though its label names a
                         // restoral.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormalRestoral.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormalRestoral.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[13].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[13].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[13].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[13].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[13].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormalRestoral.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[13].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.systemOffNormalRestoral.strFeatureValue;
 
                         // Row 14 ("24 Hour Test Time") reads twentyFourHrTest, and row 15 ("24
                         // Hour Test Abnormal") reads twentyFourHrAbnormalTest.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrTest.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrTest.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[14].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[14].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[14].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[14].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[14].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrTest.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[14].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrTest.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrAbnormalTest.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrAbnormalTest.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[15].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[15].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[15].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[15].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[15].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrAbnormalTest.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[15].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.twentyFourHrAbnormalTest.strFeatureValue;
 
                         // Row 16 is the secondary telco line and row 1 the primary line; each
                         // reads its own field.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoSecondaryLine.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoSecondaryLine.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[16].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[16].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[16].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[16].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[16].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoSecondaryLine.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[16].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.telcoSecondaryLine.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.charger.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.charger.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[17].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[17].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[17].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[17].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[17].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.charger.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[17].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.charger.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.printer.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.printer.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[18].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[18].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[18].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[18].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[18].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.printer.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[18].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.printer.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.annBus.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.annBus.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[19].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[19].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[19].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[19].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[19].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.annBus.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[19].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.annBus.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.drill.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.drill.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[20].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[20].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[20].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[20].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        gridSystemEventsSecondary.Rows[20].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.drill.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[20].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.drill.strFeatureValue;
 
                         // From row 21 on, the value is assigned inside the branches instead of
                         // after them. When the model holds "00000", the literal written is that
                         // same text, so in both branches the cell shows the model's value. Only
                         // the first branch highlights it; the else branch relies on the reset loop
                         // for the normal look.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.voiceEvac.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.voiceEvac.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[21].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = "00000";
                             gridSystemEventsSecondary.Rows[21].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
@@ -854,12 +842,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         else
                         {
-                            gridSystemEventsSecondary.Rows[21].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.voiceEvac.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[21].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.voiceEvac.strFeatureValue;
                         }
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue == "00000")
                         {
-                            gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
@@ -873,9 +861,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                         }
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue == "00000")
                         {
-                            gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
                             gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[23].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
@@ -893,199 +881,199 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // The restoral column goes row for row with the active column and reads
                         // the faultsRestoral fields of the same names. Row 0 reads earth, row 10
                         // memoryFault, and row 11 powerSupplyFault.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.earth.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.earth.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[0].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[0].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[0].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[0].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[0].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.earth.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[0].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.earth.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoPrimaryLine.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoPrimaryLine.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[1].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[1].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[1].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[1].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[1].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoPrimaryLine.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[1].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoPrimaryLine.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.noBattery.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.noBattery.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[2].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[2].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[2].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[2].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[2].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.noBattery.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[2].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.noBattery.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.lowBattery.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.lowBattery.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[3].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[3].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[3].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[3].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[3].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.lowBattery.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[3].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.lowBattery.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.optionCard.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.optionCard.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[4].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[4].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[4].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[4].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[4].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.optionCard.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[4].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.optionCard.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.aCFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.aCFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[5].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[5].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[5].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[5].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[5].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.aCFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[5].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.aCFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault1.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault1.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[6].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[6].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[6].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[6].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[6].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault1.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[6].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault1.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault2.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault2.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[7].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[7].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[7].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[7].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[7].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault2.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[7].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.commFault2.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.totalCommFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.totalCommFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[8].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[8].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[8].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[8].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[8].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.totalCommFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[8].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.totalCommFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.future.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.future.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[9].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[9].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[9].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[9].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[9].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.future.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[9].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.future.strFeatureValue;
 
                         // Row 10's restoral also reads memoryFault, matching its active column.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.memoryFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.memoryFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[10].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[10].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[10].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[10].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[10].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.memoryFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[10].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.memoryFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.powerSupplyFault.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.powerSupplyFault.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[11].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[11].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[11].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[11].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[11].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.powerSupplyFault.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[11].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.powerSupplyFault.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormal.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormal.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[12].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[12].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[12].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[12].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[12].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormal.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[12].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormal.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormalRestoral.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormalRestoral.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[13].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[13].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[13].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[13].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[13].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormalRestoral.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[13].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormalRestoral.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrTest.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrTest.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[14].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[14].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[14].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[14].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[14].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrTest.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[14].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrTest.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrAbnormalTest.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrAbnormalTest.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[15].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[15].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[15].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[15].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[15].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrAbnormalTest.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[15].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrAbnormalTest.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoSecondaryLine.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoSecondaryLine.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[16].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[16].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[16].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[16].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[16].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoSecondaryLine.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[16].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.telcoSecondaryLine.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.charger.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.charger.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[17].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[17].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[17].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[17].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[17].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.charger.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[17].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.charger.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.printer.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.printer.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[18].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[18].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[18].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[18].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[18].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.printer.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[18].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.printer.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.annBus.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.annBus.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[19].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[19].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[19].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[19].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[19].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.annBus.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[19].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.annBus.strFeatureValue;
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.drill.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.drill.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[20].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[20].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[20].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[20].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
-                        gridSystemEventsSecondary.Rows[20].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.drill.strFeatureValue;
+                        gridSystemEventsSecondary.Rows[20].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.drill.strFeatureValue;
 
                         // This is the same arrangement as row 21 in the active column. The literal
                         // "00000" equals the model value whenever this branch runs.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.voiceEvac.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.voiceEvac.strFeatureValue == "00000")
                         {
                             gridSystemEventsSecondary.Rows[21].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = "00000";
                             gridSystemEventsSecondary.Rows[21].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
@@ -1095,12 +1083,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         else
                         {
-                            gridSystemEventsSecondary.Rows[21].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.voiceEvac.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[21].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.voiceEvac.strFeatureValue;
                         }
 
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue == "00000")
                         {
-                            gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue;
                             gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
@@ -1115,9 +1103,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             gridSystemEventsSecondary.Rows[22].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;
                         }
                         // Row 23 ("Reset In System") takes its restoral from faultsRestoral.reset.
-                        if (this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue == "00000")
+                        if (udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue == "00000")
                         {
-                            gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue;
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;
@@ -1126,7 +1114,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         else
                         {
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = "00000";
-                            gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = this.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue;
+                            gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.reset.strFeatureValue;
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[23].Cells["ColRestoralCodeOnSystemStatusOnSecondaryEventCodes"].Style.SelectionForeColor = Color.Black;

@@ -30,7 +30,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <summary>
         /// Public FACP structre object for Data Population
         /// </summary>
-        public static FACP udtFACPForDataPopulation;
+        public static FACP udtFACPForDataPopulation = new FACP();
 
         /// <summary>
         /// This subroutine will set system code.

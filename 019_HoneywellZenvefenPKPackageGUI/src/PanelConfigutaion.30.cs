@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.PKPackage.Messages;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using System.IO;
 using System.Runtime.InteropServices;

@@ -7,12 +7,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 using System.Text;
-using FSTools;
 using System.Drawing.Drawing2D;
-using Honeywell.Zenvefen.PKPackage.Report;
-using HelpIds;
-using FSTools;
-using ConventionalDLL;
 using FACP = Honeywell.Zenvefen.PKPackage.Panel.FACP;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
@@ -133,7 +128,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         //clear the existing data in the FACP object traying these values for print.
                         FACP.arrHistoryData.Clear();
 
-                        foreach (SHistoryPrnt item in arrHistoryPrnt)
+                        foreach (FACP.SHistoryPrnt item in arrHistoryPrnt)
                         {
                             // The form's row types and FACP's nested types are separate structs,
                             // so rows are copied field by field. A field added to one side must be
@@ -154,7 +149,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         //clear the existing data in the FACP object traying these values for print.
                         FACP.arrWalktestPrnt.Clear();
 
-                        foreach (SWalktestPrnt item in arrWalktestPrnt)
+                        foreach (FACP.SWalktestPrnt item in arrWalktestPrnt)
                         {
                             FACP.SWalktestPrnt udtItemPrnt = new FACP.SWalktestPrnt();
                             udtItemPrnt.strEventNum = item.strEventNum;
@@ -170,7 +165,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         #region Panel Fault Print
                         FACP.arrPanelFaultPrnt.Clear();
-                        foreach (SPanelFaultsPrnt[] faults in arrPanelFaultPrnt)
+                        foreach (FACP.SPanelFaultsPrnt[] faults in arrPanelFaultPrnt)
                         {
                             for (int i = 0; i < faults.Length; ++i)
                             {
@@ -189,7 +184,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         #endregion
                         #region Zone Status print
                         FACP.arrZoneStatusPrnt.Clear();
-                        foreach (SZoneStatusPrnt[] zone in arrZoneStatusPrnt)
+                        foreach (FACP.SZoneStatusPrnt[] zone in arrZoneStatusPrnt)
                         {
                             for (int i = 0; i < zone.Length; ++i)
                             {
@@ -206,7 +201,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         #endregion
                         #region Others Status Print
                         FACP.arrOthersStatusPrnt.Clear();
-                        foreach (SOthersStatusPrnt[] others in arrOthersStatusPrnt)
+                        foreach (FACP.SOthersStatusPrnt[] others in arrOthersStatusPrnt)
                         {
                             for (int i = 0; i < others.Length; ++i)
                             {
@@ -224,7 +219,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         FACP.arrNACStatusPrnt.Clear();
                         // NAC rows are single items, not arrays like the lists above, so they are
                         // copied without an inner loop.
-                        foreach (SNACStatusPrnt item in arrNACStatusPrnt)
+                        foreach (FACP.SNACStatusPrnt item in arrNACStatusPrnt)
                         {
                             FACP.SNACStatusPrnt udtNACStts = new FACP.SNACStatusPrnt();
                             udtNACStts.strNAC = item.strNAC;
@@ -444,7 +439,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     return;
                 }
                 // The topic id is passed as the decimal text of the HelpID value.
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpID.ServiceTerminal).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.ServiceTerminal).ToString());
             }
             catch (Exception) { }
         }
@@ -460,7 +455,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     MessageBox.Show(strMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpID.ConfiguringANNBUS).ToString());
+                Help.ShowHelp(this, CustomerDetail.strStaticHelpFile, HelpNavigator.TopicId, Convert.ToInt32(HelpIds.HelpID.ConfiguringANNBUS).ToString());
             }
             catch (Exception) { }
         }
@@ -483,29 +478,29 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             // Edits count as unsaved only while boolForFirstTimeLoading is true. Changes made
             // while it is false don't mark the form as changed.
-            if (this.boolForFirstTimeLoading == true)
+            if (boolForFirstTimeLoading == true)
             {
-                this.boolValueUpdated = true;
+                boolValueUpdated = true;
             }
         }
 
         private void radYesSecAnnEnable_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (this.boolForFirstTimeLoading == true)
+            if (boolForFirstTimeLoading == true)
             {
-                this.boolValueUpdated = true;
+                boolValueUpdated = true;
 
                 if (this.radYesSecAnnEnable.Checked)
                 {
                     // The stored value is "1"/"Enable" or "0"/"Disable", and the description and
                     // value must stay paired.
-                    this.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValueDesc = "Enable";
-                    this.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValue = "1";
+                    udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValueDesc = "Enable";
+                    udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValue = "1";
                 }
                 else
                 {
-                    this.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValueDesc = "Disable";
-                    this.udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValue = "0";
+                    udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValueDesc = "Disable";
+                    udtFACPForDataPopulation.ConfigData.optionModules.annBus.annBusSecondaryEnabled.strFeatureValue = "0";
                 }
             }
 
@@ -547,8 +542,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 // bIsPanelLoading stays true while the screen switches and is always cleared in
                 // finally.
-                this.bIsPanelLoading = true;
-                if (this.boolValueUpdated)
+                bIsPanelLoading = true;
+                if (boolValueUpdated)
                 {
                     // Pending edits are saved first through the normal save button, so its prompts
                     // and in-use check apply. Cancelling there still switches screens.
@@ -579,7 +574,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // This runs even when loading fails, so the screen flags and menu state always
                 // show the Record of Completion screen as current. The current screen's menu item
                 // is disabled.
-                this.bIsPanelLoading = false;
+                bIsPanelLoading = false;
                 this.bIsROCScreen = true;
                 this.bIsITScreen = false;
                 this.bIsFirePanelScreen = false;
@@ -598,17 +593,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                this.uctrlNFPAProtectedSiteInfn1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAFireAlarmSystemInfn1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPATypeOfFireAlarmSystemService1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPASystemSoftware1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPASLCAutomaticInitiatingDevicesConventional1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPASupervisorySignalInitiating1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAAnnunciators1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAAlarmNotificationDevicesandCircuits1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPASystemPowerSupply1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPARecordOfSystemInstllnOprn1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPACertificationApprovals1.fillControlsConv(ref this.udtFACPForDataPopulation);
+                this.uctrlNFPAProtectedSiteInfn1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAFireAlarmSystemInfn1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPATypeOfFireAlarmSystemService1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPASystemSoftware1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPASLCAutomaticInitiatingDevicesConventional1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPASupervisorySignalInitiating1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAAnnunciators1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAAlarmNotificationDevicesandCircuits1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPASystemPowerSupply1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPARecordOfSystemInstllnOprn1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPACertificationApprovals1.fillControlsConv(ref udtFACPForDataPopulation);
             }
             catch (Exception) { }
         }
@@ -617,8 +612,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                this.bIsPanelLoading = true;
-                if (this.boolValueUpdated)
+                bIsPanelLoading = true;
+                if (boolValueUpdated)
                 {
                     btnSaveToDatabase.PerformClick();
                 }
@@ -642,7 +637,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 // As on the other screens, the flags and menu items are set even if loading
                 // failed.
-                this.bIsPanelLoading = false;
+                bIsPanelLoading = false;
                 this.bIsITScreen = true;
                 this.bIsROCScreen = false;
                 this.bIsFirePanelScreen = false;
@@ -661,19 +656,19 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
-                this.uctrlNFPAITGeneralDetails1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITTypeTransmission1.fillCOntrolsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITAlarmNotificationApplianceCircuitInfn1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITSupervisingStstionMonitoring1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITNotificationPriorToAnyTesting1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITSystemPowerSupplies1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITSystemTestsInspection1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITCombinationSystems1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITEmergencyCommnSystem1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITNotificationsApprovals1.fillControlsConv(ref this.udtFACPForDataPopulation);
-                this.uctrlNFPAITSecondaryPower1.fillControlsConv(ref this.udtFACPForDataPopulation);
+                this.uctrlNFPAITGeneralDetails1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITTypeTransmission1.fillCOntrolsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITAlarmNotificationApplianceCircuitInfn1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITSupervisingStstionMonitoring1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITNotificationPriorToAnyTesting1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITSystemPowerSupplies1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITSystemTestsInspection1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITCombinationSystems1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITEmergencyCommnSystem1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITNotificationsApprovals1.fillControlsConv(ref udtFACPForDataPopulation);
+                this.uctrlNFPAITSecondaryPower1.fillControlsConv(ref udtFACPForDataPopulation);
             }
 
             catch (Exception) { }
@@ -749,7 +744,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 // save pending changes before switching screens.
-                if (this.boolValueUpdated)
+                if (boolValueUpdated)
                 {
                     // The save runs through the save button, so the user can cancel it and the
                     // screen still switches.
@@ -771,7 +766,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // Unlike the other screens, bIsPanelLoading is only cleared here, never set. The
                 // window is maximised even if switching fails.
                 this.WindowState = FormWindowState.Maximized;
-                this.bIsPanelLoading = false;
+                bIsPanelLoading = false;
                 this.firePanelToolStripMenuItem.Enabled = false;
                 this.inspectionAndTestingToolStripMenuItem.Enabled = true;
                 this.recordOfCompletionToolStripMenuItem.Enabled = true;

@@ -95,7 +95,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         lblOnSecondaryEvents.Text = "";
                         boolCommSecondaryChanged = false;
                     }
-                    fillEventCodesSecondaryAdemco();
+                    fillEventCodesSecondaryNorvibex();
                     fillEventCodesForAdemcoSecondary();
                     changeEventCodesForSecondary();
                     if (_800_600Set)

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Resources;
 using System.Drawing;
-using Honeywell.Zenvefen.PKPackage.Accessory;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     public partial class PanelConfigutaion : Form

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ManagerConventional;
-using ManagerConventional.GUI;
-using Report;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Utility;
-using ConstantsNamespace = Honeywell.Zenvefen.PKPackage.Constants;
-using Honeywell.Zenvefen.PKPackageNFPA.Tables;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

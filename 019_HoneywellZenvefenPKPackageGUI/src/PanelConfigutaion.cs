@@ -2,11 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Manager;
-using Honeywell.ZenveFen;
-using Honeywell.Zenvefen.PKPackage.Options;
-using Manager.UDLManagement;
-using Log;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ManagerConventional;
-using Honeywell.Zenvefen.Common;
 using Font = System.Drawing.Font;
 using Color = System.Drawing.Color;
 using Honeywell.Zenvefen.PKPackage.Panel;

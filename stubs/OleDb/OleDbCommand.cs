@@ -92,8 +92,10 @@ namespace System.Data.OleDb
                     Type typColumn = objReader.GetFieldType(i);
                     foreach (object[] arrValues in lstRows)
                         if (!(arrValues[i] is DBNull) && !typColumn.IsInstanceOfType(arrValues[i])) typColumn = typeof(object);
-                    string strName = objReader.GetName(i);
-                    for (int intSuffix = 1; dtTable.Columns.Contains(strName); intSuffix++) strName = objReader.GetName(i) + intSuffix;
+                    // SQLite names a column of a bracketed join "name:1"; Jet gives the plain name.
+                    string strBase = System.Text.RegularExpressions.Regex.Replace(objReader.GetName(i), ":[0-9]+$", "");
+                    string strName = strBase;
+                    for (int intSuffix = 1; dtTable.Columns.Contains(strName); intSuffix++) strName = strBase + intSuffix;
                     dtTable.Columns.Add(strName, typColumn);
                 }
                 foreach (object[] arrValues in lstRows) dtTable.Rows.Add(arrValues);

@@ -47,7 +47,7 @@ namespace System.Data.OleDb
             string strPath = DataSourcePath;
             if (!File.Exists(strPath))
                 throw new FileNotFoundException("Could not find file '" + strPath + "'.", strPath);
-            objSqlite = new SqliteConnection("Data Source=" + strPath + ";Version=3");
+            objSqlite = new SqliteConnection("Data Source=" + strPath + ";Version=3;Default Timeout=30");
             objSqlite.Open();
         }
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using Honeywell.Zenvefen.PKPlus.Common;
 
 namespace PanelApplicationAddressable
 {

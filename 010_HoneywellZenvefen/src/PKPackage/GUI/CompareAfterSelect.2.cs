@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.Panel;
-using Honeywell.Zenvefen.PKPackage.Programming;
-using Honeywell.Zenvefen.GUI;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

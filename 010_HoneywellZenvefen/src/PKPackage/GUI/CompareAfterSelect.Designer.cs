@@ -1042,5 +1042,252 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
 
         #endregion       
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.ColFeature = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColFeatureDes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColFeatureVal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColFeatureTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColFeatureDescriptionTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColFeatureValueTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lblFirstCustomer = new System.Windows.Forms.Label();
+            this.tbxFirstCustomer = new System.Windows.Forms.TextBox();
+            this.lblSelectedConfiguration = new System.Windows.Forms.Label();
+            this.tbxConfigForFirst = new System.Windows.Forms.TextBox();
+            this.lblSecondCustomer = new System.Windows.Forms.Label();
+            this.tbxSecondCustomer = new System.Windows.Forms.TextBox();
+            this.lblSelectedConfiguration2 = new System.Windows.Forms.Label();
+            this.tbxConfigForSecond = new System.Windows.Forms.TextBox();
+            this.gridConfigOne = new System.Windows.Forms.DataGridView();
+            this.gridConfigTwo = new System.Windows.Forms.DataGridView();
+            this.btn_showAll_CompareFile = new System.Windows.Forms.Button();
+            this.btn_Difference = new System.Windows.Forms.Button();
+            this.btnExpandAll = new System.Windows.Forms.Button();
+            this.btnCollapseAll = new System.Windows.Forms.Button();
+            this.btnPrintDiff = new System.Windows.Forms.Button();
+            this.btn_OtherFiles = new System.Windows.Forms.Button();
+            this.btn_Close_On_CompareFiles1 = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            //
+            // lblFirstCustomer
+            //
+            this.lblFirstCustomer.Location = new System.Drawing.Point(10, 12);
+            this.lblFirstCustomer.Name = "lblFirstCustomer";
+            this.lblFirstCustomer.Size = new System.Drawing.Size(130, 20);
+            this.lblFirstCustomer.Text = "First Customer";
+            //
+            // tbxFirstCustomer
+            //
+            this.tbxFirstCustomer.Location = new System.Drawing.Point(145, 10);
+            this.tbxFirstCustomer.Name = "tbxFirstCustomer";
+            this.tbxFirstCustomer.Size = new System.Drawing.Size(330, 23);
+            //
+            // lblSelectedConfiguration
+            //
+            this.lblSelectedConfiguration.Location = new System.Drawing.Point(10, 42);
+            this.lblSelectedConfiguration.Name = "lblSelectedConfiguration";
+            this.lblSelectedConfiguration.Size = new System.Drawing.Size(130, 20);
+            this.lblSelectedConfiguration.Text = "Selected Configuration";
+            //
+            // tbxConfigForFirst
+            //
+            this.tbxConfigForFirst.Location = new System.Drawing.Point(145, 40);
+            this.tbxConfigForFirst.Name = "tbxConfigForFirst";
+            this.tbxConfigForFirst.Size = new System.Drawing.Size(330, 23);
+            //
+            // lblSecondCustomer
+            //
+            this.lblSecondCustomer.Location = new System.Drawing.Point(500, 12);
+            this.lblSecondCustomer.Name = "lblSecondCustomer";
+            this.lblSecondCustomer.Size = new System.Drawing.Size(130, 20);
+            this.lblSecondCustomer.Text = "Second Customer";
+            //
+            // tbxSecondCustomer
+            //
+            this.tbxSecondCustomer.Location = new System.Drawing.Point(635, 10);
+            this.tbxSecondCustomer.Name = "tbxSecondCustomer";
+            this.tbxSecondCustomer.Size = new System.Drawing.Size(330, 23);
+            //
+            // lblSelectedConfiguration2
+            //
+            this.lblSelectedConfiguration2.Location = new System.Drawing.Point(500, 42);
+            this.lblSelectedConfiguration2.Name = "lblSelectedConfiguration2";
+            this.lblSelectedConfiguration2.Size = new System.Drawing.Size(130, 20);
+            this.lblSelectedConfiguration2.Text = "Selected Configuration";
+            //
+            // tbxConfigForSecond
+            //
+            this.tbxConfigForSecond.Location = new System.Drawing.Point(635, 40);
+            this.tbxConfigForSecond.Name = "tbxConfigForSecond";
+            this.tbxConfigForSecond.Size = new System.Drawing.Size(330, 23);
+            //
+            // gridConfigOne
+            //
+            this.gridConfigOne.Location = new System.Drawing.Point(10, 75);
+            this.gridConfigOne.Name = "gridConfigOne";
+            this.gridConfigOne.AllowUserToAddRows = false;
+            this.gridConfigOne.AllowUserToDeleteRows = false;
+            this.gridConfigOne.ReadOnly = true;
+            this.gridConfigOne.RowHeadersVisible = false;
+            this.gridConfigOne.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ColFeature,
+            this.ColFeatureDes,
+            this.ColFeatureVal});
+            this.gridConfigOne.Size = new System.Drawing.Size(480, 480);
+            //
+            // gridConfigTwo
+            //
+            this.gridConfigTwo.Location = new System.Drawing.Point(500, 75);
+            this.gridConfigTwo.Name = "gridConfigTwo";
+            this.gridConfigTwo.AllowUserToAddRows = false;
+            this.gridConfigTwo.AllowUserToDeleteRows = false;
+            this.gridConfigTwo.ReadOnly = true;
+            this.gridConfigTwo.RowHeadersVisible = false;
+            this.gridConfigTwo.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ColFeatureTwo,
+            this.ColFeatureDescriptionTwo,
+            this.ColFeatureValueTwo});
+            this.gridConfigTwo.Size = new System.Drawing.Size(480, 480);
+            //
+            // btn_showAll_CompareFile
+            //
+            this.btn_showAll_CompareFile.Location = new System.Drawing.Point(10, 570);
+            this.btn_showAll_CompareFile.Name = "btn_showAll_CompareFile";
+            this.btn_showAll_CompareFile.Size = new System.Drawing.Size(110, 27);
+            this.btn_showAll_CompareFile.Text = "Show All";
+            this.btn_showAll_CompareFile.UseVisualStyleBackColor = true;
+            this.btn_showAll_CompareFile.Click += new System.EventHandler(this.btn_showAll_CompareFile_Click);
+            //
+            // btn_Difference
+            //
+            this.btn_Difference.Location = new System.Drawing.Point(130, 570);
+            this.btn_Difference.Name = "btn_Difference";
+            this.btn_Difference.Size = new System.Drawing.Size(110, 27);
+            this.btn_Difference.Text = "Difference";
+            this.btn_Difference.UseVisualStyleBackColor = true;
+            this.btn_Difference.Click += new System.EventHandler(this.btn_Difference_Click);
+            //
+            // btnExpandAll
+            //
+            this.btnExpandAll.Location = new System.Drawing.Point(250, 570);
+            this.btnExpandAll.Name = "btnExpandAll";
+            this.btnExpandAll.Size = new System.Drawing.Size(110, 27);
+            this.btnExpandAll.Text = "Expand All";
+            this.btnExpandAll.UseVisualStyleBackColor = true;
+            this.btnExpandAll.Click += new System.EventHandler(this.btnExpandAll_Click);
+            //
+            // btnCollapseAll
+            //
+            this.btnCollapseAll.Location = new System.Drawing.Point(370, 570);
+            this.btnCollapseAll.Name = "btnCollapseAll";
+            this.btnCollapseAll.Size = new System.Drawing.Size(110, 27);
+            this.btnCollapseAll.Text = "Collapse All";
+            this.btnCollapseAll.UseVisualStyleBackColor = true;
+            this.btnCollapseAll.Click += new System.EventHandler(this.btnCollapseAll_Click);
+            //
+            // btnPrintDiff
+            //
+            this.btnPrintDiff.Location = new System.Drawing.Point(490, 570);
+            this.btnPrintDiff.Name = "btnPrintDiff";
+            this.btnPrintDiff.Size = new System.Drawing.Size(120, 27);
+            this.btnPrintDiff.Text = "Print Difference";
+            this.btnPrintDiff.UseVisualStyleBackColor = true;
+            this.btnPrintDiff.Click += new System.EventHandler(this.btnPrintDiff_Click);
+            //
+            // btn_OtherFiles
+            //
+            this.btn_OtherFiles.Location = new System.Drawing.Point(750, 570);
+            this.btn_OtherFiles.Name = "btn_OtherFiles";
+            this.btn_OtherFiles.Size = new System.Drawing.Size(110, 27);
+            this.btn_OtherFiles.Text = "Other Files";
+            this.btn_OtherFiles.UseVisualStyleBackColor = true;
+            this.btn_OtherFiles.Click += new System.EventHandler(this.btn_OtherFiles_Click);
+            //
+            // btn_Close_On_CompareFiles1
+            //
+            this.btn_Close_On_CompareFiles1.Location = new System.Drawing.Point(870, 570);
+            this.btn_Close_On_CompareFiles1.Name = "btn_Close_On_CompareFiles1";
+            this.btn_Close_On_CompareFiles1.Size = new System.Drawing.Size(110, 27);
+            this.btn_Close_On_CompareFiles1.Text = "Close";
+            this.btn_Close_On_CompareFiles1.UseVisualStyleBackColor = true;
+            this.btn_Close_On_CompareFiles1.Click += new System.EventHandler(this.btn_Close_On_CompareFiles1_Click);
+            //
+            // ColFeature
+            //
+            this.ColFeature.HeaderText = "Feature";
+            this.ColFeature.Name = "ColFeature";
+            this.ColFeature.Width = 200;
+            //
+            // ColFeatureDes
+            //
+            this.ColFeatureDes.HeaderText = "Description";
+            this.ColFeatureDes.Name = "ColFeatureDes";
+            this.ColFeatureDes.Width = 160;
+            //
+            // ColFeatureVal
+            //
+            this.ColFeatureVal.HeaderText = "Value";
+            this.ColFeatureVal.Name = "ColFeatureVal";
+            this.ColFeatureVal.Width = 80;
+            //
+            // ColFeatureTwo
+            //
+            this.ColFeatureTwo.HeaderText = "Feature";
+            this.ColFeatureTwo.Name = "ColFeatureTwo";
+            this.ColFeatureTwo.Width = 200;
+            //
+            // ColFeatureDescriptionTwo
+            //
+            this.ColFeatureDescriptionTwo.HeaderText = "Description";
+            this.ColFeatureDescriptionTwo.Name = "ColFeatureDescriptionTwo";
+            this.ColFeatureDescriptionTwo.Width = 160;
+            //
+            // ColFeatureValueTwo
+            //
+            this.ColFeatureValueTwo.HeaderText = "Value";
+            this.ColFeatureValueTwo.Name = "ColFeatureValueTwo";
+            this.ColFeatureValueTwo.Width = 80;
+            //
+            // CompareAfterSelect
+            //
+            this.ClientSize = new System.Drawing.Size(990, 610);
+            this.Controls.Add(this.lblFirstCustomer);
+            this.Controls.Add(this.tbxFirstCustomer);
+            this.Controls.Add(this.lblSelectedConfiguration);
+            this.Controls.Add(this.tbxConfigForFirst);
+            this.Controls.Add(this.lblSecondCustomer);
+            this.Controls.Add(this.tbxSecondCustomer);
+            this.Controls.Add(this.lblSelectedConfiguration2);
+            this.Controls.Add(this.tbxConfigForSecond);
+            this.Controls.Add(this.gridConfigOne);
+            this.Controls.Add(this.gridConfigTwo);
+            this.Controls.Add(this.btn_showAll_CompareFile);
+            this.Controls.Add(this.btn_Difference);
+            this.Controls.Add(this.btnExpandAll);
+            this.Controls.Add(this.btnCollapseAll);
+            this.Controls.Add(this.btnPrintDiff);
+            this.Controls.Add(this.btn_OtherFiles);
+            this.Controls.Add(this.btn_Close_On_CompareFiles1);
+            this.Name = "CompareAfterSelect";
+            this.Text = "Compare Configurations";
+            this.Load += new System.EventHandler(this.CompareAfterSelect_Load);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
     }
 }

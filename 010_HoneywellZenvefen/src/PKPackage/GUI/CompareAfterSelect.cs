@@ -57,6 +57,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// flag for showing all data
         /// </summary>
         private bool boolAllDisplayed = true;
+        /// <summary>
+        /// The two configurations compared, left and right
+        /// </summary>
+        private FACP udtObjectOne;
+        private FACP udtObjectTwo;
+        /// <summary>
+        /// Rows that differ, as found by the last difference request; the difference report reads them
+        /// </summary>
+        public static System.Collections.ArrayList udtArrayListSelected = new System.Collections.ArrayList();
         #endregion
         bool boolCheckDpi = false;
         /// <summary>
@@ -365,6 +374,116 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 catch (Exception ex)
                 {
                 }            
+        }
+        /// <summary>
+        /// Row 0 and the "- "/"+ " rows are section headings; they stay visible.
+        /// </summary>
+        private bool isHeadingRow(int intRow)
+        {
+            string strText = Convert.ToString(gridConfigOne[0, intRow].Value);
+            return intRow == 0 || strText.StartsWith("- ") || strText.StartsWith("+ ");
+        }
+
+        /// <summary>
+        /// Empty rows and the "+" row closing the list are never shown.
+        /// </summary>
+        private bool isEmptyRow(int intRow)
+        {
+            string strText = Convert.ToString(gridConfigOne[0, intRow].Value);
+            return strText.Length == 0 || strText == "+";
+        }
+
+        private bool isDifferentRow(int intRow)
+        {
+            return Convert.ToString(gridConfigOne[1, intRow].Value) != Convert.ToString(gridConfigTwo[1, intRow].Value) ||
+                Convert.ToString(gridConfigOne[2, intRow].Value) != Convert.ToString(gridConfigTwo[2, intRow].Value);
+        }
+
+        /// <summary>
+        /// Shows the rows of both grids: headings always, other rows when expanding (only the
+        /// differing ones while differences are shown). Headings get "- " when expanded, "+ " when collapsed.
+        /// </summary>
+        private void showRows(bool boolExpand)
+        {
+            int intRows = Math.Min(gridConfigOne.Rows.Count, gridConfigTwo.Rows.Count);
+            for (int intRow = 0; intRow < intRows; intRow++)
+            {
+                bool boolVisible;
+                if (isEmptyRow(intRow))
+                    boolVisible = false;
+                else if (isHeadingRow(intRow))
+                {
+                    boolVisible = true;
+                    if (intRow > 0)
+                    {
+                        string strHeading = (boolExpand ? "- " : "+ ") + Convert.ToString(gridConfigOne[0, intRow].Value).Substring(2);
+                        gridConfigOne[0, intRow].Value = strHeading;
+                        gridConfigTwo[0, intRow].Value = strHeading;
+                    }
+                }
+                else
+                    boolVisible = boolExpand && (!boolShowDifference || isDifferentRow(intRow));
+                gridConfigOne.Rows[intRow].Visible = boolVisible;
+                gridConfigTwo.Rows[intRow].Visible = boolVisible;
+            }
+        }
+
+        /// <summary>
+        /// Keeps only the settings whose value differs between the two configurations and lists
+        /// them in udtArrayListSelected for printing.
+        /// </summary>
+        private void btn_Difference_Click(object sender, EventArgs e)
+        {
+            udtArrayListSelected.Clear();
+            int intRows = Math.Min(gridConfigOne.Rows.Count, gridConfigTwo.Rows.Count);
+            for (int intRow = 0; intRow < intRows; intRow++)
+            {
+                if (isEmptyRow(intRow) || isHeadingRow(intRow) || !isDifferentRow(intRow))
+                    continue;
+                ComparedResult udtResult = new ComparedResult();
+                udtResult.intFeatureID = intRow;
+                udtResult.strFeatureDesc = Convert.ToString(gridConfigOne[0, intRow].Value).Trim();
+                udtResult.strFeatureValDesc1 = Convert.ToString(gridConfigOne[1, intRow].Value);
+                udtResult.strFeatureVal1 = Convert.ToString(gridConfigOne[2, intRow].Value);
+                udtResult.strFeatureValDesc2 = Convert.ToString(gridConfigTwo[1, intRow].Value);
+                udtResult.strFeatureVal2 = Convert.ToString(gridConfigTwo[2, intRow].Value);
+                udtArrayListSelected.Add(udtResult);
+            }
+            boolShowDifference = true;
+            boolAllDisplayed = true;
+            showRows(true);
+            btnPrintDiff.Visible = true;
+        }
+
+        private void btnExpandAll_Click(object sender, EventArgs e)
+        {
+            showRows(true);
+        }
+
+        private void btnCollapseAll_Click(object sender, EventArgs e)
+        {
+            showRows(false);
+        }
+
+        /// <summary>
+        /// Writes the difference report of the two configurations as a PDF.
+        /// </summary>
+        private void btnPrintDiff_Click(object sender, EventArgs e)
+        {
+            if (udtArrayListSelected.Count == 0)
+            {
+                MessageBox.Show("No Differences In the Configuration.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            Report objReport = new Report();
+            int intResult = objReport.catchCustomerDataDifference(CompareFiles.intCustIdForFirstCustomer, CompareFiles.strFirstCustomerConfiguration,
+                CompareFiles.intCustIdForSecondCustomer, CompareFiles.strSecondCustomerConfiguration);
+            System.IO.Directory.CreateDirectory(@"C:\FS-Tools\ReportsConventional\PDFs");
+            string strPdf = @"C:\FS-Tools\ReportsConventional\PDFs\" + (CompareFiles.strFirstCustomer + "_" + CompareFiles.strSecondCustomer + "_" + DateTime.Now).Replace("/", "_").Replace(":", "_") + ".pdf";
+            if (intResult != 0 || !MS5Report.MS5ReportLib.GenerateReportForUploadDownload(Report.strXMLFileName, strPdf, 1))
+            {
+                MessageBox.Show("Problem generating report for current customer.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         #endregion
     }

@@ -6,9 +6,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI {
     using System.Runtime.InteropServices;
     using System.Xml.Xsl;
     using Honeywell.Zenvefen.PKPackage.Panel;
-    using Honeywell.Zenvefen.PKPackage.Managers;
-    using Honeywell.Zenvefen.PKPackage.Communication;
-    using Honeywell.Zenvefen.PKPackage.Data_Access;
 
     public partial class CustomerDetail : System.Windows.Forms.Form
     {

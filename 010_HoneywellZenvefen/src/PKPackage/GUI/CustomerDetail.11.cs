@@ -7,20 +7,15 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DataAccess;
-using Honeywell.Zenvefen.PKPackage.GUI.AddressableFACP;
-using Honeywell.Zenvefen.PKPackage.GUI.ConventionalFACP;
-using Honeywell.Zenvefen.PKPackage.GUI.NFPA;
-using Honeywell.Zenvefen.PKPackage.UI;
 using Honeywell.Zenvefen.PKPlus.Application;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PSTools.Globals;
 using Honeywell.Licensing.Common.Framework.Models;
+using Customer = Honeywell.Licensing.Common.Framework.Models.Customer;
 using Honeywell.Licensing.Common.Framework.Services;
 using Honeywell.Licensing.Common.Tools.Models.Responses;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.Models;
-using PanelReport.CSRDProject;
 using PS_Tools.AuthManagement;
 using PS_Tools.AuthManagement.Screens;
 
@@ -466,22 +461,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
         }
         #endregion
-        #endregion
-        #region Methods
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-      
         #endregion
     }
 }

@@ -12,9 +12,6 @@ using PanelApplicationConventional;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.IO;
 using System.IO.Compression;
-using FACPNFPA;
-using Honeywell.Zenvefen.PKPackage.GUI.Common;
-using Honeywell.Zenvefen.PKPackage.GUI.PKTools;
 using Honeywell.Zenvefen.PSTools.Globals;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -928,6 +928,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <param name="e">mandatory</param>
         private void savedConfigurationToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            generatePkPlusReports("Saved");
         }
 
         #endregion

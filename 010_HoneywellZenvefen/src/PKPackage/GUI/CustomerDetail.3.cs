@@ -9,12 +9,6 @@ using System.Security.Principal;
 using System.IO;
 using System.Drawing;
 using PS_Tools;
-using Honeywell.Zenvefen.PKPackage.Panel.AlarmentConfiguration;
-using Honeywell.Zenvefen.PKPackage.Panel.ConventionalCommunicationsPanelApplication;
-using Honeywell.Zenvefen.PKPackage.Panel.ConventionalCommunications;
-using Honeywell.Zenvefen.PKPackage.Panel.FactoryConventional;
-using Honeywell.Zenvefen.TransactionModules.SafetyWare_PkPlus_Transactions_Conventional;
-using Honeywell.RemoteProgramming.Common.Logging;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -77,7 +71,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Each panel is built with revision 8, 9 or 10 to match the
                         // PanelRevisionId rows deleted above; changing one side without the other
                         // leaves stale or missing templates.
-                        Honeywell.Zenvefen.PKPlus.Panel.FACP es200 = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(PKPackage.Panel.FacpTypes.FacpEs200, 0);
+                        Honeywell.Zenvefen.PKPlus.Panel.FACP es200 = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject((int)Honeywell.Zenvefen.PKPlus.Panel.panel_Types.MS_ES200, 0);
                         es200.intRevisionID = 8;
                         Honeywell.Zenvefen.PKPlus.Panel.Manager objManagerAddressable0 = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
 
@@ -93,7 +87,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         //acp50 code langing.
 
-                        Honeywell.Zenvefen.PKPlus.Panel.FACP es50 = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(PKPackage.Panel.FacpTypes.FacpEs50, 0);
+                        Honeywell.Zenvefen.PKPlus.Panel.FACP es50 = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject((int)Honeywell.Zenvefen.PKPlus.Panel.panel_Types.MS_ES50, 0);
                         es50.intRevisionID = Convert.ToInt32(9);
                         Honeywell.Zenvefen.PKPlus.Panel.Manager objManagerAddressable1 = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
 
@@ -107,7 +101,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         //1000 code langing.
 
-                        Honeywell.Zenvefen.PKPlus.Panel.FACP es1000 = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(PKPackage.Panel.FacpTypes.FacpES1000, 0);
+                        Honeywell.Zenvefen.PKPlus.Panel.FACP es1000 = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject((int)Honeywell.Zenvefen.PKPlus.Panel.panel_Types.MS_ES1000, 0);
                         es1000.intRevisionID = Convert.ToInt32(10);
                         Honeywell.Zenvefen.PKPlus.Panel.Manager objManagerAddressable2 = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
 
@@ -256,6 +250,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         int retVal;
 
                         retVal = objManagerAddressable.fetchMessages(ref arlMessages);
+                        string strMessage = "";
+                        if (retVal == (int)errCodes.SUCCESS)
+                        {
+                            retVal = Honeywell.Zenvefen.PKPackage.Panel.Manager.fetchMessages(ref udtMessages, ref strMessage);
+                        }
                         // Messages must load before anything else, since later error texts are
                         // taken from udtMessages by index.
                         if (retVal == (int)errCodes.FAILED)
@@ -567,6 +566,24 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             catch (Exception ex)
             {
             }
+        }
+
+        /// <summary>
+        /// Marks a 120 dpi (large fonts) display; ResolutionHelperForCustomer then uses the smaller font.
+        /// </summary>
+        private void checkDPI()
+        {
+            Graphics g = this.CreateGraphics();
+            boolDPIBig = (g.DpiY == 120);
+        }
+
+        /// <summary>
+        /// Resets the download password: the stored state goes back to no password.
+        /// </summary>
+        /// <returns>0 if successful, otherwise -1</returns>
+        private int resetDownloadPassword()
+        {
+            return Honeywell.Zenvefen.PKPlus.Panel.Security.SetDownloadPasswordState(false);
         }
 
         /// <summary>

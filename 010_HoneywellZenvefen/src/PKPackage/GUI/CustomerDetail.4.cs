@@ -8,7 +8,6 @@ using System.IO;
 using Honeywell.Zenvefen.PKPackage.IO;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using System.Configuration;
-using Honeywell.Zenvefen.PKPackage.GUICommon;
 using PS_Tools.AuthManagement;
 
 using Microsoft.IdentityModel.Tokens;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using System.Configuration;
-using Honeywell.Zenvefen.PS_Tools;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

@@ -15,7 +15,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// event codes first, then settings missing from the old file, then detector types, then
         /// relay types, and last the copy back into upgraded. Both panels are changed.
         /// </summary>
-        public void ImportedAndOldDBUpgrade(ref Honeywell.Zenvefen.PKPlus.Panel.FACP facporiginal, ref Honeywell.Zenvefen.PKPlus.Panel.FACP upgraded)
+        public static void ImportedAndOldDBUpgrade(ref Honeywell.Zenvefen.PKPlus.Panel.FACP facporiginal, ref Honeywell.Zenvefen.PKPlus.Panel.FACP upgraded)
         {
             // Primary central station: carry over the user's Active settings from the original
             // event codes into the upgraded layout.

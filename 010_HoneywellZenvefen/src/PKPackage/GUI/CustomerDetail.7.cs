@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using Honeywell.Zenvefen.PKPackage.IO;
-using Honeywell.Zenvefen.PKPackage.NFPA;
+using IOMediaManager = Honeywell.Zenvefen.PKPlus.IO.IOMediaManager;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
@@ -854,6 +854,33 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			}
 			catch(Exception)
 			{}
+		}
+
+		/// <summary>
+		/// Asks for confirmation, deletes the selected conventional customer, then reloads the grid
+		/// and selects the row above.
+		/// </summary>
+		private void DeleteConventionalCustomer()
+		{
+			int iIndex = gridCustomer.SelectedCells[0].RowIndex;
+			int iCustomerId = Int32.Parse(gridCustomer.Rows[iIndex].Cells["ColCustomerId"].Value.ToString());
+			Honeywell.Zenvefen.PKPackage.Panel.Customer objcustomer = new Honeywell.Zenvefen.PKPackage.Panel.Customer();
+			Honeywell.Zenvefen.PKPackage.Panel.Manager dbManager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
+
+			string strMessageToDisplay = "Do you want to delete Customer record from database?";
+			if (dbManager.CheckConfigurationExistsForCustomer(iCustomerId) == 1)
+				strMessageToDisplay = arlMessages[11].ToString();
+			if (MessageBox.Show(strMessageToDisplay, arlMessages[10].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				return;
+			if (objcustomer.DeleteCustomer(iCustomerId) != 0)
+			{
+				MessageBox.Show(arlMessages[17].ToString(), arlMessages[18].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			iCustomerCount--;
+			loadCustomerGridFromDatabase();
+			gridCustomer.Rows[Math.Max(iIndex - 1, 0)].Selected = true;
+			gridCustomerCellClickHelper();
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Configuration;
 using System.Resources;
 using System.Windows.Forms;
-using GUI.CustomClasses;
 using System.Data;
 using System.Data.OleDb;
 using Honeywell.Zenvefen.PKPackage.GUI;
@@ -120,6 +119,25 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
             }
         
+        }
+
+        /// <summary>
+        /// Returns true when an entry field or the panel type differs from the selected customer row.
+        /// </summary>
+        private bool checkChangeInCustomer()
+        {
+            int intRow = gridCustomer.SelectedCells[0].RowIndex;
+            string strPanelName = "";
+            GetPanelName(intRow, ref strPanelName);
+            return tbxFirstName.Text != Convert.ToString(gridCustomer["ColFirstNameGridCustomer", intRow].Value)
+                || tbxLastName.Text != Convert.ToString(gridCustomer["ColLastNameGridCustomer", intRow].Value)
+                || tbxStreet1.Text != Convert.ToString(gridCustomer["ColStreet1GridCustomer", intRow].Value)
+                || tbxStreet2.Text != Convert.ToString(gridCustomer["ColStreet2GridCustomer", intRow].Value)
+                || cbxCity.Text != Convert.ToString(gridCustomer["ColCityGridCustomer", intRow].Value)
+                || cbxState.Text != Convert.ToString(gridCustomer["ColStrateGridCustomer", intRow].Value)
+                || tbxZipCode.Text != Convert.ToString(gridCustomer["ColZipCodeGridCustomer", intRow].Value)
+                || tbxPhone.Text != Convert.ToString(gridCustomer["ColPhoneNumberGridCustomer", intRow].Value)
+                || cmbPanelType.Text != strPanelName;
         }
 
         private void cmbPanelType_Enter(object sender, EventArgs e)
@@ -993,6 +1011,30 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             catch (Exception)
             {
                 return -1;
+            }
+        }
+
+        /// <summary>
+        /// Writes the zone / event code map of the selected conventional customer's
+        /// strConfigurationType configuration as a PDF: the XML that Report writes for it (report
+        /// type 5) goes through the conventional report library.
+        /// </summary>
+        private void generateZoneEventCodeMapReports(string strConfigurationType)
+        {
+            Report objReport = new Report();
+            string strDateConfig = "";
+            int intCustomerId = Int32.Parse(gridCustomer.Rows[gridCustomer.SelectedCells[0].RowIndex].Cells["ColCustomerId"].Value.ToString());
+            int intStatus = objReport.catchCustomerDataZoneEventCodeMap(intCustomerId, strConfigurationType, ref strDateConfig);
+            if (intStatus == -2)
+            {
+                MessageBox.Show("Configuration does not exist for the selected customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Directory.CreateDirectory(@"C:\FS-Tools\ReportsConventional\PDFs");
+            string strPdf = @"C:\FS-Tools\ReportsConventional\PDFs\" + tbxFirstName.Text.Trim() + "_" + (strDateConfig.Trim() + "_" + DateTime.Now).Replace("/", "_").Replace(":", "_") + ".pdf";
+            if (intStatus != 0 || !MS5Report.MS5ReportLib.GenerateReportForUploadDownload(Report.strXMLFileName, strPdf, 5))
+            {
+                MessageBox.Show("Problem generating report for current customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

@@ -2,14 +2,10 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.PKPackage.DataAccess;
 using Honeywell.Zenvefen.PKPackage.IO;
-using Honeywell.Zenvefen.PKPackage.Utilities;
-using Honeywell.Zenvefen.PKPackage.Conventional.ExportReport;
-using Honeywell.Zenvefen.PKPackage.Conventional.Panel;
+using IOMediaManager = Honeywell.Zenvefen.PKPlus.IO.IOMediaManager;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.Reports;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {

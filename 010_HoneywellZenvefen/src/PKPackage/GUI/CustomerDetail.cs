@@ -1,15 +1,4 @@
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Data.Models;
-using Honeywell.Zenvefen.PKPackage.GUI.Comm;
-using Honeywell.Zenvefen.PKPackage.GUI.IP;
-using Honeywell.Zenvefen.PKPackage.GUI.PKPlusReports;
-using Honeywell.Zenvefen.PKPackage.GUI.PortLibrary;
-using Honeywell.Zenvefen.PKPackage.GUI.Report;
-using Honeywell.Zenvefen.PKPackage.GUI.SP_Communication;
-using Honeywell.Zenvefen.PKPackage.GUI.STAN_Communication;
-using Honeywell.Ixlarix.CLSS.PKProjectDownload;
-using Honeywell.Licensing.Common.Framework;
-using Honeywell.Licensing.Common.Tools;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json;
 using PS_Tools;
@@ -27,7 +16,6 @@ using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
 using WinForms = System.Windows.Forms;
-using Utilities;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using System.Net.Http;
 using System.IdentityModel.Tokens.Jwt;
@@ -145,6 +133,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private string strZipCodeEnter;
         private string strPhoneNumberEnter;
         private string strPanelType;
+        // true only while gridCustomerCellClickHelper resets the label and the Save and Cancel buttons
+        private bool bFix_MKS8349 = false;
         public static string strCustomerNameForCommunication = String.Empty;
         public static string strPhoneNumberForCommunication = String.Empty;
 
@@ -156,6 +146,33 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private string strSelectedCustomer;
         private IEnumerable<Customer> customerDetails;
         private List<CSRESDFilter> _brandDetails;
+
+        /***** Customer lists: conventional (PKPackage.Panel.Customer) and addressable (PKPlus.Panel.Customer) *****/
+        private ArrayList udtCustomerList1 = new ArrayList();
+        private ArrayList udtCustomerList2 = new ArrayList();
+        private Honeywell.Zenvefen.PKPlus.Panel.Manager objManagerAddressable = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+        private Honeywell.Zenvefen.PKPlus.Panel.FACP objFACP;
+        private ArrayList arlPanelTypes = new ArrayList();
+        private ArrayList arlVersions = new ArrayList();
+        private bool boolErrorOccured = false;
+        private bool boolInLoading = false;
+        private bool boolFirstTimeLoading = false;
+        private bool boolFromShowAll = false;
+        private bool boolInvalidInput = false;
+        private bool boolLessThanTenCustomerForSort = false;
+        private bool boolDPIBig = false;
+        private int intColumnForSort = 0;
+        private int MenuToolflag = 0;
+
+        /***** Return codes of the managers *****/
+        private enum errCodes { SUCCESS = 0, FAILED = -1 }
+
+        /***** Export file types of exportConfiguration *****/
+        private static class FileType
+        {
+            public const int FST = 1;
+            public const int EXCEL = 2;
+        }
 
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
@@ -179,7 +196,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private Button btnShowAll;
         private Button btnSearch;
         private TextBox tbxSearchOnCustomer;
-        private Panel panCustomer;
+        private WinForms.Panel panCustomer;
         private Button btnNext10;
         private Button btnPrevious10;
         private ToolStrip toolStrip1;
@@ -193,7 +210,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private Label lblFirstName;
         private Label lblStreet1;
         private Label lblLastName;
-        private Panel PanCustomerList;
+        private WinForms.Panel PanCustomerList;
         private ToolStrip toolStrip2;
         private ToolStripLabel toolStripLabel2;
         private Button btnCancelOnCustomer;
@@ -796,5 +813,161 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
         }
         /**********************end of function helperForEnteringNewCustomer*********************/
+
+        /// <summary>
+        /// Saves the entry fields as a new customer or as an update of the selected one, in the
+        /// addressable or conventional store that the panel type belongs to, then reloads the grid.
+        /// </summary>
+        private void btnSaveOnCustomer_Click(object sender, EventArgs e)
+        {
+            // First name and panel type are mandatory; names, city and state take letters, digits
+            // and spaces, streets a few signs more, the zip code digits and the phone digits, '-' and '+'.
+            string strPanel = cmbPanelType.Text.Trim();
+            if (tbxFirstName.Text.Trim() == "" || strPanel == "" || (boolIsNewCustomer && !cmbPanelType.Items.Contains(strPanel))
+                || inputChecker(tbxFirstName.Text) != 0 || inputChecker(tbxLastName.Text) != 0 || inputChecker(cbxCity.Text) != 0
+                || inputChecker(cbxState.Text) != 0 || inputCheckerStreet(tbxStreet1.Text) != 0 || inputCheckerStreet(tbxStreet2.Text) != 0
+                || inputCheckerDigit(tbxZipCode.Text) != 0 || inputCheckerDigitHyphen(tbxPhone.Text) != 0)
+            {
+                boolInvalidInput = true;
+                MessageBox.Show(strMessagePanel, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int intRet;
+            int intCustomerId = boolIsNewCustomer ? 0 : Convert.ToInt32(strSelectedCustomer);
+            if (objManagerAddressable.isAddressablePanel(strPanel))
+            {
+                Honeywell.Zenvefen.PKPlus.Panel.Customer objCustomer = new Honeywell.Zenvefen.PKPlus.Panel.Customer();
+                objCustomer.FirstName = tbxFirstName.Text.Trim();
+                objCustomer.LastName = tbxLastName.Text.Trim();
+                objCustomer.Street1 = tbxStreet1.Text.Trim();
+                objCustomer.Street2 = tbxStreet2.Text.Trim();
+                objCustomer.City = cbxCity.Text.Trim();
+                objCustomer.State = cbxState.Text.Trim();
+                objCustomer.ZipCode = tbxZipCode.Text.Trim();
+                objCustomer.PhoneNumber = tbxPhone.Text.Trim();
+                objCustomer.PanelType = strPanel;
+                objCustomer.Version = cmbVersions.Text;
+                intRet = boolIsNewCustomer ? objCustomer.SaveCustomer() : objCustomer.UpdateCustomer(intCustomerId);
+                intCustomerId = objCustomer.CustomerID;
+            }
+            else
+            {
+                Honeywell.Zenvefen.PKPackage.Panel.Customer objCustomer = new Honeywell.Zenvefen.PKPackage.Panel.Customer();
+                objCustomer.FirstName = tbxFirstName.Text.Trim();
+                objCustomer.LastName = tbxLastName.Text.Trim();
+                objCustomer.Street1 = tbxStreet1.Text.Trim();
+                objCustomer.Street2 = tbxStreet2.Text.Trim();
+                objCustomer.City = cbxCity.Text.Trim();
+                objCustomer.State = cbxState.Text.Trim();
+                objCustomer.ZipCode = tbxZipCode.Text.Trim();
+                objCustomer.PhoneNumber = tbxPhone.Text.Trim();
+                objCustomer.PanelType = strPanel;
+                intRet = boolIsNewCustomer ? objCustomer.SaveCustomer() : objCustomer.UpdateCustomer(intCustomerId);
+                intCustomerId = objCustomer.CustomerID;
+            }
+            if (intRet != 0)
+            {
+                MessageBox.Show("Customer record could not be saved.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // The saved customer is selected again in the reloaded grid.
+            strSelectedCustomer = intCustomerId.ToString();
+            boolIsNewCustomer = false;
+            IsUpdating = false;
+            loadCustomerGridFromDatabase();
+            foreach (DataGridViewRow row in gridCustomer.Rows)
+            {
+                if (Convert.ToString(row.Cells["ColCustomerId"].Value) == strSelectedCustomer)
+                {
+                    row.Selected = true;
+                    gridCustomer.FirstDisplayedScrollingRowIndex = row.Index;
+                    break;
+                }
+            }
+            gridCustomerCellClickHelper();
+        }
+
+        /// <summary>
+        /// Typing in an entry field enables Save and Cancel; in "Customer Details" mode it marks an
+        /// update of the selected customer. Text set by the code (the field has no focus) is not an edit.
+        /// </summary>
+        private void tbxCustomer_TextChanged(object sender, EventArgs e)
+        {
+            if (!((Control)sender).Focused)
+                return;
+            if (toolStripLabelOnCustomerDetail.Text == "Customer Details")
+                IsUpdating = true;
+            btnSaveOnCustomer.Enabled = true;
+            btnCancelOnCustomer.Enabled = true;
+        }
+
+        /// <summary>
+        /// Drops the edits: the fields show the selected customer again.
+        /// </summary>
+        private void btnCancelOnCustomer_Click(object sender, EventArgs e)
+        {
+            boolCanceled = true;
+            boolIsNewCustomer = false;
+            IsUpdating = false;
+            gridCustomerCellClickHelper();
+        }
+
+        /// <summary>
+        /// Starts a new customer from the fields of the selected one.
+        /// </summary>
+        private void btnDuplicate_Click(object sender, EventArgs e)
+        {
+            toolStripLabelOnCustomerDetail.Text = "New Customer";
+            boolIsNewCustomer = true;
+            cmbPanelType.Enabled = true;
+            cmbVersions.Enabled = true;
+            btnSaveOnCustomer.Enabled = true;
+            btnCancelOnCustomer.Enabled = true;
+        }
+
+        /// <summary>
+        /// Shows only the customers whose field chosen in the find box contains the search text
+        /// (any case); the find box entries follow the grid columns after the serial number.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            strSearch = tbxSearchOnCustomer.Text.Trim().ToUpper();
+            intKeyForSearch = cbxFindOnCustomer.SelectedIndex + 1;
+            gridCustomer.CurrentCell = null;
+            foreach (DataGridViewRow row in gridCustomer.Rows)
+            {
+                row.Visible = row.Cells["ColCustomerId"].Value != null
+                    && Convert.ToString(row.Cells[intKeyForSearch].Value).ToUpper().Contains(strSearch);
+            }
+            boolMatchOnlyDisplaying = true;
+            btnShowAll.Enabled = true;
+        }
+
+        /// <summary>
+        /// Lists every customer again, in customer id order.
+        /// </summary>
+        private void btnShowAll_Click(object sender, EventArgs e)
+        {
+            tbxSearchOnCustomer.Text = "";
+            boolMatchOnlyDisplaying = false;
+            boolFromShowAll = true;
+            SortHelper();
+            btnShowAll.Enabled = false;
+        }
+
+        private void btnNext10_Click(object sender, EventArgs e)
+        {
+            gridCustomer.FirstDisplayedScrollingRowIndex = Math.Min(gridCustomer.FirstDisplayedScrollingRowIndex + 10, gridCustomer.Rows.Count - 1);
+        }
+
+        private void btnPrevious10_Click(object sender, EventArgs e)
+        {
+            gridCustomer.FirstDisplayedScrollingRowIndex = Math.Max(gridCustomer.FirstDisplayedScrollingRowIndex - 10, 0);
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -1905,9 +1905,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				if(CustomerDetail.objPanelRevision.lngPanelRevisionID == 5)
 				{
 					pack = new ProtocolManager9600LS_40();
-					int intRetVal = pack.createFACPForProtocol((int)FACP_PanelType.FACP_9600, (int)eReleaseCode.FSM707_5);
-					if(pack.udcFACP != null)
-						pack.udcFACP.intRevisionID = 5;
+					int intRetVal = pack.createFACPForProtocol((int)Honeywell.Zenvefen.PKPlus.Panel.panel_Types.MS_9600, (int)eReleaseCode.FSM707_5);
+					if(pack.udtFACP != null)
+						pack.udtFACP.intRevisionID = 5;
 					intRetVal = pack.GetFACPForDownload(CustomerDetail.intCustId);
 					if(intRetVal == -1) 
 						return -1;
@@ -1920,9 +1920,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				if(CustomerDetail.objPanelRevision.lngPanelRevisionID == 6)
 				{
 					pack = new ProtocolManager9200UD_40();
-					int intRetVal = pack.createFACPForProtocol((int)FACP_PanelType.FACP_9200, (int)eReleaseCode.FACP9200_7);
-					if(pack.udcFACP != null)
-						pack.udcFACP.intRevisionID = 6;
+					int intRetVal = pack.createFACPForProtocol((int)Honeywell.Zenvefen.PKPlus.Panel.panel_Types.MS_9200, (int)eReleaseCode.FACP9200_7);
+					if(pack.udtFACP != null)
+						pack.udtFACP.intRevisionID = 6;
 					intRetVal = pack.GetFACPForDownload(CustomerDetail.intCustId);
 					if(intRetVal == -1) 
 						return -1;

@@ -1,7 +1,4 @@
-using Honeywell.Zenvefen.PKPackage.CommonConventional;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
-using Honeywell.Zenvefen.PKPackage.DataAccess;
-using Honeywell.Zenvefen.PKPackage.Globals;
 using Honeywell.Zenvefen.PKPackage.IO;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using System;

@@ -5,9 +5,6 @@ using System.Threading;
 
 using System.Windows.Forms;
 
-using DataAccess;
-using Communication;
-using Report;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
 
 namespace Honeywell.Zenvefen.PKPackage.GUI

@@ -1,7 +1,5 @@
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.GUI;
-using Honeywell.Zenvefen.PKPlus.Reports;
-using Honeywell.Zenvefen.PKPlus.Tools;
 using System;
 using System.Windows.Forms;
 

@@ -2,16 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.PKPlus.DataAccess;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.Report;
-using Honeywell.Zenvefen.Conventional;
-using Honeywell.Zenvefen.Conventional.Enumerations;
-using Honeywell.Zenvefen.PKPlus.GUIHelpers;
-using Honeywell.Zenvefen.IO;
-using Honeywell.Zenvefen.Globals.Common;
-using Honeywell.Zenvefen.Addressable.Manager;
-using Honeywell.Zenvefen.Addressable.Chip;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

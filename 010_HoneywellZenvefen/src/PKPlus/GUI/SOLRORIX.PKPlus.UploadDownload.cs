@@ -8,7 +8,6 @@ using System.Resources;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 
-using Honeywell.CLSS.BrameRio.UploadDownloadCSR;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -1,22 +1,15 @@
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-    using Honeywell.Zenvefen.PKPlus.Font;
     using Honeywell.Zenvefen.PKPlus.Communication;
     using Honeywell.Zenvefen.PKPlus.Panel;
-    using Honeywell.Zenvefen.PKPlus.Reports;
-    using Honeywell.Zenvefen.PKPlus.Reports.ListHistoryLogReports;
-    using Honeywell.Zenvefen.PKPlus.Trans;
     using Honeywell.Zenvefen.PKPackage.GUI;
 
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using Honeywell.Zenvefen.PKPlus.Reports.BeamActReports.BeamConfigReport;
     using System.Threading;
-    using GUIReports;
     using Soldazo.CLSS.BrameRio.UploadDownloadCSR;
     using Honeywell.RemoteProgramming.Common;
-    using Honeywell.RemoteProgramming.Common.Exceptions;
     using System.Net.Http;
     using System.Net.Http.Headers;
     using System.Management;

@@ -1,6 +1,4 @@
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Tools;
-using Honeywell.RemoteProgramming.Common.BLL.BLL;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
@@ -24,5 +22,21 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         public static SerialCommunicationManager comMgr = new SerialCommunicationManager();
 
         public static int intLastUploadedFile = 0;
+
+        /// <summary>
+        /// Steps of the configuration upload loop (1 to 6); AbortConfiguration ends the loop.
+        /// </summary>
+        internal enum GUIUploadDownload { ZonesUpload = 1, DACTUpload, EventCodeUpload, optionsUpload, SystemProgramingUpload, VirtualPointUpload, AbortConfiguration }
+        /// <summary>
+        /// Upload type IDs of Manager.DeleteUploadFiles.
+        /// </summary>
+        internal enum Upload { HISTORY = 1, WALK_TEST = 2 }
+        internal enum panelType { STANDARD_4x = 1, EXPANDED_8x = 2, SERIES_8xMX = 3 }
+        internal enum PointAddress { Input1_Sol1 = 1, Input2_Sol2 = 2, Input1_Analog_Sensor_Supv_Sensor = 1, Input2_Mono = 2 }
+        internal enum loopChoice { Loop1 = 1, Loop2 = 2 }
+        /// <summary>
+        /// Response types of ProtocolManager.createTxPacket.
+        /// </summary>
+        internal static class StatusLiteral { public const string SOH = "SOH"; }
     }
 }

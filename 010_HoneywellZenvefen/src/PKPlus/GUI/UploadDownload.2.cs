@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Report.BO;
-using Honeywell.Zenvefen.PKPlus.Report.DAL;
 using Honeywell.Zenvefen.PKPackage.GUI;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -4,7 +4,6 @@ using Honeywell.Zenvefen.PKPlus.Communication;
 using System.Threading;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.CommunicationTypesConventional;
 
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

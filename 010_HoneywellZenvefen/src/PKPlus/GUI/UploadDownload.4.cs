@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Drawing;
 
 
 

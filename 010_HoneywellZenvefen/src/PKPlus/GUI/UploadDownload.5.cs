@@ -8,13 +8,10 @@ using System.Windows.Forms;
 using Soldazo.CLSS.BrameRio.UploadDownloadCSR;
 
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPackage.PkPlusReportGenerator;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.Security;
 
 using Microsoft.Win32;
 
-using OIDCNATClient;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -5,19 +5,11 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Collections.Generic;
 using System.Resources;
-using Report;
 using Honeywell.Zenvefen.PKPlus.Communication; // to call UploadProgramCode both manager conv. model for ack code, nack
 using Honeywell.Zenvefen.PKPlus.Panel;  // to call sys version and model for packet length
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPSettings.GUI;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPackage.GUI.Common;
-using Honeywell.PackageReports.Classes;
-using NotificationAppWebClient;
-using Honeywell.Zenvefen.PKPackage.GUI.Addressable;
-using Honeywell.Zenvefen.PKPlusReports.Classes;
-using Honeywell.Zenvefen.PKPlusReports.GUI;
 
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -10,27 +10,7 @@ using System.Resources;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPlus.GUI.Utility;
-using Honeywell.Zenvefen.Tools.Translation;
-using Honeywell.Zenvefen.Locator;
-using Honeywell.Zenvefen.PKPackage.Panel.Addressable.BLL;
-using Honeywell.Zenvefen.Entity.Panel.Address;
-using Honeywell.Zenvefen.XmlDataProvider.Panel.Addressable;
-using Honeywell.Zenvefen.BusinessLayer.Panel.Addressable;
-using Honeywell.Zenvefen.BusinessLayer.Organization;
-using Honeywell.Zenvefen.Entity.Organization;
-using Honeywell.Zenvefen.Entity.Security;
 using System.Management;
-using Honeywell.Zenvefen.Entity.Panel;
-using Honeywell.Zenvefen.Entity.Panel.Settings;
-using Honeywell.Zenvefen.BusinessLayer.Panel;
-using Honeywell.Zenvefen.BusinessLayer.Address;
-using Honeywell.Zenvefen.Entity.Panel.CharacteristicTypes;
-using Honeywell.Zenvefen.BusinessLayer.Device;
-using Honeywell.Zenvefen.Entity;
-using PlusTools;
-using Honeywell.Zenvefen.PKPlus.GUI.Reports.GroupAnalysisAddressable;
-using Honeywell.Zenvefen.PKPlus.GUI.Reports.PointLogAddressable;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -7,8 +7,6 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using System.Threading;
 using System.Data.OleDb;
 using Honeywell.Zenvefen.PKPackage;
-using Honeywell.Zenvefen.CustomerMessages;
-using Honeywell.Zenvefen.Messaging;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
 	/// <summary>

@@ -1,11 +1,6 @@
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
-    using DataAccess;
     using Honeywell.Zenvefen.PKPackage.GUI;
-    using Honeywell.Zenvefen.PKPlus.CommunicationConventional;
-    using Honeywell.Zenvefen.PKPlus.FACPConventional;
-    using Honeywell.Zenvefen.PKPlus.GUI.NFPA;
-    using Honeywell.Zenvefen.PKPlus.PanelConventional;
     using Honeywell.Licensing.Common.Framework;
     using System;
     using System.Collections.Generic;
@@ -80,7 +75,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private GroupBox gbx3_OnUpDown;
 
         private GroupBox gbx2OnUploadDownload;
-        private const string strLostCarrier = "FS-Tools lost connection with panel.";
+        internal const string strLostCarrier = "FS-Tools lost connection with panel.";
 
         private Button btnViewUploadFiles;
 
@@ -119,7 +114,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strTryAgain = "Please try again.";
 
-        private const string strConnectionLost = "Panel connection lost. Please connect the panel and try again.";
+        internal const string strConnectionLost = "Panel connection lost. Please connect the panel and try again.";
 
         private const string strPSUpload = "FS-Tools Upload";
 
@@ -139,25 +134,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strTroubleMoemConnection = "Please check the modem connections again.";
 
-        private const string strInitModemDisplay = "Please wait while initializing modem...";
+        internal const string strInitModemDisplay = "Please wait while initializing modem...";
 
-        private const string strModemInitPassed = "Modem initialization passed.";
+        internal const string strModemInitPassed = "Modem initialization passed.";
 
-        private const string strModemInitFailed = "Modem initialization failed.";
+        internal const string strModemInitFailed = "Modem initialization failed.";
 
         private const string strNoeresponseFromPanel = "No response from modem for AT";
 
-        private const string strAT_Recieved = "Received AT";
+        internal const string strAT_Recieved = "Received AT";
 
-        private const string strSendingCarrier = "Sending +++";
+        internal const string strSendingCarrier = "Sending +++";
 
-        private const string strInvalidPhoneDisplay = "Invalid phone number.";
+        internal const string strInvalidPhoneDisplay = "Invalid phone number.";
 
-        private const string strCallingPhoneDisplay = "Please wait while calling panel phone number...";
+        internal const string strCallingPhoneDisplay = "Please wait while calling panel phone number...";
 
-        private const string strConnected = "Connected.";
+        internal const string strConnected = "Connected.";
 
-        private const string strReceived = "Received    ";
+        internal const string strReceived = "Received    ";
 
         private const string strSendRequesID = "Sending request for product ID.";
 
@@ -165,7 +160,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strStillConnected = "FS-Tools is still connected to modem, Do you want to close connection.";
 
-        private const string strPSTOOLS = "FS-Tools";
+        internal const string strPSTOOLS = "FS-Tools";
 
         private const string strUploadRequestValidation = "Please select one upload request at a time for upload.";
 
@@ -219,47 +214,47 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strSystemProgDownloadRequestDenied = "System programming data download request denied.";
 
-        private const string strUSBDetected = "USB Device detected.";
+        internal const string strUSBDetected = "USB Device detected.";
 
-        private const string strUSBUnableDetection = "FS-Tools Unable to detect Panel USB Device.";
+        internal const string strUSBUnableDetection = "FS-Tools Unable to detect Panel USB Device.";
 
         private const string strNoPanelConnectedComm = "FS-Tools not found panel connected to Comm Port.";
 
-        private const string strClearWalktestFailed = "Clear Walktest failed.";
+        internal const string strClearWalktestFailed = "Clear Walktest failed.";
 
-        private const string strClearHistoryFailed = "Clear History failed.";
+        internal const string strClearHistoryFailed = "Clear History failed.";
 
-        private const string strTroubleSilenceFailed = "Trouble Silence failed";
+        internal const string strTroubleSilenceFailed = "Trouble Silence failed";
 
-        private const string strTimedateDownloadFailed = "Time Date download failed.";
+        internal const string strTimedateDownloadFailed = "Time Date download failed.";
 
-        private const string strReadSecretCodeFailed = "Read Secret Code failed.";
+        internal const string strReadSecretCodeFailed = "Read Secret Code failed.";
 
         private const string strTimeDateUploadFailed = "Time Date Upload failed.";
 
-        private const string strManualEvacFailed = "Manual Evac download failed.";
+        internal const string strManualEvacFailed = "Manual Evac download failed.";
 
-        private const string strRestoreEvacFailed = "Restore Evac download failed.";
+        internal const string strRestoreEvacFailed = "Restore Evac download failed.";
 
-        private const string strPanelResetFailed = "Panel Reset download failed.";
+        internal const string strPanelResetFailed = "Panel Reset download failed.";
 
-        private const string strClearSecretCodeFailed = "Clear Secret Code failed.";
+        internal const string strClearSecretCodeFailed = "Clear Secret Code failed.";
 
-        private const string strAlarmSilencefailed = "Alarm Silence failed.";
+        internal const string strAlarmSilencefailed = "Alarm Silence failed.";
 
         private const string strDownloadCompleted = "System configuration download completed successfully.";
 
-        private const string strRestoreEvac0b = "Evac restored, still Active drills present at panel end.";
+        internal const string strRestoreEvac0b = "Evac restored, still Active drills present at panel end.";
 
         private const string strSystemBusyPointData = "System is busy, Point download can not be performed.";
 
         private const string strNoResponseForMessage = "No Response";
 
-        private const string strANNRequestDenied = "ANN Bus data request denied.";
+        internal const string strANNRequestDenied = "ANN Bus data request denied.";
 
-        private const string strDefaultSecretCode = "0000";
+        internal const string strDefaultSecretCode = "0000";
 
-        private const string strRequestDenied = "Request denied.";
+        internal const string strRequestDenied = "Request denied.";
 
         private const string strPanelConnected = "Secret code verified.";
 
@@ -281,43 +276,43 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strDisconnected = "Panel disconnected.";
 
-        private const string strPanelPacketinCorrect = "Packet not formed corrcectly.";
+        internal const string strPanelPacketinCorrect = "Packet not formed corrcectly.";
 
-        private const string strSecretCodeuploaded = "Secret Code uploaded: ";
+        internal const string strSecretCodeuploaded = "Secret Code uploaded: ";
 
-        private const string strPanelEvacRequestDenied = "Manual evac request denied.";
+        internal const string strPanelEvacRequestDenied = "Manual evac request denied.";
 
-        private const string strPanelEvac = "Manual evac at panel end.";
+        internal const string strPanelEvac = "Manual evac at panel end.";
 
-        private const string strRestoreRequestDenied = "Evac restored request denied.";
+        internal const string strRestoreRequestDenied = "Evac restored request denied.";
 
-        private const string strRestoreEvac = "Evac restored at panel end.";
+        internal const string strRestoreEvac = "Evac restored at panel end.";
 
-        private const string strEraseWalkTestMessage = "This will erase walktest data in panel. Do you want to continue?";
+        internal const string strEraseWalkTestMessage = "This will erase walktest data in panel. Do you want to continue?";
 
-        private const string strEraseHistoryMessage = "This will erase history data in panel. Do you want to continue?";
+        internal const string strEraseHistoryMessage = "This will erase history data in panel. Do you want to continue?";
 
-        private const string strHistorErased = "Erase History";
+        internal const string strHistorErased = "Erase History";
 
         private const string strHistoryErasedInPanel = "History data erased.";
 
         private const string strWalktestErasedInPanel = "Walktest data erased.";
 
-        private const string strHistorEraseNoResponse = "No response for history data erased.";
+        internal const string strHistorEraseNoResponse = "No response for history data erased.";
 
-        private const string strTroubleSilenced = "Trouble silenced Successfully.";
+        internal const string strTroubleSilenced = "Trouble silenced Successfully.";
 
         private const string strTimeDateUploaded = "Time date data uploaded.   ";
 
         private const string strTimeDateDataRequestDenoed = "Time Date data upload request denied.";
 
-        private const string strTimeDateDownloaded = "Time date data downloaded.    ";
+        internal const string strTimeDateDownloaded = "Time date data downloaded.    ";
 
-        private const string strTimeDateRequestDenied = "Time Date data download request denied.";
+        internal const string strTimeDateRequestDenied = "Time Date data download request denied.";
 
         private const string strPanelFirmwareMismatch = "Panel firmware version mismatch, Please select compatible firmware version for Upload.";
 
-        private const string strUploadFromPanel = "Upload From Panel";
+        internal const string strUploadFromPanel = "Upload From Panel";
 
         private const string strHistoryMessageDisplay = "History data upload may take several seconds.";
 
@@ -325,103 +320,103 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strWalkTestDisplay = "Walktest data upload may take several seconds.";
 
-        private const string strUploadFailed = "Upload failed. Please Try again.";
+        internal const string strUploadFailed = "Upload failed. Please Try again.";
 
         private const string strUploadOneFromPanel = "Please select one upload request at a time for upload.";
 
-        private const string strAtLeastOneForUpload = "Please select atleast one upload request for upload.";
+        internal const string strAtLeastOneForUpload = "Please select atleast one upload request for upload.";
 
-        private const string strHistoryUploadInProgress = "Please wait while history data upload is in progress.";
+        internal const string strHistoryUploadInProgress = "Please wait while history data upload is in progress.";
 
-        private const string strHistoryDataRequestDenied = "History data upload request denied.";
+        internal const string strHistoryDataRequestDenied = "History data upload request denied.";
 
-        private const string strNoHistoryDataPresent = "No History Data present in panel.";
+        internal const string strNoHistoryDataPresent = "No History Data present in panel.";
 
-        private const string strHistoryForManagerCall = "History";
+        internal const string strHistoryForManagerCall = "History";
 
-        private const string strHistoryDataUploaded = "History Data uploaded";
+        internal const string strHistoryDataUploaded = "History Data uploaded";
 
         private const string strHistoryPacketUpload = "history data packets uploaded.";
 
-        private const string strWalkTestDataIsInProgress = "Please wait while walktest data upload is in progress.";
+        internal const string strWalkTestDataIsInProgress = "Please wait while walktest data upload is in progress.";
 
-        private const string strWalkTestDataRequestDenied = "Walktest data upload request denied.";
+        internal const string strWalkTestDataRequestDenied = "Walktest data upload request denied.";
 
-        private const string strNoWalkTestDataPresent = "No Walktest Data present in panel.";
+        internal const string strNoWalkTestDataPresent = "No Walktest Data present in panel.";
 
-        private const string strWalkTestDataUploaded = "Walktest data packets uploaded.";
+        internal const string strWalkTestDataUploaded = "Walktest data packets uploaded.";
 
-        private const string strWalkTest = "Walktest";
+        internal const string strWalkTest = "Walktest";
 
-        private const string strPointDataUploadInProgress = "Please wait while point status data upload is in progress.";
+        internal const string strPointDataUploadInProgress = "Please wait while point status data upload is in progress.";
 
-        private const string strPointDataRequestDenied = "Point Status data upload request denied.";
+        internal const string strPointDataRequestDenied = "Point Status data upload request denied.";
 
-        private const string strPointDataPacketUploaed = " packets of point status data uploaded.";
+        internal const string strPointDataPacketUploaed = " packets of point status data uploaded.";
 
-        private const string strPointStatusUploaded = "Point status data uploaded.";
+        internal const string strPointStatusUploaded = "Point status data uploaded.";
 
-        private const string strPointStatus = "PointStatus";
+        internal const string strPointStatus = "PointStatus";
 
-        private const string strDetectorSensitivityUploaded = "Detector Sensitivity data uploaded.";
+        internal const string strDetectorSensitivityUploaded = "Detector Sensitivity data uploaded.";
 
-        private const string strDetectorSensitivity = "DetectorSensitivity";
+        internal const string strDetectorSensitivity = "DetectorSensitivity";
 
-        private const string strDetectorSensitivityDenied = "Detector Sensitivity data upload request denied.";
+        internal const string strDetectorSensitivityDenied = "Detector Sensitivity data upload request denied.";
 
-        private const string strPanelStatusUploaed = "Panel Status data uploaded.";
+        internal const string strPanelStatusUploaed = "Panel Status data uploaded.";
 
-        private const string strSystemStatusRequestDenied = "System Status data upload request denied.";
+        internal const string strSystemStatusRequestDenied = "System Status data upload request denied.";
 
-        private const string strTroubleShootUploaded = "Troubleshoot data uploaded.";
+        internal const string strTroubleShootUploaded = "Troubleshoot data uploaded.";
 
-        private const string strSystemStatus = "SystemStatus";
+        internal const string strSystemStatus = "SystemStatus";
 
-        private const string strSystemProgrammingUploaded = "System programming data uploaded.";
+        internal const string strSystemProgrammingUploaded = "System programming data uploaded.";
 
-        private const string strSystemProgrammingRequestDenied = "System programming upload request denied.";
+        internal const string strSystemProgrammingRequestDenied = "System programming upload request denied.";
 
-        private const string strDactDataRequestDenied = "DACT data upload request denied.";
+        internal const string strDactDataRequestDenied = "DACT data upload request denied.";
 
-        private const string strDactDataUploaded = "DACT data uploaded.";
+        internal const string strDactDataUploaded = "DACT data uploaded.";
 
-        private const string strEventCodeUploaded = "Event code data uploaded.";
+        internal const string strEventCodeUploaded = "Event code data uploaded.";
 
-        private const string strEventCodeRequestDenied = "Event code data upload request denied.";
+        internal const string strEventCodeRequestDenied = "Event code data upload request denied.";
 
-        private const string strOptionDataUploaded = "Option data uploaded.";
+        internal const string strOptionDataUploaded = "Option data uploaded.";
 
-        private const string strOptionDataRequestDenied = "Option data upload request denied.";
+        internal const string strOptionDataRequestDenied = "Option data upload request denied.";
 
         private const string strSecurityUplaoded = "Security data uploaded.";
 
-        private const string strSecurityRequestDenied = "Security upload request denied.";
+        internal const string strSecurityRequestDenied = "Security upload request denied.";
 
-        private const string strZoneDataUploaded = "Zone data uploaded.";
+        internal const string strZoneDataUploaded = "Zone data uploaded.";
 
-        private const string strZoneDataRequestDenied = "Zone Data upload request denied.";
+        internal const string strZoneDataRequestDenied = "Zone Data upload request denied.";
 
-        private const string strPointDataUploading = "Please wait while uploading point programming data.";
+        internal const string strPointDataUploading = "Please wait while uploading point programming data.";
 
-        private const string strUploadedDataCantStored = "Uploaded data can not be saved.";
+        internal const string strUploadedDataCantStored = "Uploaded data can not be saved.";
 
-        private const string strUploadDataSavedInDB = "Uploaded data saved.";
+        internal const string strUploadDataSavedInDB = "Uploaded data saved.";
 
-        private const string strSavedConfigfExits = "Saved configuration exists in database. Do you want to overwrite it?";
+        internal const string strSavedConfigfExits = "Saved configuration exists in database. Do you want to overwrite it?";
 
-        private const string strSavedData = "Saved Configuration";
+        internal const string strSavedData = "Saved Configuration";
 
         private const string strCustomDataRequestDenied = "Custom data upload request denied.";
 
-        private const string strCustomadjectiveUploadDataSaved = "Custom adjective noun uploaded.";
+        internal const string strCustomadjectiveUploadDataSaved = "Custom adjective noun uploaded.";
 
-        private const string strCustomUploadDataSaved = "Custom data uploaded.";
+        internal const string strCustomUploadDataSaved = "Custom data uploaded.";
 
         private const string strPointRequestProgDenied = "PointProgramming data upload request denied.";
 
-        private const string strDownloadToPanel = "Download To Panel";
+        internal const string strDownloadToPanel = "Download To Panel";
 
-        private const string strSavedNotExists = "Saved configuration data does not exist for customer, Please save the configuration file and try again.";
+        internal const string strSavedNotExists = "Saved configuration data does not exist for customer, Please save the configuration file and try again.";
 
         private const string strSystemProgrammingDataDownloaded = "System programming data downloaded.";
 
@@ -429,61 +424,61 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strDownloadDataSaved = "Downloaded data saved.";
 
-        private const string strDownloadFailed = "Download failed.";
+        internal const string strDownloadFailed = "Download failed.";
 
-        private const string strDactDownloaded = "Communicator and Event Codes downloaded.";
+        internal const string strDactDownloaded = "Communicator and Event Codes downloaded.";
 
-        private const string strDactDownloadRequestDenied = "Communicator and Event Codes download request denied.";
+        internal const string strDactDownloadRequestDenied = "Communicator and Event Codes download request denied.";
 
-        private const string strEventCodeDownloaed = "Event code data downloaded.";
+        internal const string strEventCodeDownloaed = "Event code data downloaded.";
 
-        private const string strEventCodeDownloadDenied = "Event code data download request denied.";
+        internal const string strEventCodeDownloadDenied = "Event code data download request denied.";
 
-        private const string strOptionDownloaded = "Option data downloaded.";
+        internal const string strOptionDownloaded = "Option data downloaded.";
 
-        private const string strOptiionDataDenied = "Option data download request denied.";
+        internal const string strOptiionDataDenied = "Option data download request denied.";
 
-        private const string strZoneDownloaded = "Zone data downloaded.";
+        internal const string strZoneDownloaded = "Zone data downloaded.";
 
-        private const string strZoneDownloadDenied = "Zone Data download request denied.";
+        internal const string strZoneDownloadDenied = "Zone Data download request denied.";
 
-        private const string strSecurityDownloaed = "Security data downloaded.";
+        internal const string strSecurityDownloaed = "Security data downloaded.";
 
-        private const string strSecurityDownloadDenied = "Security data download request denied.";
+        internal const string strSecurityDownloadDenied = "Security data download request denied.";
 
-        private const string strPointDownloadingWaitMessage = "Please wait while downloading point programming data.";
+        internal const string strPointDownloadingWaitMessage = "Please wait while downloading point programming data.";
 
-        private const string strPointDownloadRequestDenied = "Point programming data download request denied.";
+        internal const string strPointDownloadRequestDenied = "Point programming data download request denied.";
 
-        private const string strPointLoop1Downloaded = "Point programming data for loop 1 downloaded.";
+        internal const string strPointLoop1Downloaded = "Point programming data for loop 1 downloaded.";
 
-        private const string strPointLoo2Downloaded = "Point programming data for loop 2 downloaded.";
+        internal const string strPointLoo2Downloaded = "Point programming data for loop 2 downloaded.";
 
-        private const string strCustomDataDownloadRequestDenied = "Custom data downloaded request denied.";
+        internal const string strCustomDataDownloadRequestDenied = "Custom data downloaded request denied.";
 
-        private const string strCustomDataDownloaded = "Custom data downloaded.";
+        internal const string strCustomDataDownloaded = "Custom data downloaded.";
 
-        private const string strConnectError = "Application is still connected to com port. Do you want to close the connection ?";
+        internal const string strConnectError = "Application is still connected to com port. Do you want to close the connection ?";
 
-        private const string strPointDownloadFailed = "Point download failed.";
+        internal const string strPointDownloadFailed = "Point download failed.";
 
         private const string strPointUploadRequestDenied = "PointProgramming data upload request denied.";
 
-        private const string strPointLoop1Uploaded = "Point programming for loop 1 devices data uploaded.";
+        internal const string strPointLoop1Uploaded = "Point programming for loop 1 devices data uploaded.";
 
-        private const string strPointLoop2Uploaded = "Point programming for loop 2 devices data uploaded.";
+        internal const string strPointLoop2Uploaded = "Point programming for loop 2 devices data uploaded.";
 
-        private const string strANNBUSUploaded = "ANN Bus data uploaded";
+        internal const string strANNBUSUploaded = "ANN Bus data uploaded";
 
-        private const string strHisoryClearRequestDenied = "Clear History data request denied.";
+        internal const string strHisoryClearRequestDenied = "Clear History data request denied.";
 
-        private const string strWalkTestClearRequestDenied = "Clear walktest data request denied.";
+        internal const string strWalkTestClearRequestDenied = "Clear walktest data request denied.";
 
-        private const string strTroubleSilRequestDenied = "Trouble silence request denied.";
+        internal const string strTroubleSilRequestDenied = "Trouble silence request denied.";
 
-        private const string strAnnuBusDataDownloaded = "ANN Bus data downloaded.";
+        internal const string strAnnuBusDataDownloaded = "ANN Bus data downloaded.";
 
-        private const string strCustomNounDownloaded = "Custom Noun Adjective data downloaded.";
+        internal const string strCustomNounDownloaded = "Custom Noun Adjective data downloaded.";
 
         private const string strWrongPanelConnected = "FS-Tools not found ";
 
@@ -493,13 +488,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strModem = "Remote Communication - Modem";
 
-        private const string strUSB = "Direct Communication - USB";
+        internal const string strUSB = "Direct Communication - USB";
 
         private const string strNoCallConnected = "Phone call not connected";
 
         private const string strSendingProductID = "Sending request for product ID.";
 
-        private const string strDownloadRequestDenied = "System configuration download request denied.";
+        internal const string strDownloadRequestDenied = "System configuration download request denied.";
 
         private const string strPleaseTryAgain = "Transmission unsuccessful. trying again.";
 

@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Security.Cryptography;
-using Honeywell.Zenvefen.Controls.NumEdit;
 using Honeywell.Zenvefen.PKPlus;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.ErrorLog;
-using Honeywell.Zenvefen.PKPackage.GUI.MsgBoxHelp;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -16,7 +14,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     {
         #region Public Data Members
 
-        public static SerialCommunicationManager comMgr;
         #endregion Public Data Members
 
         #region Serial communication Code
@@ -315,7 +312,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (byteResponseFromPanel[11] == 0x03 && byteResponseFromPanel[14] == 0x00 && m == 0)
                         {
                             setDisplayOnListBox(strNoHistoryDataPresent);
-                            udtManager.DeleteUploadFiles(CustomerDetail.intCustId, enumUploadType.HISTORY);
+                            udtManager.DeleteUploadFiles(CustomerDetail.intCustId, (int)Upload.HISTORY);
                             this.Cursor = Cursors.Default;
                             return 0;
                         }
@@ -526,7 +523,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (byteResponseFromPanel[11] == 0x03 && byteResponseFromPanel[14] == 0x00 && m == 0)
                         {
                             setDisplayOnListBox(strNoWalkTestDataPresent);
-                            udtManager.DeleteUploadFiles(CustomerDetail.intCustId, enumUploadType.WALKTEST);
+                            udtManager.DeleteUploadFiles(CustomerDetail.intCustId, (int)Upload.WALK_TEST);
                             this.Cursor = Cursors.Default;
                             return 0;
                         }

@@ -11,6 +11,7 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
 
 using System.Threading;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -10,11 +10,8 @@ using System.Management;
 using System.IO;
 using Communication = Honeywell.Zenvefen.PKPlus.Communication;
 using System.Text;
-using Honeywell.Zenvefen.PKPackage.GUI.Lite;
-using Honeywell.Zenvefen.PKPackage.GUIConventional;
-using OidcClient;
-using Honeywell.Zenvefen.PKPackage.GUILiteConventional;
 using System.Threading;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {

@@ -8,18 +8,14 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
-using Honeywell.Zenvefen.PKPackage.FACPConventional;
-using Honeywell.Zenvefen.PKPackage.FACPNFPA;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PKPackage.ManagerConventional;
-using Honeywell.Zenvefen.PKPackage.PanelApplicationConventional;
 
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.GUI;
 
 using Honeywell.Zenvefen.PSTools.Globals;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
@@ -543,7 +539,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 lstbx_OnUpDown.Invalidate();
                 lstbx_OnUpDown.Update();
                 lstbx_OnUpDown.Refresh();
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 this.TopMost = false;
             }
             else
@@ -555,7 +551,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 lstDisplayNFPA.Invalidate();
                 lstDisplayNFPA.Update();
                 lstDisplayNFPA.Refresh();
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 this.TopMost = false;
 
             }

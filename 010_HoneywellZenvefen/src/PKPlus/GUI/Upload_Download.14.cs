@@ -14,28 +14,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using Honeywell.Zenvefen.PKPlus.Communication;
     using Honeywell.Zenvefen.PKPlus.Panel;
     using System.Threading;
-    using Honeywell.Zenvefen.PKPackage.Managers;
     using Honeywell.Zenvefen.PKPackage.GUI;
-    using Honeywell.Zenvefen.CLSS.BrameRio.UploadDownloadCSR;
-    using Honeywell.Zenvefen.PKPlus.GUI.ModemAccessibility;
-    using Honeywell.AFP;
     using Honeywell.Zenvefen.PSTools.Globals;
-    using Honeywell.Zenvefen.PKPlus.PublicWarningSysMessages;
     using System.Net.Sockets;
     using System.Net.Http;
-    using Honeywell.Zenvefen.PKPlus.DrillDown.GUI;
-    using Honeywell.Zenvefen.PKPlus.GUI.PanelHistory;
-    using Honeywell.Zenvefen.PKPlus.GUI.DownloadFilesSummary;
-    using Honeywell.Remote.Panels.SDK.RedirectorSdk;
     using System.Security.Cryptography;
-    using Honeywell.AFP.AddressableCclTransactions;
-    using static Honeywell.Zenvefen.PKPlus.Communication.UnPackingOfResponse;
-    using Honeywell.AFP.AddressableDateTimeBCDTransaction;
     using Newtonsoft.Json;
     using System.Runtime.InteropServices;
-    using Honeywell.Zenvefen.PKPlus.Security;
     using Honeywell.AFP.Protocol_21;
-    using Honeywell.AFP.Integration;
+    using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
     #endregion USING DIRECTIVES
 

@@ -7,6 +7,7 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using System.IO.Ports;
 using System.Net.Sockets;
 using Honeywell.Zenvefen.PKPlus.Communication;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {    
@@ -46,7 +47,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (bool_ms == false)
                     return;
                 // For IP_USB_VBOX the TCP/IP link is opened before the packet is built and sent.
-                if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     CCP_IP_Connect();
                 }
@@ -68,7 +69,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Only USB_Conv and IP_USB_VBOX send here. In any other mode, the checks below
                 // work on whatever byteResponseFromPanel already holds.
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                    (int)addressableComPort.USB)
                 {
                     // Exactly one reply packet is expected for this command.
                     INT_PACKETS_TO_READ = 1;
@@ -87,7 +88,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return;
                 }
                 else if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                    (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     intValid = createTCP_IP_Packets(byteResponseFromPack, 1);
@@ -134,14 +135,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     boolResponse = true;
                     return;
                 }
-                else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == Soldazo.CLSS.Gen.GenericProtocol.VERIFICATIONTIMEOUT)
+                else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == (int)PanelPacketData.VerficationTimeOutCode)
                 {
                     setDisplayOnListBox(strVerificationTimeOut);
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 &&
                          byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                         Soldazo.CLSS.Gen.GenericProtocol.PANEL_OPTIONS_NOT_UNLOCKED)
+                         (int)PACKETERRORS.INVALID_PANEL_PASS)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return;
@@ -174,12 +175,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // The log writer is disposed after each command, whatever the outcome.
                 if (writerLog != null) writerLog.Dispose();
-                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.CONV_PROTOCOL || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     this.setConnectionControlsForCommunication(true);
                 // On a modem link that lost its carrier, this button-enabling block is skipped
                 // entirely.
                 if (Connectionsettings.iFlagForAddressableCommunication != 
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV || !bNoCarrierFlag)
+                    (int)addressableComPort.MODEM || !bNoCarrierFlag)
                 {
                     // When the command produced no success message, both buttons are re-enabled
                     // unconditionally.
@@ -196,7 +197,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                             else if (Connectionsettings.iFlagForAddressableCommunication != 
-                                Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                                (int)addressableComPort.MODEM)
                             {
                                 if (bool_ms == true)
                                 {
@@ -217,7 +218,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Connection settings and the secret code stay available, so the operator can
                 // reconnect. The config-file button follows whether a config was checked.
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                    (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite == true && bNoCarrierFlag == true)
                     {
@@ -266,7 +267,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                              MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     this.Refresh();
-                    if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         CCP_IP_Connect();
                     }
@@ -281,7 +282,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
                     if (Connectionsettings.iFlagForAddressableCommunication ==
-                     Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                     (int)addressableComPort.USB)
                     {
                         // bHistoryClearUpload is set before sending so the receive code can tell
                         // that this exchange is a history erase. The finally block resets it only
@@ -300,7 +301,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             return;
                     }
                     else if (Connectionsettings.iFlagForAddressableCommunication ==
-                      Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                      (int)addressableComPort.TCP_IP)
                     {
                         bHistoryClearUpload = true;
                         INT_PACKETS_TO_READ = 1;
@@ -342,14 +343,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         setDisplayOnListBox(strHisoryClearRequestDenied);
                         return;
                     }
-                    else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == Soldazo.CLSS.Gen.GenericProtocol.VERIFICATIONTIMEOUT)
+                    else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == (int)PanelPacketData.VerficationTimeOutCode)
                     {
                         setDisplayOnListBox(strVerificationTimeOut);
                         return;
                     }
                     else if (byteResponseFromPanel.Length >= 15 &&
                          byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                         Soldazo.CLSS.Gen.GenericProtocol.PANEL_OPTIONS_NOT_UNLOCKED)
+                         (int)PACKETERRORS.INVALID_PANEL_PASS)
                     {
                         setDisplayOnListBox(strPanelPasswordADDR);
                         return;
@@ -385,14 +386,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             finally
             {
                 if (writerLog != null) writerLog.Dispose();
-                if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     bHistoryClearUpload = false;
                 }
-                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.CONV_PROTOCOL || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     this.setConnectionControlsForCommunication(true);
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                    (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite == true && bNoCarrierFlag == true)
                     {
@@ -444,7 +445,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     this.Refresh();
-                    if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         CCP_IP_Connect();
                     }
@@ -461,7 +462,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // rely on that.
                     int intResult = -1;
                     if (Connectionsettings.iFlagForAddressableCommunication ==
-                      Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                      (int)addressableComPort.USB)
                     {
                         INT_PACKETS_TO_READ = 1;
                         intResult = createUSBPackets(byteResponseFromPack, 1);
@@ -476,7 +477,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             return;
                     }
                     else if (Connectionsettings.iFlagForAddressableCommunication ==
-                      Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                      (int)addressableComPort.TCP_IP)
                     {
                         INT_PACKETS_TO_READ = 1;
                         // Polling messages are handled before the erase packet is sent on
@@ -512,14 +513,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return;
                     }
                     else if (byteResponseFromPanel.Length >= 15 && 
-                        byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == Soldazo.CLSS.Gen.GenericProtocol.VERIFICATIONTIMEOUT)
+                        byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == (int)PanelPacketData.VerficationTimeOutCode)
                     {
                         setDisplayOnListBox(strVerificationTimeOut);
                         return;
                     }
                     else if (byteResponseFromPanel.Length >= 15 &&
                          byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                         Soldazo.CLSS.Gen.GenericProtocol.PANEL_OPTIONS_NOT_UNLOCKED)
+                         (int)PACKETERRORS.INVALID_PANEL_PASS)
                     {
                         setDisplayOnListBox(strPanelPasswordADDR);
                         return;
@@ -549,10 +550,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             finally
             {
                 if (writerLog != null) writerLog.Dispose();
-                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.CONV_PROTOCOL || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     this.setConnectionControlsForCommunication(true);
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                    (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite == true && bNoCarrierFlag == true)
                     {
@@ -592,7 +593,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bool bool_ms = checkForDownloadPassword();
                 if (bool_ms == false)
                     return;
-                if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     CCP_IP_Connect();
                 }
@@ -609,7 +610,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 int intResult = -1;
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                    (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 1;
                     intResult = createUSBPackets(byteResponseFromPack, 1);
@@ -624,7 +625,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return;
                 }
                 else if (Connectionsettings.iFlagForAddressableCommunication ==
-                   Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                   (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     intResult = createTCP_IP_Packets(byteResponseFromPack, 1);
@@ -661,14 +662,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strTroubleSilRequestDenied);
                     return;
                 }
-                else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == Soldazo.CLSS.Gen.GenericProtocol.VERIFICATIONTIMEOUT)
+                else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == (int)PanelPacketData.VerficationTimeOutCode)
                 {
                     setDisplayOnListBox(strVerificationTimeOut);
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 &&
                          byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                         Soldazo.CLSS.Gen.GenericProtocol.PANEL_OPTIONS_NOT_UNLOCKED)
+                         (int)PACKETERRORS.INVALID_PANEL_PASS)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return;
@@ -690,10 +691,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             finally
             {
                 if (writerLog != null) writerLog.Dispose();
-                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.CONV_PROTOCOL || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     this.setConnectionControlsForCommunication(true);
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                    (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite == true && bNoCarrierFlag == true)
                     {
@@ -730,7 +731,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bool bool_ms = checkForDownloadPassword();
                 if (bool_ms == false)
                     return;
-                if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     CCP_IP_Connect();
                 }
@@ -747,7 +748,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 int intResult = -1;
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                    (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 1;
                     intResult = createUSBPackets(byteResponseFromPack, 1);
@@ -762,7 +763,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return;
                 }
                 else if (Connectionsettings.iFlagForAddressableCommunication ==
-                  Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                  (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     // Pending polling messages are handled before sending on IP_USB_VBOX.
@@ -797,14 +798,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                    Soldazo.CLSS.Gen.GenericProtocol.VERIFICATIONTIMEOUT)
+                    (int)PanelPacketData.VerficationTimeOutCode)
                 {
                     setDisplayOnListBox(strVerificationTimeOut);
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 &&
                          byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                         Soldazo.CLSS.Gen.GenericProtocol.PANEL_OPTIONS_NOT_UNLOCKED)
+                         (int)PACKETERRORS.INVALID_PANEL_PASS)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return;
@@ -823,10 +824,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             finally
             {
                 // This finally block does not dispose the log writer.
-                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.CONV_PROTOCOL || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     this.setConnectionControlsForCommunication(true);
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                    (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite == true && bNoCarrierFlag == true)
                     {
@@ -864,7 +865,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bool bool_ms = checkForDownloadPassword();
                 if (bool_ms == false)
                     return;
-                if (Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     CCP_IP_Connect();
                 }
@@ -881,7 +882,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 int intResult = -1;
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                    (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 1;
 
@@ -897,7 +898,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return;
                 }
                 else if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.IP_USB_VBOX)
+                    (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
 
@@ -931,14 +932,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                    Soldazo.CLSS.Gen.GenericProtocol.VERIFICATIONTIMEOUT)
+                    (int)PanelPacketData.VerficationTimeOutCode)
                 {
                     setDisplayOnListBox(strVerificationTimeOut);
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 &&
                          byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] ==
-                         Soldazo.CLSS.Gen.GenericProtocol.PANEL_OPTIONS_NOT_UNLOCKED)
+                         (int)PACKETERRORS.INVALID_PANEL_PASS)
                 {
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return;
@@ -957,10 +958,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             finally 
             {
                 if (writerLog != null) writerLog.Dispose();
-                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.CONV_PROTOCOL || Connectionsettings.iFlagForAddressableCommunication == Soldazo.CLSS.Gen.GenericProtocol.USB_Conv)
+                if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     this.setConnectionControlsForCommunication(true);
                 if (Connectionsettings.iFlagForAddressableCommunication ==
-                    Soldazo.CLSS.Gen.GenericProtocol.MODEM_CONV)
+                    (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite == true && bNoCarrierFlag == true)
                     {

@@ -4,26 +4,20 @@ using System.Net.Sockets;
 using System.Configuration;
 using System.IO.Compression;
 using System.Windows.Forms;
-using Honeywell.Zenvefen.Globals;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPackage.NFPAEven;
 using System.Net.NetworkInformation;
-using Honeywell.Zenvefen.BaseCDF;
-using Honeywell.Zenvefen.PKPlus.Panel.General;
 using Honeywell.Licensing.Common.Framework;
 using Honeywell.Licensing.Common.Tools;
-using static Honeywell.Licensing.Common.Framework.Core.Constants;
 using PK_Security = Honeywell.Zenvefen.PKPlus.Panel.Security;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     public partial class Upload_Download : Form
     {
-        public static int intBaudrate = 0;
-        public static SerialCommunicationManager comMgr;
 
         private int clearSecretCodeWithModem()
         {

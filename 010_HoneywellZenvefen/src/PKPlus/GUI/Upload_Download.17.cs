@@ -11,23 +11,17 @@ using System.Net.Sockets;
 using System.Collections;
 using System.Threading;
 
-using Soldazo.CLSS.BrameRio.UploadDownloadCSR;
-using IdentityModel.OidcClient;
-using IdentityModel;
 using System.Collections.Generic;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using System.Text;
 using System.Management;
-using IdentityModel.Client;
 using System.Linq;
 using Honeywell.Zenvefen.PSTools.Globals;
 using System.Windows.Forms.VisualStyles;
-using Honeywell.Licensing.Common.Framework.Constants;
-using Honeywell.Licensing.Common.Tools.Model;
-using Honeywell.Licensing.Common.Framework.Exceptions;
 using System.Security.Cryptography;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 #endregion NameSpaces
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -37,16 +31,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     public partial class Upload_Download : System.Windows.Forms.Form
     {
         #region IP-Communication Changes
-        /// <summary>
-        /// Shared by all instances of this form, not set per connection.
-        /// </summary>
-        private static bool HandShakeEnabled;
-        /// <summary>
-        /// These counters number packets in the log only. They are static and are not reset when a
-        /// new connection starts.
-        /// </summary>
-        public static int AddedCount;
-        public static int RecvCount;
         #endregion IP-Communication Changes
         /// <summary>
         /// To fill the detector sensitivity Data

@@ -14,6 +14,62 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// USB is 0 and Ethernet is 1, matching the order of the enum members.
         /// </summary>
         enum cmbBoxCommunication { USB, Ethernet }
+        /// <summary>
+        /// Values of Connectionsettings.iFlagForAddressableCommunication.
+        /// </summary>
+        enum addressableComPort { SERIAL = 1, MODEM = 2, USB = 3, TCP_IP = 4 }
+        enum PROTOCOLID { SERIAL = 1, GSM = 2 }
+        /// <summary>
+        /// Steps of the configuration upload loop (1 to 6); FACP_MODEM_DISCONNECT ends the loop.
+        /// </summary>
+        enum INTUPLOADFLAG { ZONEDATA = 1, DACTDATA, EVENTCODEDATA, ANNBUSDATA, SYSTEMPROGRAMMING, POINTDATA, FACP_MODEM_DISCONNECT }
+        /// <summary>
+        /// Download headers: zone 1, DACT 2 and event codes 3, option / ANN bus 4, system 5, points 6.
+        /// </summary>
+        enum DownloadData { ZONE_PROG = 1, DACT_PROG, EVENTCODE, ANN_BUS, SystemProgramming, PointType }
+        /// <summary>
+        /// Second argument of DiffInUploadDwnld for a point download (the zone download passes 1).
+        /// </summary>
+        enum DOWNLOAD_TYPE { POINT_PROGRAMMING = 2 }
+        /// <summary>
+        /// Values of intLastUploadedFile, as SystemInformation reads them.
+        /// </summary>
+        enum UploadedFile { History = 0, Walktest = 1, SysStatus = 2 }
+        /// <summary>
+        /// Firmware IDs of ProtocolManager.iFirmwareVer_For_Panels (see iFirmwareFor5xPanels and the like).
+        /// </summary>
+        enum FACP_FIRMWARE_VERSION { Fw_9050 = 4, Fw_5x = 5, Fw_6x = 6, Fw_7x = 7, Fw_8x = 8 }
+        enum FACPFirmwareRev { Rel20 = 2, Rev53 = 5, Rel4_X = 6, Rel5X = 7 }
+        enum FirmwareVer { Rev84 = 8, Rev86 = 9 }
+        /// <summary>
+        /// Panel revision IDs (CustomerDetail.objPanelRevision.lngPanelRevisionID).
+        /// </summary>
+        enum TypesOfPanels { SERIES_40 = 5 }
+        /// <summary>
+        /// Status byte of a panel reply (offset PacketFormat.DATA_START).
+        /// </summary>
+        enum ASCIIKeyCodes { ACK = 0x06, NAK = 0x15, ESC = 0x1B }
+        enum PACKETERRORS { REQ_DENIED = PanelPacketData.VerficationTimeOutCode, BAD_CRC = ASCIIKeyCodes.NAK, INVALID_PANEL_PASS = ASCIIKeyCodes.ESC }
+        enum PanelPacketData { VerficationTimeOutCode = 0x0B }
+        enum PacketFormat { DATA_START = 12 }
+        static class PKLibrary { public const byte PACKET_ACK = (byte)ASCIIKeyCodes.ACK; }
+        /// <summary>
+        /// Return codes of the download steps; iTimeout is what USBProcessing / TCP_IP_Processing
+        /// return when the panel does not answer.
+        /// </summary>
+        static class CommonConstants
+        {
+            public const string SOH = "SOH";
+            public const string ACK = "6";
+            public const int RTN_SUCCESS = 0;
+            public const int RTN_ERR = -1;
+            public const int RTN_PACKET_ERROR = -3;
+            public const int iTimeout = -100;
+        }
+        private const int RETURN_SUCCESS = 0;
+        private const int OPERATION_SUCCESSFUL = 0;
+        private const int RETURN_ERROR = -1;
+        private const int CONNECTION_TIMEOUT = 30000;
 
         public static int intBaudrate = 9600;
         public static int intLastUploadedFile = 0;

@@ -11,14 +11,13 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using UploadDownloadAddr = Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 #endregion
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
 	public partial class Upload_Download : Form
 	{
-		public static SerialCommunicationManager comMgr;
-		public static int iVersionID_of_connected_Panel;
 
 		#region Other
 		//*** Function to upload all configuration data to Panel ***//

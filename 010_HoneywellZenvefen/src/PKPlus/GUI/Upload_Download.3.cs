@@ -11,12 +11,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using Honeywell.Zenvefen.PKPackage.GUI;
     using Honeywell.Zenvefen.PKPlus.Communication;
     using Honeywell.Zenvefen.PKPlus.Panel;
+    using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
     public partial class Upload_Download : Form
     {
         #region Upload Functions
 
-        public static SerialCommunicationManager comMgr;
 
         /// <summary>
         /// Method for uploading security data

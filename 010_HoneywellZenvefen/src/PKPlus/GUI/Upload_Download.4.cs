@@ -6,32 +6,19 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using Honeywell.Zenvefen.PKPlus.PanelApplication;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using AlarmentConfiguration;
-using Honeywell.Zenvefen.PKPlus.PanelApplicationConventional;
-using Honeywell.Zenvefen.PKPlus.BusinessAccessLayer;
-using Honeywell.Zenvefen.PKPlus.BACnetConfigurator.BACnetInferfaceUtility;
-using Honeywell.Zenvefen.PKPlus.Globals;
-using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.ExceptionHandling;
-using Honeywell.Zenvefen.Upload_Download_Csr_Source;
-using CyberSecurityCore.Core;
-using CyberSecurityCore.Core.KeyVault;
 using CLI;
 using Honeywell.Zenvefen.PSTools.Globals;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using FACPAddressable;
-using FACPConventional;
-using static Honeywell.Zenvefen.PSTools.Crypto.AESEncryption;
 
 using Microsoft.IdentityModel.Tokens;
-using IdentityModel.OidcClient;
-using Honeywell.Zenvefen.PKPlus.PanelApplicationAddressable;
 using Honeywell.Licensing.Common.Tools;
 using System.Data;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -41,7 +28,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// Shared across all instances of the form; the serial path initializes and writes through
         /// it on every point packet, so it must be assigned before any serial upload starts.
         /// </summary>
-        public static SerialCommunicationManager comMgr;
 
        	/// <summary>
        	/// Reads one or more CCP host replies into byteDataRead. Returns 0 on success, -1 on

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using System.Threading;
 using System.Collections;
-using DataAccess;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -15,7 +15,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>
         /// SerialCommunicationManager object to invoke SerialPort methods to perform RS-232 communication
         /// </summary>
-        public static Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager comMgr;
         #endregion
 
         #region Function to Upload Point Data

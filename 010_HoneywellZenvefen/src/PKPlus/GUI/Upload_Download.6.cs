@@ -7,10 +7,7 @@ using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using Honeywell.Zenvefen.PkPlusReports;
-using FACPNFPA;
-using IOHelper;
-using Honeywell.Licensing.PSToolsPanelConfigurator;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 
 

@@ -6,15 +6,12 @@ using Honeywell.Zenvefen.PKPlus.Panel;
 using System.IO.Ports;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Honeywell.Zenvefen.PKPlus.Configuration;
 using System.Threading;
-using Honeywell.Zenvefen.Hashing;
-using Honeywell.Zenvefen.PKPlus.DataAccess;
-using Honeywell.Zenvefen.PKPlus.PkPlusReports;
 using Soldazo.CLSS.BrameRio.UploadDownloadCSR;
 using System.Collections;
 using Honeywell.Zenvefen.PSTools.Globals;
 using Honeywell.Zenvefen.PKPackage.GUI;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -24,7 +21,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         #region DATAMEMBERS
 
-        public static SerialCommunicationManager comMgr = new SerialCommunicationManager();
 
         #endregion
 
@@ -386,7 +382,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteResponseFromPack);
 
-                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.SERIAL)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.SERIAL)
                 {
                     // The serial port is initialised before every write. Replies are read until
                     // intPacketLength, 15 bytes, has been collected.
@@ -403,7 +399,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.MODEM)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.MODEM)
                 {
                     // The delays around the modem exchange give the line time to settle between
                     // messages.
@@ -463,14 +459,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // A lost carrier on the modem, or a closed serial port, aborts the download before
                 // the reply is parsed.
-                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.MODEM)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.MODEM)
                 {
                     if (bNoCarrierFlag)
                     {
                         return -1;
                     }
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.SERIAL)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.SERIAL)
                 {
                     if (bComClosed)
                     {
@@ -480,7 +476,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // The serial path rejects an empty reply before the CRC check. The other paths
                 // rely on the check after it.
-                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.SERIAL)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.SERIAL)
                 {
                     if (byteResponseFromPanel == null)
                         return -1;
@@ -621,7 +617,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteResponseFromPack);
 
-                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.SERIAL)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
                     int intBytesWritten = comMgr.Write(byteResponseFromPack);
@@ -633,7 +629,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationType.MODEM)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)CommunicationMode.MODEM)
                 {
                     Thread.Sleep(300);
                     setModemFlags();

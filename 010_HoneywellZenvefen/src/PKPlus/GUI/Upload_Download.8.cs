@@ -3,18 +3,16 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.GUI.Properties;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using ISC.LibPKPlusV1.Properties;
 using ISC.LibPKPlusV1.General;
-using Honeywell.Zenvefen.Enum;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     public partial class Upload_Download : Form
     {
         #region Variables
-        public static SerialCommunicationManager comMgr;
         #endregion
         /// <summary>
         /// This method will take loop xml as input and will download each loop xml to the panel separately.

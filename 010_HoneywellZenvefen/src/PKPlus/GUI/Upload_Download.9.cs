@@ -1,25 +1,9 @@
-using Honeywell.EditPanelDataClasses;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.DAC;
-using Honeywell.Zenvefen.PKPlus.DAC.AdChangeInfoTableAdapters;
-using Honeywell.Zenvefen.PKPlus.DAC.CpData;
-using Honeywell.Zenvefen.PKPlus.DAC.DataAccess;
-using Honeywell.Zenvefen.PKPlus.DAC.ZoneList;
-using Honeywell.Zenvefen.PKPlus.GUI.Classes;
-using Honeywell.Zenvefen.PKPlus.GUI.Controls;
-using Honeywell.Zenvefen.PKPlus.GUI.Controls.EasyAdd;
 using Honeywell.Zenvefen.PKPlus.GUI.Controls.Panel5110_2100_Screen;
-using Honeywell.Zenvefen.PKPlus.GUI.Controls.Radio;
-using Honeywell.Zenvefen.PKPlus.GUI.DevicesForms.Radio;
-using Honeywell.Zenvefen.PKPlus.GUI.Reports;
-using Honeywell.Zenvefen.PKPlus.Utilities;
 using Honeywell.Zenvefen.PSTools.Globals;
-using Honeywell.Licensing.Tools;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
-using Honeywell.Security;
 using PkPlusReports;
-using SystemGUIData.Data;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,6 +12,7 @@ using System.Net.Http;
 using System.Security.Policy;
 using System.Threading;
 using System.Windows.Forms;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -41,7 +26,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     {
         #region variable declaration
 
-		public static SerialCommunicationManager comMgr;
 		#endregion variable declaration
 
 		#region "Download Panel Data"

@@ -11,6 +11,7 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using FileMode = System.IO.FileMode;
 using System.Management;
+using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
@@ -31,7 +32,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>
         /// The connection manager object.
         /// </summary>
-        public static SerialCommunicationManager comMgr;
 
         #endregion
 

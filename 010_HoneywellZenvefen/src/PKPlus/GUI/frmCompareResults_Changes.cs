@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
-using Honeywell.Zenvefen.PKPlus.DataAccess;
 using System.Reflection;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -1,0 +1,449 @@
+namespace ApplicationNFPA
+{
+	partial class uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn
+	{
+		public System.Windows.Forms.Label lblQuantityOfDevicesIndtlld;
+		public System.Windows.Forms.Label lblCircuitStyle;
+		public System.Windows.Forms.Label lblQuantityDevicesTested;
+		public System.Windows.Forms.GroupBox grpZoneInfn;
+		public System.Windows.Forms.DataGridView gridZoneInfn;
+		public System.Windows.Forms.DataGridViewTextBoxColumn ColumnZoneNumber;
+		public System.Windows.Forms.DataGridViewTextBoxColumn ColumnZoneType;
+		public System.Windows.Forms.DataGridViewTextBoxColumn ColumnQuantity;
+		public System.Windows.Forms.GroupBox gbxAlarmInitiatingDevices;
+		public System.Windows.Forms.Label lblManualFireAlarmBoxes;
+		public System.Windows.Forms.TextBox txtQuantityManualFireAlarmBoxesInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleManualFireAlarmBoxes;
+		public System.Windows.Forms.TextBox txtQuantityManualFireAlarmBoxesTested;
+		public System.Windows.Forms.Label lblIonDetectors;
+		public System.Windows.Forms.TextBox txtQuantityIonDetectorsInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleIonDetectors;
+		public System.Windows.Forms.TextBox txtQuantityIonDetectorsTested;
+		public System.Windows.Forms.Label lblPhotoDetectors;
+		public System.Windows.Forms.TextBox txtQuantityPhotoDetectorsInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStylePhotoDetectors;
+		public System.Windows.Forms.TextBox txtQuantityPhotoDetectorsTested;
+		public System.Windows.Forms.Label lblDuctDetectors;
+		public System.Windows.Forms.TextBox txtQuantityDuctDetectorsInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleDuctDetectors;
+		public System.Windows.Forms.TextBox txtQuantityDuctDetectorsTested;
+		public System.Windows.Forms.Label lblMulticriteriaDetectors;
+		public System.Windows.Forms.TextBox txtQuantityMulticriteriaDetectorsInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleMulticriteriaDetectors;
+		public System.Windows.Forms.TextBox txtQuantityMulticriteriaDetectorsTested;
+		public System.Windows.Forms.Label lblHeatDetectors;
+		public System.Windows.Forms.TextBox txtQuantityHeatDetectorsInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleHeatDetectors;
+		public System.Windows.Forms.TextBox txtQuantityHeatDetectorsTested;
+		public System.Windows.Forms.Label lblWaterflowSwitches;
+		public System.Windows.Forms.TextBox txtQuantityWaterflowSwitchesInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleWaterflowSwitches;
+		public System.Windows.Forms.TextBox txtQuantityWaterflowSwitchesTested;
+		public System.Windows.Forms.Label lblSupervisorySwitches;
+		public System.Windows.Forms.TextBox txtQuantitySupervisorySwitchesInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleSupervisorySwitches;
+		public System.Windows.Forms.TextBox txtQuantitySupervisorySwitchesTested;
+		public System.Windows.Forms.Label lblOtherAlarmInitiatingDevice;
+		public System.Windows.Forms.TextBox txtQuantityOtherAlarmInitiatingDeviceInstalled;
+		public System.Windows.Forms.TextBox txtCircuitStyleOtherAlarmInitiatingDevice;
+		public System.Windows.Forms.TextBox txtQuantityOtherAlarmInitiatingDeviceTested;
+		public System.Windows.Forms.CheckBox chkAlarmVerificationEnabled;
+		public System.Windows.Forms.CheckBox chkAlarmVerificationDisabled;
+		public System.Windows.Forms.Button btnPrevAlarmInitiatingDevicesAndCircuits;
+		public System.Windows.Forms.Button btnNextAlarmInitiatingDevicesAndCircuits;
+
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.lblQuantityOfDevicesIndtlld = new System.Windows.Forms.Label();
+			this.lblCircuitStyle = new System.Windows.Forms.Label();
+			this.lblQuantityDevicesTested = new System.Windows.Forms.Label();
+			this.grpZoneInfn = new System.Windows.Forms.GroupBox();
+			this.gridZoneInfn = new System.Windows.Forms.DataGridView();
+			this.ColumnZoneNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.ColumnZoneType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.ColumnQuantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.gbxAlarmInitiatingDevices = new System.Windows.Forms.GroupBox();
+			this.lblManualFireAlarmBoxes = new System.Windows.Forms.Label();
+			this.txtQuantityManualFireAlarmBoxesInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleManualFireAlarmBoxes = new System.Windows.Forms.TextBox();
+			this.txtQuantityManualFireAlarmBoxesTested = new System.Windows.Forms.TextBox();
+			this.lblIonDetectors = new System.Windows.Forms.Label();
+			this.txtQuantityIonDetectorsInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleIonDetectors = new System.Windows.Forms.TextBox();
+			this.txtQuantityIonDetectorsTested = new System.Windows.Forms.TextBox();
+			this.lblPhotoDetectors = new System.Windows.Forms.Label();
+			this.txtQuantityPhotoDetectorsInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStylePhotoDetectors = new System.Windows.Forms.TextBox();
+			this.txtQuantityPhotoDetectorsTested = new System.Windows.Forms.TextBox();
+			this.lblDuctDetectors = new System.Windows.Forms.Label();
+			this.txtQuantityDuctDetectorsInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleDuctDetectors = new System.Windows.Forms.TextBox();
+			this.txtQuantityDuctDetectorsTested = new System.Windows.Forms.TextBox();
+			this.lblMulticriteriaDetectors = new System.Windows.Forms.Label();
+			this.txtQuantityMulticriteriaDetectorsInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleMulticriteriaDetectors = new System.Windows.Forms.TextBox();
+			this.txtQuantityMulticriteriaDetectorsTested = new System.Windows.Forms.TextBox();
+			this.lblHeatDetectors = new System.Windows.Forms.Label();
+			this.txtQuantityHeatDetectorsInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleHeatDetectors = new System.Windows.Forms.TextBox();
+			this.txtQuantityHeatDetectorsTested = new System.Windows.Forms.TextBox();
+			this.lblWaterflowSwitches = new System.Windows.Forms.Label();
+			this.txtQuantityWaterflowSwitchesInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleWaterflowSwitches = new System.Windows.Forms.TextBox();
+			this.txtQuantityWaterflowSwitchesTested = new System.Windows.Forms.TextBox();
+			this.lblSupervisorySwitches = new System.Windows.Forms.Label();
+			this.txtQuantitySupervisorySwitchesInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleSupervisorySwitches = new System.Windows.Forms.TextBox();
+			this.txtQuantitySupervisorySwitchesTested = new System.Windows.Forms.TextBox();
+			this.lblOtherAlarmInitiatingDevice = new System.Windows.Forms.Label();
+			this.txtQuantityOtherAlarmInitiatingDeviceInstalled = new System.Windows.Forms.TextBox();
+			this.txtCircuitStyleOtherAlarmInitiatingDevice = new System.Windows.Forms.TextBox();
+			this.txtQuantityOtherAlarmInitiatingDeviceTested = new System.Windows.Forms.TextBox();
+			this.chkAlarmVerificationEnabled = new System.Windows.Forms.CheckBox();
+			this.chkAlarmVerificationDisabled = new System.Windows.Forms.CheckBox();
+			this.btnPrevAlarmInitiatingDevicesAndCircuits = new System.Windows.Forms.Button();
+			this.btnNextAlarmInitiatingDevicesAndCircuits = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// lblQuantityOfDevicesIndtlld
+			this.lblQuantityOfDevicesIndtlld.Name = "lblQuantityOfDevicesIndtlld";
+			this.lblQuantityOfDevicesIndtlld.Text = "Quantity Installed";
+			this.lblQuantityOfDevicesIndtlld.AutoSize = false;
+			this.lblQuantityOfDevicesIndtlld.Location = new System.Drawing.Point(318, 20);
+			this.lblQuantityOfDevicesIndtlld.Size = new System.Drawing.Size(120, 28);
+			// lblCircuitStyle
+			this.lblCircuitStyle.Name = "lblCircuitStyle";
+			this.lblCircuitStyle.Text = "Circuit Style";
+			this.lblCircuitStyle.AutoSize = false;
+			this.lblCircuitStyle.Location = new System.Drawing.Point(446, 20);
+			this.lblCircuitStyle.Size = new System.Drawing.Size(120, 28);
+			// lblQuantityDevicesTested
+			this.lblQuantityDevicesTested.Name = "lblQuantityDevicesTested";
+			this.lblQuantityDevicesTested.Text = "Quantity Tested";
+			this.lblQuantityDevicesTested.AutoSize = false;
+			this.lblQuantityDevicesTested.Location = new System.Drawing.Point(574, 20);
+			this.lblQuantityDevicesTested.Size = new System.Drawing.Size(120, 28);
+			// grpZoneInfn
+			this.grpZoneInfn.Name = "grpZoneInfn";
+			this.grpZoneInfn.Text = "Zones";
+			this.grpZoneInfn.Location = new System.Drawing.Point(10, 30);
+			this.grpZoneInfn.Size = new System.Drawing.Size(900, 294);
+			// gridZoneInfn
+			this.gridZoneInfn.Name = "gridZoneInfn";
+			this.gridZoneInfn.Location = new System.Drawing.Point(10, 20);
+			this.gridZoneInfn.Size = new System.Drawing.Size(420, 260);
+			// ColumnZoneNumber
+			this.ColumnZoneNumber.Name = "ColumnZoneNumber";
+			// ColumnZoneType
+			this.ColumnZoneType.Name = "ColumnZoneType";
+			// ColumnQuantity
+			this.ColumnQuantity.Name = "ColumnQuantity";
+			// gbxAlarmInitiatingDevices
+			this.gbxAlarmInitiatingDevices.Name = "gbxAlarmInitiatingDevices";
+			this.gbxAlarmInitiatingDevices.Text = "Alarm Initiating Devices and Circuit Information";
+			this.gbxAlarmInitiatingDevices.Location = new System.Drawing.Point(10, 332);
+			this.gbxAlarmInitiatingDevices.Size = new System.Drawing.Size(900, 395);
+			// lblManualFireAlarmBoxes
+			this.lblManualFireAlarmBoxes.Name = "lblManualFireAlarmBoxes";
+			this.lblManualFireAlarmBoxes.Text = "Manual Fire Alarm Boxes";
+			this.lblManualFireAlarmBoxes.AutoSize = false;
+			this.lblManualFireAlarmBoxes.Location = new System.Drawing.Point(10, 54);
+			this.lblManualFireAlarmBoxes.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityManualFireAlarmBoxesInstalled
+			this.txtQuantityManualFireAlarmBoxesInstalled.Name = "txtQuantityManualFireAlarmBoxesInstalled";
+			this.txtQuantityManualFireAlarmBoxesInstalled.Location = new System.Drawing.Point(318, 54);
+			this.txtQuantityManualFireAlarmBoxesInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleManualFireAlarmBoxes
+			this.txtCircuitStyleManualFireAlarmBoxes.Name = "txtCircuitStyleManualFireAlarmBoxes";
+			this.txtCircuitStyleManualFireAlarmBoxes.Location = new System.Drawing.Point(446, 54);
+			this.txtCircuitStyleManualFireAlarmBoxes.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityManualFireAlarmBoxesTested
+			this.txtQuantityManualFireAlarmBoxesTested.Name = "txtQuantityManualFireAlarmBoxesTested";
+			this.txtQuantityManualFireAlarmBoxesTested.Location = new System.Drawing.Point(574, 54);
+			this.txtQuantityManualFireAlarmBoxesTested.Size = new System.Drawing.Size(120, 21);
+			// lblIonDetectors
+			this.lblIonDetectors.Name = "lblIonDetectors";
+			this.lblIonDetectors.Text = "Ion Detectors";
+			this.lblIonDetectors.AutoSize = false;
+			this.lblIonDetectors.Location = new System.Drawing.Point(10, 88);
+			this.lblIonDetectors.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityIonDetectorsInstalled
+			this.txtQuantityIonDetectorsInstalled.Name = "txtQuantityIonDetectorsInstalled";
+			this.txtQuantityIonDetectorsInstalled.Location = new System.Drawing.Point(318, 88);
+			this.txtQuantityIonDetectorsInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleIonDetectors
+			this.txtCircuitStyleIonDetectors.Name = "txtCircuitStyleIonDetectors";
+			this.txtCircuitStyleIonDetectors.Location = new System.Drawing.Point(446, 88);
+			this.txtCircuitStyleIonDetectors.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityIonDetectorsTested
+			this.txtQuantityIonDetectorsTested.Name = "txtQuantityIonDetectorsTested";
+			this.txtQuantityIonDetectorsTested.Location = new System.Drawing.Point(574, 88);
+			this.txtQuantityIonDetectorsTested.Size = new System.Drawing.Size(120, 21);
+			// lblPhotoDetectors
+			this.lblPhotoDetectors.Name = "lblPhotoDetectors";
+			this.lblPhotoDetectors.Text = "Photo Detectors";
+			this.lblPhotoDetectors.AutoSize = false;
+			this.lblPhotoDetectors.Location = new System.Drawing.Point(10, 122);
+			this.lblPhotoDetectors.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityPhotoDetectorsInstalled
+			this.txtQuantityPhotoDetectorsInstalled.Name = "txtQuantityPhotoDetectorsInstalled";
+			this.txtQuantityPhotoDetectorsInstalled.Location = new System.Drawing.Point(318, 122);
+			this.txtQuantityPhotoDetectorsInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStylePhotoDetectors
+			this.txtCircuitStylePhotoDetectors.Name = "txtCircuitStylePhotoDetectors";
+			this.txtCircuitStylePhotoDetectors.Location = new System.Drawing.Point(446, 122);
+			this.txtCircuitStylePhotoDetectors.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityPhotoDetectorsTested
+			this.txtQuantityPhotoDetectorsTested.Name = "txtQuantityPhotoDetectorsTested";
+			this.txtQuantityPhotoDetectorsTested.Location = new System.Drawing.Point(574, 122);
+			this.txtQuantityPhotoDetectorsTested.Size = new System.Drawing.Size(120, 21);
+			// lblDuctDetectors
+			this.lblDuctDetectors.Name = "lblDuctDetectors";
+			this.lblDuctDetectors.Text = "Duct Detectors";
+			this.lblDuctDetectors.AutoSize = false;
+			this.lblDuctDetectors.Location = new System.Drawing.Point(10, 156);
+			this.lblDuctDetectors.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityDuctDetectorsInstalled
+			this.txtQuantityDuctDetectorsInstalled.Name = "txtQuantityDuctDetectorsInstalled";
+			this.txtQuantityDuctDetectorsInstalled.Location = new System.Drawing.Point(318, 156);
+			this.txtQuantityDuctDetectorsInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleDuctDetectors
+			this.txtCircuitStyleDuctDetectors.Name = "txtCircuitStyleDuctDetectors";
+			this.txtCircuitStyleDuctDetectors.Location = new System.Drawing.Point(446, 156);
+			this.txtCircuitStyleDuctDetectors.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityDuctDetectorsTested
+			this.txtQuantityDuctDetectorsTested.Name = "txtQuantityDuctDetectorsTested";
+			this.txtQuantityDuctDetectorsTested.Location = new System.Drawing.Point(574, 156);
+			this.txtQuantityDuctDetectorsTested.Size = new System.Drawing.Size(120, 21);
+			// lblMulticriteriaDetectors
+			this.lblMulticriteriaDetectors.Name = "lblMulticriteriaDetectors";
+			this.lblMulticriteriaDetectors.Text = "Multi-Criteria Detectors";
+			this.lblMulticriteriaDetectors.AutoSize = false;
+			this.lblMulticriteriaDetectors.Location = new System.Drawing.Point(10, 190);
+			this.lblMulticriteriaDetectors.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityMulticriteriaDetectorsInstalled
+			this.txtQuantityMulticriteriaDetectorsInstalled.Name = "txtQuantityMulticriteriaDetectorsInstalled";
+			this.txtQuantityMulticriteriaDetectorsInstalled.Location = new System.Drawing.Point(318, 190);
+			this.txtQuantityMulticriteriaDetectorsInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleMulticriteriaDetectors
+			this.txtCircuitStyleMulticriteriaDetectors.Name = "txtCircuitStyleMulticriteriaDetectors";
+			this.txtCircuitStyleMulticriteriaDetectors.Location = new System.Drawing.Point(446, 190);
+			this.txtCircuitStyleMulticriteriaDetectors.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityMulticriteriaDetectorsTested
+			this.txtQuantityMulticriteriaDetectorsTested.Name = "txtQuantityMulticriteriaDetectorsTested";
+			this.txtQuantityMulticriteriaDetectorsTested.Location = new System.Drawing.Point(574, 190);
+			this.txtQuantityMulticriteriaDetectorsTested.Size = new System.Drawing.Size(120, 21);
+			// lblHeatDetectors
+			this.lblHeatDetectors.Name = "lblHeatDetectors";
+			this.lblHeatDetectors.Text = "Heat Detectors";
+			this.lblHeatDetectors.AutoSize = false;
+			this.lblHeatDetectors.Location = new System.Drawing.Point(10, 224);
+			this.lblHeatDetectors.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityHeatDetectorsInstalled
+			this.txtQuantityHeatDetectorsInstalled.Name = "txtQuantityHeatDetectorsInstalled";
+			this.txtQuantityHeatDetectorsInstalled.Location = new System.Drawing.Point(318, 224);
+			this.txtQuantityHeatDetectorsInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleHeatDetectors
+			this.txtCircuitStyleHeatDetectors.Name = "txtCircuitStyleHeatDetectors";
+			this.txtCircuitStyleHeatDetectors.Location = new System.Drawing.Point(446, 224);
+			this.txtCircuitStyleHeatDetectors.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityHeatDetectorsTested
+			this.txtQuantityHeatDetectorsTested.Name = "txtQuantityHeatDetectorsTested";
+			this.txtQuantityHeatDetectorsTested.Location = new System.Drawing.Point(574, 224);
+			this.txtQuantityHeatDetectorsTested.Size = new System.Drawing.Size(120, 21);
+			// lblWaterflowSwitches
+			this.lblWaterflowSwitches.Name = "lblWaterflowSwitches";
+			this.lblWaterflowSwitches.Text = "Waterflow Switches";
+			this.lblWaterflowSwitches.AutoSize = false;
+			this.lblWaterflowSwitches.Location = new System.Drawing.Point(10, 258);
+			this.lblWaterflowSwitches.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityWaterflowSwitchesInstalled
+			this.txtQuantityWaterflowSwitchesInstalled.Name = "txtQuantityWaterflowSwitchesInstalled";
+			this.txtQuantityWaterflowSwitchesInstalled.Location = new System.Drawing.Point(318, 258);
+			this.txtQuantityWaterflowSwitchesInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleWaterflowSwitches
+			this.txtCircuitStyleWaterflowSwitches.Name = "txtCircuitStyleWaterflowSwitches";
+			this.txtCircuitStyleWaterflowSwitches.Location = new System.Drawing.Point(446, 258);
+			this.txtCircuitStyleWaterflowSwitches.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityWaterflowSwitchesTested
+			this.txtQuantityWaterflowSwitchesTested.Name = "txtQuantityWaterflowSwitchesTested";
+			this.txtQuantityWaterflowSwitchesTested.Location = new System.Drawing.Point(574, 258);
+			this.txtQuantityWaterflowSwitchesTested.Size = new System.Drawing.Size(120, 21);
+			// lblSupervisorySwitches
+			this.lblSupervisorySwitches.Name = "lblSupervisorySwitches";
+			this.lblSupervisorySwitches.Text = "Supervisory Switches";
+			this.lblSupervisorySwitches.AutoSize = false;
+			this.lblSupervisorySwitches.Location = new System.Drawing.Point(10, 292);
+			this.lblSupervisorySwitches.Size = new System.Drawing.Size(300, 28);
+			// txtQuantitySupervisorySwitchesInstalled
+			this.txtQuantitySupervisorySwitchesInstalled.Name = "txtQuantitySupervisorySwitchesInstalled";
+			this.txtQuantitySupervisorySwitchesInstalled.Location = new System.Drawing.Point(318, 292);
+			this.txtQuantitySupervisorySwitchesInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleSupervisorySwitches
+			this.txtCircuitStyleSupervisorySwitches.Name = "txtCircuitStyleSupervisorySwitches";
+			this.txtCircuitStyleSupervisorySwitches.Location = new System.Drawing.Point(446, 292);
+			this.txtCircuitStyleSupervisorySwitches.Size = new System.Drawing.Size(120, 21);
+			// txtQuantitySupervisorySwitchesTested
+			this.txtQuantitySupervisorySwitchesTested.Name = "txtQuantitySupervisorySwitchesTested";
+			this.txtQuantitySupervisorySwitchesTested.Location = new System.Drawing.Point(574, 292);
+			this.txtQuantitySupervisorySwitchesTested.Size = new System.Drawing.Size(120, 21);
+			// lblOtherAlarmInitiatingDevice
+			this.lblOtherAlarmInitiatingDevice.Name = "lblOtherAlarmInitiatingDevice";
+			this.lblOtherAlarmInitiatingDevice.Text = "Other";
+			this.lblOtherAlarmInitiatingDevice.AutoSize = false;
+			this.lblOtherAlarmInitiatingDevice.Location = new System.Drawing.Point(10, 326);
+			this.lblOtherAlarmInitiatingDevice.Size = new System.Drawing.Size(300, 28);
+			// txtQuantityOtherAlarmInitiatingDeviceInstalled
+			this.txtQuantityOtherAlarmInitiatingDeviceInstalled.Name = "txtQuantityOtherAlarmInitiatingDeviceInstalled";
+			this.txtQuantityOtherAlarmInitiatingDeviceInstalled.Location = new System.Drawing.Point(318, 326);
+			this.txtQuantityOtherAlarmInitiatingDeviceInstalled.Size = new System.Drawing.Size(120, 21);
+			// txtCircuitStyleOtherAlarmInitiatingDevice
+			this.txtCircuitStyleOtherAlarmInitiatingDevice.Name = "txtCircuitStyleOtherAlarmInitiatingDevice";
+			this.txtCircuitStyleOtherAlarmInitiatingDevice.Location = new System.Drawing.Point(446, 326);
+			this.txtCircuitStyleOtherAlarmInitiatingDevice.Size = new System.Drawing.Size(120, 21);
+			// txtQuantityOtherAlarmInitiatingDeviceTested
+			this.txtQuantityOtherAlarmInitiatingDeviceTested.Name = "txtQuantityOtherAlarmInitiatingDeviceTested";
+			this.txtQuantityOtherAlarmInitiatingDeviceTested.Location = new System.Drawing.Point(574, 326);
+			this.txtQuantityOtherAlarmInitiatingDeviceTested.Size = new System.Drawing.Size(120, 21);
+			// chkAlarmVerificationEnabled
+			this.chkAlarmVerificationEnabled.Name = "chkAlarmVerificationEnabled";
+			this.chkAlarmVerificationEnabled.Text = "Alarm Verification Enabled";
+			this.chkAlarmVerificationEnabled.Location = new System.Drawing.Point(10, 360);
+			this.chkAlarmVerificationEnabled.Size = new System.Drawing.Size(150, 21);
+			// chkAlarmVerificationDisabled
+			this.chkAlarmVerificationDisabled.Name = "chkAlarmVerificationDisabled";
+			this.chkAlarmVerificationDisabled.Text = "Alarm Verification Disabled";
+			this.chkAlarmVerificationDisabled.Location = new System.Drawing.Point(168, 360);
+			this.chkAlarmVerificationDisabled.Size = new System.Drawing.Size(150, 21);
+			// btnPrevAlarmInitiatingDevicesAndCircuits
+			this.btnPrevAlarmInitiatingDevicesAndCircuits.Name = "btnPrevAlarmInitiatingDevicesAndCircuits";
+			this.btnPrevAlarmInitiatingDevicesAndCircuits.Text = "<< Previous";
+			this.btnPrevAlarmInitiatingDevicesAndCircuits.Location = new System.Drawing.Point(10, 735);
+			this.btnPrevAlarmInitiatingDevicesAndCircuits.Size = new System.Drawing.Size(90, 21);
+			// btnNextAlarmInitiatingDevicesAndCircuits
+			this.btnNextAlarmInitiatingDevicesAndCircuits.Name = "btnNextAlarmInitiatingDevicesAndCircuits";
+			this.btnNextAlarmInitiatingDevicesAndCircuits.Text = "Next >>";
+			this.btnNextAlarmInitiatingDevicesAndCircuits.Location = new System.Drawing.Point(108, 735);
+			this.btnNextAlarmInitiatingDevicesAndCircuits.Size = new System.Drawing.Size(90, 21);
+			this.chkAlarmVerificationEnabled.CheckedChanged += new System.EventHandler(this.control_Changed);
+			this.chkAlarmVerificationDisabled.CheckedChanged += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleManualFireAlarmBoxes.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleIonDetectors.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStylePhotoDetectors.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleDuctDetectors.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleMulticriteriaDetectors.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleHeatDetectors.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleWaterflowSwitches.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleSupervisorySwitches.Leave += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyleOtherAlarmInitiatingDevice.Leave += new System.EventHandler(this.control_Changed);
+			this.txtQuantityManualFireAlarmBoxesInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityManualFireAlarmBoxesInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityManualFireAlarmBoxesTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityManualFireAlarmBoxesTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityIonDetectorsInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityIonDetectorsInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityIonDetectorsTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityIonDetectorsTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityPhotoDetectorsInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityPhotoDetectorsInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityPhotoDetectorsTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityPhotoDetectorsTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityDuctDetectorsInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityDuctDetectorsInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityDuctDetectorsTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityDuctDetectorsTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityMulticriteriaDetectorsInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityMulticriteriaDetectorsInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityMulticriteriaDetectorsTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityMulticriteriaDetectorsTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityHeatDetectorsInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityHeatDetectorsInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityHeatDetectorsTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityHeatDetectorsTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityWaterflowSwitchesInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityWaterflowSwitchesInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityWaterflowSwitchesTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityWaterflowSwitchesTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantitySupervisorySwitchesInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantitySupervisorySwitchesInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantitySupervisorySwitchesTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantitySupervisorySwitchesTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityOtherAlarmInitiatingDeviceInstalled.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityOtherAlarmInitiatingDeviceInstalled.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.txtQuantityOtherAlarmInitiatingDeviceTested.Leave += new System.EventHandler(this.txtNumber_Leave);
+			this.txtQuantityOtherAlarmInitiatingDeviceTested.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
+			this.gridZoneInfn.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridZoneInfn_CellValueChanged);
+			this.ColumnZoneNumber.HeaderText = "Zone";
+			this.ColumnZoneNumber.Name = "ColumnZoneNumber";
+			this.ColumnZoneType.HeaderText = "Zone Type";
+			this.ColumnZoneType.Name = "ColumnZoneType";
+			this.ColumnQuantity.HeaderText = "Quantity";
+			this.ColumnQuantity.Name = "ColumnQuantity";
+			this.gridZoneInfn.AllowUserToAddRows = false;
+			this.gridZoneInfn.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ColumnZoneNumber, this.ColumnZoneType, this.ColumnQuantity });
+			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn_HelpRequested);
+			this.grpZoneInfn.Controls.Add(this.gridZoneInfn);
+			this.Controls.Add(this.grpZoneInfn);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblQuantityOfDevicesIndtlld);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblCircuitStyle);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblQuantityDevicesTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblManualFireAlarmBoxes);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityManualFireAlarmBoxesInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleManualFireAlarmBoxes);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityManualFireAlarmBoxesTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblIonDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityIonDetectorsInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleIonDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityIonDetectorsTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblPhotoDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityPhotoDetectorsInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStylePhotoDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityPhotoDetectorsTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblDuctDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityDuctDetectorsInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleDuctDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityDuctDetectorsTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblMulticriteriaDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityMulticriteriaDetectorsInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleMulticriteriaDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityMulticriteriaDetectorsTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblHeatDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityHeatDetectorsInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleHeatDetectors);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityHeatDetectorsTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblWaterflowSwitches);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityWaterflowSwitchesInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleWaterflowSwitches);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityWaterflowSwitchesTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblSupervisorySwitches);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantitySupervisorySwitchesInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleSupervisorySwitches);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantitySupervisorySwitchesTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.lblOtherAlarmInitiatingDevice);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityOtherAlarmInitiatingDeviceInstalled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtCircuitStyleOtherAlarmInitiatingDevice);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.txtQuantityOtherAlarmInitiatingDeviceTested);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.chkAlarmVerificationEnabled);
+			this.gbxAlarmInitiatingDevices.Controls.Add(this.chkAlarmVerificationDisabled);
+			this.Controls.Add(this.gbxAlarmInitiatingDevices);
+			this.Controls.Add(this.btnPrevAlarmInitiatingDevicesAndCircuits);
+			this.Controls.Add(this.btnNextAlarmInitiatingDevicesAndCircuits);
+			this.AutoScroll = true;
+			this.BackColor = System.Drawing.Color.WhiteSmoke;
+			this.Font = new System.Drawing.Font("Tahoma", 8.25F);
+			this.Name = "uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn";
+			this.Size = new System.Drawing.Size(1031, 645);
+			this.ResumeLayout(false);
+		}
+	}
+}

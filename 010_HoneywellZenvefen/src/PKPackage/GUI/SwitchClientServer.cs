@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.IO;
+
+namespace Honeywell.Zenvefen.PKPackage.GUI
+{
+    /// <summary>
+    /// Points a client at the databases in a server folder (the opposite of the switch to the
+    /// client's own databases): the four database paths and IsLocalDBInClient are written to the
+    /// configuration, and the main window closes for the restart.
+    /// </summary>
+    public partial class SwitchClientServer : Form
+    {
+        public SwitchClientServer()
+        {
+            InitializeComponent();
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dlgFolder = new FolderBrowserDialog();
+            if (dlgFolder.ShowDialog(this) == DialogResult.OK)
+                tbxServerPath.Text = dlgFolder.SelectedPath;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string strServerPath = tbxServerPath.Text.Trim();
+            if (strServerPath.Length == 0 || !File.Exists(Path.Combine(strServerPath, "ConfigureDB_Conventional.mdb")))
+            {
+                MessageBox.Show("Chosen database incompatible with FS-Tools.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            CustomerDetail.WriteConfigKeyValues("Data Source=" + strServerPath);
+            IOManager.writeConfigSettings("IsLocalDBInClient", "false");
+            CustomerDetail.bIsRestoreDb = true;
+            this.Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,314 @@
+#!/usr/bin/env python3
+"""Stand-in for a fire alarm control panel (the device cannot be had here).
+
+It answers the panel protocol so the program's own communication code runs unchanged:
+frames 10 01 01 FE | code(2) | 00 00 00 00 | length(2) | data | CRC(2), the CRC being the
+STLutil stand-in's (CRC-16/CCITT, poly 0x1021, start 0, over the frame and two zero bytes),
+status 06 (ACK) or 15 (NAK) as the one data byte of an acknowledgement.
+
+Links:
+  serial  a pseudo-terminal carrying bare frames;
+  modem   a pseudo-terminal with a Hayes modem in front: AT commands answer OK, ATD answers
+          CONNECT <rate>, "+++" returns to command mode, ATH hangs up; a dropped line
+          (--drop-after N) answers NO CARRIER;
+  tcp     127.0.0.1:<port>, the CCP envelope: it sends the data-transfer request (subCommand 4,
+          "RDTCR\\0"), the program answers "RDTCA\\0", then frames travel as message payloads
+          (a reply in 79-byte pieces, one a message, the next on each empty poll; a poll with
+          nothing to send and each piece of a longer request get an empty message).
+The pty slave path (or the TCP port) is written to --link-file.
+
+The panel holds a secret code, the product ID of the type/revision it is started with, what
+downloads write (returned on the matching upload), a clock, and the history / walk-test events
+it records (commands add events).  Codes are in the tables below, so they are easy to align.
+
+Run:  python3 panelsim.py --link modem --link-file /tmp/panel.link --conventional \\
+          --panel 5UD --revision 0310 --secret 1234
+The program's side needs LD_PRELOAD=<path>/libptyshim.so (stubs/PtyShim) to open the pty.
+"""
+import argparse
+import os
+import pty
+import select
+import socket
+import struct
+import time
+import tty
+from xml.etree import ElementTree
+
+HEADER = b'\x10\x01\x01\xfe'
+ACK, NAK = 0x06, 0x15
+
+# Initialize codes.
+CHANGE_SECRET, CLEAR_SECRET, READ_SECRET, VERIFY_SECRET = 0x1010, 0x1020, 0x1030, 0x1050
+PRODUCT_ID_CODES = (0x1040, 0x20C0)   # request, and upload, of the product ID
+# Upload codes that are not stored configuration.
+TIME_DATE_UPLOAD, TIME_DATE_DOWNLOAD = 0x2070, 0x3070
+HISTORY_CODES = (0x2080, 0x2081, 0x2082, 0x2083)   # one group of 64 records each
+WALKTEST_CODES = (0x2090, 0x2091, 0x2092, 0x2093)
+CLEAR_HISTORY, CLEAR_WALKTEST, POINT_TEST = 0x4000, 0x4010, 0x4020
+# Commands and the history event type each records.
+COMMAND_EVENTS = {0x5000: 0x20, 0x5010: 0x21, 0x5020: 0x22, 0x5030: 0x23, 0x5040: 0x24, 0x5050: 0x25,
+                  CLEAR_WALKTEST: 0x26, POINT_TEST: 0x27, 0x4030: 0x28}
+# Data length of each upload reply while nothing was downloaded (zeros), and the length a
+# stored download is padded to.
+UPLOAD_LENGTHS = {
+    'conventional': {0x2010: 83, 0x2030: 112, 0x2040: 61, 0x2050: 10, 0x2060: 308, 0x20B0: 282,
+                     0x20D0: 2, 0x2110: 16, 0x2120: 16},
+    'addressable': {},
+}
+DEFAULT_UPLOAD_LENGTH = {'conventional': 16, 'addressable': 64}
+# Addressable lengths come from the program's protocol spec (--protocol, e.g.
+# 010_HoneywellZenvefen/Protocol/9200_4.0.xml): PacketLength entries are whole reply frames.
+PROTOCOL_UPLOADS = {'SystemProgramming': 0x2010, 'ZoneData': 0x20B0, 'DACTData': 0x2030, 'OptionsData': 0x2040,
+                    'SecurityData': 0x2050, 'EventcodeData': 0x2060, 'TroubleshootData': 0x2120,
+                    'DetectorSensitivity': 0x20A0, 'PointStatus': 0x2130}
+# A conventional configuration download (0x3010) carries one section; its length tells which
+# upload returns it (system programming, DACT, options, zones, event codes; else custom data).
+CONVENTIONAL_SECTIONS = {81: 0x2010, 82: 0x2010, 111: 0x2030, 59: 0x2040, 280: 0x20B0, 306: 0x2060}
+# Downloads whose upload is not code - 0x1000 (addressable point packets).
+DOWNLOAD_UPLOADS = {0x3021: 0x2020, 0x3023: 0x2020}
+
+
+def crc16(frame):
+    crc = 0
+    for byte in frame + b'\x00\x00':
+        for bit in range(7, -1, -1):
+            top = crc & 0x8000
+            crc = ((crc << 1) | ((byte >> bit) & 1)) & 0xFFFF
+            if top:
+                crc ^= 0x1021
+    return crc
+
+
+def make_frame(code, data):
+    frame = HEADER + struct.pack('>H', code) + b'\x00' * 4 + struct.pack('>H', len(data)) + bytes(data)
+    return frame + struct.pack('>H', crc16(frame))
+
+
+def take_frame(buf):
+    """Drops junk before a header; returns (frame or None, rest of buffer)."""
+    start = buf.find(HEADER)
+    if start < 0:
+        return None, buf[-3:]
+    buf = buf[start:]
+    if len(buf) < 12:
+        return None, buf
+    end = 14 + struct.unpack('>H', buf[10:12])[0]
+    if len(buf) < end:
+        return None, buf
+    return buf[:end], buf[end:]
+
+
+class Panel:
+    def __init__(self, args):
+        self.family = 'conventional' if args.conventional else 'addressable'
+        self.secret = args.secret
+        # Product ID: addressable "<type><revision>" (8 characters, e.g. "9200  31"); conventional
+        # four reserved bytes, the type, a space and the revision (the modem reply parse reads the
+        # type from data byte 4 and the revision from byte 9).
+        product_id = args.panel.ljust(4) + args.revision.rjust(4)
+        if args.conventional:
+            product_id = '\0' * 4 + args.panel.ljust(4) + ' ' + args.revision.rjust(4)
+        self.product_id = (args.product_id or product_id).encode('ascii')
+        self.stored = {}
+        self.history = []
+        self.walktest = []
+        self.clock_offset = 0.0
+        if args.protocol:
+            for node in ElementTree.parse(args.protocol).getroot().find('PacketLength'):
+                if node.tag in PROTOCOL_UPLOADS:
+                    UPLOAD_LENGTHS['addressable'][PROTOCOL_UPLOADS[node.tag]] = int(node.text.split(',')[0]) - 14
+
+    def now(self):
+        return time.localtime(time.time() + self.clock_offset)
+
+    def time_word(self):
+        t = self.now()
+        return struct.pack('>I', ((t.tm_year - 2000) << 25) | (t.tm_mon << 21) | (t.tm_mday << 16)
+                           | (t.tm_hour << 11) | (t.tm_min << 5) | (t.tm_sec // 2))
+
+    def record(self, event_type):
+        self.history.insert(0, bytes([event_type, len(self.history) % 256, 0]) + self.time_word())
+
+    def answer(self, frame):
+        code = struct.unpack('>H', frame[4:6])[0]
+        data = frame[12:-2]
+        if code in PRODUCT_ID_CODES:
+            return make_frame(code, self.product_id)
+        if code == VERIFY_SECRET:
+            return make_frame(code, [ACK if self.digits(data) == self.secret else NAK])
+        if code == CHANGE_SECRET:
+            self.secret = self.digits(data)
+        elif code == CLEAR_SECRET:
+            self.secret = '0000'
+        elif code == READ_SECRET:
+            return make_frame(code, self.secret.encode('ascii') if self.family == 'addressable' else [int(c) for c in self.secret])
+        elif code == TIME_DATE_UPLOAD:
+            t = self.now()
+            return make_frame(code, [t.tm_mon, t.tm_mday, t.tm_year % 100, t.tm_hour, t.tm_min, t.tm_sec])
+        elif code == TIME_DATE_DOWNLOAD and len(data) >= 6:
+            month, day, year, hour, minute, second = data[:6]
+            self.clock_offset = time.mktime((2000 + year, month, day, hour, minute, second, 0, 0, -1)) - time.time()
+        elif code in HISTORY_CODES or code in WALKTEST_CODES:
+            # Records of 7 bytes: type, number, zone, packed time (a conventional walk test has no
+            # type). Addressable: a count, then every record; conventional: groups of 64 records.
+            events = self.history if code in HISTORY_CODES else self.walktest
+            if self.family == 'addressable':
+                return make_frame(code, bytes([min(len(events), 255)]) + b''.join(events))
+            if code in WALKTEST_CODES:
+                events = [event[1:] for event in events]
+            group = events[64 * (code & 0x0F):64 * ((code & 0x0F) + 1)]
+            return make_frame(code, b''.join(group) or b'\x00')
+        elif 0x2000 <= code < 0x3000:
+            # An upload request's data (loop, packet...) picks the latest download starting with it.
+            stored = next((d for d in reversed(self.stored.get(code, [])) if d.startswith(data)), b'')
+            length = UPLOAD_LENGTHS[self.family].get(code, DEFAULT_UPLOAD_LENGTH[self.family])
+            return make_frame(code, stored + bytes(max(0, length - len(stored))))
+        elif 0x3000 <= code < 0x4000:
+            upload_code = DOWNLOAD_UPLOADS.get(code, code - 0x1000)
+            if self.family == 'conventional' and code == 0x3010:
+                upload_code = CONVENTIONAL_SECTIONS.get(len(data), 0x20D0)
+            self.stored.setdefault(upload_code, []).append(bytes(data))
+        elif code == CLEAR_HISTORY:
+            self.history = []
+        if code == CLEAR_WALKTEST:
+            self.walktest = []
+        if code == POINT_TEST:
+            self.walktest.insert(0, bytes([COMMAND_EVENTS[POINT_TEST], len(self.walktest) % 256, 0]) + self.time_word())
+        if code in COMMAND_EVENTS:
+            self.record(COMMAND_EVENTS[code])
+        return make_frame(code, [ACK])
+
+    def digits(self, data):
+        """The secret code of a request: ASCII digits (addressable) or one digit a byte."""
+        if self.family == 'addressable':
+            return bytes(data).decode('ascii', 'replace')
+        return ''.join(str(b) for b in data)
+
+
+def serve_pty(panel, args):
+    master, slave = pty.openpty()
+    tty.setraw(slave)   # kept open, so the line survives the program closing its port
+    write_link(args, os.ttyname(slave))
+    modem = args.link == 'modem'
+    online = not modem
+    answered = 0
+    buf = b''
+    while True:
+        select.select([master], [], [])
+        buf += os.read(master, 4096)
+        if not online:
+            if b'+++' in buf:
+                buf = b''
+                os.write(master, b'\r\nOK\r\n')
+            while b'\r' in buf:
+                line, buf = buf.split(b'\r', 1)
+                command = line.strip().upper()
+                if not command.startswith(b'AT'):
+                    continue
+                if command.startswith(b'ATD'):
+                    online = True
+                    answered = 0
+                    buf = b''
+                    os.write(master, b'\r\nCONNECT %d\r\n' % args.rate)
+                    break
+                os.write(master, b'\r\nOK\r\n')
+            continue
+        if modem and buf.strip(b'\x00') == b'+++':
+            buf = b''
+            online = False
+            os.write(master, b'\r\nOK\r\n')
+            continue
+        frame, buf = take_frame(buf)
+        while frame:
+            if modem and args.drop_after is not None and answered >= args.drop_after:
+                online = False
+                buf = b''
+                os.write(master, b'\r\nNO CARRIER\r\n')
+                break
+            reply = panel.answer(frame)
+            answered += 1
+            if modem:
+                # A modem reply is the frame and CR, zero-padded to at least 65 bytes.
+                reply = (reply + b'\r').ljust(65, b'\x00')
+            os.write(master, reply)
+            frame, buf = take_frame(buf)
+
+
+def ccp_message(sub_command, payload, sequence=0):
+    length = 18 + len(payload) + 2
+    body = struct.pack('<BBiHi', 0, sub_command, 0, length, sequence) + bytes(6) + payload
+    checksum = sum(body) & 0xFFFF
+    return body + struct.pack('>H', checksum)
+
+
+def serve_tcp(panel, args):
+    server = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
+    server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+    server.bind(('127.0.0.1', args.port))
+    server.listen(1)
+    write_link(args, str(server.getsockname()[1]))
+    while True:
+        conn, _ = server.accept()
+        conn.sendall(ccp_message(4, b'RDTCR\x00'))
+        buf = b''
+        frames = b''
+        pending = []
+        answered = 0
+        while True:
+            chunk = conn.recv(4096)
+            if not chunk:
+                break
+            buf += chunk
+            while len(buf) >= 20 and len(buf) >= struct.unpack('<H', buf[6:8])[0]:
+                length = struct.unpack('<H', buf[6:8])[0]
+                payload, buf = buf[18:length - 2], buf[length:]
+                if payload == b'RDTCA\x00':
+                    continue
+                frames += payload
+                frame, frames = take_frame(frames)
+                if frame:
+                    if args.drop_after is not None and answered >= args.drop_after:
+                        conn.close()
+                        break
+                    reply = panel.answer(frame)
+                    answered += 1
+                    pending = [reply[i:i + 79] for i in range(0, len(reply), 79)]
+                    frames = b''
+                conn.sendall(ccp_message(0, pending.pop(0) if pending else b''))
+            if conn.fileno() < 0:
+                break
+        conn.close()
+
+
+def write_link(args, text):
+    if args.link_file:
+        with open(args.link_file + '.tmp', 'w') as link:
+            link.write(text + '\n')
+        os.replace(args.link_file + '.tmp', args.link_file)
+    print(text, flush=True)
+
+
+def main():
+    parser = argparse.ArgumentParser(description='Fire panel stand-in.')
+    parser.add_argument('--link', choices=['serial', 'modem', 'tcp'], default='serial')
+    parser.add_argument('--link-file', help='file that receives the pty path or the TCP port')
+    parser.add_argument('--port', type=int, default=7000, help='TCP port on 127.0.0.1 (0: any)')
+    parser.add_argument('--conventional', action='store_true', help='a conventional panel')
+    parser.add_argument('--panel', default='9200', help='panel type in the product ID')
+    parser.add_argument('--revision', default='31', help='revision in the product ID')
+    parser.add_argument('--product-id', help='the whole product ID text instead')
+    parser.add_argument('--protocol', help="the program's protocol spec XML of the panel (addressable)")
+    parser.add_argument('--secret', default='0000', help='the secret code the panel holds')
+    parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
+    parser.add_argument('--drop-after', type=int, help='drop the line after answering N frames')
+    args = parser.parse_args()
+    panel = Panel(args)
+    if args.link == 'tcp':
+        serve_tcp(panel, args)
+    else:
+        serve_pty(panel, args)
+
+
+if __name__ == '__main__':
+    main()

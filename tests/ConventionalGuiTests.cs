@@ -1,0 +1,119 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPackage.Panel;
+using Xunit;
+
+namespace Tests
+{
+    // Conventional screens of 010 PKPackage/GUI (compare, difference report, panel replies) on the
+    // conventional databases that ConventionalTests points the app at.
+    public class ConventionalGuiTests
+    {
+        static ConventionalGuiTests()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);
+            string strMessage = "";
+            CustomerDetail.udtMessages.Clear();
+            Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage);
+        }
+
+        static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        // A customer with the factory default saved as "Configuration" and, with another banner
+        // text, as "Saved".
+        private static Customer CustomerWithTwoConfigurations()
+        {
+            Customer objCustomer = new Customer();
+            objCustomer.FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            objCustomer.LastName = "Two";
+            objCustomer.PhoneNumber = Guid.NewGuid().ToString("N").Substring(0, 10);
+            objCustomer.PanelType = "5/10 Zones Conv.";
+            Assert.Equal(0, objCustomer.SaveCustomer());
+
+            Manager objManager = new Manager();
+            FACP objFacp = new FACP();
+            objFacp.PanelRevisionText = "5/10 Zones Conv.";
+            objFacp.intRevisionID = objManager.getPanelRevision(objFacp.PanelRevisionText).lngPanelRevisionID;
+            Assert.Equal(0, objManager.getData(objCustomer.CustomerID, FACPType.zenvefen, "Factory Default", ref objFacp));
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Configuration", ref objFacp));
+            objFacp.ConfigData.systemSetup.banner.bannerText.strFeatureValue = "CHANGED BANNER";
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+            return objCustomer;
+        }
+
+        // Job: compare two conventional configurations; the difference request lists exactly the
+        // setting that differs, with both values.
+        [Fact]
+        public void Compare_TwoConfigurations_ListsTheSettingThatDiffers()
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
+            CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
+            CompareFiles.strFirstCustomerConfiguration = "Configuration";
+            CompareFiles.strSecondCustomerConfiguration = "Saved";
+
+            using (Form frmOwner = new Form())
+            using (CompareAfterSelect frmCompare = new CompareAfterSelect())
+            {
+                frmCompare.Owner = frmOwner;
+                frmCompare.Show();
+                Call(frmCompare, "btn_Difference_Click", null, EventArgs.Empty);
+
+                ComparedResult udtResult = Assert.Single(CompareAfterSelect.udtArrayListSelected.Cast<ComparedResult>());
+                Assert.Equal("Banner Text", udtResult.strFeatureDesc);
+                Assert.Equal("CHANGED BANNER", udtResult.strFeatureVal2);
+                Assert.NotEqual(udtResult.strFeatureVal1, udtResult.strFeatureVal2);
+            }
+        }
+
+        // Job: print the differences; Report writes the difference report XML naming both
+        // configurations and hands the listed rows to the report.
+        [Fact]
+        public void DifferenceReport_WritesXmlForBothConfigurations()
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            ComparedResult udtResult = new ComparedResult();
+            udtResult.intFeatureID = 7;
+            udtResult.strFeatureDesc = "Banner Text";
+            udtResult.strFeatureVal1 = "A";
+            udtResult.strFeatureVal2 = "B";
+            CompareAfterSelect.udtArrayListSelected.Clear();
+            CompareAfterSelect.udtArrayListSelected.Add(udtResult);
+
+            Assert.Equal(0, new Report().catchCustomerDataDifference(objCustomer.CustomerID, "Configuration", objCustomer.CustomerID, "Saved"));
+
+            string strXml = File.ReadAllText(Report.strXMLFileName);
+            Assert.Contains("<strConfigurationType>Configuration</strConfigurationType>", strXml);
+            Assert.Contains("<strConfigurationTypeSecond>Saved</strConfigurationTypeSecond>", strXml);
+            Assert.Contains(objCustomer.FirstName + " Two", strXml);
+            FACP.ComparedResult udtCopied = Assert.Single(FACP.arrDiffData.Cast<FACP.ComparedResult>());
+            Assert.Equal("B", udtCopied.strFeatureVal2);
+        }
+
+        // Rule the secret-code connect rests on: an ACK (06) at byte 12 or 13 accepts, anything
+        // else refuses, and a short RS-232 reply is reported as -3.
+        [Fact]
+        public void VerifySecretCodeReply_AcceptsAckOnly()
+        {
+            Honeywell.Zenvefen.PKPackage.CommunicationConventional.Connectionsettings.intCommModeHelper = (int)ConnectionMode.USB;
+            byte[] byteReply = new byte[65];
+            byteReply[13] = 0x06;
+            Assert.Equal(0, UnPackingPanelResponse.parseVerifySecretCodeData(byteReply));
+            byteReply[13] = 0x15;
+            Assert.Equal(-1, UnPackingPanelResponse.parseVerifySecretCodeData(byteReply));
+            Assert.Equal(-2, UnPackingPanelResponse.parseVerifySecretCodeData(null));
+            Honeywell.Zenvefen.PKPackage.CommunicationConventional.Connectionsettings.intCommModeHelper = (int)ConnectionMode.RS_232;
+            Assert.Equal(-3, UnPackingPanelResponse.parseVerifySecretCodeData(new byte[17]));
+        }
+    }
+}

@@ -14,19 +14,25 @@ namespace MS5Report
     public class MS5ReportLib
     {
         /// <summary>
-        /// iReportType 2 is history, 3 walk test and 4 system status. Returns false, with nothing
+        /// iReportType 1 is the compared differences of two configurations, 2 history, 3 walk test,
+        /// 4 system status and 5 the zone / event code map (the types Report and PanelConfigutaion
+        /// set on the FACP they write). Returns false, with nothing
         /// written, when the XML file is missing or the type has no report; other failures reach
         /// the caller as exceptions.
         /// </summary>
         static public bool GenerateReportForUploadDownload(string strXMLFileName, string strReportFileName, int iReportType)
         {
             ReportClass udtReport;
-            if (iReportType == 2)
+            if (iReportType == 1)
+                udtReport = new CompareDifference_Report();
+            else if (iReportType == 2)
                 udtReport = new History_Report();
             else if (iReportType == 3)
                 udtReport = new Walktest_Report();
             else if (iReportType == 4)
                 udtReport = new SystemStatus_Report();
+            else if (iReportType == 5)
+                udtReport = new ZoneEventCodeMap_Report();
             else
                 return false;
             if (!File.Exists(strXMLFileName))

@@ -1038,6 +1038,32 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
         }
 
+        /// <summary>
+        /// generateAddrReportsDifference prints the differences frmCompareResults found between the two
+        /// addressable configurations chosen in CompareFiles: Report writes them to the report XML, and
+        /// each compared part that holds differences gets its section of the PDF.
+        /// </summary>
+        public static void generateAddrReportsDifference(string strFirstConfiguration, string strSecondConfiguration)
+        {
+            Report objReport = new Report();
+            int intStatus = objReport.catchCustomerDataAddrDifference(CompareFiles.intCustIdForFirstCustomer, strFirstConfiguration, CompareFiles.intCustIdForSecondCustomer, strSecondConfiguration);
+            PkPlusReportLib.CompareInfo objCompareInfo = new PkPlusReportLib.CompareInfo();
+            objCompareInfo.bEventCodes = PKPlus.GUI.frmCompareResults.udtArrayistEvents.Count > 0;
+            objCompareInfo.bSystemInfo = PKPlus.GUI.frmCompareResults.udtArrayListSystemInfo.Count > 0;
+            objCompareInfo.bDetectors = PKPlus.GUI.frmCompareResults.udtArrayListDetectors.Count > 0;
+            objCompareInfo.bModules = PKPlus.GUI.frmCompareResults.udtArrayListModules.Count > 0;
+            objCompareInfo.bZones = PKPlus.GUI.frmCompareResults.udtArrayListZones.Count > 0;
+            Customer objCustomer = new Customer();
+            objCustomer.getCustomer(ref objCustomer, CompareFiles.intCustIdForFirstCustomer);
+            Directory.CreateDirectory(@"C:\FS-Tools\ReportsAddressable\PDFs");
+            string strPdf = @"C:\FS-Tools\ReportsAddressable\PDFs\" + (CompareFiles.strFirstCustomer + "_" + CompareFiles.strSecondCustomer + "_" + DateTime.Now).Replace("/", "_").Replace(":", "_") + ".pdf";
+            if (intStatus != 0 || !PkPlusReportLib.GenerateReportDifference(Report.strXMLFileName, strPdf, ref objCompareInfo, objCustomer.PanelType ?? ""))
+            {
+                MessageBox.Show("Problem generating report for current customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            lblHelperToDisplayMessage.Text = "";
+        }
+
         private void exportToPDFToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Refresh();

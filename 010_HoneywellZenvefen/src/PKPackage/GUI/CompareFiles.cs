@@ -6,8 +6,9 @@ using Honeywell.Zenvefen.PKPackage.Panel;
 namespace Honeywell.Zenvefen.PKPackage.GUI
 {
     /// <summary>
-    /// Picks two conventional customers and one configuration of each, and opens the comparison
-    /// of the two (CompareAfterSelect), which reads the choice from the static fields here.
+    /// Picks two customers and one configuration of each, and opens the comparison of the two,
+    /// which reads the choice from the static fields here: CompareAfterSelect for conventional
+    /// customers, frmCompareResults for addressable ones (CustomerDetail.bIsAddressable).
     /// </summary>
     public partial class CompareFiles : Form
     {
@@ -28,14 +29,31 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void CompareFiles_Load(object sender, EventArgs e)
         {
-            Customer udtCustomer = new Customer();
             udtCustomerList.Clear();
+            if (CustomerDetail.bIsAddressable)
+            {
+                PKPlus.Panel.Customer udtCustomerAddr = new PKPlus.Panel.Customer();
+                udtCustomerAddr.getCustomer(ref udtCustomerList);
+                foreach (PKPlus.Panel.Customer udtListed in udtCustomerList)
+                {
+                    cbxFirstCustomer.Items.Add(udtListed.FirstName + " " + udtListed.LastName);
+                    cbxSecondCustomer.Items.Add(udtListed.FirstName + " " + udtListed.LastName);
+                }
+                return;
+            }
+            Customer udtCustomer = new Customer();
             udtCustomer.getCustomer(ref udtCustomerList);
             foreach (Customer udtListed in udtCustomerList)
             {
                 cbxFirstCustomer.Items.Add(udtListed.FirstName + " " + udtListed.LastName);
                 cbxSecondCustomer.Items.Add(udtListed.FirstName + " " + udtListed.LastName);
             }
+        }
+
+        private int getCustomerId(ComboBox cbxCustomer)
+        {
+            object objCustomer = udtCustomerList[cbxCustomer.SelectedIndex];
+            return CustomerDetail.bIsAddressable ? ((PKPlus.Panel.Customer)objCustomer).CustomerID : ((Customer)objCustomer).CustomerID;
         }
 
         /// <summary>
@@ -46,10 +64,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             cbxConfiguration.Items.Clear();
             if (cbxCustomer.SelectedIndex < 0)
                 return;
-            cbxConfiguration.Items.Add(CustomerDetail.udtMessages[2].ToString());
-            Customer udtCustomer = (Customer)udtCustomerList[cbxCustomer.SelectedIndex];
-            PanelRevision udtRevision = udtManager.getPanelRevision(CustomerDetail.udtMessages[565].ToString());
-            string[] arrConfigType = udtManager.getConfigurationType(udtCustomer.CustomerID, udtRevision.lngPanelRevisionID);
+            string[] arrConfigType;
+            if (CustomerDetail.bIsAddressable)
+            {
+                arrConfigType = new PKPlus.Panel.Manager().getConfigurationType(getCustomerId(cbxCustomer), CustomerDetail.objPanelRevision.lngPanelRevisionID);
+            }
+            else
+            {
+                cbxConfiguration.Items.Add(CustomerDetail.udtMessages[2].ToString());
+                PanelRevision udtRevision = udtManager.getPanelRevision(CustomerDetail.udtMessages[565].ToString());
+                arrConfigType = udtManager.getConfigurationType(getCustomerId(cbxCustomer), udtRevision.lngPanelRevisionID);
+            }
             if (arrConfigType != null)
             {
                 foreach (string strConfigType in arrConfigType)
@@ -58,7 +83,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         cbxConfiguration.Items.Add(strConfigType);
                 }
             }
-            cbxConfiguration.SelectedIndex = 0;
+            if (cbxConfiguration.Items.Count > 0)
+                cbxConfiguration.SelectedIndex = 0;
         }
 
         private void cbxFirstCustomer_SelectedIndexChanged(object sender, EventArgs e)
@@ -80,14 +106,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             strFirstCustomer = cbxFirstCustomer.Text;
             strFirstCustomerConfiguration = cbxFirstConfiguration.Text;
-            intCustIdForFirstCustomer = ((Customer)udtCustomerList[cbxFirstCustomer.SelectedIndex]).CustomerID;
+            intCustIdForFirstCustomer = getCustomerId(cbxFirstCustomer);
             strSecondCustomer = cbxSecondCustomer.Text;
             strSecondCustomerConfiguration = cbxSecondConfiguration.Text;
-            intCustIdForSecondCustomer = ((Customer)udtCustomerList[cbxSecondCustomer.SelectedIndex]).CustomerID;
+            intCustIdForSecondCustomer = getCustomerId(cbxSecondCustomer);
             // CompareAfterSelect sets this cursor back once it has loaded both configurations.
             this.Cursor = Cursors.WaitCursor;
-            CompareAfterSelect objCompare = new CompareAfterSelect();
-            objCompare.ShowDialog(this);
+            if (CustomerDetail.bIsAddressable)
+                new PKPlus.GUI.frmCompareResults().ShowDialog(this);
+            else
+                new CompareAfterSelect().ShowDialog(this);
             this.Cursor = Cursors.Default;
         }
 

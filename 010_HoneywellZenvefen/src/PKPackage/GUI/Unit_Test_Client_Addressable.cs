@@ -21,6 +21,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 	{
 		#region variables
 
+		/// <summary>
+		/// Firmware ids FacpObject.CreatePanelObject takes for the 40 series panels (revisions 5
+		/// and 6, FirmwareVersion 40 in PanelRevisionInfo).
+		/// </summary>
+		private enum eReleaseCode { FSM707_5 = 40, FACP9200_7 = 40 }
+
 		private System.Windows.Forms.RadioButton radDetectorSensitivity;
 		/// <summary>
 		/// The last built packet, without terminator or padding; the serial path writes it as is.
@@ -34,7 +40,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		/// </summary>
 		private int intNumberofPackets = 1;
 		private bool boolCheckForFirstTime = false;
-		private UploadDownload udtCust = null;
+		private dynamic udtCust = null;
 
 		private string strSerialString = "Serial";		
 		private DownloadProgramCode intDownloadProgCode = 0x00;
@@ -120,14 +126,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 				char[] padchar  = new char[] {'0'};
 			    string strTransactionCode;
 
-				// Runs on the first build only. It takes the owning form, which must be an
-				// UploadDownload or the cast throws. It then sets up the serial port named in
+				// Runs on the first build only. It takes the owning form (UploadDownload or
+				// Upload_Download, both share UploadDownload.comMgr). It then sets up the serial port named in
 				// CustomerDetail.strComportForModem. Later builds reuse both, so a port change
 				// made while this form is open is not picked up here.
 				if(!boolCheckForFirstTime)
 				{
 					boolCheckForFirstTime = true;
-					udtCust = (UploadDownload)Owner;
+					udtCust = Owner;
 					UploadDownload.comMgr.setComPort(CustomerDetail.strComportForModem);
 					UploadDownload.comMgr.InitializeSerialPort();
 				}
@@ -1936,8 +1942,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		public override void btnInitModem_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			// The owner must be an UploadDownload, or the cast throws before anything is opened.
-			udtCust = (UploadDownload)Owner;
+			// The owner is the UploadDownload or Upload_Download form that opened this one.
+			udtCust = Owner;
 			// SerialPort.PortName cannot be changed while the port is open, so the port is closed
 			// before the name is set.
 			if(ModemManagerAddressable.objCom.IsOpen)

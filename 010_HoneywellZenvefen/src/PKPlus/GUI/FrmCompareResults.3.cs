@@ -99,6 +99,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             } 
             btn_Difference.Enabled = false;
             btn_showAll_CompareFile.Enabled = true;
+            btnPrintDiff.Visible = true;
             gridSystemConfig.Refresh();
             dataGridDetectors.Refresh();
             dataGridZones.Refresh();

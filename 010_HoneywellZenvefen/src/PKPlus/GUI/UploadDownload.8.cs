@@ -81,7 +81,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             ChangeSecretCode.boolSecretCodeChangeInPanelSide = true;
             ChangeSecretCode formObj = new ChangeSecretCode();
-            formObj.ShowDialog();
+            formObj.ShowDialog(this);
             if (ChangeSecretCode.bFlagToAbort)
                 ChangeSecretCode.bFlagToAbort = false;
         }

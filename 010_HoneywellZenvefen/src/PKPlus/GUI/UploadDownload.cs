@@ -126,11 +126,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strCloseConnection = "FS-Tools close connection with panel.";
 
-        private const string strSuccessHandshake = "Secret code verified.";
+        internal const string strSuccessHandshake = "Secret code verified.";
 
-        private const string strSendSecretCode = "Sending verify secret code.";
+        internal const string strSendSecretCode = "Sending verify secret code.";
 
-        private const string strFailedConnection = "Failed to establish connection.";
+        internal const string strFailedConnection = "Failed to establish connection.";
 
         private const string strTroubleMoemConnection = "Please check the modem connections again.";
 
@@ -154,9 +154,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         internal const string strReceived = "Received    ";
 
-        private const string strSendRequesID = "Sending request for product ID.";
+        internal const string strSendRequesID = "Sending request for product ID.";
 
-        private const string strRequestDeniedProductID = "Request denied for product ID.";
+        internal const string strRequestDeniedProductID = "Request denied for product ID.";
 
         private const string strStillConnected = "FS-Tools is still connected to modem, Do you want to close connection.";
 
@@ -230,7 +230,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         internal const string strReadSecretCodeFailed = "Read Secret Code failed.";
 
-        private const string strTimeDateUploadFailed = "Time Date Upload failed.";
+        internal const string strTimeDateUploadFailed = "Time Date Upload failed.";
 
         internal const string strManualEvacFailed = "Manual Evac download failed.";
 
@@ -258,7 +258,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strPanelConnected = "Secret code verified.";
 
-        private const string strRequestDeniedVerifySecretCode = "Verify secret code request denied.";
+        internal const string strRequestDeniedVerifySecretCode = "Verify secret code request denied.";
 
         private const string strFailedConnecting = "Failed to establish connection.";
 
@@ -270,9 +270,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private const string strCommMode = "Comm Mode";
 
-        private const string strPanelFirmwareMessage = "   Panel firmware version ";
+        internal const string strPanelFirmwareMessage = "   Panel firmware version ";
 
-        private const string strPanelNameMessage = "Panel name ";
+        internal const string strPanelNameMessage = "Panel name ";
 
         private const string strDisconnected = "Panel disconnected.";
 
@@ -302,9 +302,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         internal const string strTroubleSilenced = "Trouble silenced Successfully.";
 
-        private const string strTimeDateUploaded = "Time date data uploaded.   ";
+        internal const string strTimeDateUploaded = "Time date data uploaded.   ";
 
-        private const string strTimeDateDataRequestDenoed = "Time Date data upload request denied.";
+        internal const string strTimeDateDataRequestDenoed = "Time Date data upload request denied.";
 
         internal const string strTimeDateDownloaded = "Time date data downloaded.    ";
 

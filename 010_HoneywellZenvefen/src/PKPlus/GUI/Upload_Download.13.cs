@@ -48,7 +48,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         DownloadProgramCode intDownloadProgCode = DownloadProgramCode.RESERVED_ID;
 
         bool bInProductID = false;
-        USBManager usbManager = new USBManager();
+        PKPackage.CommunicationConventional.USBManager usbManager = new PKPackage.CommunicationConventional.USBManager();
 
         bool bIsOverwritten = true;
 
@@ -756,6 +756,40 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 //FS-Tools projects - End
 
             }
+        }
+
+        /// <summary>
+        /// Back to the not-connected state after a failed or closed connection: connect and the
+        /// link choice are offered again.
+        /// </summary>
+        private void setControlForConnectionFails()
+        {
+            setConnectionControls(false);
+            cmbCommunication.Enabled = true;
+        }
+
+        /// <summary>
+        /// NFPA mode, connected: the NFPA upload and the secret code buttons are offered.
+        /// </summary>
+        private void setConnectionEstablishControls()
+        {
+            btnUploadNFPA.Enabled = true;
+            btnSetSecretCodeInPC.Enabled = true;
+            btnSetSecretCodeAtPanel.Enabled = true;
+            btnConnectOnUpDown.Enabled = false;
+            btnDisconnect.Enabled = true;
+        }
+
+        /// <summary>
+        /// NFPA mode, disconnected: only connect is offered.
+        /// </summary>
+        private void setConnectionForDisconnect()
+        {
+            btnUploadNFPA.Enabled = false;
+            btnSetSecretCodeInPC.Enabled = false;
+            btnSetSecretCodeAtPanel.Enabled = false;
+            btnConnectOnUpDown.Enabled = true;
+            btnDisconnect.Enabled = false;
         }
 
         /// <summary>

@@ -21,7 +21,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using System.Security.Cryptography;
     using Newtonsoft.Json;
     using System.Runtime.InteropServices;
-    using Honeywell.AFP.Protocol_21;
     using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
     #endregion USING DIRECTIVES
@@ -328,7 +327,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // sets it to false for the PC-side change.
                 ChangeSecretCode.boolSecretCodeChangeInPanelSide = true;
                 ChangeSecretCode cs = new ChangeSecretCode();
-                cs.ShowDialog();
+                cs.ShowDialog(this);
                 // The abort flag is static, so it is reset here; otherwise it would still be set
                 // when the dialog is next opened.
                 if (ChangeSecretCode.bFlagToAbort == true)
@@ -1081,6 +1080,230 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 //</ADDR-ModemCommTimeOut>
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// Verifies the customer's secret code (the stored one, else "0000", which is then
+        /// stored) with the panel over USB (3) or TCP/IP (4). Returns 0 when the panel accepts
+        /// it and -1 otherwise.
+        /// </summary>
+        private int Connection()
+        {
+            try
+            {
+                CommunicationHelper.intRetries = 0;
+                bNoCarrierFlag = false;
+                strOldSecretCode = PKPlus.Panel.Security.getSecreteCode(CustomerDetail.intCustId);
+                if (strOldSecretCode == null)
+                {
+                    strOldSecretCode = strDefaultSecretCode;
+                    PKPlus.Panel.Security.updateSecreteCode(CustomerDetail.intCustId, strOldSecretCode);
+                }
+                byteResponseFromPack = pack.InitializePanel(InitializeProgramCode.CONNECT_SECRET_CODE, strOldSecretCode);
+                if (byteResponseFromPack == null)
+                    return -1;
+                setDisplayOnListBox(strSendSecretCode);
+                INT_PACKETS_TO_READ = 1;
+                int intRetValue;
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
+                    intRetValue = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);
+                else
+                    intRetValue = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
+                if (intRetValue != 0 || byteResponseFromPanel == null || byteResponseFromPanel.Length < 15
+                    || !checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel))
+                {
+                    setDisplayOnListBox(strFailedConnection);
+                    setControlForConnectionFails();
+                    return -1;
+                }
+                if (byteResponseFromPanel[(int)PacketFormat.DATA_START] != (byte)ASCIIKeyCodes.ACK)
+                {
+                    setDisplayOnListBox(strRequestDeniedVerifySecretCode);
+                    setControlForConnectionFails();
+                    return -1;
+                }
+                setDisplayOnListBox(strSuccessHandshake);
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Reads the product ID (checkPanelVersionAddr), checks it names the customer's panel and
+        /// builds the protocol handler and FACP for its firmware. Returns 0 on success, -1 when no
+        /// or a wrong panel answers and -2 when the panel refuses the request.
+        /// </summary>
+        private int RequestForProductID()
+        {
+            try
+            {
+                setDisplayOnListBox(strSendRequesID);
+                int intRetValue = checkPanelVersionAddr();
+                if (intRetValue == -5)
+                {
+                    setDisplayOnListBox(strRequestDeniedProductID);
+                    setControlForConnectionFails();
+                    return -2;
+                }
+                if (intRetValue < 0)
+                    return -1;
+                string strPanelName = "";
+                string strPanelVersion = "";
+                string strPanelVersionID = "";
+                if (UnPackingOfResponse.parseRequestForProductID_9600(byteResponseFromPanel, ref strPanelName, ref strPanelVersion, ref strPanelVersionID) != 0
+                    || !UnPackingOfResponse.checkForCorrectPanel(CustomerDetail.objPanelRevision.intPanelType, strPanelName))
+                {
+                    setControlForConnectionFails();
+                    return -1;
+                }
+                if (strPanelVersion.Contains("4.0"))
+                    strPanelVersion = "40";
+                int intVersion = 0;
+                int.TryParse(strPanelVersion, out intVersion);
+                ProtocolManager.intVERSIONID = intVersion;
+                ProtocolManager.bool40versionFirmware = (strPanelVersionID.Trim() == "40");
+                ProtocolManager.strPanelNameForProtocol = strPanelName;
+                setDisplayOnListBox(strPanelNameMessage + strPanelName + "." + strPanelFirmwareMessage + strPanelVersion + ".");
+                createProtocolManager(CustomerDetail.objPanelRevision.intPanelType, ref pack, b9050_4X_Above);
+                pack.loadXML(CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                pack.createFACPForProtocol(CustomerDetail.objPanelRevision.intPanelType, ProtocolManager.intVERSIONID);
+                if (pack.udtFACP == null)
+                    return -1;
+                pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+                setConnectionControls(true);
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Uploads the panel's history: this screen talks USB or TCP/IP, which the 40 series
+        /// routine serves.
+        /// </summary>
+        private int uploadHistoryData()
+        {
+            return uploadHistoryData_40();
+        }
+
+        /// <summary>
+        /// Uploads the panel's date and time and shows it.
+        /// </summary>
+        private void uploadTimeAndDate()
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                CommunicationHelper.intRetries = 0;
+                intUploadProgCode = UploadProgramCode.DATETIME;
+                strTransCode = UploadProgramCode.DATETIME.ToString("X").TrimStart(padchar);
+                CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
+                byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, new byte[0]);
+                INT_PACKETS_TO_READ = 1;
+                int intRetValue;
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
+                    intRetValue = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);
+                else
+                    intRetValue = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
+                if (intRetValue != 0 || byteResponseFromPanel == null || !checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel))
+                {
+                    setDisplayOnListBox(strTimeDateUploadFailed);
+                    return;
+                }
+                if (byteResponseFromPanel.Length >= 15 && byteResponseFromPanel[(int)PacketFormat.DATA_START] == (byte)ASCIIKeyCodes.NAK)
+                {
+                    setDisplayOnListBox(strTimeDateDataRequestDenoed);
+                    return;
+                }
+                System.Collections.ArrayList alList = new System.Collections.ArrayList();
+                if (byteResponseFromPanel.Length >= 20 && UnPackingOfResponse.parseTimeDateData(byteResponseFromPanel, ref alList) == 0)
+                {
+                    setDisplayOnListBox(strTimeDateUploaded + alList[0] + "/" + alList[1] + "/" + alList[2] + " " + alList[3] + ":" + alList[4].ToString().PadLeft(2, '0') + ":" + alList[5].ToString().PadLeft(2, '0'));
+                    pack.ParseTimeDateData(alList);
+                }
+                else
+                    setDisplayOnListBox(strTimeDateUploadFailed);
+            }
+            catch (Exception)
+            {
+                setDisplayOnListBox(strTimeDateUploadFailed);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// True when the configuration in memory has Lite Connect switched on.
+        /// </summary>
+        private bool IsLiteConnectEnabled()
+        {
+            return pack.udtFACP != null && pack.udtFACP.systemConfigData.liteConnect != null
+                && pack.udtFACP.systemConfigData.liteConnect.liteConnectEnable.strFeatureValueDesc == "True";
+        }
+
+        /// <summary>
+        /// Download of the chosen section(s), once one radio button is chosen.
+        /// </summary>
+        private void btnDownloadToPanel_Click(object sender, EventArgs e)
+        {
+            if (validateDownloadCommands() == RETURN_SUCCESS)
+                EVO_Panel_Download();
+        }
+
+        /// <summary>
+        /// NFPA mode: reads the detector sensitivity and fills the inspection upload list the
+        /// caller (SystemInformation) reads from pack.udtFACP.
+        /// </summary>
+        private void btnUploadNFPA_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                int intRetValue;
+                if (CustomerDetail.objPanelRevision.intPanelType >= 4)
+                    intRetValue = uploadDetectorSensitivityPW4();
+                else
+                {
+                    intRetValue = uploadDetectorSensitivity();
+                    if (intRetValue == 0)
+                        intRetValue = fillDetectorSensitivityES_Series();
+                }
+                setDisplayOnListBox(intRetValue == 0 ? strDetectorSensitivityUploaded : strUploadFailed);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Opens the saved configuration of the customer, read only.
+        /// </summary>
+        private void btnViewConfigFile_Click(object sender, EventArgs e)
+        {
+            CustomerDetail.boolReadOnlyConfiguration = true;
+            using (SystemInformation objSystemInformation = new SystemInformation())
+            {
+                objSystemInformation.writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strPhoneNumberForCommunication ?? "", strSavedMessage, CustomerDetail.intCustId, CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                objSystemInformation.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Stops a running history / walktest upload over the modem.
+        /// </summary>
+        private void btnCancelCommand_Click(object sender, EventArgs e)
+        {
+            bCancelTransmission = true;
+            ModemManagerAddressable.exitFlag = true;
+            btnCancelCommand.Visible = false;
         }
     }
 }

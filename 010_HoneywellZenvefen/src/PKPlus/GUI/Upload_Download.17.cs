@@ -574,9 +574,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int nComputerId = 0;
                 byte[] readByte = new Byte[65];
                 DateTime prevDt = DateTime.Now;
-                if (!Directory.Exists(Constants.strPacketsLogs))
-                    Directory.CreateDirectory(Constants.strPacketsLogs);
-                fileName = fileName + Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
+                if (!Directory.Exists(PSTools.Globals.Constants.strPacketsLogs))
+                    Directory.CreateDirectory(PSTools.Globals.Constants.strPacketsLogs);
+                fileName = fileName + PSTools.Globals.Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
                 // File.CreateText overwrites the packet log on every connect, so only the latest
                 // session is kept. The path is plain concatenation, so strPacketsLogs must end
                 // with a directory separator.
@@ -687,9 +687,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int nComputerId = 0;
                 byte[] readByte = new Byte[65];
                 DateTime prevDt = DateTime.Now;
-                if (!Directory.Exists(Constants.strPacketsLogs))
-                    Directory.CreateDirectory(Constants.strPacketsLogs);
-                fileName = fileName + Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
+                if (!Directory.Exists(PSTools.Globals.Constants.strPacketsLogs))
+                    Directory.CreateDirectory(PSTools.Globals.Constants.strPacketsLogs);
+                fileName = fileName + PSTools.Globals.Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
                 writerLog = System.IO.File.CreateText(fileName);
                 lastCCPMsg.command = 0x01;
                 lastCCPMsg.subCommand = 0x02;
@@ -754,9 +754,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bool bIsCCPReqMade = true;
                 byte[] readByte = new Byte[65];
                 DateTime prevDt = DateTime.Now;
-                if (!Directory.Exists(Constants.strPacketsLogs))
-                    Directory.CreateDirectory(Constants.strPacketsLogs);
-                fileName = fileName + Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
+                if (!Directory.Exists(PSTools.Globals.Constants.strPacketsLogs))
+                    Directory.CreateDirectory(PSTools.Globals.Constants.strPacketsLogs);
+                fileName = fileName + PSTools.Globals.Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
                 writerLog = System.IO.File.CreateText(fileName);
                 lastCCPMsg.command = 0x01;
                 lastCCPMsg.subCommand = 0x02;

@@ -70,9 +70,70 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private const int OPERATION_SUCCESSFUL = 0;
         private const int RETURN_ERROR = -1;
         private const int CONNECTION_TIMEOUT = 30000;
+        /// <summary>
+        /// CCP data-transfer request from the panel and the program's answer (TCP/IP link).
+        /// </summary>
+        private const string CMD_DATA_TRANSFER_REQUESTED = "RDTCR\0";
+        private const string CMD_DATA_TRANSFER_ACCEPTED = "RDTCA\0";
+
+        private const string strSavedMessage = "Saved";
+        private const string strIP = "Ethernet Connection - IP";
+        private const string strMS_5UD = "MS-5UD";
+        private const string strMS_10UD = "MS-10UD";
+        private const string strMS9050_Baranding = "MS-9050UD";
+        private const string strVerificationTimeOut = "Secret code verification timed out. Please connect again.";
+        private const string strPanelPasswordADDR = "Please enter the program password at the panel and try again.";
+        private const string strDuringUpload = "The panel firmware does not support some of the configured features. Do you want to see them?";
+        private const string strAtLeastOneForDownload = "Please select at least one download request.";
+        private const string strConnectionSettingsConfigure = "Please configure the connection settings.";
+        private const string strCorrectCommPort = "Please select the correct communication port.";
+        private const string strModemInitPassedPartial = "Modem initialization partially passed.";
+        private const string strEndDownloaded = "Download ended.";
+        private const string strEndDownloadDenied = "End download request denied.";
+        private const string strPointRequestDenied = "Point data request denied.";
+        private const string strPointLoop3Uploaded = "Point programming for loop 3 devices data uploaded.";
+        private const string strPointNumberUploadedLoop1_9600 = " points of loop 1 uploaded.";
+        private const string strPointNumberUploadedLoop1_9200 = " points of loop 1 uploaded.";
+        private const string strPointNumberUploadedLoop2 = " points of loop 2 uploaded.";
+        private const string strPointNumberUploadedLoop1_ESseries = " packets of loop 1 points uploaded.";
+        private const string strPointNumberUploadedLoop2_ESseries = " packets of loop 2 points uploaded.";
+        private const string strPointNumberUploadedLoop3_ESseries = " packets of loop 3 points uploaded.";
+        private const string strPointNumberDownloadedLoop1_9200 = " points of loop 1 downloaded.";
+        private const string strPointNumberDownloadedLoop1_ESseries = " packets of loop 1 points downloaded.";
+        private const string strPointNumberDownloadedLoop2_ESseries = " packets of loop 2 points downloaded.";
+        private const string strPointNumberDownloadedLoop3_ESseries = " packets of loop 3 points downloaded.";
+        private const string strSecondaryAnnBusMessage = "Devices on the secondary ANN bus are not programmed over a serial link.";
+        private const string strSecondaryAnnBusMessageLiteConnect = "Lite Connect devices are not programmed over a serial link.";
+        private const string strSystemInAlarmForPoints = "System is in alarm, point download can not be performed.";
+        private const string strSystemStatusUploadSuccess = "System status data uploaded.";
+        private const string strTroubleShootUploadedRequestDenied = "Troubleshoot data upload request denied.";
+        private const string strWalkTestNotSupported_9050 = "Walktest upload is not supported by this panel.";
+
+        private byte[] byteResponseFromPack;
+        private byte[] byteRequest;
+        private string strTransCode = "";
+        private string strOldSecretCode;
+        private bool boolFlagForCheckConfig = false;
+        private bool bIsUploadRequest = false;
+        /// <summary>
+        /// Packet log of the TCP/IP link, and its socket (AlarmentConfiguration.Session.StartSession).
+        /// </summary>
+        private System.IO.StreamWriter writerLog;
+        private System.Net.Sockets.Socket ds;
+        /// <summary>
+        /// Section payloads sent as they stand over TCP/IP.
+        /// </summary>
+        private byte[] byteZones;
+        private byte[] byteSystemProgramming;
+        private byte[] byteCCPEventCodes;
+        private byte[] byteAnnBus;
+        private byte[] byteCustomDATA;
+        private byte[] byteResponseFromPackPoints1;
+        private byte[] byteResponseFromPackPoints2;
+        private byte[] byteResponseFromPackPoints3;
+        private byte[] byteResponseFromPackPoints4;
 
         public static int intBaudrate = 9600;
-        public static int intLastUploadedFile = 0;
         public static int iVersionID_of_connected_Panel = 0;
         private static bool HandShakeEnabled = true;
         private static bool RetryEnabled = true;
@@ -81,10 +142,5 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         public static int RecvCount = 0;
         public static int PanelCount = 0;
         public static int TotalTrackCount = 0;
-        /// <summary>
-        /// Static, so every form instance shares one serial manager, created when the class is
-        /// first used.
-        /// </summary>
-        public static SerialCommunicationManager comMgr = new SerialCommunicationManager();
     }
 }

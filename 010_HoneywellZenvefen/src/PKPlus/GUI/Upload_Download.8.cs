@@ -4,8 +4,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Communication;
 using Honeywell.Zenvefen.PKPackage.GUI;
-using ISC.LibPKPlusV1.Properties;
-using ISC.LibPKPlusV1.General;
 using static Honeywell.Zenvefen.PKPlus.GUI.UploadDownload;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI

@@ -1,6 +1,5 @@
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
-using Honeywell.Zenvefen.PKPlus.GUI.Controls.Panel5110_2100_Screen;
 using Honeywell.Zenvefen.PSTools.Globals;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using PkPlusReports;

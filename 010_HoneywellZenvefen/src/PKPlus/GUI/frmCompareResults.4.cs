@@ -57,9 +57,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         private void frmCompareResults_Load(object sender, EventArgs e)
         {
-            checkDPI();
             lblSelectedConfiguration.Text = "File1: " + PKPackage.GUI.CompareFiles.strFirstCustomer + " - " + PKPackage.GUI.CompareFiles.strFirstCustomerConfiguration;
             lblSelectedConfiguration2.Text = "File2: " + PKPackage.GUI.CompareFiles.strSecondCustomer + " - " + PKPackage.GUI.CompareFiles.strSecondCustomerConfiguration;
+            checkDPI();
             btnPrintDiff.Visible = false;
             btn_showAll_CompareFile.Enabled = false;
             btnCollapseAll.Enabled = false;

@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPlus.GUI;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+using CompareFiles = Honeywell.Zenvefen.PKPackage.GUI.CompareFiles;
+using CustomerDetail = Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail;
+
+namespace Tests
+{
+    // The addressable compare screen (010 PKPlus/GUI frmCompareResults) on the databases of
+    // AddressableDbFixture.
+    public class CompareTests : IClassFixture<AddressableDbFixture>
+    {
+        public CompareTests(AddressableDbFixture db)
+        {
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        // Job: compare two saved addressable configurations that differ in the panel id and the
+        // message of zone 1; the grids mark those rows only and the print lists hold exactly
+        // those values.
+        [Fact]
+        public void Compare_TwoConfigurations_ListsOnlyTheDifferences()
+        {
+            Customer objCustomer = new Customer();
+            objCustomer.FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            objCustomer.LastName = "Two";
+            objCustomer.PanelType = "FacpES200";
+            objCustomer.PhoneNumber = "5550199";
+            Assert.Equal(0, objCustomer.SaveCustomer());
+
+            Manager objManager = new Manager();
+            FACP objFacp = FacpObject.CreatePanelObject(5, 1);
+            objFacp.intRevisionID = 8;
+            Assert.Equal(0, objManager.getFeatureValueMap(8));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            string strPanelId = objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc;
+            objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc = "4242";
+            objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            // What CustomerDetail and CompareFiles hold when CompareFiles opens the screen.
+            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
+            if (CustomerDetail.udtMessages.Count < 3)
+                CustomerDetail.udtMessages.AddRange(new[] { "", "", "Factory Default" });
+            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
+            CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
+            CompareFiles.strFirstCustomerConfiguration = "Saved";
+            CompareFiles.strSecondCustomerConfiguration = "Changed";
+
+            using (Form frmOwner = new Form())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                frmCompare.Owner = frmOwner;
+                frmCompare.Show();
+
+                SystemInformationV4 udtSystem = Assert.Single(frmCompareResults.udtArrayListSystemInfo.Cast<SystemInformationV4>());
+                Assert.Equal("Panel ID", udtSystem.strFeatureVal);
+                Assert.Equal(strPanelId, udtSystem.strFeatureValDesc1);
+                Assert.Equal("4242", udtSystem.strFeatureValDesc2);
+                Zones[] arrZones = frmCompareResults.udtArrayListZones.Cast<Zones>().ToArray();
+                Assert.Equal(2, arrZones.Length);
+                Assert.Equal("LOBBY", arrZones[1].strZoneMessage);
+                Assert.NotEqual("LOBBY", arrZones[0].strZoneMessage);
+                Assert.Empty(frmCompareResults.udtArrayListDetectors);
+                Assert.Empty(frmCompareResults.udtArrayListModules);
+                Assert.Empty(frmCompareResults.udtArrayistEvents);
+
+                DataGridView gridSystemConfig = Field<DataGridView>(frmCompare, "gridSystemConfig");
+                int intRow = (int)Assert.Single(Field<ArrayList>(frmCompare, "arlSystemConfigDifferIndex").Cast<object>());
+                Assert.Equal("Panel Id", gridSystemConfig[0, intRow].Value.ToString().Trim());
+                Assert.Equal("4242", gridSystemConfig[2, intRow].Value);
+                DataGridView dataGridZones = Field<DataGridView>(frmCompare, "dataGridZones");
+                Assert.Equal(new object[] { 0, 1 }, Field<ArrayList>(frmCompare, "arlZoneDifferIndex").Cast<object>());
+                Assert.Equal("LOBBY", dataGridZones[4, 1].Value);
+                Assert.Empty(Field<ArrayList>(frmCompare, "arlDetectorDifferIndex"));
+                Assert.Empty(Field<ArrayList>(frmCompare, "arlModuleDifferIndex"));
+                Assert.Empty(Field<ArrayList>(frmCompare, "arlEventCodeDifferIndex"));
+            }
+        }
+    }
+}

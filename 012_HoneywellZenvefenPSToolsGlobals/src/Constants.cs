@@ -279,7 +279,9 @@ namespace Honeywell.Zenvefen.PSTools.Globals
             CON_HVAC_SHUTDN_NAC,
             CON_24V_RESET,
             //end control modules
-            UNUSED_TYPE = 88
+            UNUSED_TYPE = 88,
+            // Named by the module settings page (DeviceSettings.5); last, so no code above moves.
+            RemoteInputDevice
         }
 
         public enum AUXPower

@@ -317,6 +317,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.Text = "Add";
             dt = dtDevice;
             InitializeComponent();
+            fillDeviceTypes(ref SystemInformation.objFacp, 0);
+            fillAdjectivesAndNouns(ref SystemInformation.objFacp);
+            fillSounderBaseCoding(ref SystemInformation.objFacp);
+            fillSBDeviceSilenceableSettings(ref SystemInformation.objFacp);
+            fillDeviceSilenceableSettings(ref SystemInformation.objFacp);
+            EventSettings(ref SystemInformation.objFacp);
 
             if (uctrlDetectors.idetector == 1)
             {

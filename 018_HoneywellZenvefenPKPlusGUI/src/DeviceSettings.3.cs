@@ -749,7 +749,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             }
                             if (Flag == false)
                             {
-                                MessageBox.Show(Constants.strEventResposne, strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(Honeywell.Zenvefen.PSTools.Globals.Constants.strEventResposne, strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 grpMultiCriteriaDet.Focus();
                                 return;
                             }

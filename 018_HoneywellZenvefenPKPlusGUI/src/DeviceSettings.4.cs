@@ -13,6 +13,92 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// iCounter, and iDeviceIndex is left at iCounter afterwards. The return value is 0 whether
         /// the rows are written or an exception stops the loop.
         /// </summary>
+        /// <summary>
+        /// Adds one row to dt per device entered (txtNoOfDevices consecutive addresses from
+        /// txtAddress) and advances iCounter to the last row. Returns 0, or -1 on bad input.
+        /// </summary>
+        protected int updateDataTable()
+        {
+            try
+            {
+                int iNoOfDevices = (rdbMultipleDevices.Checked && txtNoOfDevices.Text != "") ? Convert.ToInt32(txtNoOfDevices.Text) : 1;
+                int iAddress = Convert.ToInt32(txtAddress.Text);
+                for (int i = 0; i < iNoOfDevices; i++)
+                {
+                    System.Data.DataRow row = dt.NewRow();
+                    fillDeviceRow(row, iAddress + i);
+                    if (dt.Columns.Contains("RowId"))
+                        row["RowId"] = dt.Rows.Count;
+                    dt.Rows.Add(row);
+                    iCounter = dt.Rows.Count - 1;
+                }
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Writes the form back into row iEditIndex of dt and from there into the configuration.
+        /// Returns 0, or -1 on bad input.
+        /// </summary>
+        protected int updateWithEditInfo()
+        {
+            try
+            {
+                int iSavedCounter = iCounter;
+                fillDeviceRow(dt.Rows[iEditIndex], Convert.ToInt32(dt.Rows[iEditIndex]["Address"]));
+                iDeviceIndex = iEditIndex - 1;
+                iCounter = iEditIndex;
+                updateFacp();
+                iCounter = iSavedCounter;
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Sets each column dt has from the matching control, in the texts the grid and updateFacp use.
+        /// </summary>
+        private void fillDeviceRow(System.Data.DataRow row, int iAddress)
+        {
+            foreach (System.Data.DataColumn column in dt.Columns)
+            {
+                switch (column.ColumnName)
+                {
+                    case "Loop": row[column] = rdbLoop2.Checked ? "2" : (rdbLoop3.Checked ? "3" : "1"); break;
+                    case "Address": row[column] = iAddress.ToString(); break;
+                    case "Type": row[column] = cmbDeviceType.Text; break;
+                    case "Custom Label": row[column] = txtCustomLabel.Text; break;
+                    case "Z1": row[column] = txtZone1.Text; break;
+                    case "Z2": row[column] = txtZone2.Text; break;
+                    case "Z3": row[column] = txtZone3.Text; break;
+                    case "Z4": row[column] = txtZone4.Text; break;
+                    case "Z5": row[column] = txtZone5.Text; break;
+                    case "Status": row[column] = chkDeviceEnabled.Checked ? "Enable" : "Disable"; break;
+                    case "Silenceable":
+                    case "Device Silenceable": row[column] = cmbDeviceSilenceable.Text; break;
+                    case "WalkTest": row[column] = chkWalkTestable.Checked.ToString(); break;
+                    case "Presignal": row[column] = chkPresignalEnabled.Checked.ToString(); break;
+                    case "PAS": row[column] = chkPasEnabled.Checked.ToString(); break;
+                    case "Verification": row[column] = chkAlarmVerification.Checked.ToString(); break;
+                    case "Control Module DelayTimer Enable": row[column] = chkDelayTimerEnabled.Checked.ToString(); break;
+                    case "Device Installed": row[column] = chkDeviceInstalled.Checked.ToString(); break;
+                    case "MNS Override": row[column] = chkMNSOverride.Checked.ToString(); break;
+                    case "Sounder Base Installed": row[column] = chkSBInstalled.Checked.ToString(); break;
+                    case "SounderBase Enabled": row[column] = chkSounderBase.Checked ? "Enable" : "Disable"; break;
+                    case "Coding": row[column] = cmbCoding.Text; break;
+                    case "Volume": row[column] = CmbVolume.Text; break;
+                    case "Wireless": row[column] = chkWireless.Checked ? "Enable" : "Disable"; break;
+                }
+            }
+        }
+
         protected int updateFacp()
         {
             try

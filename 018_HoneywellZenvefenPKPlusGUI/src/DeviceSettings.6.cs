@@ -11,8 +11,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using System.IO.Ports;
     using System.Resources;
     using System.Windows.Forms;
-    using ZenveFenCommands;
-    using Report;
 
     public partial class DeviceSettings : Form
     {

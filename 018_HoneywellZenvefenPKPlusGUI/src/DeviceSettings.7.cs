@@ -66,7 +66,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // Maps the chosen type description to its stored category value. If nothing
                     // matches, strCategoryVal stays empty, and that empty value is what gets
                     // written as the type value.
-                    DetectorTypes[] destypes = SystemInformation.objFacp.deviceConfigData.udtDetectorTypes;
+                    Honeywell.Zenvefen.PKPlus.Panel.Default[] destypes = SystemInformation.objFacp.deviceConfigData.udtDetectorTypes;
                     for (int i = 0; i < destypes.Length; i++)
                     {
                         if (cmbDeviceType.SelectedItem != null && cmbDeviceType.SelectedItem.ToString() == destypes[i].strDesc)
@@ -599,7 +599,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 else if (uctrlDetectors.idetector == 0)
                 {
                     // Module path. It follows the detector path but uses the module type table.
-                    ModuleTypes[] modTypes = SystemInformation.objFacp.deviceConfigData.udtModuleTypes;
+                    Honeywell.Zenvefen.PKPlus.Panel.Default[] modTypes = SystemInformation.objFacp.deviceConfigData.udtModuleTypes;
 
                     for (int i = 0; i < modTypes.Length; i++)
                     {

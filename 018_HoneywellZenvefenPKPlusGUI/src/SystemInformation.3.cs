@@ -225,7 +225,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         // This runs on every close without an error, before the save prompt,
                         // whatever the user chooses next.
-                        uctrlPrimaryCentralStation.bIsUserEnabled = false;
+                        uctrlCentralStation.bIsUserEnabled = false;
                         // Moving focus off the editing controls makes pending edits commit before
                         // boolDataChange is checked.
                         lblConfigType.Focus();

@@ -455,18 +455,5 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 
         #endregion
-
-        /// <summary>
-        /// The designer's components are disposed only on an explicit dispose, not from a
-        /// finalizer.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -152,7 +152,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             treeNode47,
             treeNode48,
             treeNode50});
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemInformation));
 			this.treeView1 = new System.Windows.Forms.TreeView();
 			this.btnSaveToDatabase = new System.Windows.Forms.Button();
 			this.btnSaveasTemplate = new System.Windows.Forms.Button();
@@ -221,7 +220,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			this.pnlCustomerInfo = new System.Windows.Forms.Panel();
 			this.lblConfigType = new System.Windows.Forms.Label();
 			this.button3 = new System.Windows.Forms.Button();
-			this.txtContextHelp = new System.Windows.Forms.TextBox();
+			txtContextHelp = new System.Windows.Forms.TextBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.button4 = new System.Windows.Forms.Button();
 			this.btnNext = new System.Windows.Forms.Button();
@@ -1032,16 +1031,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			// 
 			// txtContextHelp
 			// 
-			this.txtContextHelp.BackColor =System.Drawing.Color.WhiteSmoke;
-			this.txtContextHelp.BorderStyle =BorderStyle.FixedSingle;
-			this.txtContextHelp.Location = new System.Drawing.Point(0, 566);
-			this.txtContextHelp.Multiline = true;
-			this.txtContextHelp.Name = "txtContextHelp";
-			this.txtContextHelp.ReadOnly = true;
-			this.txtContextHelp.ScrollBars = ScrollBars.Vertical;
-			this.txtContextHelp.Size = new System.Drawing.Size(224, 130);
-			this.txtContextHelp.TabIndex = 36;
-			this.txtContextHelp.TextChanged += new System.EventHandler(this.txtContextHelp_TextChanged);
+			txtContextHelp.BackColor =System.Drawing.Color.WhiteSmoke;
+			txtContextHelp.BorderStyle =BorderStyle.FixedSingle;
+			txtContextHelp.Location = new System.Drawing.Point(0, 566);
+			txtContextHelp.Multiline = true;
+			txtContextHelp.Name = "txtContextHelp";
+			txtContextHelp.ReadOnly = true;
+			txtContextHelp.ScrollBars = ScrollBars.Vertical;
+			txtContextHelp.Size = new System.Drawing.Size(224, 130);
+			txtContextHelp.TabIndex = 36;
+			txtContextHelp.TextChanged += new System.EventHandler(this.txtContextHelp_TextChanged);
 
 			// 
 			// label1
@@ -1437,14 +1436,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			this.Controls.Add(this.button3);
 			this.Controls.Add(this.pnlCustomerInfo);
 			this.Controls.Add(this.menuStrip2);
-			this.Controls.Add(this.txtContextHelp);
+			this.Controls.Add(txtContextHelp);
 			this.Controls.Add(this.menuStrip1);
 			this.Controls.Add(this.menuStrip3);
 			this.Controls.Add(this.treeView1);
 			this.Controls.Add(this.treeViewInspectionAndTesting);
 			this.Controls.Add(this.treeViewRecordofCompletion);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MainMenuStrip = this.menuStrip1;
 			this.Name = "SystemInformation";
 			this.ShowInTaskbar = false;

@@ -2,8 +2,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     using Honeywell.Zenvefen.PKPackage.GUI;
     using Honeywell.Zenvefen.PSTools.Globals;
-    using ManagerAddressable;
-    using Report;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
@@ -11,7 +9,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using PkPlusReports;
     using System.Data.SqlClient;
     using ApplicationNFPA;
-    using Honeywell.Zenvefen.ApplicationAFP1015NFPA;
     using NFPAReports;
 
 
@@ -367,8 +364,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         public static TextBox txtContextHelp;
 
         private CachedRecordOfCOmpletion cachedRecordOfCOmpletion2;
-
-        private IContainer components = null;
 
         #endregion Form Control Variables
 

@@ -408,10 +408,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         else if (bDetectorSLCSelected == true)
                         {
-                            // This branch takes its value from ANNIO_ES_Series.Det_L1_71 instead
-                            // of a number literal. The text its ToString produces must appear as a
-                            // strVal in udtDefault, or the lookup below finds no description.
-                            SystemInformation.objFacp.systemConfigData.annBus.annAddress[intAnnAddressNumber].annIO.annIO.strFeatureValue = (ANNIO_ES_Series.Det_L1_71).ToString();
+                            SystemInformation.objFacp.systemConfigData.annBus.annAddress[intAnnAddressNumber].annIO.annIO.strFeatureValue = ((int)ANNIO_ES_Series.Det_L1_71).ToString();
                         }
                         else if (bSLC1Selected == true)
                         {
@@ -847,10 +844,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         else if (bDetectorSLCSelected == true)
                         {
-                            // This branch takes its value from ANNIO_ES_Series.Det_L2_71 instead
-                            // of a number literal. The text its ToString produces must appear as a
-                            // strVal in udtDefault, or the lookup below finds no description.
-                            SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[intAnnAddressNumber].annIO.annIO.strFeatureValue = (ANNIO_ES_Series.Det_L2_71).ToString();
+                            SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[intAnnAddressNumber].annIO.annIO.strFeatureValue = ((int)ANNIO_ES_Series.Det_L2_71).ToString();
                         }
                         else if (bSLC1Selected == true)
                         {

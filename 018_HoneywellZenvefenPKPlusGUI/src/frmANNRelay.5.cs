@@ -9,7 +9,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 		/// </summary>
 		private void fillPointForANNLED(bool isDetector, bool isLoop1, bool isLoop2, bool isLoop3)
 		{
-			bool isRevision7 = (Honeywell.Zenvefen.PKPlus.Panel.SystemInformation.objFacp.intRevisionID == 7);
+			bool isRevision7 = (SystemInformation.objFacp.intRevisionID == 7);
 			int rangeBase;
 			bool isV4Range;
 			bool skipDetectorOnly = false;
@@ -198,11 +198,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 			if (bIsPrimary)
 			{
-				Honeywell.Zenvefen.PKPlus.Panel.SystemInformation.objFacp.systemConfigData.annBus.annAddress[this.intAnnAddressNumber].annLED.strFeatureValue = ledValue.ToString();
+				SystemInformation.objFacp.systemConfigData.annBus.annAddress[intAnnAddressNumber].annLED.strFeatureValue = ledValue.ToString();
 			}
 			else
 			{
-				Honeywell.Zenvefen.PKPlus.Panel.SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[this.intAnnAddressNumber].annLED.strFeatureValue = ledValue.ToString();
+				SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[intAnnAddressNumber].annLED.strFeatureValue = ledValue.ToString();
 			}
 		}
 	}

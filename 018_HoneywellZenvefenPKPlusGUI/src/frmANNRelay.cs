@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
+    using Panel = System.Windows.Forms.Panel;
     /// <summary>
     /// Provides ANN-Relay/ANN-IO Z0-Z19/ANN-LED form
     /// </summary>

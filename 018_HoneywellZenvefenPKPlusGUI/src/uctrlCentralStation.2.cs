@@ -9,9 +9,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     using Microsoft.Win32;
     using Honeywell.Zenvefen.PSTools.Globals;
     using Honeywell.Zenvefen.PKPlus.Panel;
-    using Honeywell.Zenvefen.PKPlus.ApplicationPanels;
-    using Honeywell.Zenvefen.PKPlus.GUI.Reports;
-    using Honeywell.Zenvefen.PKPlus.Connection;
     using Honeywell.Zenvefen.PKPackage.GUI;
 
     #endregion USING DIRECTIVES

@@ -92,7 +92,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                         // An index listed in any of the primary station's three
                                         // lists has its secondary Active code overwritten with
                                         // "0000" in the saved copy, so the grid shows "000".
-                                        if (uctrlPrimaryCentralStation.arrEventCode.Contains(count) || uctrlPrimaryCentralStation.arrEventCodeActive.Contains(count) || uctrlPrimaryCentralStation.arrEventCodeRestoral.Contains(count))
+                                        if (arrEventCode.Contains(count) || arrEventCodeActive.Contains(count) || arrEventCodeRestoral.Contains(count))
                                         {
                                             arrSavedEventCodesSecondary[count].Active.strFeatureValue = "0000";
                                             // Substring(1) drops the first character, so "1234"
@@ -177,16 +177,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     // arrEventCode resets both codes, and the other two lists
                                     // reset only Active or only Restoral. The change is written
                                     // into the saved copy, not just shown.
-                                    if (uctrlPrimaryCentralStation.arrEventCode.Contains(count))
+                                    if (arrEventCode.Contains(count))
                                     {
                                         arrSavedEventCodesSecondary[count].Active.strFeatureValue = "00";
                                         arrSavedEventCodesSecondary[count].Restoral.strFeatureValue = "00";
                                     }
-                                    else if (uctrlPrimaryCentralStation.arrEventCodeActive.Contains(count))
+                                    else if (arrEventCodeActive.Contains(count))
                                     {
                                         arrSavedEventCodesSecondary[count].Active.strFeatureValue = "00";
                                     }
-                                    else if (uctrlPrimaryCentralStation.arrEventCodeRestoral.Contains(count))
+                                    else if (arrEventCodeRestoral.Contains(count))
                                     {
                                         arrSavedEventCodesSecondary[count].Restoral.strFeatureValue = "00";
                                     }
@@ -539,5 +539,178 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             base.Dispose(disposing);
         }
-    }
+    
+        #region Event code lists and central station handlers
+        /// <summary>
+        /// Rows of the primary grid whose codes were changed (both, active only, restoral only),
+        /// rows given a Contact ID code, and the working copies the secondary grid reads.
+        /// </summary>
+        public static System.Collections.ArrayList arrEventCode = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList arrEventCodeActive = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList arrEventCodeRestoral = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList arrContactId = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList arrTempList = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList arrTempListActive = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList arrTempListRestoral = new System.Collections.ArrayList();
+        public static int iChecked = 0;
+        public static bool bIsUserEnabled = false;
+        private bool bIsCommformatChnaged = false;
+
+        /// <summary>
+        /// Stores the udtDefault entry whose description is strDesc.
+        /// </summary>
+        private void setCentralStationFeature(ref FeatureMap udtFeature, string strDesc)
+        {
+            if (udtFeature.udtDefault == null)
+                return;
+            for (int i = 0; i < udtFeature.udtDefault.Length; i++)
+            {
+                if (udtFeature.udtDefault[i].strDesc == strDesc)
+                {
+                    udtFeature.strFeatureValue = udtFeature.udtDefault[i].strVal;
+                    udtFeature.strFeatureValueDesc = strDesc;
+                    if (!SystemInformation.bFirstTimeLoading)
+                        SystemInformation.boolDataChange = true;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stores an on/off setting as the page reads it back: description "True"/"False", value "1"/"0".
+        /// </summary>
+        private void setCentralStationFlag(ref FeatureMap udtFeature, bool bEnabled)
+        {
+            udtFeature.strFeatureValue = bEnabled ? "1" : "0";
+            udtFeature.strFeatureValueDesc = bEnabled ? "True" : "False";
+            if (!SystemInformation.bFirstTimeLoading)
+                SystemInformation.boolDataChange = true;
+        }
+
+        private void showCentralStationHelp()
+        {
+            if (!System.IO.File.Exists(CustomerDetail.strStaticHelpFile9200))
+            {
+                MessageBox.Show("Unable to find FS-Tools Help file, Please reinstall the application for launching the application.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Help.ShowHelp(this, CustomerDetail.strStaticHelpFile9200, HelpNavigator.TopicId, ((int)HelpIds9200.HelpID.CentralStation).ToString());
+        }
+
+        private void uctrlCentralStation_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            showCentralStationHelp();
+        }
+
+        private void grpCommunicator_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            showCentralStationHelp();
+        }
+
+        private void chkCommunicatorEnabled_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            showCentralStationHelp();
+        }
+
+        private void chkDHCP_CheckedChanged(object sender, EventArgs e)
+        {
+            setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.dhcp_enabled, chkDHCP.Checked);
+            txtIP.Enabled = !chkDHCP.Checked;
+            ipDNS.Enabled = !chkDHCP.Checked;
+            ipGateway.Enabled = !chkDHCP.Checked;
+            txtSubnet.Enabled = !chkDHCP.Checked;
+        }
+
+        private void cmbDialingGain_1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            setCentralStationFeature(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.dialing_gain, cmbDialingGain_1.Text);
+        }
+
+        private void cmbReportingGain_1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            setCentralStationFeature(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.reporting_gain, cmbReportingGain_1.Text);
+        }
+
+        private void cmbSupervision_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            setCentralStationFeature(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.ethernet_supervisory_setting, cmbSupervision.Text);
+        }
+
+        private void cmbTestTimeInterval_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            setCentralStationFeature(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.test_time_interval, cmbTestTimeInterval.Text);
+        }
+
+        private void rbPL1Enabled_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbPL1Enabled.Checked)
+                setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.phoneline1_enabled, true);
+        }
+
+        private void rbPL1Disabled_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbPL1Disabled.Checked)
+                setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.phoneline1_enabled, false);
+        }
+
+        private void rbPL2_Enabled_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbPL2_Enabled.Checked)
+                setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.phoneline2_enabled, true);
+        }
+
+        private void rbPL2_Disabled_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbPL2_Disabled.Checked)
+                setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.phoneline2_enabled, false);
+        }
+
+        private void rbSupervisionEnabled_1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbSupervisionEnabled_1.Checked)
+                setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.supervise_phoneline1, true);
+        }
+
+        private void rbSupervisionDisabled_1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbSupervisionDisabled_1.Checked)
+                setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.supervise_phoneline1, false);
+        }
+
+        private void radPhoneLineDisabled_CheckedChanged(object sender, EventArgs e)
+        {
+            setCentralStationFlag(ref SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.supervise_phoneline2, !radPhoneLineDisabled.Checked);
+        }
+
+        private void txtPanelId_TextChanged_1(object sender, EventArgs e)
+        {
+            txtPanelId_TextChanged(sender, e);
+        }
+
+        private void txtTroubleCallLimit_TextChanged_1(object sender, EventArgs e)
+        {
+            txtTroubleCallLimit_TextChanged(sender, e);
+        }
+
+        private void dtStartTime_ValueChanged(object sender, EventArgs e)
+        {
+            if (!SystemInformation.bFirstTimeLoading)
+                dtStartTime_Leave(sender, e);
+        }
+
+        // Designer-wired events that need no action on this page.
+        private void chkCommunicatorEnabled_KeyPress(object sender, KeyPressEventArgs e) { }
+        private void chkCommunicatorEnabled_TabIndexChanged(object sender, EventArgs e) { }
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void comboBox2_SelectedValueChanged(object sender, EventArgs e) { }
+        private void ipDNS_Load(object sender, EventArgs e) { }
+        private void ipGateway_Load(object sender, EventArgs e) { }
+        private void txtIP_Load(object sender, EventArgs e) { }
+        private void txtSubnet_Load(object sender, EventArgs e) { }
+        private void label1_Click(object sender, EventArgs e) { }
+        private void uctrlCentralStation_GiveFeedback(object sender, GiveFeedbackEventArgs e) { }
+        private void uctrlCentralStation_Leave(object sender, EventArgs e) { }
+        #endregion
+}
 }

@@ -8,6 +8,7 @@ using iptb;
 
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
+    using Panel = System.Windows.Forms.Panel;
     public partial class uctrlCentralStation : UserControl
     {
         public  string strMessage = "Unable to find FS-Tools Help file, Please reinstall the application for launching the application.";

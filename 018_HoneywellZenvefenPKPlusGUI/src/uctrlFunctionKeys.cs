@@ -700,7 +700,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // and stores that operation as "0".
                 if (listBox.SelectedItems.Contains("Zones") && listBox.SelectedItems.Contains("All Zones"))
                 {
-                    MessageBox.Show(Constants.strZonesAllZones, "FS-Tools", MessageBoxButtons.OK,
+                    MessageBox.Show(Honeywell.Zenvefen.PSTools.Globals.Constants.strZonesAllZones, "FS-Tools", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     listBox.SelectedItems.Remove("Zones");
                 }

@@ -313,9 +313,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
           frm = new DeviceSettings9200(ref dtModules, iRowId);
         }
-        // This assignment always runs and replaces the DeviceSettings9200 dialog created just
-        // above.
-        frm = new DeviceSettings(ref dtModules, iRowId);
+        else
+          frm = new DeviceSettings(ref dtModules, iRowId);
         if (frm != null) frm.ShowDialog();
         // AcceptChanges commits whatever the dialog wrote to dtModules, including on cancel.
         dtModules.AcceptChanges();
@@ -372,8 +371,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
           frm = new DeviceSettings9200(ref dtModules, iRowId);
         }
-        // This always runs and replaces the DeviceSettings9200 dialog created just above.
-        frm = new DeviceSettings(ref dtModules, iRowId);
+        else
+          frm = new DeviceSettings(ref dtModules, iRowId);
         if (frm != null) frm.ShowDialog();
         dtModules.AcceptChanges();
 

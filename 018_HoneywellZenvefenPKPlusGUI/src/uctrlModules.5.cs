@@ -65,7 +65,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 dtModules = new System.Data.DataTable("Modules");
-                foreach (string strColumn in new string[] { "Loop", "Address", "Type", "Z1", "Z2", "Z3", "Z4", "Z5", "Custom Label", "Status", "Silenceable", "WalkTest", "Presignal", "PAS", "Control Module DelayTimer Enable", "Device Installed", "MNS Override", "RowId" })
+                foreach (string strColumn in new string[] { "Loop", "Address", "Type", "Z1", "Z2", "Z3", "Z4", "Z5", "Custom Label", "Status", "Silenceable", "WalkTest", "Presignal", "PAS", "Control Module DelayTimer Enable", "Device Installed", "MNS Override", "Wireless", "RowId" })
                     dtModules.Columns.Add(strColumn);
                 for (int i = 0; i < objFacp.deviceConfigData.module.Length; i++)
                 {
@@ -76,8 +76,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         udtModule.Zone1.strFeatureValue, udtModule.Zone2.strFeatureValue, udtModule.Zone3.strFeatureValue, udtModule.Zone4.strFeatureValue, udtModule.Zone5.strFeatureValue,
                         udtModule.CustomLabel.strFeatureValue, udtModule.Status.strFeatureValue == "1" ? "Enable" : "Disable", udtModule.DeviceSilenceable.strFeatureValueDesc,
                         (udtModule.DeviceWalktestable.strFeatureValue == "1").ToString(), (udtModule.PreSignalEnabled.strFeatureValue == "1").ToString(), (udtModule.PASEnabled.strFeatureValue == "1").ToString(),
-                        (udtModule.Delay_Timer.strFeatureValue == "1").ToString(), (udtModule.DeviceInstalled.strFeatureValue == "1").ToString(), udtModule.MNSOverride.strFeatureValueDesc, dtModules.Rows.Count);
+                        (udtModule.Delay_Timer.strFeatureValue == "1").ToString(), (udtModule.DeviceInstalled.strFeatureValue == "1").ToString(), (udtModule.MNSOverride.strFeatureValue == "1").ToString(), udtModule.Wireless.strFeatureValue == "1" ? "Enable" : "Disable", dtModules.Rows.Count);
                 }
+                iCounter = dtModules.Rows.Count - 1;
                 gridModules.DataSource = dtModules;
                 gridModules.Columns["RowId"].Visible = false;
                 foreach (DataGridView gridLoop in new DataGridView[] { gridModulesGraphicalLoop1, gridModulesGraphicalLoop2, gridModulesGraphicalLoop3 })
@@ -88,8 +89,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         gridLoop.Columns.Add(new DataGridViewImageColumn());
                     gridLoop.Rows.Add(16);
                 }
-                for (int iIndex = 0; iIndex < dtModules.Rows.Count; iIndex++)
-                    editGraphicalGrid(iIndex);
+                drawGraphicalGrids();
                 return 0;
             }
             catch (System.Exception)
@@ -162,6 +162,23 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             return true;
         }
 
+        /// <summary>
+        /// Graphical view: the loop maps replace the table and the search, starting on loop 1.
+        /// </summary>
+        private void rdbGraphicalView_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!rdbGraphicalView.Checked)
+                return;
+            pnlSearch.Visible = false;
+            chkSelectAll.Visible = false;
+            gridModules.Visible = false;
+            pnlLoops.Visible = true;
+            pnlLoops.BringToFront();
+            btnAddDevice.Enabled = true;
+            rdbLoop1.Checked = true;
+            UpdateLoopGraphicalView();
+        }
+
         private void btnAddDevice_Click(object sender, EventArgs e)
         {
             DeviceSettings.bIsCanadian = bIsCanadianOption;
@@ -172,9 +189,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 frm = new DeviceSettings(ref dtModules);
             frm.ShowDialog();
             dtModules.AcceptChanges();
-            for (int iIndex = 0; iIndex < dtModules.Rows.Count; iIndex++)
-                editGraphicalGrid(iIndex);
+            drawGraphicalGrids();
             gridModules.Refresh();
+        }
+
+        /// <summary>
+        /// Places each module's icon in its loop map; a device type without an icon file is left blank.
+        /// </summary>
+        private void drawGraphicalGrids()
+        {
+            for (int iIndex = 0; iIndex < dtModules.Rows.Count; iIndex++)
+            {
+                try
+                {
+                    editGraphicalGrid(iIndex);
+                }
+                catch (System.IO.FileNotFoundException)
+                {
+                }
+            }
         }
 
         /// <summary>

@@ -51,6 +51,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbTabularView.Location = new System.Drawing.Point(8, 20);
             this.rdbTabularView.Size = new System.Drawing.Size(150, 21);
             this.rdbTabularView.Text = "Tabular View";
+            this.rdbTabularView.Checked = true;
             this.rdbTabularView.CheckedChanged += new System.EventHandler(this.rdbTabularView_CheckedChanged);
             this.grpView.Controls.Add(this.rdbTabularView);
             // 
@@ -60,13 +61,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbGraphicalView.Location = new System.Drawing.Point(8, 45);
             this.rdbGraphicalView.Size = new System.Drawing.Size(150, 21);
             this.rdbGraphicalView.Text = "Graphical View";
+            this.rdbGraphicalView.CheckedChanged += new System.EventHandler(this.rdbGraphicalView_CheckedChanged);
             this.grpView.Controls.Add(this.rdbGraphicalView);
             // 
             // pnlSearch
             // 
             this.pnlSearch.Name = "pnlSearch";
             this.pnlSearch.Location = new System.Drawing.Point(10, 114);
-            this.pnlSearch.Size = new System.Drawing.Size(300, 100);
+            this.pnlSearch.Size = new System.Drawing.Size(330, 264);
             this.Controls.Add(this.pnlSearch);
             // 
             // grpSearch
@@ -148,8 +150,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // pnlLoops
             // 
             this.pnlLoops.Name = "pnlLoops";
-            this.pnlLoops.Location = new System.Drawing.Point(10, 218);
-            this.pnlLoops.Size = new System.Drawing.Size(300, 100);
+            this.pnlLoops.Visible = false;
+            this.pnlLoops.Location = new System.Drawing.Point(10, 382);
+            this.pnlLoops.Size = new System.Drawing.Size(330, 139);
             this.Controls.Add(this.pnlLoops);
             // 
             // groupBox3
@@ -191,7 +194,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkSelectAll
             // 
             this.chkSelectAll.Name = "chkSelectAll";
-            this.chkSelectAll.Location = new System.Drawing.Point(10, 322);
+            this.chkSelectAll.Location = new System.Drawing.Point(10, 525);
             this.chkSelectAll.Size = new System.Drawing.Size(150, 21);
             this.chkSelectAll.Text = "Select All";
             this.chkSelectAll.CheckedChanged += new System.EventHandler(this.chkSelectAll_CheckedChanged);
@@ -202,7 +205,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModules.Name = "gridModules";
             this.gridModules.AllowUserToAddRows = false;
             this.gridModules.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColSelect});
-            this.gridModules.Location = new System.Drawing.Point(10, 347);
+            this.gridModules.Location = new System.Drawing.Point(10, 550);
             this.gridModules.Size = new System.Drawing.Size(600, 200);
             this.gridModules.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellClick);
             this.gridModules.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellContentClick);
@@ -224,7 +227,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gridModulesGraphicalLoop1.Name = "gridModulesGraphicalLoop1";
             this.gridModulesGraphicalLoop1.AllowUserToAddRows = false;
-            this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(10, 551);
+            this.gridModulesGraphicalLoop1.Visible = false;
+            this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(630, 10);
             this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(600, 200);
             this.gridModulesGraphicalLoop1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellDoubleClick);
             this.gridModulesGraphicalLoop1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellEnter);
@@ -238,7 +242,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gridModulesGraphicalLoop2.Name = "gridModulesGraphicalLoop2";
             this.gridModulesGraphicalLoop2.AllowUserToAddRows = false;
-            this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(630, 10);
+            this.gridModulesGraphicalLoop2.Visible = false;
+            this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(630, 214);
             this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(600, 200);
             this.gridModulesGraphicalLoop2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellDoubleClick);
             this.gridModulesGraphicalLoop2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellEnter);
@@ -252,7 +257,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gridModulesGraphicalLoop3.Name = "gridModulesGraphicalLoop3";
             this.gridModulesGraphicalLoop3.AllowUserToAddRows = false;
-            this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(630, 214);
+            this.gridModulesGraphicalLoop3.Visible = false;
+            this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(630, 418);
             this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(600, 200);
             this.gridModulesGraphicalLoop3.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellDoubleClick);
             this.gridModulesGraphicalLoop3.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellEnter);
@@ -265,15 +271,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnAddDevice
             // 
             this.btnAddDevice.Name = "btnAddDevice";
-            this.btnAddDevice.Location = new System.Drawing.Point(630, 418);
+            this.btnAddDevice.Location = new System.Drawing.Point(630, 622);
             this.btnAddDevice.Size = new System.Drawing.Size(150, 21);
             this.btnAddDevice.Text = "Add Device";
+            this.btnAddDevice.Click += new System.EventHandler(this.btnAddDevice_Click);
             this.Controls.Add(this.btnAddDevice);
             // 
             // btnEdit
             // 
             this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Location = new System.Drawing.Point(630, 443);
+            this.btnEdit.Location = new System.Drawing.Point(630, 647);
             this.btnEdit.Size = new System.Drawing.Size(150, 21);
             this.btnEdit.Text = "Edit";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
@@ -282,7 +289,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Location = new System.Drawing.Point(630, 468);
+            this.btnDelete.Location = new System.Drawing.Point(630, 672);
             this.btnDelete.Size = new System.Drawing.Size(150, 21);
             this.btnDelete.Text = "Delete";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);

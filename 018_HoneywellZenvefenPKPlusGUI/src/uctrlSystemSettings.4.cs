@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using PkPlusReports;
@@ -35,25 +36,46 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// Fills the combos with the udtDefault descriptions of each setting and shows the panel's
-        /// general system settings. Returns 0, or -1 if an exception is caught.
+        /// Fills the combos with the udtDefault descriptions of each setting; FillValues then
+        /// selects the panel's values among them. Returns 0.
+        /// </summary>
+        public int FillCombos(ref FACP objFacp)
+        {
+            GeneralSystemSettings udtSettings = objFacp.systemConfigData.generalSystemSettings;
+            fillCombo(cmbLoop1Style, udtSettings.loop1style);
+            fillCombo(cmbLoop2Style, udtSettings.loop2style);
+            fillCombo(cmbLoop3Style, udtSettings.loop3style);
+            fillCombo(cmbLoopProtocol, udtSettings.loop1Protocol);
+            fillCombo(cmbTroubleR, udtSettings.troubleReminderEnabled);
+            fillCombo(cmbLanguague, udtSettings.PanelLanguage);
+            fillCombo(cmbControlModuleAutoSilence, udtSettings.ControlModuleAutoSilence);
+            fillCombo(cmbDaylightStartWeek, udtSettings.DayLightStartWeek);
+            fillCombo(cmbDaylightStartMonth, udtSettings.DayLightStartMonth);
+            fillCombo(cmbDaylightEndWeek, udtSettings.DayLightEndWeek);
+            fillCombo(cmbDaylightEndMonth, udtSettings.DayLightEndMonth);
+            return 0;
+        }
+
+        /// <summary>
+        /// Shows the panel's general system settings (the combos are filled by FillCombos first).
+        /// Returns 0, or -1 if an exception is caught.
         /// </summary>
         public virtual int FillValues(ref FACP objFacp)
         {
             try
             {
                 GeneralSystemSettings udtSettings = objFacp.systemConfigData.generalSystemSettings;
-                fillCombo(cmbLoop1Style, udtSettings.loop1style);
-                fillCombo(cmbLoop2Style, udtSettings.loop2style);
-                fillCombo(cmbLoop3Style, udtSettings.loop3style);
-                fillCombo(cmbLoopProtocol, udtSettings.loop1Protocol);
-                fillCombo(cmbTroubleR, udtSettings.troubleReminderEnabled);
-                fillCombo(cmbLanguague, udtSettings.PanelLanguage);
-                fillCombo(cmbControlModuleAutoSilence, udtSettings.ControlModuleAutoSilence);
-                fillCombo(cmbDaylightStartWeek, udtSettings.DayLightStartWeek);
-                fillCombo(cmbDaylightStartMonth, udtSettings.DayLightStartMonth);
-                fillCombo(cmbDaylightEndWeek, udtSettings.DayLightEndWeek);
-                fillCombo(cmbDaylightEndMonth, udtSettings.DayLightEndMonth);
+                cmbLoop1Style.SelectedItem = udtSettings.loop1style.strFeatureValueDesc;
+                cmbLoop2Style.SelectedItem = udtSettings.loop2style.strFeatureValueDesc;
+                cmbLoop3Style.SelectedItem = udtSettings.loop3style.strFeatureValueDesc;
+                cmbLoopProtocol.SelectedItem = udtSettings.loop1Protocol.strFeatureValueDesc;
+                cmbTroubleR.SelectedItem = udtSettings.troubleReminderEnabled.strFeatureValueDesc;
+                cmbLanguague.SelectedItem = udtSettings.PanelLanguage.strFeatureValueDesc;
+                cmbControlModuleAutoSilence.SelectedItem = udtSettings.ControlModuleAutoSilence.strFeatureValueDesc;
+                cmbDaylightStartWeek.SelectedItem = udtSettings.DayLightStartWeek.strFeatureValueDesc;
+                cmbDaylightStartMonth.SelectedItem = udtSettings.DayLightStartMonth.strFeatureValueDesc;
+                cmbDaylightEndWeek.SelectedItem = udtSettings.DayLightEndWeek.strFeatureValueDesc;
+                cmbDaylightEndMonth.SelectedItem = udtSettings.DayLightEndMonth.strFeatureValueDesc;
 
                 txtAcLossDelay.Text = udtSettings.acLossDelay.strFeatureValue;
                 txtPAS.Text = udtSettings.positiveAlarmSequence.strFeatureValue;
@@ -103,7 +125,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 return;
             for (int i = 0; i < udtFeature.udtDefault.Length; i++)
                 cmbBox.Items.Add(udtFeature.udtDefault[i].strDesc);
-            cmbBox.SelectedItem = udtFeature.strFeatureValueDesc;
         }
 
         /// <summary>
@@ -133,6 +154,158 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             SystemInformation.objFacp.systemConfigData.generalSystemSettings.PCorPrinterInstalled.strFeatureValueDesc = strNA;
             grpPcPrinter.Enabled = false;
             grpPrinterBaud.Enabled = false;
+        }
+
+        /// <summary>
+        /// Stores the udtDefault entry whose description is strDesc into the panel and marks the
+        /// data changed. Nothing is stored while the page is being loaded.
+        /// </summary>
+        private void storeChoice(ref FeatureMap udtFeature, string strDesc)
+        {
+            if (SystemInformation.bFirstTimeLoading || udtFeature.udtDefault == null)
+                return;
+            for (int i = 0; i < udtFeature.udtDefault.Length; i++)
+            {
+                if (udtFeature.udtDefault[i].strDesc == strDesc)
+                {
+                    udtFeature.strFeatureValue = udtFeature.udtDefault[i].strVal;
+                    udtFeature.strFeatureValueDesc = strDesc;
+                    SystemInformation.boolDataChange = true;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stores a typed value (timers, banner text) as both value and description.
+        /// </summary>
+        private void storeText(ref FeatureMap udtFeature, string strText)
+        {
+            if (SystemInformation.bFirstTimeLoading || udtFeature.strFeatureValue == strText)
+                return;
+            udtFeature.strFeatureValue = strText;
+            udtFeature.strFeatureValueDesc = strText;
+            SystemInformation.boolDataChange = true;
+        }
+
+        private void txtPAS_Leave(object sender, EventArgs e)
+        {
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.positiveAlarmSequence, txtPAS.Text);
+        }
+
+        private void txtPreSignal_Leave(object sender, EventArgs e)
+        {
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.alarmPresignal, txtPreSignal.Text);
+        }
+
+        private void txtWaterFlowRetardTimer_Leave(object sender, EventArgs e)
+        {
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.waterflowRetard, txtWaterFlowRetardTimer.Text);
+        }
+
+        private void txtAcLossDelay_Leave(object sender, EventArgs e)
+        {
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.acLossDelay, txtAcLossDelay.Text);
+        }
+
+        private void txtBannerDisplay1_Leave(object sender, EventArgs e)
+        {
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerText1, txtBannerDisplay1.Text);
+        }
+
+        private void txtBannerDisplay2_Leave(object sender, EventArgs e)
+        {
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerText2, txtBannerDisplay2.Text);
+        }
+
+        private void chkWaterFlowSilenceable_CheckedChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.waterflowdevicesSilenceable, chkWaterFlowSilenceable.Checked.ToString());
+        }
+
+        private void chkEnableDaylightSavings_CheckedChanged(object sender, EventArgs e)
+        {
+            cmbDaylightStartWeek.Enabled = chkEnableDaylightSavings.Checked;
+            cmbDaylightStartMonth.Enabled = chkEnableDaylightSavings.Checked;
+            cmbDaylightEndWeek.Enabled = chkEnableDaylightSavings.Checked;
+            cmbDaylightEndMonth.Enabled = chkEnableDaylightSavings.Checked;
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.daylightSavingsEnableDisable, chkEnableDaylightSavings.Checked.ToString());
+        }
+
+        private void cmbLoop1Style_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.loop1style, cmbLoop1Style.Text);
+        }
+
+        private void cmbLoop2Style_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.loop2style, cmbLoop2Style.Text);
+        }
+
+        private void cmbDaylightStartWeek_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.DayLightStartWeek, cmbDaylightStartWeek.Text);
+        }
+
+        private void cmbDaylightStartMonth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.DayLightStartMonth, cmbDaylightStartMonth.Text);
+        }
+
+        private void cmbDaylightEndWeek_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.DayLightEndWeek, cmbDaylightEndWeek.Text);
+        }
+
+        private void cmbDaylightEndMonth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.DayLightEndMonth, cmbDaylightEndMonth.Text);
+        }
+
+        private void rdb12Hour_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdb12Hour.Checked)
+                storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.clockFormat, "12");
+        }
+
+        private void rdb24Hour_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdb24Hour.Checked)
+                storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.clockFormat, "24");
+        }
+
+        private void rdbFactory_CheckedChanged(object sender, EventArgs e)
+        {
+            txtBannerDisplay1.Enabled = rdbUser.Checked;
+            txtBannerDisplay2.Enabled = rdbUser.Checked;
+            if (rdbFactory.Checked)
+                storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerType, "Factory Banner");
+        }
+
+        private void rdbUser_CheckedChanged(object sender, EventArgs e)
+        {
+            txtBannerDisplay1.Enabled = rdbUser.Checked;
+            txtBannerDisplay2.Enabled = rdbUser.Checked;
+            if (rdbUser.Checked)
+                storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerType, "User Banner");
+        }
+
+        private void rdbPC_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbPC.Checked && !SystemInformation.bFirstTimeLoading)
+                SetStatusOfPrinterPC();
+        }
+
+        private void rdbPrinterNoSupervision_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbPrinterNoSupervision.Checked && !SystemInformation.bFirstTimeLoading)
+                SetStatusOfPrinterPC();
+        }
+
+        private void rdbPrinterWithSupervision_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbPrinterWithSupervision.Checked && !SystemInformation.bFirstTimeLoading)
+                SetStatusOfPrinterPC();
         }
 
         public static bool bCanadianOption = false;

@@ -140,6 +140,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkEnableDaylightSavings.Location = new System.Drawing.Point(10, 160);
             this.chkEnableDaylightSavings.Size = new System.Drawing.Size(150, 21);
             this.chkEnableDaylightSavings.Text = "Enable Daylight Savings";
+            this.chkEnableDaylightSavings.CheckedChanged += new System.EventHandler(this.chkEnableDaylightSavings_CheckedChanged);
             this.Controls.Add(this.chkEnableDaylightSavings);
             // 
             // chkMNSOverride
@@ -207,6 +208,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkWaterFlowSilenceable.Location = new System.Drawing.Point(10, 335);
             this.chkWaterFlowSilenceable.Size = new System.Drawing.Size(150, 21);
             this.chkWaterFlowSilenceable.Text = "Water Flow Silenceable";
+            this.chkWaterFlowSilenceable.CheckedChanged += new System.EventHandler(this.chkWaterFlowSilenceable_CheckedChanged);
             this.Controls.Add(this.chkWaterFlowSilenceable);
             // 
             // cmbControlModuleAutoSilence
@@ -225,6 +227,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbDaylightEndMonth.Size = new System.Drawing.Size(150, 21);
             this.cmbDaylightEndMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndMonth.Enter += new System.EventHandler(this.cmbDaylightEndMonth_Enter);
+            this.cmbDaylightEndMonth.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightEndMonth_SelectedIndexChanged);
             this.Controls.Add(this.cmbDaylightEndMonth);
             // 
             // cmbDaylightEndWeek
@@ -234,6 +237,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbDaylightEndWeek.Size = new System.Drawing.Size(150, 21);
             this.cmbDaylightEndWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndWeek.Enter += new System.EventHandler(this.cmbDaylightEndWeek_Enter);
+            this.cmbDaylightEndWeek.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightEndWeek_SelectedIndexChanged);
             this.Controls.Add(this.cmbDaylightEndWeek);
             // 
             // cmbDaylightStartMonth
@@ -243,6 +247,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbDaylightStartMonth.Size = new System.Drawing.Size(150, 21);
             this.cmbDaylightStartMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartMonth.Enter += new System.EventHandler(this.cmbDaylightStartMonth_Enter);
+            this.cmbDaylightStartMonth.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightStartMonth_SelectedIndexChanged);
             this.Controls.Add(this.cmbDaylightStartMonth);
             // 
             // cmbDaylightStartWeek
@@ -252,6 +257,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbDaylightStartWeek.Size = new System.Drawing.Size(150, 21);
             this.cmbDaylightStartWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartWeek.Enter += new System.EventHandler(this.cmbDaylightStartWeek_Enter);
+            this.cmbDaylightStartWeek.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightStartWeek_SelectedIndexChanged);
             this.Controls.Add(this.cmbDaylightStartWeek);
             // 
             // cmbLanguague
@@ -270,6 +276,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbLoop1Style.Size = new System.Drawing.Size(150, 21);
             this.cmbLoop1Style.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoop1Style.Enter += new System.EventHandler(this.cmbLoop1Style_Enter);
+            this.cmbLoop1Style.SelectedIndexChanged += new System.EventHandler(this.cmbLoop1Style_SelectedIndexChanged);
             this.Controls.Add(this.cmbLoop1Style);
             // 
             // cmbLoop2Style
@@ -279,6 +286,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbLoop2Style.Size = new System.Drawing.Size(150, 21);
             this.cmbLoop2Style.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoop2Style.Enter += new System.EventHandler(this.cmbLoop2Style_Enter);
+            this.cmbLoop2Style.SelectedIndexChanged += new System.EventHandler(this.cmbLoop2Style_SelectedIndexChanged);
             this.Controls.Add(this.cmbLoop2Style);
             // 
             // cmbLoop3Style
@@ -482,6 +490,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdb12Hour.Location = new System.Drawing.Point(8, 20);
             this.rdb12Hour.Size = new System.Drawing.Size(150, 21);
             this.rdb12Hour.Text = "12 Hour";
+            this.rdb12Hour.CheckedChanged += new System.EventHandler(this.rdb12Hour_CheckedChanged);
             this.grpClockFormat.Controls.Add(this.rdb12Hour);
             // 
             // rdb2400bps
@@ -498,6 +507,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdb24Hour.Location = new System.Drawing.Point(8, 45);
             this.rdb24Hour.Size = new System.Drawing.Size(150, 21);
             this.rdb24Hour.Text = "24 Hour";
+            this.rdb24Hour.CheckedChanged += new System.EventHandler(this.rdb24Hour_CheckedChanged);
             this.grpClockFormat.Controls.Add(this.rdb24Hour);
             // 
             // rdbFactory
@@ -506,6 +516,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbFactory.Location = new System.Drawing.Point(8, 20);
             this.rdbFactory.Size = new System.Drawing.Size(150, 21);
             this.rdbFactory.Text = "Factory";
+            this.rdbFactory.CheckedChanged += new System.EventHandler(this.rdbFactory_CheckedChanged);
             this.grpBanner.Controls.Add(this.rdbFactory);
             // 
             // rdbPC
@@ -514,6 +525,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbPC.Location = new System.Drawing.Point(8, 20);
             this.rdbPC.Size = new System.Drawing.Size(150, 21);
             this.rdbPC.Text = "PC";
+            this.rdbPC.CheckedChanged += new System.EventHandler(this.rdbPC_CheckedChanged);
             this.grpPcPrinter.Controls.Add(this.rdbPC);
             // 
             // rdbPrinterNoSupervision
@@ -522,6 +534,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbPrinterNoSupervision.Location = new System.Drawing.Point(8, 45);
             this.rdbPrinterNoSupervision.Size = new System.Drawing.Size(150, 21);
             this.rdbPrinterNoSupervision.Text = "Printer No Supervision";
+            this.rdbPrinterNoSupervision.CheckedChanged += new System.EventHandler(this.rdbPrinterNoSupervision_CheckedChanged);
             this.grpPcPrinter.Controls.Add(this.rdbPrinterNoSupervision);
             // 
             // rdbPrinterWithSupervision
@@ -530,6 +543,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbPrinterWithSupervision.Location = new System.Drawing.Point(8, 70);
             this.rdbPrinterWithSupervision.Size = new System.Drawing.Size(150, 21);
             this.rdbPrinterWithSupervision.Text = "Printer With Supervision";
+            this.rdbPrinterWithSupervision.CheckedChanged += new System.EventHandler(this.rdbPrinterWithSupervision_CheckedChanged);
             this.grpPcPrinter.Controls.Add(this.rdbPrinterWithSupervision);
             // 
             // rdbUser
@@ -538,6 +552,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbUser.Location = new System.Drawing.Point(8, 45);
             this.rdbUser.Size = new System.Drawing.Size(150, 21);
             this.rdbUser.Text = "User";
+            this.rdbUser.CheckedChanged += new System.EventHandler(this.rdbUser_CheckedChanged);
             this.grpBanner.Controls.Add(this.rdbUser);
             // 
             // txtAcLossDelay
@@ -545,6 +560,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtAcLossDelay.Name = "txtAcLossDelay";
             this.txtAcLossDelay.Location = new System.Drawing.Point(1250, 285);
             this.txtAcLossDelay.Size = new System.Drawing.Size(150, 21);
+            this.txtAcLossDelay.Leave += new System.EventHandler(this.txtAcLossDelay_Leave);
             this.Controls.Add(this.txtAcLossDelay);
             // 
             // txtBannerDisplay1
@@ -552,6 +568,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtBannerDisplay1.Name = "txtBannerDisplay1";
             this.txtBannerDisplay1.Location = new System.Drawing.Point(8, 70);
             this.txtBannerDisplay1.Size = new System.Drawing.Size(150, 21);
+            this.txtBannerDisplay1.Leave += new System.EventHandler(this.txtBannerDisplay1_Leave);
             this.grpBanner.Controls.Add(this.txtBannerDisplay1);
             // 
             // txtBannerDisplay2
@@ -559,6 +576,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtBannerDisplay2.Name = "txtBannerDisplay2";
             this.txtBannerDisplay2.Location = new System.Drawing.Point(8, 95);
             this.txtBannerDisplay2.Size = new System.Drawing.Size(150, 21);
+            this.txtBannerDisplay2.Leave += new System.EventHandler(this.txtBannerDisplay2_Leave);
             this.grpBanner.Controls.Add(this.txtBannerDisplay2);
             // 
             // txtDelayTimer
@@ -586,6 +604,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtPAS.Name = "txtPAS";
             this.txtPAS.Location = new System.Drawing.Point(1250, 360);
             this.txtPAS.Size = new System.Drawing.Size(150, 21);
+            this.txtPAS.Leave += new System.EventHandler(this.txtPAS_Leave);
             this.txtPAS.TextChanged += new System.EventHandler(this.txtPAS_TextChanged);
             this.Controls.Add(this.txtPAS);
             // 
@@ -594,6 +613,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtPreSignal.Name = "txtPreSignal";
             this.txtPreSignal.Location = new System.Drawing.Point(1250, 385);
             this.txtPreSignal.Size = new System.Drawing.Size(150, 21);
+            this.txtPreSignal.Leave += new System.EventHandler(this.txtPreSignal_Leave);
             this.Controls.Add(this.txtPreSignal);
             // 
             // txtSuiteResoundTimer
@@ -619,6 +639,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtWaterFlowRetardTimer.Name = "txtWaterFlowRetardTimer";
             this.txtWaterFlowRetardTimer.Location = new System.Drawing.Point(1250, 460);
             this.txtWaterFlowRetardTimer.Size = new System.Drawing.Size(150, 21);
+            this.txtWaterFlowRetardTimer.Leave += new System.EventHandler(this.txtWaterFlowRetardTimer_Leave);
             this.Controls.Add(this.txtWaterFlowRetardTimer);
             // 
             // groupBox1

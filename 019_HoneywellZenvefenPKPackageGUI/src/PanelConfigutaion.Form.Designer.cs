@@ -73,9 +73,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             System.Windows.Forms.TreeNode treeNode28 = new System.Windows.Forms.TreeNode("Inspection and Testing", new System.Windows.Forms.TreeNode[] {treeNode14, treeNode15, treeNode19, treeNode20, treeNode21, treeNode22, treeNode23, treeNode24, treeNode25, treeNode26, treeNode27});
             treeNode28.Name = "Inspection and Testing";
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.gridAnnRelay = new System.Windows.Forms.DataGridView();
             this.gridNacIpOp = new System.Windows.Forms.DataGridView();
@@ -543,40 +540,40 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.panChargerEnable.SuspendLayout();
             this.panTroubleReminder.SuspendLayout();
             this.SuspendLayout();
-            this.treeViewInspectionAndTesting.Location = new System.Drawing.Point(0, 85);
-            this.treeViewInspectionAndTesting.Size = new System.Drawing.Size(225, 450);
-            this.treeViewRecordofCompletion.Location = new System.Drawing.Point(0, 85);
-            this.treeViewRecordofCompletion.Size = new System.Drawing.Size(225, 450);
-            this.btnCentralStation.Location = new System.Drawing.Point(5, 5);
-            this.btnCentralStation.Size = new System.Drawing.Size(215, 23);
-            this.btnServiceTerminal.Location = new System.Drawing.Point(5, 32);
-            this.btnServiceTerminal.Size = new System.Drawing.Size(215, 23);
-            this.btnInputOutput.Location = new System.Drawing.Point(5, 59);
-            this.btnInputOutput.Size = new System.Drawing.Size(215, 23);
-            this.lblSystemSetup.Location = new System.Drawing.Point(5, 86);
+            this.lblSystemSetup.Location = new System.Drawing.Point(5, 5);
             this.lblSystemSetup.Size = new System.Drawing.Size(215, 18);
-            this.lblOptionModules.Location = new System.Drawing.Point(5, 108);
-            this.lblOptionModules.Size = new System.Drawing.Size(215, 18);
-            this.btnHistory.Location = new System.Drawing.Point(5, 130);
-            this.btnHistory.Size = new System.Drawing.Size(215, 23);
-            this.btnWalkTestData.Location = new System.Drawing.Point(5, 157);
-            this.btnWalkTestData.Size = new System.Drawing.Size(215, 23);
-            this.btnTimeDateData.Location = new System.Drawing.Point(5, 184);
-            this.btnTimeDateData.Size = new System.Drawing.Size(215, 23);
-            this.btnTroubleshoot.Location = new System.Drawing.Point(5, 211);
-            this.btnTroubleshoot.Size = new System.Drawing.Size(215, 23);
-            this.btnSystemStatus.Location = new System.Drawing.Point(5, 238);
-            this.btnSystemStatus.Size = new System.Drawing.Size(215, 23);
-            this.btnDACT.Location = new System.Drawing.Point(5, 265);
+            this.btnInputOutput.Location = new System.Drawing.Point(5, 27);
+            this.btnInputOutput.Size = new System.Drawing.Size(215, 23);
+            this.btnDACT.Location = new System.Drawing.Point(5, 54);
             this.btnDACT.Size = new System.Drawing.Size(215, 23);
-            this.btnANNBus.Location = new System.Drawing.Point(5, 292);
+            this.btnCentralStation.Location = new System.Drawing.Point(5, 81);
+            this.btnCentralStation.Size = new System.Drawing.Size(215, 23);
+            this.btnServiceTerminal.Location = new System.Drawing.Point(5, 108);
+            this.btnServiceTerminal.Size = new System.Drawing.Size(215, 23);
+            this.lblOptionModules.Location = new System.Drawing.Point(5, 135);
+            this.lblOptionModules.Size = new System.Drawing.Size(215, 18);
+            this.btnANNBus.Location = new System.Drawing.Point(5, 157);
             this.btnANNBus.Size = new System.Drawing.Size(215, 23);
-            this.btnANNBUSOption.Location = new System.Drawing.Point(5, 319);
+            this.btnANNBUSOption.Location = new System.Drawing.Point(5, 184);
             this.btnANNBUSOption.Size = new System.Drawing.Size(215, 23);
-            this.btnSystemSetup.Location = new System.Drawing.Point(5, 346);
+            this.btnSystemSetup.Location = new System.Drawing.Point(5, 211);
             this.btnSystemSetup.Size = new System.Drawing.Size(215, 23);
+            this.btnHistory.Location = new System.Drawing.Point(5, 238);
+            this.btnHistory.Size = new System.Drawing.Size(215, 23);
+            this.btnWalkTestData.Location = new System.Drawing.Point(5, 265);
+            this.btnWalkTestData.Size = new System.Drawing.Size(215, 23);
+            this.btnSystemStatus.Location = new System.Drawing.Point(5, 292);
+            this.btnSystemStatus.Size = new System.Drawing.Size(215, 23);
+            this.btnTroubleshoot.Location = new System.Drawing.Point(5, 319);
+            this.btnTroubleshoot.Size = new System.Drawing.Size(215, 23);
+            this.btnTimeDateData.Location = new System.Drawing.Point(5, 346);
+            this.btnTimeDateData.Size = new System.Drawing.Size(215, 23);
             this.PanCustConfig.Location = new System.Drawing.Point(0, 85);
             this.PanCustConfig.Size = new System.Drawing.Size(225, 450);
+            this.lblConte.Location = new System.Drawing.Point(5, 5);
+            this.lblConte.Size = new System.Drawing.Size(150, 100);
+            this.panHelp.Location = new System.Drawing.Point(0, 540);
+            this.panHelp.Size = new System.Drawing.Size(225, 120);
             this.btnSaveAsTemplate.Location = new System.Drawing.Point(5, 5);
             this.btnSaveAsTemplate.Size = new System.Drawing.Size(150, 23);
             this.btnSaveToDatabase.Location = new System.Drawing.Point(161, 5);
@@ -587,52 +584,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnDownLoadToPanel.Size = new System.Drawing.Size(150, 23);
             this.PanSaveForConfiguration.Location = new System.Drawing.Point(230, 590);
             this.PanSaveForConfiguration.Size = new System.Drawing.Size(780, 35);
-            this.uctrlNFPAProtectedSiteInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAFireAlarmSystemInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPATypeOfFireAlarmSystemService1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPASystemSoftware1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPASLCAutomaticInitiatingDevicesConventional1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPASupervisorySignalInitiating1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAAnnunciators1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAAlarmNotificationDevicesandCircuits1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPASystemPowerSupply1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPARecordOfSystemInstllnOprn1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPACertificationApprovals1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITGeneralDetails1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITTypeTransmission1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITAlarmNotificationApplianceCircuitInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITSystemPowerSupplies1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITNotificationPriorToAnyTesting1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITSystemTestsInspection1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITSecondaryPower1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITCombinationSystems1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITEmergencyCommnSystem1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITSupervisingStstionMonitoring1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITNotificationsApprovals1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPASLCAutomaticInitiatingDevices1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panRecordOfCompletion.Location = new System.Drawing.Point(230, 85);
-            this.panRecordOfCompletion.Size = new System.Drawing.Size(780, 500);
-            this.gridNacIpOp.Location = new System.Drawing.Point(5, 18);
-            this.gridNacIpOp.Size = new System.Drawing.Size(760, 150);
-            this.gbxInputOutputNAC.Location = new System.Drawing.Point(5, 5);
-            this.gbxInputOutputNAC.Size = new System.Drawing.Size(770, 178);
-            this.gridZoneLastFive.Location = new System.Drawing.Point(5, 18);
-            this.gridZoneLastFive.Size = new System.Drawing.Size(760, 150);
-            this.gridZoneFirstFive.Location = new System.Drawing.Point(5, 173);
-            this.gridZoneFirstFive.Size = new System.Drawing.Size(760, 150);
-            this.gbxInputOutputZone.Location = new System.Drawing.Point(5, 188);
-            this.gbxInputOutputZone.Size = new System.Drawing.Size(770, 333);
-            this.gridRelayIpOp.Location = new System.Drawing.Point(5, 18);
-            this.gridRelayIpOp.Size = new System.Drawing.Size(760, 150);
-            this.gbxInputOutputRelay.Location = new System.Drawing.Point(5, 526);
-            this.gbxInputOutputRelay.Size = new System.Drawing.Size(770, 178);
-            this.btnNextOnIpOp.Location = new System.Drawing.Point(5, 709);
-            this.btnNextOnIpOp.Size = new System.Drawing.Size(150, 23);
-            this.panInputOutput.Location = new System.Drawing.Point(230, 85);
-            this.panInputOutput.Size = new System.Drawing.Size(780, 500);
             this.lblCustomerOninformationPanel.Location = new System.Drawing.Point(5, 5);
             this.lblCustomerOninformationPanel.Size = new System.Drawing.Size(200, 18);
             this.lblPhoneNumberOnInformationpanel.Location = new System.Drawing.Point(211, 5);
@@ -641,6 +592,32 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.lblConfigType.Size = new System.Drawing.Size(200, 18);
             this.panCustomerInformation.Location = new System.Drawing.Point(0, 50);
             this.panCustomerInformation.Size = new System.Drawing.Size(1010, 30);
+            this.panel1.Location = new System.Drawing.Point(230, 630);
+            this.panel1.Size = new System.Drawing.Size(190, 30);
+            this.panel2.Location = new System.Drawing.Point(425, 630);
+            this.panel2.Size = new System.Drawing.Size(190, 30);
+            this.panel3.Location = new System.Drawing.Point(620, 630);
+            this.panel3.Size = new System.Drawing.Size(190, 30);
+            this.panel4.Location = new System.Drawing.Point(815, 630);
+            this.panel4.Size = new System.Drawing.Size(190, 30);
+            this.gridZoneFirstFive.Location = new System.Drawing.Point(5, 18);
+            this.gridZoneFirstFive.Size = new System.Drawing.Size(760, 150);
+            this.gridZoneLastFive.Location = new System.Drawing.Point(5, 173);
+            this.gridZoneLastFive.Size = new System.Drawing.Size(760, 150);
+            this.gbxInputOutputZone.Location = new System.Drawing.Point(5, 5);
+            this.gbxInputOutputZone.Size = new System.Drawing.Size(770, 333);
+            this.gridNacIpOp.Location = new System.Drawing.Point(5, 18);
+            this.gridNacIpOp.Size = new System.Drawing.Size(760, 150);
+            this.gbxInputOutputNAC.Location = new System.Drawing.Point(5, 343);
+            this.gbxInputOutputNAC.Size = new System.Drawing.Size(770, 178);
+            this.gridRelayIpOp.Location = new System.Drawing.Point(5, 18);
+            this.gridRelayIpOp.Size = new System.Drawing.Size(760, 150);
+            this.gbxInputOutputRelay.Location = new System.Drawing.Point(5, 526);
+            this.gbxInputOutputRelay.Size = new System.Drawing.Size(770, 178);
+            this.btnNextOnIpOp.Location = new System.Drawing.Point(5, 709);
+            this.btnNextOnIpOp.Size = new System.Drawing.Size(150, 23);
+            this.panInputOutput.Location = new System.Drawing.Point(230, 85);
+            this.panInputOutput.Size = new System.Drawing.Size(780, 500);
             this.cbxPortType.Location = new System.Drawing.Point(5, 5);
             this.cbxPortType.Size = new System.Drawing.Size(150, 21);
             this.cbxDatabits.Location = new System.Drawing.Point(161, 5);
@@ -669,22 +646,18 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.panServiceTerminal.Size = new System.Drawing.Size(780, 500);
             this.lblLastScreen.Location = new System.Drawing.Point(5, 5);
             this.lblLastScreen.Size = new System.Drawing.Size(200, 18);
-            this.btnPreviousOnSysteSetup.Location = new System.Drawing.Point(211, 5);
-            this.btnPreviousOnSysteSetup.Size = new System.Drawing.Size(150, 23);
             this.rad24System.Location = new System.Drawing.Point(5, 18);
             this.rad24System.Size = new System.Drawing.Size(150, 20);
             this.rad12System.Location = new System.Drawing.Point(161, 18);
             this.rad12System.Size = new System.Drawing.Size(150, 20);
-            this.gbxClockSystem.Location = new System.Drawing.Point(5, 32);
+            this.gbxClockSystem.Location = new System.Drawing.Point(5, 27);
             this.gbxClockSystem.Size = new System.Drawing.Size(770, 47);
             this.radCanadianOff.Location = new System.Drawing.Point(5, 18);
             this.radCanadianOff.Size = new System.Drawing.Size(150, 20);
             this.radCanadianOn.Location = new System.Drawing.Point(161, 18);
             this.radCanadianOn.Size = new System.Drawing.Size(150, 20);
-            this.gbxCanadianOption.Location = new System.Drawing.Point(5, 84);
+            this.gbxCanadianOption.Location = new System.Drawing.Point(5, 79);
             this.gbxCanadianOption.Size = new System.Drawing.Size(770, 47);
-            this.button6.Location = new System.Drawing.Point(5, 136);
-            this.button6.Size = new System.Drawing.Size(150, 23);
             this.cbx_SMonth_System.Location = new System.Drawing.Point(5, 18);
             this.cbx_SMonth_System.Size = new System.Drawing.Size(150, 21);
             this.cbx_EMonth_System.Location = new System.Drawing.Point(161, 18);
@@ -695,7 +668,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.cbx_SWeek_System.Size = new System.Drawing.Size(150, 21);
             this.chkbx_Enable_OnSyatemSettings.Location = new System.Drawing.Point(5, 43);
             this.chkbx_Enable_OnSyatemSettings.Size = new System.Drawing.Size(150, 20);
-            this.gbxDayLightSystem.Location = new System.Drawing.Point(5, 163);
+            this.gbxDayLightSystem.Location = new System.Drawing.Point(5, 131);
             this.gbxDayLightSystem.Size = new System.Drawing.Size(770, 72);
             this.lblPASDelaySysSettings.Location = new System.Drawing.Point(5, 18);
             this.lblPASDelaySysSettings.Size = new System.Drawing.Size(200, 18);
@@ -723,7 +696,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.tbxWaterFlowSystem.Size = new System.Drawing.Size(150, 20);
             this.tbxACLossSystem.Location = new System.Drawing.Point(317, 86);
             this.tbxACLossSystem.Size = new System.Drawing.Size(150, 20);
-            this.gbxTimerSystem.Location = new System.Drawing.Point(5, 240);
+            this.gbxTimerSystem.Location = new System.Drawing.Point(5, 208);
             this.gbxTimerSystem.Size = new System.Drawing.Size(770, 115);
             this.cbxAllCallZone.Location = new System.Drawing.Point(5, 18);
             this.cbxAllCallZone.Size = new System.Drawing.Size(150, 21);
@@ -743,7 +716,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radTrubleYes.Size = new System.Drawing.Size(150, 20);
             this.panTroubleReminder.Location = new System.Drawing.Point(5, 88);
             this.panTroubleReminder.Size = new System.Drawing.Size(760, 40);
-            this.gbxOthersOnSetup.Location = new System.Drawing.Point(5, 360);
+            this.gbxOthersOnSetup.Location = new System.Drawing.Point(5, 328);
             this.gbxOthersOnSetup.Size = new System.Drawing.Size(770, 138);
             this.lblBannerDisplaySysSettings.Location = new System.Drawing.Point(5, 18);
             this.lblBannerDisplaySysSettings.Size = new System.Drawing.Size(200, 18);
@@ -753,8 +726,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.tbxBannerText.Size = new System.Drawing.Size(150, 20);
             this.tbxBannerText2.Location = new System.Drawing.Point(523, 18);
             this.tbxBannerText2.Size = new System.Drawing.Size(150, 20);
-            this.gbxBanner.Location = new System.Drawing.Point(5, 503);
+            this.gbxBanner.Location = new System.Drawing.Point(5, 471);
             this.gbxBanner.Size = new System.Drawing.Size(770, 48);
+            this.btnPreviousOnSysteSetup.Location = new System.Drawing.Point(5, 524);
+            this.btnPreviousOnSysteSetup.Size = new System.Drawing.Size(150, 23);
+            this.button6.Location = new System.Drawing.Point(161, 524);
+            this.button6.Size = new System.Drawing.Size(150, 23);
             this.panSystemSetup.Location = new System.Drawing.Point(230, 85);
             this.panSystemSetup.Size = new System.Drawing.Size(780, 500);
             this.gridPanelFault.Location = new System.Drawing.Point(5, 18);
@@ -773,14 +750,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnPrint_SystemStatus.Size = new System.Drawing.Size(150, 23);
             this.panSystemStatus.Location = new System.Drawing.Point(230, 85);
             this.panSystemStatus.Size = new System.Drawing.Size(780, 500);
-            this.panel1.Location = new System.Drawing.Point(230, 630);
-            this.panel1.Size = new System.Drawing.Size(190, 30);
-            this.panel2.Location = new System.Drawing.Point(425, 630);
-            this.panel2.Size = new System.Drawing.Size(190, 30);
-            this.panel3.Location = new System.Drawing.Point(620, 630);
-            this.panel3.Size = new System.Drawing.Size(190, 30);
-            this.panel4.Location = new System.Drawing.Point(815, 630);
-            this.panel4.Size = new System.Drawing.Size(190, 30);
             this.ComFormatSecondary.Location = new System.Drawing.Point(5, 18);
             this.ComFormatSecondary.Size = new System.Drawing.Size(200, 18);
             this.cbxCommFormatforSecondary.Location = new System.Drawing.Point(211, 18);
@@ -895,13 +864,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridAnnRelay.Size = new System.Drawing.Size(760, 150);
             this.gbxANNRelay.Location = new System.Drawing.Point(5, 55);
             this.gbxANNRelay.Size = new System.Drawing.Size(770, 178);
-            this.button5.Location = new System.Drawing.Point(5, 238);
-            this.button5.Size = new System.Drawing.Size(150, 23);
-            this.btnPreviousOnAnnBusOption.Location = new System.Drawing.Point(161, 238);
-            this.btnPreviousOnAnnBusOption.Size = new System.Drawing.Size(150, 23);
             this.cbxPrinterSupervision.Location = new System.Drawing.Point(5, 18);
             this.cbxPrinterSupervision.Size = new System.Drawing.Size(150, 21);
-            this.gbxANNPrinter.Location = new System.Drawing.Point(5, 265);
+            this.gbxANNPrinter.Location = new System.Drawing.Point(5, 238);
             this.gbxANNPrinter.Size = new System.Drawing.Size(770, 48);
             this.radAckYes.Location = new System.Drawing.Point(5, 5);
             this.radAckYes.Size = new System.Drawing.Size(150, 20);
@@ -927,20 +892,24 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radDrillNo.Size = new System.Drawing.Size(150, 20);
             this.panDrillEnable.Location = new System.Drawing.Point(5, 153);
             this.panDrillEnable.Size = new System.Drawing.Size(760, 40);
-            this.gbxANN80Module.Location = new System.Drawing.Point(5, 318);
+            this.gbxANN80Module.Location = new System.Drawing.Point(5, 291);
             this.gbxANN80Module.Size = new System.Drawing.Size(770, 203);
             this.lblLEDPiezoYes.Location = new System.Drawing.Point(5, 18);
             this.lblLEDPiezoYes.Size = new System.Drawing.Size(150, 20);
             this.lblLEDPiezoNo.Location = new System.Drawing.Point(161, 18);
             this.lblLEDPiezoNo.Size = new System.Drawing.Size(150, 20);
-            this.gbxAnnLedEnable.Location = new System.Drawing.Point(5, 526);
+            this.gbxAnnLedEnable.Location = new System.Drawing.Point(5, 499);
             this.gbxAnnLedEnable.Size = new System.Drawing.Size(770, 47);
             this.radPiezoYes.Location = new System.Drawing.Point(5, 18);
             this.radPiezoYes.Size = new System.Drawing.Size(150, 20);
             this.radPiezoNo.Location = new System.Drawing.Point(161, 18);
             this.radPiezoNo.Size = new System.Drawing.Size(150, 20);
-            this.gbxPiezoEnable.Location = new System.Drawing.Point(5, 578);
+            this.gbxPiezoEnable.Location = new System.Drawing.Point(5, 551);
             this.gbxPiezoEnable.Size = new System.Drawing.Size(770, 47);
+            this.button5.Location = new System.Drawing.Point(5, 603);
+            this.button5.Size = new System.Drawing.Size(150, 23);
+            this.btnPreviousOnAnnBusOption.Location = new System.Drawing.Point(161, 603);
+            this.btnPreviousOnAnnBusOption.Size = new System.Drawing.Size(150, 23);
             this.panANNBUSOption.Location = new System.Drawing.Point(230, 85);
             this.panANNBUSOption.Size = new System.Drawing.Size(780, 500);
             this.cbxDACTEnable.Location = new System.Drawing.Point(5, 5);
@@ -953,16 +922,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnNextOnDACT.Size = new System.Drawing.Size(150, 23);
             this.panDACT.Location = new System.Drawing.Point(230, 85);
             this.panDACT.Size = new System.Drawing.Size(780, 500);
-            this.btnPrimary.Location = new System.Drawing.Point(5, 5);
-            this.btnPrimary.Size = new System.Drawing.Size(150, 23);
-            this.btnPrimaryEvent.Location = new System.Drawing.Point(161, 5);
-            this.btnPrimaryEvent.Size = new System.Drawing.Size(150, 23);
-            this.btnSecondary.Location = new System.Drawing.Point(317, 5);
-            this.btnSecondary.Size = new System.Drawing.Size(150, 23);
-            this.btnSecondaryEvent.Location = new System.Drawing.Point(473, 5);
-            this.btnSecondaryEvent.Size = new System.Drawing.Size(150, 23);
-            this.cbxBackupCentral.Location = new System.Drawing.Point(5, 32);
+            this.cbxBackupCentral.Location = new System.Drawing.Point(5, 5);
             this.cbxBackupCentral.Size = new System.Drawing.Size(150, 21);
+            this.btnPrimary.Location = new System.Drawing.Point(161, 5);
+            this.btnPrimary.Size = new System.Drawing.Size(150, 23);
+            this.btnPrimaryEvent.Location = new System.Drawing.Point(317, 5);
+            this.btnPrimaryEvent.Size = new System.Drawing.Size(150, 23);
+            this.btnSecondary.Location = new System.Drawing.Point(473, 5);
+            this.btnSecondary.Size = new System.Drawing.Size(150, 23);
+            this.btnSecondaryEvent.Location = new System.Drawing.Point(5, 32);
+            this.btnSecondaryEvent.Size = new System.Drawing.Size(150, 23);
             this.btnPreviousOnDACTCentralStation.Location = new System.Drawing.Point(161, 32);
             this.btnPreviousOnDACTCentralStation.Size = new System.Drawing.Size(150, 23);
             this.btnNextOnDACTCentralStation.Location = new System.Drawing.Point(317, 32);
@@ -1035,12 +1004,40 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gbxTimeDateInformation.Size = new System.Drawing.Size(770, 202);
             this.panTimeDateInformation.Location = new System.Drawing.Point(230, 85);
             this.panTimeDateInformation.Size = new System.Drawing.Size(780, 500);
-            this.uctrlReslnsupport1.Location = new System.Drawing.Point(1000, 0);
-            this.uctrlReslnsupport1.Size = new System.Drawing.Size(18, 17);
-            this.lblConte.Location = new System.Drawing.Point(5, 5);
-            this.lblConte.Size = new System.Drawing.Size(150, 100);
-            this.panHelp.Location = new System.Drawing.Point(0, 540);
-            this.panHelp.Size = new System.Drawing.Size(225, 120);
+            this.uctrlNFPAProtectedSiteInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAFireAlarmSystemInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPATypeOfFireAlarmSystemService1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPASystemSoftware1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPASLCAutomaticInitiatingDevicesConventional1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPASupervisorySignalInitiating1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAAnnunciators1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAAlarmNotificationDevicesandCircuits1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPASystemPowerSupply1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPARecordOfSystemInstllnOprn1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPACertificationApprovals1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITGeneralDetails1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITTypeTransmission1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfnConvn1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITAlarmNotificationApplianceCircuitInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITSupervisorySignalInitiatingDevicesCircuits1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITSystemPowerSupplies1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITNotificationPriorToAnyTesting1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITSystemTestsInspection1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITSecondaryPower1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITCombinationSystems1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITEmergencyCommnSystem1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITSupervisingStstionMonitoring1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITNotificationsApprovals1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPASLCAutomaticInitiatingDevices1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uctrlNFPAITAlarmInitiatingDeviceCircuitInfn1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panRecordOfCompletion.Location = new System.Drawing.Point(230, 85);
+            this.panRecordOfCompletion.Size = new System.Drawing.Size(780, 500);
+            this.treeViewRecordofCompletion.Location = new System.Drawing.Point(0, 85);
+            this.treeViewRecordofCompletion.Size = new System.Drawing.Size(225, 450);
+            this.treeViewInspectionAndTesting.Location = new System.Drawing.Point(0, 85);
+            this.treeViewInspectionAndTesting.Size = new System.Drawing.Size(225, 450);
+            this.uctrlReslnsupport1.Location = new System.Drawing.Point(0, 0);
+            this.uctrlReslnsupport1.Size = new System.Drawing.Size(1020, 700);
             // 
             // AnnBusSerialNo
             // 
@@ -1701,7 +1698,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // PanCustConfig
             // 
-            this.PanCustConfig.Controls.AddRange(new System.Windows.Forms.Control[] {this.btnCentralStation, this.btnServiceTerminal, this.btnInputOutput, this.lblSystemSetup, this.lblOptionModules, this.btnHistory, this.btnWalkTestData, this.btnTimeDateData, this.btnTroubleshoot, this.btnSystemStatus, this.btnDACT, this.btnANNBus, this.btnANNBUSOption, this.btnSystemSetup});
+            this.PanCustConfig.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblSystemSetup, this.btnInputOutput, this.btnDACT, this.btnCentralStation, this.btnServiceTerminal, this.lblOptionModules, this.btnANNBus, this.btnANNBUSOption, this.btnSystemSetup, this.btnHistory, this.btnWalkTestData, this.btnSystemStatus, this.btnTroubleshoot, this.btnTimeDateData});
             this.PanCustConfig.AutoScroll = true;
             this.PanCustConfig.Name = "PanCustConfig";
             // 
@@ -2065,7 +2062,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panInputOutput
             // 
-            this.panInputOutput.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxInputOutputNAC, this.gbxInputOutputZone, this.gbxInputOutputRelay, this.btnNextOnIpOp});
+            this.panInputOutput.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxInputOutputZone, this.gbxInputOutputNAC, this.gbxInputOutputRelay, this.btnNextOnIpOp});
             this.panInputOutput.AutoScroll = true;
             this.panInputOutput.Name = "panInputOutput";
             // 
@@ -2119,8 +2116,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridPanelFault.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridPanelFault.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColFault, new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn()});
             this.gridPanelFault.Columns[1].Name = "gridPanelFaultColumn1";
+            this.gridPanelFault.Columns[1].HeaderText = "Acked";
             this.gridPanelFault.Columns[2].Name = "gridPanelFaultColumn2";
+            this.gridPanelFault.Columns[2].HeaderText = "Active";
             this.gridPanelFault.Columns[3].Name = "gridPanelFaultColumn3";
+            this.gridPanelFault.Columns[3].HeaderText = "Restore";
             this.gridPanelFault.Name = "gridPanelFault";
             this.gridPanelFault.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridPanelFault_CellEnter);
             // 
@@ -2132,8 +2132,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridTimeDate.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridTimeDate.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn()});
             this.gridTimeDate.Columns[0].Name = "gridTimeDateColumn1";
+            this.gridTimeDate.Columns[0].HeaderText = "Description";
             this.gridTimeDate.Columns[1].Name = "gridTimeDateColumn2";
+            this.gridTimeDate.Columns[1].HeaderText = "Time";
             this.gridTimeDate.Columns[2].Name = "gridTimeDateColumn3";
+            this.gridTimeDate.Columns[2].HeaderText = "Date";
             this.gridTimeDate.Name = "gridTimeDate";
             this.gridTimeDate.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridTimeDate_CellEnter);
             // 
@@ -2174,8 +2177,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridNacStatus.AllowUserToDeleteRows = false;
             this.gridNacStatus.RowHeadersVisible = false;
             this.gridNacStatus.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridNacStatus.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {new System.Windows.Forms.DataGridViewTextBoxColumn()});
+            this.gridNacStatus.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn()});
             this.gridNacStatus.Columns[0].Name = "gridNacStatusColumn1";
+            this.gridNacStatus.Columns[0].HeaderText = "NAC";
+            this.gridNacStatus.Columns[1].Name = "gridNacStatusColumn2";
+            this.gridNacStatus.Columns[1].HeaderText = "On";
+            this.gridNacStatus.Columns[2].Name = "gridNacStatusColumn3";
+            this.gridNacStatus.Columns[2].HeaderText = "Silenced";
+            this.gridNacStatus.Columns[3].Name = "gridNacStatusColumn4";
+            this.gridNacStatus.Columns[3].HeaderText = "Silence Inhibited";
             this.gridNacStatus.Name = "gridNacStatus";
             this.gridNacStatus.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridNacStatus_CellEnter);
             // 
@@ -2185,14 +2195,20 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridZoneStatus.AllowUserToDeleteRows = false;
             this.gridZoneStatus.RowHeadersVisible = false;
             this.gridZoneStatus.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridZoneStatus.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {new System.Windows.Forms.DataGridViewTextBoxColumn()});
+            this.gridZoneStatus.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn()});
             this.gridZoneStatus.Columns[0].Name = "gridZoneStatusColumn1";
+            this.gridZoneStatus.Columns[0].HeaderText = "Zone";
+            this.gridZoneStatus.Columns[1].Name = "gridZoneStatusColumn2";
+            this.gridZoneStatus.Columns[1].HeaderText = "Disabled";
+            this.gridZoneStatus.Columns[2].Name = "gridZoneStatusColumn3";
+            this.gridZoneStatus.Columns[3].Name = "gridZoneStatusColumn4";
+            this.gridZoneStatus.Columns[3].HeaderText = "Active";
             this.gridZoneStatus.Name = "gridZoneStatus";
             this.gridZoneStatus.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridZoneStatus_CellEnter);
             // 
             // gbxInputOutputZone
             // 
-            this.gbxInputOutputZone.Controls.AddRange(new System.Windows.Forms.Control[] {this.gridZoneLastFive, this.gridZoneFirstFive});
+            this.gbxInputOutputZone.Controls.AddRange(new System.Windows.Forms.Control[] {this.gridZoneFirstFive, this.gridZoneLastFive});
             this.gbxInputOutputZone.Text = "Input Output Zone";
             this.gbxInputOutputZone.Name = "gbxInputOutputZone";
             this.gbxInputOutputZone.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxInputOutputZone_HelpRequested);
@@ -2245,7 +2261,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panSystemSetup
             // 
-            this.panSystemSetup.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblLastScreen, this.btnPreviousOnSysteSetup, this.gbxClockSystem, this.gbxCanadianOption, this.button6, this.gbxDayLightSystem, this.gbxTimerSystem, this.gbxOthersOnSetup, this.gbxBanner});
+            this.panSystemSetup.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblLastScreen, this.gbxClockSystem, this.gbxCanadianOption, this.gbxDayLightSystem, this.gbxTimerSystem, this.gbxOthersOnSetup, this.gbxBanner, this.btnPreviousOnSysteSetup, this.button6});
             this.panSystemSetup.AutoScroll = true;
             this.panSystemSetup.Name = "panSystemSetup";
             this.panSystemSetup.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panSystemSetup_HelpRequested);
@@ -2307,7 +2323,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panANNBUSOption
             // 
-            this.panANNBUSOption.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxAnnZPM, this.gbxANNRelay, this.button5, this.btnPreviousOnAnnBusOption, this.gbxANNPrinter, this.gbxANN80Module, this.gbxAnnLedEnable, this.gbxPiezoEnable});
+            this.panANNBUSOption.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxAnnZPM, this.gbxANNRelay, this.gbxANNPrinter, this.gbxANN80Module, this.gbxAnnLedEnable, this.gbxPiezoEnable, this.button5, this.btnPreviousOnAnnBusOption});
             this.panANNBUSOption.AutoScroll = true;
             this.panANNBUSOption.Name = "panANNBUSOption";
             this.panANNBUSOption.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panANNBUSOption_HelpRequested);
@@ -2321,7 +2337,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panDACTCentralStation
             // 
-            this.panDACTCentralStation.Controls.AddRange(new System.Windows.Forms.Control[] {this.btnPrimary, this.btnPrimaryEvent, this.btnSecondary, this.btnSecondaryEvent, this.cbxBackupCentral, this.btnPreviousOnDACTCentralStation, this.btnNextOnDACTCentralStation});
+            this.panDACTCentralStation.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxBackupCentral, this.btnPrimary, this.btnPrimaryEvent, this.btnSecondary, this.btnSecondaryEvent, this.btnPreviousOnDACTCentralStation, this.btnNextOnDACTCentralStation});
             this.panDACTCentralStation.AutoScroll = true;
             this.panDACTCentralStation.Name = "panDACTCentralStation";
             this.panDACTCentralStation.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panDACTCentralStation_HelpRequested);
@@ -2363,6 +2379,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // uctrlReslnsupport1
             // 
+            this.uctrlReslnsupport1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.uctrlReslnsupport1.BackColor = System.Drawing.SystemColors.Control;
             this.uctrlReslnsupport1.Name = "uctrlReslnsupport1";
             // 
             // panHelp
@@ -3266,21 +3284,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.fileToolStripMenuItem, this.viewToolStripMenuItem, this.helpToolStripMenuItem});
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.firePanelToolStripMenuItem, this.recordOfCompletionToolStripMenuItem, this.inspectionAndTestingToolStripMenuItem, this.connectionSettingsToolStripMenuItem, this.helpAboutToolStripMenuItem, this.uploadDownLoadToolStripMenuItem1, this.exitToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.connectionSettingsToolStripMenuItem, this.exitToolStripMenuItem});
-            this.fileToolStripMenuItem.Text = "File";
-            this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.firePanelToolStripMenuItem, this.recordOfCompletionToolStripMenuItem, this.inspectionAndTestingToolStripMenuItem});
-            this.viewToolStripMenuItem.Text = "View";
-            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.helpAboutToolStripMenuItem, this.uploadDownLoadToolStripMenuItem1});
-            this.helpToolStripMenuItem.Text = "Help";
             this.connectionSettingsToolStripMenuItem.Text = "Connection Settings";
             this.exitToolStripMenuItem.Text = "Exit";
             this.firePanelToolStripMenuItem.Text = "Fire Panel";
             this.recordOfCompletionToolStripMenuItem.Text = "Record of Completion";
             this.inspectionAndTestingToolStripMenuItem.Text = "Inspection and Testing";
-            this.helpAboutToolStripMenuItem.Text = "About";
-            this.uploadDownLoadToolStripMenuItem1.Text = "About PK Plus";
+            this.helpAboutToolStripMenuItem.Text = "Help About";
+            this.uploadDownLoadToolStripMenuItem1.Text = "About";
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripLabel1, this.toolStripLabel2, this.toolStripLabel3});
             this.toolStrip1.Name = "toolStrip1";
             // 
@@ -3290,9 +3302,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1020, 700);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Controls.AddRange(new System.Windows.Forms.Control[] {this.treeViewInspectionAndTesting, this.treeViewRecordofCompletion, this.PanCustConfig, this.PanSaveForConfiguration, this.panRecordOfCompletion, this.panInputOutput, this.panCustomerInformation, this.panServiceTerminal, this.panSystemSetup, this.panSystemStatus, this.panel1, this.panel2, this.panel3, this.panel4, this.panSecondaryCentralStation, this.panSecondaryEventRemaining, this.panCentralStationPrimary, this.panAnn_Bus, this.panANNBUSOption, this.panDACT, this.panDACTCentralStation, this.panPrimaryEventRemaining, this.panHistory, this.panWalkTestData, this.panTroubleShoot, this.panTimeDateInformation, this.uctrlReslnsupport1, this.panHelp});
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {this.PanCustConfig, this.panHelp, this.PanSaveForConfiguration, this.panCustomerInformation, this.panel1, this.panel2, this.panel3, this.panel4, this.panInputOutput, this.panServiceTerminal, this.panSystemSetup, this.panSystemStatus, this.panSecondaryCentralStation, this.panSecondaryEventRemaining, this.panCentralStationPrimary, this.panAnn_Bus, this.panANNBUSOption, this.panDACT, this.panDACTCentralStation, this.panPrimaryEventRemaining, this.panHistory, this.panWalkTestData, this.panTroubleShoot, this.panTimeDateInformation, this.panRecordOfCompletion, this.treeViewRecordofCompletion, this.treeViewInspectionAndTesting, this.uctrlReslnsupport1});
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "PanelConfigutaion";
             this.Text = "Panel Configuration";
@@ -3406,9 +3418,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.Panel panAckEnable;
         private System.Windows.Forms.Panel panSilenceEnable;

@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.GUI;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 using Honeywell.Zenvefen.PKPlus.Panel;
 
 #endregion

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Honeywell.Zenvefen.PKPlus.GUI;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace PanelApplicationAddressable
 {

@@ -1108,7 +1108,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     intRetValue = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);
                 else
+                {
+                    findUsb();
                     intRetValue = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
+                }
                 if (intRetValue != 0 || byteResponseFromPanel == null || byteResponseFromPanel.Length < 15
                     || !checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel))
                 {

@@ -15,10 +15,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         enum cmbBoxCommunication { USB, Ethernet }
         /// <summary>
-        /// Values of Connectionsettings.iFlagForAddressableCommunication.
+        /// Values of Connectionsettings.iFlagForAddressableCommunication (MODEM: GSM).
         /// </summary>
         enum addressableComPort { SERIAL = 1, MODEM = 2, USB = 3, TCP_IP = 4 }
-        enum PROTOCOLID { SERIAL = 1, GSM = 2 }
         /// <summary>
         /// Steps of the configuration upload loop (1 to 6); FACP_MODEM_DISCONNECT ends the loop.
         /// </summary>

@@ -114,7 +114,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byte[] pktArray = new byte[byteResponseFromPack.Length + 1];
                     byteResponseFromPack.CopyTo(pktArray, 0);
                     pktArray[byteResponseFromPack.Length] = 0x0d;
-                    if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.SERIAL) //for addressable panels with COM Port as Communication media
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL) //for addressable panels with COM Port as Communication media
                     {
                         comMgr.InitializeSerialPort();
                         int iLength = comMgr.Write(pktArray);
@@ -135,7 +135,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                         SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.GSM) //for addressable panels with Modem Port as Communication media
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM) //for addressable panels with Modem Port as Communication media
                     {
                         Thread.Sleep(300);
                         setModemFlags();
@@ -182,14 +182,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                     // A dropped modem carrier or a closed COM port ends the download with -1, even
                     // if part of a reply was read.
-                    if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.GSM)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                     {
                         if (bNoCarrierFlag)
                         {
                             return -1;
                         }
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.SERIAL)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                     {
                         if (bComClosed)
                         {
@@ -253,7 +253,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         byte[] pktArray = new byte[byteResponseFromPack.Length + 1];
                         byteResponseFromPack.CopyTo(pktArray, 0);
                         pktArray[byteResponseFromPack.Length] = 0x0d;
-                        if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.SERIAL) //for addressable panels with COM Port as Communication media
+                        if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL) //for addressable panels with COM Port as Communication media
                         {
                             comMgr.InitializeSerialPort();
                             int iLength = comMgr.Write(byteResponseFromPack);
@@ -321,7 +321,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 strTransCode = ((int)DownloadProgramCode.DOWNLOAD_POINT_PROGAM).ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteResponseFromPack);
-                if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.SERIAL) //for addressable panels with COM Port as Communication media
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL) //for addressable panels with COM Port as Communication media
                 {
                     comMgr.InitializeSerialPort();
                     int iLength = comMgr.Write(byteResponseFromPack);
@@ -547,7 +547,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 bool success;
                 int packetLength = 0;
-                if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.SERIAL) //for addressable panels with COM Port as Communication media
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL) //for addressable panels with COM Port as Communication media
                 {
                     comMgr.InitializeSerialPort();
                     int iLength = comMgr.Write(byteResponseFromPack);
@@ -559,7 +559,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == (int)PROTOCOLID.GSM) //for addressable panels with Modem Port as Communication media
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM) //for addressable panels with Modem Port as Communication media
                 {
                     Thread.Sleep(300);
                     setModemFlags();

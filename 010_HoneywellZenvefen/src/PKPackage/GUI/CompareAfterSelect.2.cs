@@ -290,9 +290,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 gridConfigTwo.Rows[iRow].Visible = true;
                 gridConfigTwo[0, iRow].Value = " " + udtObjectTwo.ConfigData.optionModules.dact.serviceTerminal.ringCount.strFeatureDesc;
                 gridConfigTwo.Rows[iRow].Visible = true;
-                // Only column 1 is written for the ring count, with a leading space. Column 2 of
-                // this row is never set here, so it keeps whatever it held before.
-                gridConfigTwo[1, iRow++].Value = " " + udtObjectTwo.ConfigData.optionModules.dact.serviceTerminal.ringCount.strFeatureValue;
+                // Only column 1 is written for the ring count, as for the first configuration.
+                // Column 2 of this row is never set here, so it keeps whatever it held before.
+                gridConfigTwo[1, iRow++].Value = udtObjectTwo.ConfigData.optionModules.dact.serviceTerminal.ringCount.strFeatureValue;
 
                 // Primary zone event codes: a heading plus four rows for each of 10 zones, 41 rows
                 // from row 144.

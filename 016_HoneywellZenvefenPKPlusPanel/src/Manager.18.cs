@@ -588,6 +588,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
            // Assigning the attributes replaces the folder's other attributes rather than adding
            // the hidden flag.
+           objCommDir.Refresh(); // Mono keeps the state read before the folder was made
            objCommDir.Attributes = FileAttributes.Hidden;
 
            DateTime serverTime = DateTime.Now;

@@ -119,6 +119,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
             // The report input folder is marked hidden each time, whether it already existed or
             // was just created.
+            di.Refresh(); // Mono keeps the state read before the folder was made
             di.Attributes = FileAttributes.Hidden;
 
             DateTime currentDateTime = System.DateTime.Now;
@@ -268,6 +269,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
 
 
+            di.Refresh(); // Mono keeps the state read before the folder was made
             di.Attributes = FileAttributes.Hidden;
 
             DateTime currentDateTime = System.DateTime.Now;

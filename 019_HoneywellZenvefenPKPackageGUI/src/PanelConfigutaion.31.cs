@@ -64,6 +64,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 // Assigning Hidden replaces the folder's other attributes rather than adding to
                 // them. It runs on every export.
+                dirRptFile.Refresh(); // Mono keeps the state read before the folder was made
                 dirRptFile.Attributes = FileAttributes.Hidden;
 
                 DateTime dtCurDateTime = DateTime.Now;

@@ -178,6 +178,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 // This assignment replaces all of the folder's attributes with Hidden alone.
                 // Hidden does not stop the files inside from being created.
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -333,6 +334,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\PkPackage\MS5Reports\PK5ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -490,6 +492,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\FS-Tools\AddressableReports\ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -701,6 +704,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\FS-Tools\AddressableReports\ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -830,6 +834,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\FS-Tools\AddressableReports\ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -1083,6 +1088,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\PkPackage\MS5Reports\PK5ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -1385,6 +1391,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\FS-Tools\AddressableReports\ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;
@@ -1508,6 +1515,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (!dirInfo.Exists)
                     Directory.CreateDirectory(@"C:\FS-Tools\AddressableReports\ReportsInput");
 
+                dirInfo.Refresh(); // Mono keeps the state read before the folder was made
                 dirInfo.Attributes = FileAttributes.Hidden;
 
                 DateTime dt = DateTime.Now;

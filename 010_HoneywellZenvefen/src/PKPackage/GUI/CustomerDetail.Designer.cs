@@ -796,6 +796,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.cbxState.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
             this.tbxZipCode.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
             this.tbxPhone.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
+            this.getWriteAccessToolStripMenuItem.Click += new System.EventHandler(this.getWriteAccessToolStripMenuItem_Click);
+            this.userManualToolStripMenuItem.Click += new System.EventHandler(this.userManualToolStripMenuItem_Click);
             // CustomerDetail.2.cs
             this.savedConfigurationToolStripMenuItem.Click += new System.EventHandler(this.savedConfigurationToolStripMenuItem_Click);
             // CustomerDetail.3.cs

@@ -969,5 +969,53 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             Close();
         }
+
+        /// <summary>
+        /// Puts this machine first in the selected customer's in-use list, which gives it write
+        /// access. boolCheckWriteAccess then tells btnConfigureOnCustomer_Click that this machine's
+        /// entry is expected, so no "not closed properly" warning is shown.
+        /// </summary>
+        private void getWriteAccessToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int intSelectedCustId = Convert.ToInt32(gridCustomer["ColCustomerId", gridCustomer.SelectedCells[0].RowIndex].Value);
+                int iRet = bIsAddressable ? new Honeywell.Zenvefen.PKPlus.Panel.Customer().getWriteAccess(intSelectedCustId, Environment.MachineName)
+                    : new Honeywell.Zenvefen.PKPackage.Panel.Customer().getWriteAccess(intSelectedCustId, Environment.MachineName);
+                // 0: moved to the front, 2: already first.
+                if (iRet == 0 || iRet == 2)
+                {
+                    boolCheckWriteAccess = true;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Opens the manual chosen in UserManual. Its choices name panels by point count as the
+        /// grid does: 198 is the 9200, 636 the 9600, 50 the 9050, 5/10 the conventional panel. The
+        /// 954 point panel has no manual path, so it gets the help-file-missing message.
+        /// </summary>
+        private void userManualToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            UserManual objUserManual = new UserManual();
+            if (objUserManual.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            string strManual = null;
+            if (UserManual.strSelectManual.StartsWith("198")) strManual = strHelpFileManual9200;
+            else if (UserManual.strSelectManual.StartsWith("636")) strManual = strHelpFileManual9600;
+            else if (UserManual.strSelectManual.StartsWith("50")) strManual = strHelpFileManual9050;
+            else if (UserManual.strSelectManual.Contains("5/10")) strManual = strHelpFileManual;
+            if (strManual == null || !System.IO.File.Exists(strManual))
+            {
+                MessageBox.Show("Unable to find FS-Tools Help file, Please reinstall the application for launching the application.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Help.ShowHelp(this, strManual);
+        }
     }
 }

@@ -53,7 +53,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 13, 'Test Time Interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 14, 'Phone Line Prefix 1', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 15, 'Phone Line Prefix 2', '' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 16, 'Test Start Time', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 16, 'Test Start Time', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 17, 'Dialing Gain', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 18, 'Reporting Gain', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 19, 'DHCP', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;

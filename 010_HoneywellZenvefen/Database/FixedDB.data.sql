@@ -1871,12 +1871,12 @@ INSERT INTO ZoneTypesDescription (PanelRevisionId) SELECT PanelRevisionId FROM P
 INSERT INTO Messages (MessageId, Message_English) VALUES (0, 'The download password could not be changed.');
 INSERT INTO Messages (MessageId, Message_English) VALUES (1, 'FS-Tools');
 INSERT INTO Messages (MessageId, Message_English) VALUES (2, 'Download Password');
-INSERT INTO Messages (MessageId, Message_English) VALUES (3, '');
-INSERT INTO Messages (MessageId, Message_English) VALUES (4, '');
-INSERT INTO Messages (MessageId, Message_English) VALUES (5, '');
-INSERT INTO Messages (MessageId, Message_English) VALUES (6, '');
-INSERT INTO Messages (MessageId, Message_English) VALUES (7, '');
-INSERT INTO Messages (MessageId, Message_English) VALUES (8, '');
+INSERT INTO Messages (MessageId, Message_English) VALUES (3, 'The changes will be saved. Do you want to continue?');
+INSERT INTO Messages (MessageId, Message_English) VALUES (4, 'Information');
+INSERT INTO Messages (MessageId, Message_English) VALUES (5, 'The configuration has been saved.');
+INSERT INTO Messages (MessageId, Message_English) VALUES (6, 'A configuration of this name already exists.');
+INSERT INTO Messages (MessageId, Message_English) VALUES (7, 'Do you want to overwrite it?');
+INSERT INTO Messages (MessageId, Message_English) VALUES (8, 'The configuration could not be saved to the database.');
 INSERT INTO Messages (MessageId, Message_English) VALUES (9, 'Select a customer record first.');
 INSERT INTO Messages (MessageId, Message_English) VALUES (10, 'Delete Customer Record');
 INSERT INTO Messages (MessageId, Message_English) VALUES (11, 'The customer has a saved configuration. Do you want to delete the customer record and its configuration from the database?');
@@ -1887,7 +1887,7 @@ INSERT INTO Messages (MessageId, Message_English) VALUES (15, 'Invalid customer 
 INSERT INTO Messages (MessageId, Message_English) VALUES (16, 'FS-Tools');
 INSERT INTO Messages (MessageId, Message_English) VALUES (17, 'The customer record could not be deleted.');
 INSERT INTO Messages (MessageId, Message_English) VALUES (18, 'Delete Customer Record');
-INSERT INTO Messages (MessageId, Message_English) VALUES (19, '');
+INSERT INTO Messages (MessageId, Message_English) VALUES (19, 'Error');
 INSERT INTO Messages (MessageId, Message_English) VALUES (20, '');
 INSERT INTO Messages (MessageId, Message_English) VALUES (21, '');
 INSERT INTO Messages (MessageId, Message_English) VALUES (22, '');

@@ -7,13 +7,23 @@ using System.Windows.Forms;
 namespace Honeywell.Zenvefen.PKPlus.GUI
 {
     /// <summary>
-    /// Screen for the second notification circuit. Every handler reads and writes nacs[1] of
+    /// Screen for one notification circuit: NAC 2, and through uctrlNAC3 and uctrlNAC4 also
+    /// NAC 3 and NAC 4. Every handler reads and writes nacs[intNacIndex] of
     /// SystemInformation.objFacp, so this control expects that configuration to be loaded before
     /// any event fires. Each write sets both strFeatureValueDesc and strFeatureValue, then raises
     /// SystemInformation.boolDataChange.
     /// </summary>
     public class uctrlNAC2 : UserControl
     {
+        /// <summary>
+        /// Index into inputOutput.nacs of the circuit this screen edits: 1 for NAC 2, 2 for NAC 3
+        /// (uctrlNAC3) and 3 for NAC 4 (uctrlNAC4). Set once by the constructor.
+        /// </summary>
+        protected readonly int intNacIndex;
+        /// <summary>
+        /// Circuit number shown in the captions and control names, "2", "3" or "4".
+        /// </summary>
+        protected readonly string strNacNumber;
         /// <summary>
         /// Shown when a panel model's help file is not found on disk.
         /// </summary>
@@ -51,28 +61,28 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 this.chkMNSOverride.Enabled = false;
                 // The time box is only opened here. When inhibit is unchecked, the box keeps
                 // whatever enabled state it already had.
-                if (chkNAC2MinuteSilenceInhibitEnabled.Checked) textBoxNAC2SilenceInhibitTime.Enabled = true;
+                if (chkPageMinuteSilenceInhibitEnabled.Checked) textBoxNAC2SilenceInhibitTime.Enabled = true;
             }
             else
             {
                 this.chkNAC2Activate.Enabled = true;
                 this.chkMNSOverride.Enabled = true;
                 textBoxNAC2SilenceInhibitTime.Enabled = false;
-                if (chkNAC2MinuteSilenceInhibitEnabled.Checked)
+                if (chkPageMinuteSilenceInhibitEnabled.Checked)
                 {
                     // With Canadian off and inhibit on, the time is fixed at 300, the top of the
                     // 0-300 range accepted by textBoxNAC2SilenceInhibitTime_Leave.
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValue = "300";
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc = "300";
-                    textBoxNAC2SilenceInhibitTime.Text = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValue = "300";
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc = "300";
+                    textBoxNAC2SilenceInhibitTime.Text = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc;
                     SystemInformation.boolDataChange = true;
                 }
                 else
                 {
                     // With inhibit off, the stored time becomes 0.
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValue = "0";
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc = "0";
-                    textBoxNAC2SilenceInhibitTime.Text = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValue = "0";
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc = "0";
+                    textBoxNAC2SilenceInhibitTime.Text = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -225,8 +235,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // written. The next Leave then stores "" for zones 2-5, or "0" for zone 1.
             if (isInvalid) return;
 
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValueDesc = txtZone1.Text;
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValue = txtZone1.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone1.strFeatureValueDesc = txtZone1.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone1.strFeatureValue = txtZone1.Text;
             SystemInformation.boolDataChange = true;
  
         }
@@ -312,8 +322,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 }
             }
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc = textBoxNAC2SilenceInhibitTime.Text;
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValue = textBoxNAC2SilenceInhibitTime.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc = textBoxNAC2SilenceInhibitTime.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValue = textBoxNAC2SilenceInhibitTime.Text;
             SystemInformation.boolDataChange = true;
         }
         #endregion ---- VARIABLE ASSIGNMENT
@@ -370,8 +380,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 setLabel(ref objFacp);
             }
             // Captured after FillValues so that it reflects the loaded auto-silence selection.
-            if (cmbNACAutoSilence.SelectedItem != null)
-                strNACSilence = cmbNACAutoSilence.SelectedItem.ToString();
+            if (cmbPageAutoSilence.SelectedItem != null)
+                strNACSilence = cmbPageAutoSilence.SelectedItem.ToString();
             return 0;
     
         }
@@ -413,28 +423,28 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private int FillCombos(ref Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp)
         {
             int index = 0;
-            for (index = 0; index < objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault.Length; index++)
+            for (index = 0; index < objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault.Length; index++)
             {
-                cmbNACAutoSilence.Items.Add(objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[index].strDesc);
+                cmbPageAutoSilence.Items.Add(objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[index].strDesc);
             }
 
-            for (index = 0; index < objFacp.systemConfigData.inputOutput.nacs[1].coding.udtDefault.Length; index++)
+            for (index = 0; index < objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.udtDefault.Length; index++)
             {
-                cmbNACCoding.Items.Add(objFacp.systemConfigData.inputOutput.nacs[1].coding.udtDefault[index].strDesc);
+                cmbNACCoding.Items.Add(objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.udtDefault[index].strDesc);
             }
-            for (index = 0; index < objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault.Length; index++)
+            for (index = 0; index < objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault.Length; index++)
             {
-                if (objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[index].strDesc != null
-                    || objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[index].strDesc != "" )
+                if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[index].strDesc != null
+                    || objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[index].strDesc != "" )
                 {
                     // Entries whose text contains "Future" are left out, so combo index and
                     // udtDefault index can differ. This is why the handlers match by text.
-                    if (objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[index].strDesc.Contains("Future"))
+                    if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[index].strDesc.Contains("Future"))
                     {
                         continue;
                     }
                 }
-                cmbNACTypeCode.Items.Add(objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[index].strDesc);
+                cmbNACTypeCode.Items.Add(objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[index].strDesc);
             }
 
             return 0;
@@ -442,77 +452,77 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// Copies nacs[1] into the controls. Each Checked or SelectedItem assignment that changes a
+        /// Copies nacs[intNacIndex] into the controls. Each Checked or SelectedItem assignment that changes a
         /// value raises the matching handler. Always returns 0.
         /// </summary>
         private int FillValues(ref Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp)
         {
             // A stored zone of "255" leaves the box as the designer set it: "0" for zone 1, empty
             // for the others.
-            if (objFacp.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValue != "255")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone1.strFeatureValue != "255")
             {
-                txtZone1.Text = objFacp.systemConfigData.inputOutput.nacs[1].zone1.strFeatureValue;
+                txtZone1.Text = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone1.strFeatureValue;
             }
-            if (objFacp.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValue != "255")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone2.strFeatureValue != "255")
             {
-                txtZone2.Text = objFacp.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValue;
+                txtZone2.Text = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone2.strFeatureValue;
             }
-            if (objFacp.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue != "255")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone3.strFeatureValue != "255")
             {
-                txtZone3.Text = objFacp.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue;
+                txtZone3.Text = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone3.strFeatureValue;
             }
-            if (objFacp.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValue != "255")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone4.strFeatureValue != "255")
             {
-                txtZone4.Text = objFacp.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValue;
+                txtZone4.Text = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone4.strFeatureValue;
             }
-            if (objFacp.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValue != "255")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone5.strFeatureValue != "255")
             {
-                txtZone5.Text = objFacp.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValue;
+                txtZone5.Text = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone5.strFeatureValue;
             }
             // Only the text "True" checks the box; any other description unchecks it.
-            if (objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValueDesc == "True")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValueDesc == "True")
             {
-                chkNAC2MinuteSilenceInhibitEnabled.Checked = true;
+                chkPageMinuteSilenceInhibitEnabled.Checked = true;
             }
             else
             {
-                chkNAC2MinuteSilenceInhibitEnabled.Checked = false;
+                chkPageMinuteSilenceInhibitEnabled.Checked = false;
 
             }
 
 
             // Read after the inhibit box is set, so it picks up any time the inhibit handler has
             // just rewritten.
-            textBoxNAC2SilenceInhibitTime.Text = objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc;
+            textBoxNAC2SilenceInhibitTime.Text = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc;
 
-            if (objFacp.systemConfigData.inputOutput.nacs[1].silenceable.strFeatureValueDesc == "True")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.strFeatureValueDesc == "True")
             {
                 chkNACSilenceable.Checked = true;
-                cmbNACAutoSilence.Enabled = true;
+                cmbPageAutoSilence.Enabled = true;
             }
             else
             {
                 chkNACSilenceable.Checked = false;
-                cmbNACAutoSilence.Enabled = false;
+                cmbPageAutoSilence.Enabled = false;
             }
 
             // A description not in the list leaves the combo without the loaded value.
-            cmbNACAutoSilence.SelectedItem = objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValueDesc;
-            cmbNACCoding.SelectedItem = objFacp.systemConfigData.inputOutput.nacs[1].coding.strFeatureValueDesc;
+            cmbPageAutoSilence.SelectedItem = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValueDesc;
+            cmbNACCoding.SelectedItem = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValueDesc;
             // Selecting the type code raises cmbNACTypeCode_SelectedIndexChanged. That sets
             // grpSynchType's enabled state before the radio buttons are loaded.
-            cmbNACTypeCode.SelectedItem = objFacp.systemConfigData.inputOutput.nacs[1].typeCode.strFeatureValueDesc;
+            cmbNACTypeCode.SelectedItem = objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.strFeatureValueDesc;
 
             // An unrecognised sync description leaves every radio button unchecked.
-            if (objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.strFeatureValueDesc == "System Sensor")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.strFeatureValueDesc == "System Sensor")
             {
                 rdbSystemSensor.Checked = true;
             }
-            else if (objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.strFeatureValueDesc == "Wheelock")
+            else if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.strFeatureValueDesc == "Wheelock")
             {
                 rdbWheelock.Checked = true;
             }
-            else if (objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.strFeatureValueDesc == "Gentex")
+            else if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.strFeatureValueDesc == "Gentex")
             {
                 rdbGentex.Checked = true;
             }
@@ -520,7 +530,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // The box starts unchecked. Checking it raises chkNACEnabled_CheckedChanged, which
             // calls EnableNAC. Leaving it unchecked raises no event, so DisableNAC is called
             // directly.
-            if (objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.strFeatureValueDesc == "True")
+            if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.strFeatureValueDesc == "True")
             {
                 chkNACEnabled.Checked = true;
             }
@@ -532,7 +542,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // MNS values are loaded only for models where the boxes are visible.
             if (!(objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES50) && !(objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9050))
             {
-                if (objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.strFeatureValueDesc == "True")
+                if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.strFeatureValueDesc == "True")
                 {
                     chkMNSOverride.Checked = true;
                 }
@@ -541,7 +551,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     chkMNSOverride.Checked = false;
                 }
 
-                if (objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.strFeatureValueDesc == "True")
+                if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.strFeatureValueDesc == "True")
                 {
                     chkNAC2Activate.Checked = true;
                 }
@@ -553,7 +563,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // Walktest is loaded only for 9900, ES200 and ES50.
             if (((objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9900)) || ((objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES200)) || (objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES50))
             {
-                if (objFacp.systemConfigData.inputOutput.nacs[1].nacWalktest.strFeatureValueDesc == "True")
+                if (objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nacWalktest.strFeatureValueDesc == "True")
                 {
                     chkWalktest.Checked = true;
                 }
@@ -578,20 +588,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (chkNACSilenceable.Checked == false)
             {
                 strSelectedText = "False";
-                cmbNACAutoSilence.Enabled = false;
+                cmbPageAutoSilence.Enabled = false;
             }
             else
             {
                 strSelectedText = "True";
-                cmbNACAutoSilence.Enabled = true;
+                cmbPageAutoSilence.Enabled = true;
             }
 
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].silenceable.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].silenceable.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].silenceable.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].silenceable.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].silenceable.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].silenceable.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].silenceable.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -609,12 +619,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             string strSelectedText = null;
             strSelectedText = cmbNACTypeCode.SelectedItem.ToString();
 
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].typeCode.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].typeCode.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].typeCode.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].typeCode.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -661,8 +671,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             isInvalid = ValidateZoneValue(txtZone2);
             if (isInvalid) return;
 
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValueDesc = txtZone2.Text;
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone2.strFeatureValue = txtZone2.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone2.strFeatureValueDesc = txtZone2.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone2.strFeatureValue = txtZone2.Text;
             SystemInformation.boolDataChange = true;
 
         }
@@ -684,8 +694,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             isInvalid = ValidateZoneValue(txtZone3);
             if (isInvalid) return;
 
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValueDesc = txtZone3.Text;
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue = txtZone3.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone3.strFeatureValueDesc = txtZone3.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone3.strFeatureValue = txtZone3.Text;
             SystemInformation.boolDataChange = true;
 
         }
@@ -707,8 +717,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             isInvalid = ValidateZoneValue(txtZone4);
             if (isInvalid) return;
 
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValueDesc = txtZone4.Text;
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone4.strFeatureValue = txtZone4.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone4.strFeatureValueDesc = txtZone4.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone4.strFeatureValue = txtZone4.Text;
             SystemInformation.boolDataChange = true;
 
         }
@@ -730,21 +740,21 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             isInvalid = ValidateZoneValue(txtZone5);
             if (isInvalid) return;
 
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValueDesc = txtZone5.Text;
-            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].zone5.strFeatureValue = txtZone5.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone5.strFeatureValueDesc = txtZone5.Text;
+            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].zone5.strFeatureValue = txtZone5.Text;
             SystemInformation.boolDataChange = true;
 
         }
 
         /// <summary>
-        /// Maps the chosen auto-silence text to nacs[1].autoSilence. On a 9050 with the Canadian
+        /// Maps the chosen auto-silence text to nacs[intNacIndex].autoSilence. On a 9050 with the Canadian
         /// check box ticked, only "No Auto Silence" and "20 Minute Auto Silence" are kept, as the
         /// context help for this combo says.
         /// </summary>
         private void cmbNACAutoSilence_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Read first, so a re-entered call sees the item it was raised for.
-            strNACSilence = cmbNACAutoSilence.SelectedItem.ToString();
+            strNACSilence = cmbPageAutoSilence.SelectedItem.ToString();
             if (SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9050)
             {
                 if (uctrlSystemSettingsMS9050.chkCanadianOption_MS9050.Checked)
@@ -753,18 +763,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // index 4.
                     if (strNACSilence != "No Auto Silence" && strNACSilence != "20 Minute Auto Silence")
                     {
-                        if (cmbNACAutoSilence.SelectedIndex != 0)
+                        if (cmbPageAutoSilence.SelectedIndex != 0)
                         {
                             // Changing SelectedIndex raises this handler again, so the new item is
                             // processed by a nested call before this one continues.
-                            cmbNACAutoSilence.SelectedIndex = 4;
-                            string strSelectedText = cmbNACAutoSilence.SelectedItem.ToString();
-                            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault.Length; i++)
+                            cmbPageAutoSilence.SelectedIndex = 4;
+                            string strSelectedText = cmbPageAutoSilence.SelectedItem.ToString();
+                            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault.Length; i++)
                             {
-                                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc)
+                                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc)
                                 {
-                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc;
-                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strVal;
+                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc;
+                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strVal;
                                     SystemInformation.boolDataChange = true;
                                 }
                             }
@@ -776,28 +786,28 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // only when that index differs from the current one.
                         if (strNACSilence == "20 Minute Auto Silence")
                         {
-                            cmbNACAutoSilence.SelectedIndex = 4;
-                            string strSelectedText = cmbNACAutoSilence.SelectedItem.ToString();
-                            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault.Length; i++)
+                            cmbPageAutoSilence.SelectedIndex = 4;
+                            string strSelectedText = cmbPageAutoSilence.SelectedItem.ToString();
+                            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault.Length; i++)
                             {
-                                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc)
+                                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc)
                                 {
-                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc;
-                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strVal;
+                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc;
+                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strVal;
                                     SystemInformation.boolDataChange = true;
                                 }
                             }
                         }
                         else if (strNACSilence == "No Auto Silence")
                         {
-                            cmbNACAutoSilence.SelectedIndex = 0;
-                            string strSelectedText = cmbNACAutoSilence.SelectedItem.ToString();
-                            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault.Length; i++)
+                            cmbPageAutoSilence.SelectedIndex = 0;
+                            string strSelectedText = cmbPageAutoSilence.SelectedItem.ToString();
+                            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault.Length; i++)
                             {
-                                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc)
+                                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc)
                                 {
-                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc;
-                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strVal;
+                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc;
+                                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strVal;
                                     SystemInformation.boolDataChange = true;
                                 }
                             }
@@ -806,13 +816,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 else
                 {
-                    string strSelectedText = cmbNACAutoSilence.SelectedItem.ToString();
-                    for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault.Length; i++)
+                    string strSelectedText = cmbPageAutoSilence.SelectedItem.ToString();
+                    for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault.Length; i++)
                     {
-                        if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc)
+                        if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc)
                         {
-                            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc;
-                            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strVal;
+                            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc;
+                            SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strVal;
                             SystemInformation.boolDataChange = true;
                         }
                     }
@@ -821,13 +831,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             else
             {
                 // Other models, or a 9050 without the Canadian option, store the choice as it is.
-                string strSelectedText = cmbNACAutoSilence.SelectedItem.ToString();
-                for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault.Length; i++)
+                string strSelectedText = cmbPageAutoSilence.SelectedItem.ToString();
+                for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault.Length; i++)
                 {
-                    if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc)
+                    if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc)
                     {
-                        SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strDesc;
-                        SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].autoSilence.udtDefault[i].strVal;
+                        SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strDesc;
+                        SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].autoSilence.udtDefault[i].strVal;
                         SystemInformation.boolDataChange = true;
                     }
                 }
@@ -842,12 +852,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
 
             string strSelectedText = cmbNACCoding.SelectedItem.ToString();
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -855,29 +865,29 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             // For stored coding values "5" and "6", silence inhibit is forced on, locked, and its
             // time set to 300.
-            if (SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.strFeatureValue == "5" || SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].coding.strFeatureValue=="6")
+            if (SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValue == "5" || SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValue=="6")
             {
-                chkNAC2MinuteSilenceInhibitEnabled.Enabled = false;
+                chkPageMinuteSilenceInhibitEnabled.Enabled = false;
                 // Checking raises chkNAC2MinuteSilenceInhibitEnabled_CheckedChanged. The lines
                 // after it run afterwards, so they decide the final state of the time box and of
                 // the stored values.
-                chkNAC2MinuteSilenceInhibitEnabled.Checked = true;
+                chkPageMinuteSilenceInhibitEnabled.Checked = true;
                 textBoxNAC2SilenceInhibitTime.Enabled = false;
                 textBoxNAC2SilenceInhibitTime.Text = "300";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValue = "1";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValueDesc = "1";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValue = textBoxNAC2SilenceInhibitTime.Text;
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc = textBoxNAC2SilenceInhibitTime.Text;
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValue = "1";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValueDesc = "1";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValue = textBoxNAC2SilenceInhibitTime.Text;
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc = textBoxNAC2SilenceInhibitTime.Text;
                 SystemInformation.boolDataChange = true;
             }
-            else if (uctrlSystemSettings.bCanadianOption && chkNAC2MinuteSilenceInhibitEnabled.Checked)
+            else if (uctrlSystemSettings.bCanadianOption && chkPageMinuteSilenceInhibitEnabled.Checked)
             {
-                chkNAC2MinuteSilenceInhibitEnabled.Enabled = true;
+                chkPageMinuteSilenceInhibitEnabled.Enabled = true;
                 textBoxNAC2SilenceInhibitTime.Enabled = true;
             }
             else
             {
-                chkNAC2MinuteSilenceInhibitEnabled.Enabled = true;
+                chkPageMinuteSilenceInhibitEnabled.Enabled = true;
             }
         }
 
@@ -887,12 +897,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         private void synchTypeToFacp(string strSelectedText)
         {
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].synchronizationType.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].synchronizationType.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -930,14 +940,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// Locks every NAC 2 feature while the circuit is disabled. The silence-inhibit time box
+        /// Locks every feature of this NAC while the circuit is disabled. The silence-inhibit time box
         /// and the sync brand buttons keep their values.
         /// </summary>
         private void DisableNAC()
         {
-            chkNAC2MinuteSilenceInhibitEnabled.Enabled = false;
+            chkPageMinuteSilenceInhibitEnabled.Enabled = false;
             chkNACSilenceable.Enabled = false;
-            cmbNACAutoSilence.Enabled = false;
+            cmbPageAutoSilence.Enabled = false;
             cmbNACCoding.Enabled = false;
             cmbNACTypeCode.Enabled = false;
             grpZones.Enabled = false;
@@ -956,15 +966,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         private void EnableNAC()
         {
-            chkNAC2MinuteSilenceInhibitEnabled.Enabled = true;
+            chkPageMinuteSilenceInhibitEnabled.Enabled = true;
             chkNACSilenceable.Enabled = true;
             if (chkNACSilenceable.Checked)
             {
-                cmbNACAutoSilence.Enabled = true;
+                cmbPageAutoSilence.Enabled = true;
             }
             else
             {
-                cmbNACAutoSilence.Enabled = false;
+                cmbPageAutoSilence.Enabled = false;
             }
             cmbNACCoding.Enabled = true;
             cmbNACTypeCode.Enabled = true;
@@ -993,12 +1003,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 DisableNAC();
             }
 
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACEnabled.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACEnabled.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -1013,7 +1023,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             string strSelectedText = null;
 
-            if (chkNAC2MinuteSilenceInhibitEnabled.Checked)
+            if (chkPageMinuteSilenceInhibitEnabled.Checked)
             {
                 strSelectedText = "True";
             }
@@ -1022,34 +1032,37 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 strSelectedText = "False";
             }
 
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
 
-            // On a 9200 with the Canadian option, the inhibit boxes reached through btnPrevious,
-            // uctrlNAC3 and uctrlNAC4 are set to match this one.
+            // On a 9200 with the Canadian option, the inhibit boxes reached through btnPrevious and
+            // the other two NAC screens are set to match this one. NAC 3 and NAC 4 are set in that
+            // order, and NAC 2 takes the place of the screen running this handler.
             if (SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9200)
             {
                 if (uctrlSystemSettings.bCanadianOption)
                 {
-                    if (chkNAC2MinuteSilenceInhibitEnabled.Checked)
+                    System.Windows.Forms.CheckBox chkOtherNAC3 = (intNacIndex == 2) ? uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled : uctrlNAC3.chk3MinuteSilenceInhibitEnabled;
+                    System.Windows.Forms.CheckBox chkOtherNAC4 = (intNacIndex == 3) ? uctrlNAC2.chkNAC2MinuteSilenceInhibitEnabled : uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled;
+                    if (chkPageMinuteSilenceInhibitEnabled.Checked)
                         {
                             btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked = true;
-                            uctrlNAC3.chk3MinuteSilenceInhibitEnabled.Checked = true;
-                            uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled.Checked = true;
+                            chkOtherNAC3.Checked = true;
+                            chkOtherNAC4.Checked = true;
                         
                         }
                         else
                         {
                             btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked = false;
-                            uctrlNAC3.chk3MinuteSilenceInhibitEnabled.Checked = false;
-                            uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled.Checked = false;
+                            chkOtherNAC3.Checked = false;
+                            chkOtherNAC4.Checked = false;
                         }
                 }
             }
@@ -1059,7 +1072,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (uctrlSystemSettingsMS9050.chkCanadianOption_MS9050.Checked)
                 {
-                    if (chkNAC2MinuteSilenceInhibitEnabled.Checked)
+                    if (chkPageMinuteSilenceInhibitEnabled.Checked)
                     {
                         btnPrevious.chkNAC1MinuteSilenceableEnabled.Checked = true;
                     }
@@ -1073,19 +1086,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // written above. With inhibit on and Canadian "1", the time is editable. With Canadian
             // "0", it is fixed at 300. Example: turning inhibit on with Canadian "0" stores 300
             // and locks the box.
-            if (SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValue == "1" && SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue == "1")
+            if (SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValue == "1" && SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue == "1")
             {
                 textBoxNAC2SilenceInhibitTime.Enabled = true;
             }
-            else if (SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].oneminuteSilenceInhibit.strFeatureValue == "1" && SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue == "0")
+            else if (SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValue == "1" && SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue == "0")
             {
                 textBoxNAC2SilenceInhibitTime.Enabled = false;
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValue = "300";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc = "300";
-                textBoxNAC2SilenceInhibitTime.Text = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].SilenceInhibitTime.strFeatureValueDesc;
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValue = "300";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc = "300";
+                textBoxNAC2SilenceInhibitTime.Text = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc;
                 SystemInformation.boolDataChange = true;
             }
-            else if (!chkNAC2MinuteSilenceInhibitEnabled.Checked)
+            else if (!chkPageMinuteSilenceInhibitEnabled.Checked)
             {
                 textBoxNAC2SilenceInhibitTime.Enabled = false;
             }
@@ -1275,12 +1288,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 chkMNSOverride.Enabled = true;
             }
 
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSActivate.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSActivate.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -1302,12 +1315,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 chkNAC2Activate.Enabled = true;
             }
 
-            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.udtDefault.Length; i++)
+            for (int i = 0; i < SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.udtDefault.Length; i++)
             {
-                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.udtDefault[i].strDesc)
+                if (strSelectedText == SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.udtDefault[i].strDesc)
                 {
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.udtDefault[i].strDesc;
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nACMNSOverride.udtDefault[i].strVal;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.strFeatureValueDesc = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.udtDefault[i].strDesc;
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.strFeatureValue = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nACMNSOverride.udtDefault[i].strVal;
                     SystemInformation.boolDataChange = true;
                 }
             }
@@ -1333,13 +1346,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             if (chkWalktest.Checked)
             {
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nacWalktest.strFeatureValueDesc = "True";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nacWalktest.strFeatureValue = "1";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nacWalktest.strFeatureValueDesc = "True";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nacWalktest.strFeatureValue = "1";
             }
             else
             {
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nacWalktest.strFeatureValueDesc = "False";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[1].nacWalktest.strFeatureValue = "0";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nacWalktest.strFeatureValueDesc = "False";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].nacWalktest.strFeatureValue = "0";
 
             }
             SystemInformation.boolDataChange = true;
@@ -1378,7 +1391,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private System.Windows.Forms.TextBox textBoxNAC2SilenceInhibitTime;
         private System.Windows.Forms.Label labelNAC2SilenceInhibitTime;
         /// <summary>
-        /// These two are static. Every instance shares them, other screens can reach them, and each
+        /// These two are static and belong to NAC 2. uctrlNAC3 and uctrlNAC4 declare their own
+        /// pair. Every instance of a screen shares its pair, other screens can reach them, and each
         /// call to InitializeComponent replaces them with the newest instance's controls.
         /// </summary>
         public static System.Windows.Forms.CheckBox chkNAC2MinuteSilenceInhibitEnabled;
@@ -1386,10 +1400,60 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Builds the controls. This also reassigns the two static fields above.
+        /// The static inhibit box of the screen for intNacIndex: uctrlNAC2's, uctrlNAC3's or
+        /// uctrlNAC4's. Every handler goes through this, so it works on the newest instance's box
+        /// of its own screen, as when each screen was a separate copy.
         /// </summary>
-        public uctrlNAC2()
+        private System.Windows.Forms.CheckBox chkPageMinuteSilenceInhibitEnabled
         {
+            get
+            {
+                if (intNacIndex == 2) return uctrlNAC3.chk3MinuteSilenceInhibitEnabled;
+                if (intNacIndex == 3) return uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled;
+                return chkNAC2MinuteSilenceInhibitEnabled;
+            }
+            set
+            {
+                if (intNacIndex == 2) uctrlNAC3.chk3MinuteSilenceInhibitEnabled = value;
+                else if (intNacIndex == 3) uctrlNAC4.chkNAC4MinuteSilenceInhibitEnabled = value;
+                else chkNAC2MinuteSilenceInhibitEnabled = value;
+            }
+        }
+
+        /// <summary>
+        /// The static auto-silence combo of the screen for intNacIndex, picked the same way.
+        /// </summary>
+        private System.Windows.Forms.ComboBox cmbPageAutoSilence
+        {
+            get
+            {
+                if (intNacIndex == 2) return uctrlNAC3.cmbNACAutoSilence;
+                if (intNacIndex == 3) return uctrlNAC4.cmbNACAutoSilence;
+                return cmbNACAutoSilence;
+            }
+            set
+            {
+                if (intNacIndex == 2) uctrlNAC3.cmbNACAutoSilence = value;
+                else if (intNacIndex == 3) uctrlNAC4.cmbNACAutoSilence = value;
+                else cmbNACAutoSilence = value;
+            }
+        }
+
+        /// <summary>
+        /// Builds the NAC 2 screen, working on nacs[1].
+        /// </summary>
+        public uctrlNAC2() : this(1)
+        {
+        }
+
+        /// <summary>
+        /// Builds the screen for nacs[intNacIndex]; uctrlNAC3 and uctrlNAC4 pass 2 and 3. This also
+        /// reassigns that screen's two static fields.
+        /// </summary>
+        protected uctrlNAC2(int intNacIndex)
+        {
+            this.intNacIndex = intNacIndex;
+            this.strNacNumber = (intNacIndex + 1).ToString();
             InitializeComponent();
         }
 
@@ -1430,9 +1494,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkMNSOverride = new System.Windows.Forms.CheckBox();
             this.cmbNACTypeCode = new System.Windows.Forms.ComboBox();
             this.chkNACSilenceable = new System.Windows.Forms.CheckBox();
-            chkNAC2MinuteSilenceInhibitEnabled = new System.Windows.Forms.CheckBox();
+            chkPageMinuteSilenceInhibitEnabled = new System.Windows.Forms.CheckBox();
             this.cmbNACCoding = new System.Windows.Forms.ComboBox();
-            cmbNACAutoSilence = new System.Windows.Forms.ComboBox();
+            cmbPageAutoSilence = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.chkNACEnabled = new System.Windows.Forms.CheckBox();
@@ -1512,7 +1576,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(118, 17);
             this.label8.TabIndex = 14;
-            this.label8.Text = "NAC 2 - 5th Zone";
+            this.label8.Text = "NAC " + strNacNumber + " - 5th Zone";
             // 
             // label7
             // 
@@ -1522,7 +1586,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(118, 17);
             this.label7.TabIndex = 13;
-            this.label7.Text = "NAC 2 - 4th Zone";
+            this.label7.Text = "NAC " + strNacNumber + " - 4th Zone";
             // 
             // label6
             // 
@@ -1532,7 +1596,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(119, 17);
             this.label6.TabIndex = 7;
-            this.label6.Text = "NAC 2 - 3rd Zone";
+            this.label6.Text = "NAC " + strNacNumber + " - 3rd Zone";
             // 
             // label4
             // 
@@ -1542,7 +1606,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(117, 17);
             this.label4.TabIndex = 5;
-            this.label4.Text = "NAC 2 - 1st Zone";
+            this.label4.Text = "NAC " + strNacNumber + " - 1st Zone";
             // 
             // label5
             // 
@@ -1552,7 +1616,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(122, 17);
             this.label5.TabIndex = 6;
-            this.label5.Text = "NAC 2 - 2nd Zone";
+            this.label5.Text = "NAC " + strNacNumber + " - 2nd Zone";
             // 
             // rdbSystemSensor
             // 
@@ -1580,7 +1644,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.grpSynchType.Size = new System.Drawing.Size(509, 100);
             this.grpSynchType.TabIndex = 2;
             this.grpSynchType.TabStop = false;
-            this.grpSynchType.Text = "NAC 2 Synchronization Types -- ( Only relevant for Sync. Strobe NAC Type)";
+            this.grpSynchType.Text = "NAC " + strNacNumber + " Synchronization Types -- ( Only relevant for Sync. Strobe NAC Type)";
             this.grpSynchType.Enter += new System.EventHandler(this.grpSynchType_Enter);
             // 
             // rdbGentex
@@ -1650,7 +1714,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.toolStripLabel1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Size = new System.Drawing.Size(289, 22);
-            this.toolStripLabel1.Text = "System Info -> Input /Output -> NAC 2";
+            this.toolStripLabel1.Text = "System Info -> Input /Output -> NAC " + strNacNumber;
             // 
             // groupBox3
             // 
@@ -1662,9 +1726,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox3.Controls.Add(this.chkMNSOverride);
             this.groupBox3.Controls.Add(this.cmbNACTypeCode);
             this.groupBox3.Controls.Add(this.chkNACSilenceable);
-            this.groupBox3.Controls.Add(chkNAC2MinuteSilenceInhibitEnabled);
+            this.groupBox3.Controls.Add(chkPageMinuteSilenceInhibitEnabled);
             this.groupBox3.Controls.Add(this.cmbNACCoding);
-            this.groupBox3.Controls.Add(cmbNACAutoSilence);
+            this.groupBox3.Controls.Add(cmbPageAutoSilence);
             this.groupBox3.Controls.Add(this.label1);
             this.groupBox3.Controls.Add(this.label2);
             this.groupBox3.Controls.Add(this.chkNACEnabled);
@@ -1677,7 +1741,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox3.Size = new System.Drawing.Size(643, 452);
             this.groupBox3.TabIndex = 1;
             this.groupBox3.TabStop = false;
-            this.groupBox3.Text = "NAC 2 Features";
+            this.groupBox3.Text = "NAC " + strNacNumber + " Features";
             // 
             // label9
             // 
@@ -1692,7 +1756,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.textBoxNAC2SilenceInhibitTime.Enabled = false;
             this.textBoxNAC2SilenceInhibitTime.Location = new System.Drawing.Point(444, 73);
-            this.textBoxNAC2SilenceInhibitTime.Name = "textBoxNAC2SilenceInhibitTime";
+            this.textBoxNAC2SilenceInhibitTime.Name = "textBoxNAC" + strNacNumber + "SilenceInhibitTime";
             this.textBoxNAC2SilenceInhibitTime.Size = new System.Drawing.Size(100, 22);
             this.textBoxNAC2SilenceInhibitTime.TabIndex = 30;
             this.textBoxNAC2SilenceInhibitTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxNAC2SilenceInhibitTime_KeyPress);
@@ -1702,7 +1766,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.labelNAC2SilenceInhibitTime.AutoSize = true;
             this.labelNAC2SilenceInhibitTime.Location = new System.Drawing.Point(342, 75);
-            this.labelNAC2SilenceInhibitTime.Name = "labelNAC2SilenceInhibitTime";
+            this.labelNAC2SilenceInhibitTime.Name = "labelNAC" + strNacNumber + "SilenceInhibitTime";
             this.labelNAC2SilenceInhibitTime.Size = new System.Drawing.Size(95, 17);
             this.labelNAC2SilenceInhibitTime.TabIndex = 29;
             this.labelNAC2SilenceInhibitTime.Text = "Silence Inhibit";
@@ -1715,7 +1779,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkWalktest.Name = "chkWalktest";
             this.chkWalktest.Size = new System.Drawing.Size(128, 21);
             this.chkWalktest.TabIndex = 25;
-            this.chkWalktest.Text = "NAC 2 Walktest";
+            this.chkWalktest.Text = "NAC " + strNacNumber + " Walktest";
             this.chkWalktest.UseVisualStyleBackColor = true;
             this.chkWalktest.Visible = false;
             this.chkWalktest.CheckedChanged += new System.EventHandler(this.chkWalktest_CheckedChanged);
@@ -1725,10 +1789,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkNAC2Activate.AutoSize = true;
             this.chkNAC2Activate.Location = new System.Drawing.Point(32, 192);
             this.chkNAC2Activate.Margin = new System.Windows.Forms.Padding(4);
-            this.chkNAC2Activate.Name = "chkNAC2Activate";
+            this.chkNAC2Activate.Name = "chkNAC" + strNacNumber + "Activate";
             this.chkNAC2Activate.Size = new System.Drawing.Size(158, 21);
             this.chkNAC2Activate.TabIndex = 5;
-            this.chkNAC2Activate.Text = "NAC 2 MNS Activate";
+            this.chkNAC2Activate.Text = "NAC " + strNacNumber + " MNS Activate";
             this.chkNAC2Activate.UseVisualStyleBackColor = true;
             this.chkNAC2Activate.CheckedChanged += new System.EventHandler(this.chkNAC2Activate_CheckedChanged);
             this.chkNAC2Activate.Enter += new System.EventHandler(this.chkNAC2Activate_Enter);
@@ -1741,7 +1805,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkMNSOverride.Name = "chkMNSOverride";
             this.chkMNSOverride.Size = new System.Drawing.Size(163, 21);
             this.chkMNSOverride.TabIndex = 4;
-            this.chkMNSOverride.Text = "NAC 2 MNS Override";
+            this.chkMNSOverride.Text = "NAC " + strNacNumber + " MNS Override";
             this.chkMNSOverride.UseVisualStyleBackColor = true;
             this.chkMNSOverride.CheckedChanged += new System.EventHandler(this.chkMNSOverride_CheckedChanged);
             this.chkMNSOverride.Enter += new System.EventHandler(this.chkMNSOverride_Enter);
@@ -1766,23 +1830,24 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkNACSilenceable.Name = "chkNACSilenceable";
             this.chkNACSilenceable.Size = new System.Drawing.Size(147, 21);
             this.chkNACSilenceable.TabIndex = 3;
-            this.chkNACSilenceable.Text = "NAC 2 Silenceable";
+            this.chkNACSilenceable.Text = "NAC " + strNacNumber + " Silenceable";
             this.chkNACSilenceable.UseVisualStyleBackColor = true;
             this.chkNACSilenceable.CheckedChanged += new System.EventHandler(this.chkNACSilenceable_CheckedChanged_1);
             this.chkNACSilenceable.Enter += new System.EventHandler(this.chkNACSilenceable_Enter);
             // 
             // chkNAC2MinuteSilenceInhibitEnabled
             // 
-            chkNAC2MinuteSilenceInhibitEnabled.AutoSize = true;
-            chkNAC2MinuteSilenceInhibitEnabled.Location = new System.Drawing.Point(32, 74);
-            chkNAC2MinuteSilenceInhibitEnabled.Margin = new System.Windows.Forms.Padding(4);
-            chkNAC2MinuteSilenceInhibitEnabled.Name = "chkNAC2MinuteSilenceInhibitEnabled";
-            chkNAC2MinuteSilenceInhibitEnabled.Size = new System.Drawing.Size(226, 21);
-            chkNAC2MinuteSilenceInhibitEnabled.TabIndex = 2;
-            chkNAC2MinuteSilenceInhibitEnabled.Text = "NAC 2 - Silence Inhibit Enabled";
-            chkNAC2MinuteSilenceInhibitEnabled.UseVisualStyleBackColor = true;
-            chkNAC2MinuteSilenceInhibitEnabled.CheckedChanged += new System.EventHandler(this.chkNAC2MinuteSilenceInhibitEnabled_CheckedChanged);
-            chkNAC2MinuteSilenceInhibitEnabled.Enter += new System.EventHandler(this.chkNAC2MinuteSilenceInhibitEnabled_Enter);
+            chkPageMinuteSilenceInhibitEnabled.AutoSize = true;
+            chkPageMinuteSilenceInhibitEnabled.Location = new System.Drawing.Point(32, 74);
+            chkPageMinuteSilenceInhibitEnabled.Margin = new System.Windows.Forms.Padding(4);
+            // NAC 3 names its box without "NAC".
+            chkPageMinuteSilenceInhibitEnabled.Name = (intNacIndex == 2) ? "chk3MinuteSilenceInhibitEnabled" : "chkNAC" + strNacNumber + "MinuteSilenceInhibitEnabled";
+            chkPageMinuteSilenceInhibitEnabled.Size = new System.Drawing.Size(226, 21);
+            chkPageMinuteSilenceInhibitEnabled.TabIndex = 2;
+            chkPageMinuteSilenceInhibitEnabled.Text = "NAC " + strNacNumber + " - Silence Inhibit Enabled";
+            chkPageMinuteSilenceInhibitEnabled.UseVisualStyleBackColor = true;
+            chkPageMinuteSilenceInhibitEnabled.CheckedChanged += new System.EventHandler(this.chkNAC2MinuteSilenceInhibitEnabled_CheckedChanged);
+            chkPageMinuteSilenceInhibitEnabled.Enter += new System.EventHandler(this.chkNAC2MinuteSilenceInhibitEnabled_Enter);
             // 
             // cmbNACCoding
             // 
@@ -1798,15 +1863,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             // cmbNACAutoSilence
             // 
-            cmbNACAutoSilence.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cmbNACAutoSilence.FormattingEnabled = true;
-            cmbNACAutoSilence.Location = new System.Drawing.Point(203, 279);
-            cmbNACAutoSilence.Margin = new System.Windows.Forms.Padding(4);
-            cmbNACAutoSilence.Name = "cmbNACAutoSilence";
-            cmbNACAutoSilence.Size = new System.Drawing.Size(245, 24);
-            cmbNACAutoSilence.TabIndex = 6;
-            cmbNACAutoSilence.SelectedIndexChanged += new System.EventHandler(this.cmbNACAutoSilence_SelectedIndexChanged);
-            cmbNACAutoSilence.Enter += new System.EventHandler(this.cmbNACAutoSilence_Enter);
+            cmbPageAutoSilence.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbPageAutoSilence.FormattingEnabled = true;
+            cmbPageAutoSilence.Location = new System.Drawing.Point(203, 279);
+            cmbPageAutoSilence.Margin = new System.Windows.Forms.Padding(4);
+            cmbPageAutoSilence.Name = "cmbNACAutoSilence";
+            cmbPageAutoSilence.Size = new System.Drawing.Size(245, 24);
+            cmbPageAutoSilence.TabIndex = 6;
+            cmbPageAutoSilence.SelectedIndexChanged += new System.EventHandler(this.cmbNACAutoSilence_SelectedIndexChanged);
+            cmbPageAutoSilence.Enter += new System.EventHandler(this.cmbNACAutoSilence_Enter);
             // 
             // label1
             // 
@@ -1816,7 +1881,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(131, 17);
             this.label1.TabIndex = 22;
-            this.label1.Text = "NAC 2 Auto Silence";
+            this.label1.Text = "NAC " + strNacNumber + " Auto Silence";
             // 
             // label2
             // 
@@ -1826,7 +1891,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(96, 17);
             this.label2.TabIndex = 23;
-            this.label2.Text = "NAC 2 Coding";
+            this.label2.Text = "NAC " + strNacNumber + " Coding";
             // 
             // chkNACEnabled
             // 
@@ -1836,7 +1901,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkNACEnabled.Name = "chkNACEnabled";
             this.chkNACEnabled.Size = new System.Drawing.Size(126, 21);
             this.chkNACEnabled.TabIndex = 1;
-            this.chkNACEnabled.Text = "NAC 2 Enabled";
+            this.chkNACEnabled.Text = "NAC " + strNacNumber + " Enabled";
             this.chkNACEnabled.UseVisualStyleBackColor = true;
             this.chkNACEnabled.CheckedChanged += new System.EventHandler(this.chkNACEnabled_CheckedChanged);
             this.chkNACEnabled.Enter += new System.EventHandler(this.chkNACEnabled_Enter);
@@ -1849,7 +1914,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(121, 17);
             this.label3.TabIndex = 24;
-            this.label3.Text = "NAC 2 Type Code";
+            this.label3.Text = "NAC " + strNacNumber + " Type Code";
             // 
             // uctrlNAC2
             // 
@@ -1861,7 +1926,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.Controls.Add(this.grpSynchType);
             this.Controls.Add(this.grpZones);
             this.Margin = new System.Windows.Forms.Padding(4);
-            this.Name = "uctrlNAC2";
+            this.Name = "uctrlNAC" + strNacNumber;
             this.Size = new System.Drawing.Size(1375, 794);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNAC2_HelpRequested);
             this.grpSynchType.ResumeLayout(false);

@@ -65,8 +65,8 @@ PROTOCOL_UPLOADS = {'SystemProgramming': 0x2010, 'ZoneData': 0x20B0, 'DACTData':
 # A conventional configuration download (0x3010) carries one section; its length tells which
 # upload returns it (system programming, DACT, options, zones, event codes; else custom data).
 CONVENTIONAL_SECTIONS = {81: 0x2010, 82: 0x2010, 111: 0x2030, 59: 0x2040, 280: 0x20B0, 306: 0x2060}
-# Downloads whose upload is not code - 0x1000 (addressable point packets).
-DOWNLOAD_UPLOADS = {0x3021: 0x2020, 0x3023: 0x2020}
+# Downloads whose upload is not code - 0x1000 (addressable point packets, zones).
+DOWNLOAD_UPLOADS = {0x3021: 0x2020, 0x3023: 0x2020, 0x3080: 0x20B0}
 
 
 def crc16(frame):
@@ -153,6 +153,11 @@ class Panel:
             # Records of 7 bytes: type, number, zone, packed time (a conventional walk test has no
             # type). Addressable: a count, then every record; conventional: groups of 64 records.
             events = self.history if code in HISTORY_CODES else self.walktest
+            if self.family == 'addressable' and len(data) == 1:
+                # A 4.0 panel's packet n (from 1): the packet number (2 bytes), a count, 64 records
+                # at most; an empty packet (count 0) ends the upload.
+                group = events[64 * (data[0] - 1):64 * data[0]]
+                return make_frame(code, bytes([0, data[0], len(group)]) + b''.join(group))
             if self.family == 'addressable':
                 return make_frame(code, bytes([min(len(events), 255)]) + b''.join(events))
             if code in WALKTEST_CODES:

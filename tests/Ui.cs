@@ -1,0 +1,57 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    // Reaches a form's private members and handlers as the program's events reach them, and answers
+    // the modal dialogs a handler raises.
+    static class Ui
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+        public static object Field(object objTarget, string strName)
+        {
+            for (Type t = objTarget.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo objField = t.GetField(strName, Members);
+                if (objField != null)
+                    return objField.GetValue(objTarget);
+            }
+            throw new MissingFieldException(strName);
+        }
+
+        public static object Call(object objTarget, string strName, params object[] args)
+        {
+            for (Type t = objTarget.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo objMethod = t.GetMethods(Members).FirstOrDefault(m => m.Name == strName && m.GetParameters().Length == args.Length);
+                if (objMethod != null)
+                    return objMethod.Invoke(objTarget, args);
+            }
+            throw new MissingMethodException(strName);
+        }
+
+        // Runs an event handler (sender null, EventArgs.Empty).
+        public static void Click(object objTarget, string strHandler)
+        {
+            Call(objTarget, strHandler, null, EventArgs.Empty);
+        }
+
+        // Answers every modal form (message boxes, dialogs) raised while the action runs with the given result.
+        public static void Answering(DialogResult result, Action action)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    if (form.Modal)
+                        form.DialogResult = result;
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+    }
+}

@@ -33,7 +33,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.lblServerPath.Location = new System.Drawing.Point(10, 15);
             this.lblServerPath.Name = "lblServerPath";
             this.lblServerPath.Size = new System.Drawing.Size(140, 20);
-            this.lblServerPath.Text = "Server database folder";
+            this.lblServerPath.Text = "Server path";
             //
             // tbxServerPath
             //

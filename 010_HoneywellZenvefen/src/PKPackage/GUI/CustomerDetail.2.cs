@@ -91,7 +91,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             row1.Cells["ColZipCodeGridCustomer"].Value = udtCustomerListFromArray1[int_gridCell].ZipCode;
                             row1.Cells["ColPhoneNumberGridCustomer"].Value = udtCustomerListFromArray1[int_gridCell].PhoneNumber;
                             row1.Cells["ColCustomerId"].Value = udtCustomerListFromArray1[int_gridCell].CustomerID;
-                            row1.Cells["ColPanelTypes"].Value = udtCustomerListFromArray1[int_gridCell].PanelType;
+                            row1.Cells["colPanelTypes"].Value = udtCustomerListFromArray1[int_gridCell].PanelType;
 
                         }
                         int_gridCell++;
@@ -140,7 +140,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             gridCustomer["ColZipCodeGridCustomer", int32_i].Value = udtCustomerListFromArray2[int_gridCell].ZipCode;
                             gridCustomer["ColPhoneNumberGridCustomer", int32_i].Value = udtCustomerListFromArray2[int_gridCell].PhoneNumber;
                             gridCustomer["ColCustomerId", int32_i].Value = udtCustomerListFromArray2[int_gridCell].CustomerID;
-                            gridCustomer["ColPanelTypes", int32_i].Value = udtCustomerListFromArray2[int_gridCell].PanelType;
+                            gridCustomer["colPanelTypes", int32_i].Value = udtCustomerListFromArray2[int_gridCell].PanelType;
                             // Only the addressable store supplies a version, so conventional rows
                             // leave this column empty.
                             gridCustomer["colVersionTypes", int32_i].Value = udtCustomerListFromArray2[int_gridCell].Version;
@@ -241,21 +241,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             // A null cell, which padding rows always have, or an empty string is
                             // not offered as a combo choice.
-                            if (row.Cells["colCityGridCustomer"].Value != null)
+                            if (row.Cells["ColCityGridCustomer"].Value != null)
                             {
-                                if (row.Cells["colCityGridCustomer"].Value.ToString().Length != 0)
+                                if (row.Cells["ColCityGridCustomer"].Value.ToString().Length != 0)
                                 {
-                                    strTempCityArray.SetValue(row.Cells["colCityGridCustomer"].Value.ToString(),
+                                    strTempCityArray.SetValue(row.Cells["ColCityGridCustomer"].Value.ToString(),
                                     int32TempCityArrayIndex++);
                                     count_City++;
                                 }
                             }
 
-                            if (row.Cells["colStrateGridCustomer"].Value != null)
+                            if (row.Cells["ColStrateGridCustomer"].Value != null)
                             {
-                                if (row.Cells["colStrateGridCustomer"].Value.ToString().Length != 0)
+                                if (row.Cells["ColStrateGridCustomer"].Value.ToString().Length != 0)
                                 {
-                                    strTempStateArray.SetValue(row.Cells["colStrateGridCustomer"].Value.ToString(),
+                                    strTempStateArray.SetValue(row.Cells["ColStrateGridCustomer"].Value.ToString(),
                                     int32TempStateArrayIndex++);
                                     count_State++;
                                 }
@@ -404,7 +404,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         gridCustomer["ColZipCodeGridCustomer", intIJ].Value = udtCustomerListFromArray1[intIJ].ZipCode;
                         gridCustomer["ColPhoneNumberGridCustomer", intIJ].Value = udtCustomerListFromArray1[intIJ].PhoneNumber;
                         gridCustomer["ColCustomerId", intIJ].Value = udtCustomerListFromArray1[intIJ].CustomerID;
-                        gridCustomer["ColPanelTypes", intIJ].Value = udtCustomerListFromArray1[intIJ].PanelType;
+                        gridCustomer["colPanelTypes", intIJ].Value = udtCustomerListFromArray1[intIJ].PanelType;
                     }
                     for (intIK = 0; intIK < udtCustomerList2.Count; intIK++)
                     {
@@ -418,7 +418,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         gridCustomer["ColZipCodeGridCustomer", intIK + udtCustomerList1.Count].Value = udtCustomerListFromArray2[intIK].ZipCode;
                         gridCustomer["ColPhoneNumberGridCustomer", intIK + udtCustomerList1.Count].Value = udtCustomerListFromArray2[intIK].PhoneNumber;
                         gridCustomer["ColCustomerId", intIK + udtCustomerList1.Count].Value = udtCustomerListFromArray2[intIK].CustomerID;
-                        gridCustomer["ColPanelTypes", intIK + udtCustomerList1.Count].Value = udtCustomerListFromArray2[intIK].PanelType;
+                        gridCustomer["colPanelTypes", intIK + udtCustomerList1.Count].Value = udtCustomerListFromArray2[intIK].PanelType;
                         gridCustomer["colVersionTypes", intIK + udtCustomerList1.Count].Value = udtCustomerListFromArray2[intIK].Version;
                     }
                     

@@ -686,27 +686,35 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.ColFirstNameGridCustomer.HeaderText = "First Name";
             this.ColFirstNameGridCustomer.Name = "ColFirstNameGridCustomer";
             this.ColFirstNameGridCustomer.ReadOnly = true;
+            this.ColFirstNameGridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColLastNameGridCustomer.HeaderText = "Last Name";
             this.ColLastNameGridCustomer.Name = "ColLastNameGridCustomer";
             this.ColLastNameGridCustomer.ReadOnly = true;
+            this.ColLastNameGridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColStreet1GridCustomer.HeaderText = "Street 1";
             this.ColStreet1GridCustomer.Name = "ColStreet1GridCustomer";
             this.ColStreet1GridCustomer.ReadOnly = true;
+            this.ColStreet1GridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColStreet2GridCustomer.HeaderText = "Street 2";
             this.ColStreet2GridCustomer.Name = "ColStreet2GridCustomer";
             this.ColStreet2GridCustomer.ReadOnly = true;
+            this.ColStreet2GridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColCityGridCustomer.HeaderText = "City";
             this.ColCityGridCustomer.Name = "ColCityGridCustomer";
             this.ColCityGridCustomer.ReadOnly = true;
+            this.ColCityGridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColStrateGridCustomer.HeaderText = "State";
             this.ColStrateGridCustomer.Name = "ColStrateGridCustomer";
             this.ColStrateGridCustomer.ReadOnly = true;
+            this.ColStrateGridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColZipCodeGridCustomer.HeaderText = "Zip Code";
             this.ColZipCodeGridCustomer.Name = "ColZipCodeGridCustomer";
             this.ColZipCodeGridCustomer.ReadOnly = true;
+            this.ColZipCodeGridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColPhoneNumberGridCustomer.HeaderText = "Phone Number";
             this.ColPhoneNumberGridCustomer.Name = "ColPhoneNumberGridCustomer";
             this.ColPhoneNumberGridCustomer.ReadOnly = true;
+            this.ColPhoneNumberGridCustomer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColCustomerId.HeaderText = "Customer Id";
             this.ColCustomerId.Name = "ColCustomerId";
             this.ColCustomerId.ReadOnly = true;
@@ -714,9 +722,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.colPanelTypes.HeaderText = "Panel Type";
             this.colPanelTypes.Name = "colPanelTypes";
             this.colPanelTypes.ReadOnly = true;
+            this.colPanelTypes.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colVersionTypes.HeaderText = "Version";
             this.colVersionTypes.Name = "colVersionTypes";
             this.colVersionTypes.ReadOnly = true;
+            this.colVersionTypes.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // btnPrevious10, btnNext10, txtNoCustomers, lblTotalNumberOfCustomers
             // 
@@ -788,6 +798,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnNext10.Click += new System.EventHandler(this.btnNext10_Click);
             this.btnPrevious10.Click += new System.EventHandler(this.btnPrevious10_Click);
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            this.deleteTemplateListToolStripMenuItem.Click += new System.EventHandler(this.deleteTemplateListToolStripMenuItem_Click);
             this.tbxFirstName.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
             this.tbxLastName.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
             this.tbxStreet1.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
@@ -823,6 +834,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.cmbPanelType.TextChanged += new System.EventHandler(this.cmbPanelType_TextChanged);
             this.cmbPanelType.Enter += new System.EventHandler(this.cmbPanelType_Enter);
             this.gridCustomer.Click += new System.EventHandler(this.gridCustomer_Click);
+            this.gridCustomer.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gridCustomer_ColumnHeaderMouseClick);
             this.viewMigratedHistoryAndWalktestDataToolStripMenuItem.Click += new System.EventHandler(this.viewMigratedHistoryAndWalktestDataToolStripMenuItem_Click);
             this.exportToExcelToolStripMenuItem.Click += new System.EventHandler(this.exportToExcelToolStripMenuItem_Click);
             this.exportToDiskToolStripMenuItem.Click += new System.EventHandler(this.exportToDiskToolStripMenuItem_Click);

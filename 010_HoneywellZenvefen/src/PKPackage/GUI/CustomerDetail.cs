@@ -351,7 +351,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     tbxPhone.Text = gridCustomer["ColPhoneNumberGridCustomer", iSelectedRowIndex].Value.ToString();
                     tbxStreet2.Text = gridCustomer["ColStreet2GridCustomer", iSelectedRowIndex].Value.ToString();
                     cbxState.Text = gridCustomer["ColStrateGridCustomer", iSelectedRowIndex].Value.ToString();
-                    cmbVersions.Text = gridCustomer["colVersionTypes", iSelectedRowIndex].Value.ToString();
+                    cmbVersions.Text = Convert.ToString(gridCustomer["colVersionTypes", iSelectedRowIndex].Value);
                     /*************************************************
                  * added for IP Support - 02/07/2017
                  * **********************************************/
@@ -848,7 +848,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 objCustomer.PanelType = strPanel;
                 objCustomer.Version = cmbVersions.Text;
                 intRet = boolIsNewCustomer ? objCustomer.SaveCustomer() : objCustomer.UpdateCustomer(intCustomerId);
-                intCustomerId = objCustomer.CustomerID;
+                if (boolIsNewCustomer) intCustomerId = objCustomer.CustomerID;
             }
             else
             {
@@ -863,23 +863,24 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 objCustomer.PhoneNumber = tbxPhone.Text.Trim();
                 objCustomer.PanelType = strPanel;
                 intRet = boolIsNewCustomer ? objCustomer.SaveCustomer() : objCustomer.UpdateCustomer(intCustomerId);
-                intCustomerId = objCustomer.CustomerID;
+                if (boolIsNewCustomer) intCustomerId = objCustomer.CustomerID;
             }
             if (intRet != 0)
             {
                 MessageBox.Show("Customer record could not be saved.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // The saved customer is selected again in the reloaded grid.
+            // The saved customer is selected again in the reloaded grid (ids repeat across the
+            // two databases, so the panel type is matched too).
             strSelectedCustomer = intCustomerId.ToString();
             boolIsNewCustomer = false;
             IsUpdating = false;
             loadCustomerGridFromDatabase();
             foreach (DataGridViewRow row in gridCustomer.Rows)
             {
-                if (Convert.ToString(row.Cells["ColCustomerId"].Value) == strSelectedCustomer)
+                if (Convert.ToString(row.Cells["ColCustomerId"].Value) == strSelectedCustomer && Convert.ToString(row.Cells["colPanelTypes"].Value) == strPanel)
                 {
-                    row.Selected = true;
+                    gridCustomer.CurrentCell = row.Cells["ColFirstNameGridCustomer"];
                     gridCustomer.FirstDisplayedScrollingRowIndex = row.Index;
                     break;
                 }
@@ -955,6 +956,22 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             btnShowAll.Enabled = false;
         }
 
+        /// <summary>
+        /// A header click: with fewer than ten conventional customers (Load turns on the grid's own
+        /// sorting from ten on) the column is sorted through SortHelper, which keeps the blank rows
+        /// at the bottom. The serial number column is not sorted.
+        /// </summary>
+        private void gridCustomer_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            IsCoumnHeaderClicked = true;
+            if (udtCustomerList1.Count < 10 && e.ColumnIndex > 0)
+            {
+                boolLessThanTenCustomerForSort = true;
+                intColumnForSort = e.ColumnIndex;
+                SortHelper();
+            }
+        }
+
         private void btnNext10_Click(object sender, EventArgs e)
         {
             gridCustomer.FirstDisplayedScrollingRowIndex = Math.Min(gridCustomer.FirstDisplayedScrollingRowIndex + 10, gridCustomer.Rows.Count - 1);
@@ -968,6 +985,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Template > Delete Template: deletes saved addressable templates.
+        /// </summary>
+        private void deleteTemplateListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            lblHelperToDisplayMessage.Text = "";
+            DeleteTemplate frmDeleteTemplate = new DeleteTemplate();
+            frmDeleteTemplate.ShowDialog(this);
         }
 
         /// <summary>

@@ -1,0 +1,363 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Xunit;
+using ConvCustomer = Honeywell.Zenvefen.PKPackage.Panel.Customer;
+using AddrCustomer = Honeywell.Zenvefen.PKPlus.Panel.Customer;
+
+namespace Tests
+{
+    // The main window (CustomerDetail) as Program.Main starts it: shown so Load fills the customer
+    // grid from both databases; its buttons run through their handlers.
+    public class MainWindowTests
+    {
+        static MainWindowTests()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);
+        }
+
+        static string NewName(string strPrefix)
+        {
+            return strPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        static CustomerDetail Open()
+        {
+            CustomerDetail form = new CustomerDetail();
+            Ui.Answering(DialogResult.OK, () => form.Show());
+            return form;
+        }
+
+        static DataGridView Grid(CustomerDetail form)
+        {
+            return (DataGridView)Ui.Field(form, "gridCustomer");
+        }
+
+        static T Control<T>(CustomerDetail form, string strName)
+        {
+            return (T)Ui.Field(form, strName);
+        }
+
+        // The row of the customer with the given first name, or -1.
+        static int RowOf(CustomerDetail form, string strFirstName)
+        {
+            DataGridViewRow row = Grid(form).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strFirstName);
+            return row == null ? -1 : row.Index;
+        }
+
+        // A click on the row, as the grid's CellClick event runs it (the click selects that row only).
+        static void ClickRow(CustomerDetail form, int intRow)
+        {
+            Grid(form).ClearSelection();
+            Grid(form).CurrentCell = Grid(form)["ColFirstNameGridCustomer", intRow];
+            Ui.Call(form, "gridCustomer_CellClick", null, new DataGridViewCellEventArgs(1, intRow));
+        }
+
+        static int AddConventional(string strFirstName)
+        {
+            ConvCustomer objCustomer = new ConvCustomer { FirstName = strFirstName, PhoneNumber = "5551234", PanelType = "5/10 Zones Conv." };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            return objCustomer.CustomerID;
+        }
+
+        static int AddAddressable(string strFirstName)
+        {
+            AddrCustomer objCustomer = new AddrCustomer { FirstName = strFirstName, PhoneNumber = "5554321", PanelType = "FacpES50", Version = "1.0" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            return objCustomer.CustomerID;
+        }
+
+        static AddrCustomer[] AddressableCustomers()
+        {
+            ArrayList arlCustomers = new ArrayList();
+            new AddrCustomer().getCustomer(ref arlCustomers);
+            return arlCustomers.Cast<AddrCustomer>().ToArray();
+        }
+
+        // Job: Load lists the customers of both databases, each with its panel type.
+        [Fact]
+        public void Load_ListsConventionalAndAddressableCustomers()
+        {
+            string strConv = NewName("Conv"), strAddr = NewName("Addr");
+            AddConventional(strConv);
+            AddAddressable(strAddr);
+            CustomerDetail form = Open();
+            try
+            {
+                Assert.Equal("5/10 Zones Conv.", Grid(form)["colPanelTypes", RowOf(form, strConv)].Value);
+                Assert.Equal("FacpES50", Grid(form)["colPanelTypes", RowOf(form, strAddr)].Value);
+                Assert.EndsWith(" " + (AddressableCustomers().Length + ConventionalCount()), Control<Label>(form, "txtNoCustomers").Text);
+            }
+            finally { form.Close(); }
+        }
+
+        static int ConventionalCount()
+        {
+            ArrayList arlCustomers = new ArrayList();
+            Assert.Equal(0, new ConvCustomer().getCustomer(ref arlCustomers));
+            return arlCustomers.Count;
+        }
+
+        // Job: New, fill the fields, Save. A refused input (a sign in the first name) is not
+        // saved; accepted input is saved to the addressable database and selected in the grid.
+        [Fact]
+        public void NewCustomer_RefusedInputIsNotSaved_ValidInputIsSaved()
+        {
+            AddConventional(NewName("Conv"));
+            CustomerDetail form = Open();
+            try
+            {
+                string strName = NewName("New");
+                Ui.Click(form, "btnNewCustomer_Click");
+                Control<TextBox>(form, "tbxFirstName").Text = strName + "$";
+                Control<TextBox>(form, "tbxPhone").Text = "555-0100";
+                Control<ComboBox>(form, "cmbPanelType").Text = "FacpES200";
+                Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSaveOnCustomer_Click"));
+                Assert.DoesNotContain(AddressableCustomers(), c => c.FirstName.StartsWith(strName));
+
+                Control<TextBox>(form, "tbxFirstName").Text = strName;
+                Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSaveOnCustomer_Click"));
+                AddrCustomer objSaved = AddressableCustomers().Single(c => c.FirstName == strName);
+                Assert.Equal("FacpES200", objSaved.PanelType);
+                Assert.Equal("555-0100", objSaved.PhoneNumber);
+                Assert.Equal(strName, Grid(form)["ColFirstNameGridCustomer", Grid(form).SelectedCells[0].RowIndex].Value);
+            }
+            finally { form.Close(); }
+        }
+
+        static AddrCustomer Addressable(int intCustomerId)
+        {
+            AddrCustomer objCustomer = new AddrCustomer();
+            Assert.Equal(0, objCustomer.getCustomer(ref objCustomer, intCustomerId));
+            return objCustomer;
+        }
+
+        // Job: edit the selected customer and Save; edit again and Cancel, which shows the saved
+        // values and leaves the database as it is.
+        [Fact]
+        public void EditSave_ThenCancel_KeepsTheSavedValues()
+        {
+            string strName = NewName("Edit");
+            int intId = AddAddressable(strName);
+            CustomerDetail form = Open();
+            try
+            {
+                ClickRow(form, RowOf(form, strName));
+                Control<TextBox>(form, "tbxLastName").Text = "Smith";
+                Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSaveOnCustomer_Click"));
+                Assert.Equal("Smith", Addressable(intId).LastName);
+
+                Control<TextBox>(form, "tbxLastName").Text = "Jones";
+                Ui.Click(form, "btnCancelOnCustomer_Click");
+                Assert.Equal("Smith", Control<TextBox>(form, "tbxLastName").Text);
+                Assert.Equal("Smith", Addressable(intId).LastName);
+            }
+            finally { form.Close(); }
+        }
+
+        // Job: Duplicate starts a new customer from the selected one's fields; Save stores the copy.
+        // Delete (answered Yes) removes a customer from its own database: the addressable copy and
+        // a conventional customer.
+        [Fact]
+        public void Duplicate_SavesACopy_Delete_RemovesAddressableAndConventional()
+        {
+            string strName = NewName("Dup"), strConv = NewName("Del");
+            AddAddressable(strName);
+            int intConvId = AddConventional(strConv);
+            CustomerDetail form = Open();
+            try
+            {
+                ClickRow(form, RowOf(form, strName));
+                Ui.Click(form, "btnDuplicate_Click");
+                Control<TextBox>(form, "tbxFirstName").Text = strName + "Copy";
+                Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSaveOnCustomer_Click"));
+                AddrCustomer objCopy = AddressableCustomers().Single(c => c.FirstName == strName + "Copy");
+                Assert.Equal("5554321", objCopy.PhoneNumber);
+                Assert.Equal("FacpES50", objCopy.PanelType);
+
+                ClickRow(form, RowOf(form, strName + "Copy"));
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete_Click"));
+                Assert.DoesNotContain(AddressableCustomers(), c => c.FirstName == strName + "Copy");
+                Assert.Equal(-1, RowOf(form, strName + "Copy"));
+
+                ClickRow(form, RowOf(form, strConv));
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete_Click"));
+                ConvCustomer objGone = new ConvCustomer();
+                Assert.NotEqual(0, objGone.getCustomer(ref objGone, intConvId));
+                Assert.Equal(-1, RowOf(form, strConv));
+            }
+            finally { form.Close(); }
+        }
+
+        // Job: Search shows only the rows whose chosen field contains the text; Show All lists
+        // every customer again. Next 10 / Previous 10 scroll the list by ten rows.
+        [Fact]
+        public void Search_ShowAll_Next10_Previous10()
+        {
+            string strName = NewName("Find");
+            AddConventional(strName);
+            AddAddressable(strName.ToLower() + "x");
+            while (ConventionalCount() < 40)
+                AddConventional(NewName("Fill"));
+            CustomerDetail form = Open();
+            try
+            {
+                Control<ComboBox>(form, "cbxFindOnCustomer").SelectedIndex = 0;
+                Control<TextBox>(form, "tbxSearchOnCustomer").Text = strName;
+                Ui.Click(form, "btnSearch_Click");
+                var visible = Grid(form).Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["ColFirstNameGridCustomer"].Value).ToArray();
+                Assert.Equal(new object[] { strName, strName.ToLower() + "x" }, visible);
+
+                Ui.Click(form, "btnShowAll_Click");
+                Assert.All(Grid(form).Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Visible));
+                Assert.Equal(AddressableCustomers().Length + ConventionalCount(), Grid(form).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColCustomerId"].Value != null));
+
+                Grid(form).FirstDisplayedScrollingRowIndex = 0;
+                Ui.Click(form, "btnNext10_Click");
+                Assert.Equal(10, Grid(form).FirstDisplayedScrollingRowIndex);
+                Ui.Click(form, "btnPrevious10_Click");
+                Assert.Equal(0, Grid(form).FirstDisplayedScrollingRowIndex);
+            }
+            finally { form.Close(); }
+        }
+
+        // Runs Configure on the customer's row: SelectConfiguration is answered with the given
+        // choice; the configuration screen that opens is read (label or fields) and closed.
+        static string Configure(CustomerDetail form, string strName, int intChoice)
+        {
+            string strOpened = null;
+            ClickRow(form, RowOf(form, strName));
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form objOpen in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Modal))
+                {
+                    if (objOpen is SelectConfiguration)
+                    {
+                        ((SelectConfiguration)objOpen).cbxConfigType.SelectedIndex = intChoice;
+                        Ui.Click(objOpen, "btnOK_Click");
+                    }
+                    else
+                    {
+                        if (objOpen is Honeywell.Zenvefen.PKPlus.GUI.SystemInformation)
+                            strOpened = Ui.Field(objOpen, "iCustomerId") + " " + Ui.Field(objOpen, "strSelectedConfig");
+                        else if (objOpen is PanelConfigutaion)
+                            strOpened = ((Label)Ui.Field(objOpen, "lblCustomerOninformationPanel")).Text + "|" + ((Label)Ui.Field(objOpen, "lblConfigType")).Text;
+                        objOpen.BeginInvoke(new Action(() => objOpen.DialogResult = DialogResult.No));
+                    }
+                }
+            };
+            timer.Start();
+            try { Ui.Click(form, "btnConfigureOnCustomer_Click"); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return strOpened;
+        }
+
+        // Job: Configure opens the configuration chosen in SelectConfiguration, on the addressable
+        // screen (SystemInformation) or the conventional one (PanelConfigutaion).
+        [Fact]
+        public void Configure_OpensTheChosenConfigurationScreen()
+        {
+            string strAddr = NewName("CfgA"), strConv = NewName("CfgC");
+            int intAddrId = AddAddressable(strAddr);
+            AddConventional(strConv);
+            CustomerDetail form = Open();
+            try
+            {
+                Assert.Equal(intAddrId + " Factory Default", Configure(form, strAddr, 0));
+                Assert.Equal("Customer :" + strConv + " |Configuration :Factory Default", Configure(form, strConv, 0));
+            }
+            finally { form.Close(); }
+        }
+
+        static string[] TemplateNames(Honeywell.Zenvefen.PKPlus.Panel.Manager objManager, int intRevision)
+        {
+            string[] strNames = new string[objManager.getTemplateCount(intRevision)];
+            objManager.getTemplateNames(ref strNames, intRevision);
+            return strNames;
+        }
+
+        // Job: Template > Delete Template lists the templates of the chosen panel type (not the
+        // factory default) and deletes the chosen one after confirmation.
+        [Fact]
+        public void DeleteTemplate_ListsSavedTemplatesAndDeletesTheChosenOne()
+        {
+            var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+            CustomerDetail form = Open();
+            string strTemplate = NewName("Tpl");
+            var objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(5, 1);
+            objFacp.intRevisionID = 8;
+            Assert.Equal(0, objManager.getFeatureValueMap(8));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            Assert.Equal(0, objManager.addTemplateData(0, 8, strTemplate, ref objFacp));
+            Assert.Contains("Factory Default", TemplateNames(objManager, 8));
+
+            object[] listed = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form objOpen in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Modal))
+                {
+                    DeleteTemplate frmDelete = objOpen as DeleteTemplate;
+                    if (frmDelete == null)
+                        objOpen.DialogResult = DialogResult.Yes;
+                    else if (listed == null)
+                    {
+                        ((ComboBox)Ui.Field(frmDelete, "cbxPanelType")).SelectedItem = "FacpES200";
+                        listed = ((ListBox)Ui.Field(frmDelete, "lstTemplates")).Items.Cast<object>().ToArray();
+                        ((ListBox)Ui.Field(frmDelete, "lstTemplates")).SelectedItem = strTemplate;
+                        frmDelete.BeginInvoke(new Action(() => Ui.Click(frmDelete, "btnDelete_Click")));
+                    }
+                    else if (!((ListBox)Ui.Field(frmDelete, "lstTemplates")).Items.Contains(strTemplate))
+                        frmDelete.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try { Ui.Click(form, "deleteTemplateListToolStripMenuItem_Click"); }
+            finally { timer.Stop(); timer.Dispose(); form.Close(); }
+
+            Assert.Contains(strTemplate, listed);
+            Assert.DoesNotContain("Factory Default", listed);
+            Assert.DoesNotContain(strTemplate, TemplateNames(objManager, 8));
+        }
+
+        // Job: a click on a column header with fewer than ten conventional customers sorts the list
+        // by that column through SortHelper, ascending and then descending, numbered in the shown
+        // order. The conventional customers come from fresh databases (make-databases.sh).
+        [Fact]
+        public void HeaderClick_SortsByTheColumn()
+        {
+            string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewName("sort"));
+            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_HoneywellZenvefen", "Database", "make-databases.sh");
+            System.Diagnostics.Process.Start("sh", "\"" + strScript + "\" \"" + strDir + "\"").WaitForExit();
+            string strOld = System.Configuration.ConfigurationManager.AppSettings["DownloadDBPathConventional"];
+            AddressableDbFixture.SetSettings("DownloadDBPathConventional", "Data Source=" + strDir + "/Database/ConfigureDB_Conventional.mdb;");
+            try
+            {
+                string strName = NewName("Sort");
+                foreach (string strSuffix in new[] { "b", "c", "a" })
+                    AddConventional(strName + strSuffix);
+                CustomerDetail form = Open();
+                try
+                {
+                    var args = new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Ui.Call(form, "gridCustomer_ColumnHeaderMouseClick", null, args);
+                    Assert.True(RowOf(form, strName + "a") < RowOf(form, strName + "b") && RowOf(form, strName + "b") < RowOf(form, strName + "c"));
+                    Assert.Equal("1", Grid(form)["colSerialNumberGridCustomer", 0].Value);
+
+                    Ui.Call(form, "gridCustomer_ColumnHeaderMouseClick", null, args);
+                    Assert.True(RowOf(form, strName + "c") < RowOf(form, strName + "b") && RowOf(form, strName + "b") < RowOf(form, strName + "a"));
+                }
+                finally { form.Close(); }
+            }
+            finally
+            {
+                AddressableDbFixture.SetSettings("DownloadDBPathConventional", strOld);
+                System.IO.Directory.Delete(strDir, true);
+            }
+        }
+    }
+}

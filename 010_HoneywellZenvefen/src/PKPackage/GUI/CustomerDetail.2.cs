@@ -241,21 +241,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             // A null cell, which padding rows always have, or an empty string is
                             // not offered as a combo choice.
-                            if (row.Cells["colCityGridCustomer"].Value != null)
+                            if (row.Cells["ColCityGridCustomer"].Value != null)
                             {
-                                if (row.Cells["colCityGridCustomer"].Value.ToString().Length != 0)
+                                if (row.Cells["ColCityGridCustomer"].Value.ToString().Length != 0)
                                 {
-                                    strTempCityArray.SetValue(row.Cells["colCityGridCustomer"].Value.ToString(),
+                                    strTempCityArray.SetValue(row.Cells["ColCityGridCustomer"].Value.ToString(),
                                     int32TempCityArrayIndex++);
                                     count_City++;
                                 }
                             }
 
-                            if (row.Cells["colStrateGridCustomer"].Value != null)
+                            if (row.Cells["ColStrateGridCustomer"].Value != null)
                             {
-                                if (row.Cells["colStrateGridCustomer"].Value.ToString().Length != 0)
+                                if (row.Cells["ColStrateGridCustomer"].Value.ToString().Length != 0)
                                 {
-                                    strTempStateArray.SetValue(row.Cells["colStrateGridCustomer"].Value.ToString(),
+                                    strTempStateArray.SetValue(row.Cells["ColStrateGridCustomer"].Value.ToString(),
                                     int32TempStateArrayIndex++);
                                     count_State++;
                                 }

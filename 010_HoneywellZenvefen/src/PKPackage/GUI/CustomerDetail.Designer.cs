@@ -813,6 +813,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.savedConfigurationToolStripMenuItem.Click += new System.EventHandler(this.savedConfigurationToolStripMenuItem_Click);
             // CustomerDetail.3.cs
             this.Load += new System.EventHandler(this.CustomerDetail_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CustomerDetail_FormClosing);
             // CustomerDetail.4.cs
             this.btnConfigureOnCustomer.Click += new System.EventHandler(this.btnConfigureOnCustomer_Click);
             this.btnNewCustomer.Click += new System.EventHandler(this.btnNewCustomer_Click);

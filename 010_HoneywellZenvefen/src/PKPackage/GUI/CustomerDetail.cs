@@ -988,6 +988,19 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         }
 
         /// <summary>
+        /// Keeps the last configured customer (intLastConfiguredCustId) in the LastConfiguredCustomerId
+        /// setting that Load reads to select that customer again. After a database restore, switch or
+        /// import (bIsRestoreDb) the id belongs to the replaced database, so it is not kept.
+        /// </summary>
+        private void CustomerDetail_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!bIsRestoreDb)
+            {
+                Honeywell.Zenvefen.PKPackage.IO.IOManager.writeConfigSettings("LastConfiguredCustomerId", intLastConfiguredCustId.ToString());
+            }
+        }
+
+        /// <summary>
         /// Template > Delete Template: deletes saved addressable templates.
         /// </summary>
         private void deleteTemplateListToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1048,6 +1048,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.btnSaveAndExit.Location = new System.Drawing.Point(1870, 148);
             this.btnSaveAndExit.Size = new System.Drawing.Size(150, 21);
             this.btnSaveAndExit.Text = "Save And Exit";
+            this.btnSaveAndExit.Click += new System.EventHandler(this.button1_Click);
             this.Controls.Add(this.btnSaveAndExit);
             // 
             // radZone30_49

@@ -34,7 +34,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             foreach (EventCodes objEventCode in objStation.eventCodes)
             {
                 if (objEventCode != null && !string.IsNullOrEmpty(objEventCode.EventDescription.strFeatureValueDesc))
-                    gridEventCodes.Rows.Add(objEventCode.EventDescription.strFeatureValueDesc, objEventCode.Active.strFeatureValue);
+                {
+                    // A primary code is shown as the central station grid shows and takes it: without
+                    // the first character that saving prepends.
+                    string strCode = objEventCode.Active.strFeatureValue;
+                    if (objStation == objFacp.systemConfigData.communicatorSettings.primaryCentralStation && !string.IsNullOrEmpty(strCode))
+                        strCode = strCode.Substring(1);
+                    gridEventCodes.Rows.Add(objEventCode.EventDescription.strFeatureValueDesc, strCode);
+                }
             }
             return 0;
         }

@@ -1,0 +1,287 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPlus.GUI;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
+
+namespace Tests
+{
+    // The pages of the addressable configuration screen (018): a downloaded configuration opened as the
+    // main window opens it, a page edited as a user edits it, saved with the screen's Save button and
+    // read back from the database.
+    public class SystemInformationPagesTests : IClassFixture<AddressableDbFixture>
+    {
+        readonly Manager _manager = new Manager();
+
+        public SystemInformationPagesTests(AddressableDbFixture db)
+        {
+        }
+
+        // A customer of the panel with its factory defaults stored as the downloaded configuration,
+        // opened on the screen.
+        SystemInformation Open(string strPanel)
+        {
+            _manager.fetchMessages(ref CustomerDetail.arlMessages);
+            Customer objCustomer = new Customer { FirstName = "Pages", PanelType = strPanel };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            PanelRevisionAddr objRevision = new PanelRevisionAddr();
+            Assert.Equal(0, _manager.getPanelInformation(strPanel, ref objRevision));
+            CustomerDetail.objPanelRevision = objRevision;
+            CustomerDetail.intCustomerIdForConfigure = objCustomer.CustomerID;
+            FACP objFacp = FacpObject.CreatePanelObject(objRevision.intPanelType, Convert.ToInt32(objRevision.strFirmwareVersionID));
+            objFacp.intRevisionID = objRevision.lngPanelRevisionID;
+            Assert.Equal(0, _manager.getFeatureValueMap(objFacp.intRevisionID));
+            _manager.fillFacpWithFactoryDefaults(ref objFacp);
+            Assert.Equal(0, _manager.insertConfigurationData(objCustomer.CustomerID, "Downloaded", FACPType.Configuration, null, ref objFacp));
+
+            SystemInformation frmConfiguration = new SystemInformation();
+            frmConfiguration.writeMessage("Pages", "5550100", "Downloaded", objCustomer.CustomerID, (int)objRevision.lngPanelRevisionID);
+            frmConfiguration.Show();
+            Application.DoEvents();
+            Assert.False((bool)Ui.Field(frmConfiguration, "bErrorFlag"));
+            return frmConfiguration;
+        }
+
+        // Save to Database (answering its questions with OK), then the saved configuration read back.
+        FACP SaveAndReload(SystemInformation frmConfiguration)
+        {
+            Ui.Answering(DialogResult.OK, () => Ui.Click(frmConfiguration, "btnSaveToDatabase_Click"));
+            Assert.False(SystemInformation.boolDataChange);
+            return Reload();
+        }
+
+        // The customer's saved configuration (or a template) read from the database.
+        FACP Reload(FACPType enmType = FACPType.Configuration, string strName = "Saved")
+        {
+            FACP objBack = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+            objBack.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, _manager.getConfigurationDataFromDB(CustomerDetail.intCustomerIdForConfigure, enmType, strName, ref objBack));
+            return objBack;
+        }
+
+        // Hands each modal form the handler shows (once) to the action, which fills it in and closes it.
+        static void Dialogs(Action<Form> action, Action show)
+        {
+            HashSet<Form> setSeen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form frmDialog in Application.OpenForms.Cast<Form>().ToArray())
+                    if (frmDialog.Modal && frmDialog.Visible && setSeen.Add(frmDialog))
+                        action(frmDialog);
+            };
+            timer.Start();
+            try { show(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        // Types into a page's text box and leaves it (its Leave event runs the handlers wired to it).
+        static void Type(object objPage, string strBox, string strText)
+        {
+            TextBox txtBox = (TextBox)Ui.Field(objPage, strBox);
+            txtBox.Text = strText;
+            Ui.Call(txtBox, "OnLeave", EventArgs.Empty);
+        }
+
+        // Job: the zones of NAC 1 to 4 of a four-NAC panel (and NAC 4's enable box) are edited on their pages,
+        // saved and read back.
+        [Fact]
+        public void EditNacs1To4_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                Type(Ui.Field(frmConfiguration, "uctrlNAC11"), "txtZone1", "11");
+                Type(Ui.Field(frmConfiguration, "uctrlNAC21"), "txtZone1", "12");
+                Type(Ui.Field(frmConfiguration, "uctrlNAC31"), "txtZone1", "13");
+                object objNac4 = Ui.Field(frmConfiguration, "uctrlNAC41");
+                Type(objNac4, "txtZone2", "14");
+                CheckBox chkEnabled = (CheckBox)Ui.Field(objNac4, "chkNACEnabled");
+                chkEnabled.Checked = !chkEnabled.Checked;
+                FACP objBack = SaveAndReload(frmConfiguration);
+                NACs[] nacs = objBack.systemConfigData.inputOutput.nacs;
+                Assert.Equal("11", nacs[0].zone1.strFeatureValue);
+                Assert.Equal("12", nacs[1].zone1.strFeatureValue);
+                Assert.Equal("13", nacs[2].zone1.strFeatureValue);
+                Assert.Equal("14", nacs[3].zone2.strFeatureValue);
+                Assert.Equal(chkEnabled.Checked.ToString(), nacs[3].nACEnabled.strFeatureValueDesc);
+            }
+        }
+
+        // Branch: saving again finds the saved configuration, asks to overwrite it (Yes) and updates it.
+        [Fact]
+        public void SaveAgain_OverwritesTheSavedConfiguration()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                object objNac1 = Ui.Field(frmConfiguration, "uctrlNAC11");
+                Type(objNac1, "txtZone2", "31");
+                SaveAndReload(frmConfiguration);
+                Type(objNac1, "txtZone2", "32");
+                Dialogs(frmDialog => frmDialog.DialogResult = frmDialog.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK,
+                    () => Ui.Click(frmConfiguration, "btnSaveToDatabase_Click"));
+                Assert.False(SystemInformation.boolDataChange);
+                Assert.Equal("32", Reload().systemConfigData.inputOutput.nacs[0].zone2.strFeatureValue);
+            }
+        }
+
+        // Job: relay 1, a zone's type and the PAS zone are edited on the relays/zones page, saved and read back.
+        [Fact]
+        public void EditRelaysAndZones_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlRelaysZones1");
+                ComboBox cmbRelay1 = (ComboBox)Ui.Field(objPage, "cmbRelay1");
+                cmbRelay1.SelectedIndex = cmbRelay1.SelectedIndex == 1 ? 2 : 1;
+                DataGridView gridZones = (DataGridView)Ui.Field(objPage, "gridZones");
+                DataGridViewComboBoxColumn colType = (DataGridViewComboBoxColumn)gridZones.Columns["ZoneType"];
+                string strType = colType.Items[colType.Items.Count - 1].ToString();
+                gridZones["ZoneType", 3].Value = strType;
+                CheckBox chkPas = (CheckBox)Ui.Field(objPage, "chkZone97PAS");
+                chkPas.Checked = !chkPas.Checked;
+                FACP objBack = SaveAndReload(frmConfiguration);
+                Assert.Equal(cmbRelay1.SelectedItem, objBack.systemConfigData.inputOutput.relays[0].relayType.strFeatureValueDesc);
+                Assert.Equal(strType, objBack.systemConfigData.inputOutput.zone[3].zoneType.strFeatureValueDesc);
+                Assert.Equal(chkPas.Checked.ToString(), objBack.systemConfigData.inputOutput.zone97PAS.strFeatureValueDesc);
+            }
+        }
+
+        // Job: an event code entered on the primary central station page reaches the central station
+        // page and, with a code edited in its secondary grid and the trouble call limit (one digit is
+        // stored as two), is saved and read back.
+        [Fact]
+        public void EditCentralStationEventCodes_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objPrimary = Ui.Field(frmConfiguration, "uctrlPrimaryCentralStation1");
+                DataGridView gridEventCodes = (DataGridView)Ui.Field(objPrimary, "gridEventCodes");
+                Assert.Equal("115", gridEventCodes["ColValue", 0].Value);
+                gridEventCodes["ColValue", 0].Value = "116";
+                Ui.Call(objPrimary, "gridEventCodes_CellEndEdit", null, new DataGridViewCellEventArgs(1, 0));
+                object objStation = Ui.Field(frmConfiguration, "uctrlCentralStation1");
+                Type(objStation, "txtTroubleCallLimit", "5");
+                ((DataGridView)Ui.Field(objStation, "gridSecondaryEventCodes"))["ActiveSec", 1].Value = "UB";
+                FACP objBack = SaveAndReload(frmConfiguration);
+                Assert.Equal("0116", objBack.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[0].Active.strFeatureValue);
+                Assert.Equal("UB", objBack.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[1].Active.strFeatureValue);
+                Assert.Equal("05", objBack.systemConfigData.communicatorSettings.centralStation.troubleCallLimit.strFeatureValue);
+            }
+        }
+
+        // Job: an ANN-RLY module set on the primary ANN bus page, its relay edited in the dialog the page
+        // opens (Save and Exit), saved and read back.
+        [Fact]
+        public void EditAnnRelayThroughDialog_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
+                DataGridView gridAnn = (DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView");
+                gridAnn[1, 0].Value = "Ann-RLY";
+                string strOption = null;
+                Dialogs(frmRelay =>
+                {
+                    DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
+                    DataGridViewComboBoxColumn colOption = (DataGridViewComboBoxColumn)gridRelay.Columns[1];
+                    strOption = colOption.Items[colOption.Items.Count - 1].ToString();
+                    gridRelay[1, 0].Value = strOption;
+                    ((Button)Ui.Field(frmRelay, "btnSaveAndExit")).PerformClick();
+                }, () => Ui.Call(objPage, "PrimaryANNdataGridView_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0)));
+                FACP objBack = SaveAndReload(frmConfiguration);
+                Assert.Equal(strOption, objBack.systemConfigData.annBus.annAddress[0].annRelay[0].annStatus.strFeatureValueDesc);
+            }
+        }
+
+        // Job: function key F2 enabled for the NAC operation, NAC 1 chosen in the NAC dialog the page
+        // opens, saved and read back.
+        [Fact]
+        public void EditFunctionKey_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlFunctionKeys1");
+                ((CheckBox)Ui.Field(objPage, "chkFuncKey2")).Checked = true;
+                ListBox lstOperations = (ListBox)Ui.Field(objPage, "lstboxKeyOperations2");
+                lstOperations.SelectedItems.Add("NAC");
+                Dialogs(frmNac =>
+                {
+                    ((CheckBox)Ui.Field(frmNac, "chkNac1")).Checked = true;
+                    ((Button)Ui.Field(frmNac, "btnOK")).PerformClick();
+                }, () => Ui.Click(objPage, "btnNACF2_Click"));
+                FunctionKeys objKey = SaveAndReload(frmConfiguration).systemConfigData.functionKeys[1];
+                Assert.Equal("1", objKey.FunctionKeyEnable.strFeatureValue);
+                Assert.Equal("1", objKey.KeyOperations[lstOperations.Items.IndexOf("NAC")].strFeatureValue);
+                Assert.Equal("1", objKey.NAC1.strFeatureValue);
+            }
+        }
+
+        // Job: annunciators turned on and one installed on the optional modules page, saved and read back.
+        [Fact]
+        public void EditOptionalModules_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlOptionalModules1");
+                ((CheckBox)Ui.Field(objPage, "chkAnnunciators")).Checked = true;
+                DataGridView grdViewACS = (DataGridView)Ui.Field(objPage, "grdViewACS");
+                DataGridViewComboBoxColumn colInstalled = (DataGridViewComboBoxColumn)grdViewACS.Columns["AnnInstalled"];
+                string strInstalled = colInstalled.Items[colInstalled.Items.Count - 1].ToString();
+                grdViewACS["AnnInstalled", 2].Value = strInstalled;
+                FACP objBack = SaveAndReload(frmConfiguration);
+                Assert.Equal("True", objBack.systemConfigData.optionalModules.acsModeEnabled.strFeatureValueDesc);
+                Assert.Equal(strInstalled, objBack.systemConfigData.optionalModules.annunciators[2].installed.strFeatureValueDesc);
+            }
+        }
+
+        // Job: Lite Connect node mode turned on with its node address on the general system settings page
+        // (one digit is stored as two; the PC/printer port becomes N/A), saved and read back.
+        [Fact]
+        public void EditLiteConnectNodeMode_SavedAndReadBack()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                ((CheckBox)Ui.Field(objPage, "chkNodeModeEnabled")).Checked = true;
+                Type(objPage, "txtNodeAddress", "5");
+                FACP objBack = SaveAndReload(frmConfiguration);
+                Assert.Equal("1", objBack.systemConfigData.liteConnect.NodeModeEnable.strFeatureValue);
+                Assert.Equal("05", objBack.systemConfigData.liteConnect.NodeModeAddress.strFeatureValue);
+                Assert.Equal("5", objBack.systemConfigData.generalSystemSettings.PCorPrinterInstalled.strFeatureValue);
+            }
+        }
+
+        // Job: Save as Template stores the configuration on screen under the name entered.
+        [Fact]
+        public void SaveAsTemplate_StoresTheEditedConfiguration()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                Type(Ui.Field(frmConfiguration, "uctrlNAC21"), "txtZone3", "21");
+                Dialogs(frmDialog =>
+                {
+                    foreach (TextBox txtName in frmDialog.Controls.OfType<TextBox>())
+                        txtName.Text = "Pages template";
+                    frmDialog.DialogResult = DialogResult.OK;
+                }, () => Ui.Click(frmConfiguration, "btnSaveasTemplate_Click"));
+                Assert.Equal("21", Reload(FACPType.Template, "Pages template").systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue);
+            }
+        }
+
+        // Rule: a 9050 has two NACs; its fire panel tree offers NAC 1 and NAC 2 only.
+        [Fact]
+        public void Open9050_TreeShowsTwoNacs()
+        {
+            using (SystemInformation frmConfiguration = Open("50 Pt Addr."))
+            {
+                TreeNode objInputOutput = ((TreeView)Ui.Field(frmConfiguration, "treeView1")).Nodes["System Info"].Nodes["Node16"];
+                Assert.Equal(new[] { "Relays/Zones", "NAC 1", "NAC 2" }, objInputOutput.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(2, SystemInformation.objFacp.systemConfigData.inputOutput.nacs.Length);
+            }
+        }
+    }
+}

@@ -15,7 +15,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         /// <summary>
         /// Adds one row to dt per device entered (txtNoOfDevices consecutive addresses from
-        /// txtAddress) and advances iCounter to the last row. Returns 0, or -1 on bad input.
+        /// txtAddress) after the last configured row iCounter (before the blank rows a delete leaves)
+        /// and advances iCounter to it. Returns 0, or -1 on bad input.
         /// </summary>
         protected int updateDataTable()
         {
@@ -29,8 +30,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     fillDeviceRow(row, iAddress + i);
                     if (dt.Columns.Contains("RowId"))
                         row["RowId"] = dt.Rows.Count;
-                    dt.Rows.Add(row);
-                    iCounter = dt.Rows.Count - 1;
+                    dt.Rows.InsertAt(row, iCounter + 1);
+                    iCounter++;
                 }
                 return 0;
             }

@@ -118,6 +118,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 uctrlModules1.fillInputOutputdeviceTypes(arlIOType, arlDeviceTypeVal);
                 uctrlVerifySetUp1.fillInputOutputdeviceTypes(arlIOType, arlDeviceTypeVal);
                 uctrlSimulationTabular1.fillInputOutputDeviceTypes(arlIOType, arlDeviceTypeVal);
+                uctrlSimulationGraphical1.fillInputOutputDeviceTypes(arlIOType, arlDeviceTypeVal);
                 uctrlSimulationTabular1.fillControls(objFacp);
                 uctrlSimulationGraphical1.fillControls(objFacp);
                 return 0;

@@ -22,6 +22,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.ColEventType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColTimeDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColDeviceAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnPrint = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // gridHistory
@@ -32,6 +33,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridHistory.Location = new System.Drawing.Point(10, 10);
             this.gridHistory.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridHistory);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Location = new System.Drawing.Point(10, 215);
+            this.btnPrint.Size = new System.Drawing.Size(93, 23);
+            this.btnPrint.Text = "Print History";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            this.Controls.Add(this.btnPrint);
             // 
             // ColNumber
             // 
@@ -66,12 +76,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // uctrlHistory
             // 
             this.Name = "uctrlHistory";
-            this.Size = new System.Drawing.Size(630, 224);
+            this.Size = new System.Drawing.Size(630, 248);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.DataGridView gridHistory;
+        private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColNumber;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColEvent;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColDescription;

@@ -42,6 +42,26 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
         }
 
+        /// <summary>
+        /// Prints the uploaded history (report type 3), as the walk test page prints its events.
+        /// </summary>
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                FACP.iReportType = 3;
+                SystemInformation.generatePrintReport("History", FACP.iReportType);
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
         public void ResolutionHelper()
         {
             gridHistory.ScrollBars = ScrollBars.Both;

@@ -90,6 +90,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     gridLoop.Rows.Add(16);
                 }
                 drawGraphicalGrids();
+                cmbFieldType.SelectedIndex = cmbLoop.SelectedIndex = 0;
                 return 0;
             }
             catch (System.Exception)
@@ -137,6 +138,26 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 cmbValue.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// Lists the values of the chosen search field in cmbValue (custom labels, addresses, or the
+        /// distinct values of that column); "-Select-" leaves cmbValue disabled, as Clear does.
+        /// </summary>
+        private void cmbFieldType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cmbValue.Enabled = cmbFieldType.SelectedIndex > 0;
+            if (cmbFieldType.SelectedIndex == 1)
+                populatelabelsInCombo();
+            else if (cmbFieldType.SelectedIndex == 3)
+                populateAddressInCombo();
+            else if (cmbFieldType.SelectedIndex > 0 && dtModules != null && dtModules.Columns.Contains(cmbFieldType.Text))
+            {
+                cmbValue.Items.Clear();
+                foreach (System.Data.DataRow row in dtModules.Rows)
+                    if (!isDuplicate(row[cmbFieldType.Text].ToString()))
+                        cmbValue.Items.Add(row[cmbFieldType.Text].ToString());
+            }
+        }
+
         public void CanadianChange(bool bIsCanadian)
         {
             bIsCanadianOption = bIsCanadian;
@@ -153,7 +174,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 return true;
             foreach (System.Data.DataRow row in dtModules.Rows)
             {
-                if (Convert.ToInt32(row["Address"]) > 99)
+                if (row["Address"].ToString() != "" && Convert.ToInt32(row["Address"]) > 99)
                 {
                     strModuleMessage = "CLIP Protocol selected for loop. Modules with addresses above 99 are configured.";
                     return false;
@@ -200,6 +221,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             for (int iIndex = 0; iIndex < dtModules.Rows.Count; iIndex++)
             {
+                // A deleted module leaves a blank row (addRows), which has no place on the maps.
+                if (dtModules.Rows[iIndex]["Address"].ToString() == "")
+                    continue;
                 try
                 {
                     editGraphicalGrid(iIndex);

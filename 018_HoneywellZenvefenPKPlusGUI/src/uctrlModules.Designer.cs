@@ -95,6 +95,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbFieldType.Location = new System.Drawing.Point(8, 45);
             this.cmbFieldType.Size = new System.Drawing.Size(150, 21);
             this.cmbFieldType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFieldType.Items.AddRange(new object[] { "-Select-", "Custom Label", "Status", "Address", "Type", "Silenceable", "WalkTest", "Presignal", "PAS", "Wireless", "Device Installed", "Control Module DelayTimer Enable", "MNS Override" });
+            this.cmbFieldType.SelectedIndexChanged += new System.EventHandler(this.cmbFieldType_SelectedIndexChanged);
             this.grpSearch.Controls.Add(this.cmbFieldType);
             // 
             // label2
@@ -111,6 +113,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbLoop.Location = new System.Drawing.Point(8, 95);
             this.cmbLoop.Size = new System.Drawing.Size(150, 21);
             this.cmbLoop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLoop.Items.AddRange(new object[] { "-Select-", "Loop1", "Loop2", "Loop3" });
             this.grpSearch.Controls.Add(this.cmbLoop);
             // 
             // label4

@@ -732,8 +732,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (iMode == 0)
                     {
                         iMyIndex = getIndexFromRowid(Convert.ToInt32(arlIndex[iIndexCounter]));
-                        iAddressIndex = Convert.ToInt32(dtModules.Rows[Convert.ToInt32(arlIndex[iIndexCounter])]["Address"]);
-                        iLoopIndex = Convert.ToInt32(dtModules.Rows[Convert.ToInt32(arlIndex[iIndexCounter])]["Loop"]);
+                        iAddressIndex = Convert.ToInt32(dtModules.Rows[iMyIndex]["Address"]);
+                        iLoopIndex = Convert.ToInt32(dtModules.Rows[iMyIndex]["Loop"]);
                     }
                     else
                     {

@@ -30,6 +30,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             return 1;
         }
 
+        /// <summary>
+        /// Hands the output device type codes (IO type 1) to the simulation, as the tabular view does.
+        /// </summary>
+        public void fillInputOutputDeviceTypes(ArrayList arlIO, ArrayList arlDeviceType)
+        {
+            ArrayList arlOutput = new ArrayList();
+            for (int iCounter = 0; iCounter < arlIO.Count; iCounter++)
+                if (Convert.ToInt32(arlIO[iCounter]) == 1)
+                    arlOutput.Add(arlDeviceType[iCounter].ToString());
+            objSimulation.fillOutputs(arlOutput);
+        }
+
         private int selectedLoop()
         {
             return rdbLoop3.Checked ? 3 : (rdbLoop2.Checked ? 2 : 1);

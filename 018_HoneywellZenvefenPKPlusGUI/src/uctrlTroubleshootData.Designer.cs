@@ -554,6 +554,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.btnPrint.Location = new System.Drawing.Point(8, 2024);
             this.btnPrint.Size = new System.Drawing.Size(150, 21);
             this.btnPrint.Text = "Print";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.panel1.Controls.Add(this.btnPrint);
             // 
             // button3

@@ -111,6 +111,26 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
+        /// Prints the uploaded detector sensitivity (report type 4), as the walk test page prints its events.
+        /// </summary>
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                FACP.iReportType = 4;
+                SystemInformation.generatePrintReport("DetectorSensitivity", FACP.iReportType);
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
         /// NAC status byte: 0 normal, bit 0 open, bit 1 short. Returns 0, or -1 for a value that is not a number.
         /// </summary>
         protected int fillNacFaultList(string strNacStatus, ref string strStatusDesc)

@@ -32,7 +32,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempAlarms = new DataSet();
-                    DSTempAlarms.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempAlarms.ReadXml(objXmlReader); //Temp is the inget file name
                     RHLocalReport.SetDataSource(DSTempAlarms);
 
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
@@ -70,7 +71,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempWalktest = new DataSet();
-                    DSTempWalktest.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempWalktest.ReadXml(objXmlReader); //Temp is the inget file name
                     WalktestLocalReport.SetDataSource(DSTempWalktest);
 
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
@@ -101,7 +103,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempDSR = new DataSet();
-                    DSTempDSR.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempDSR.ReadXml(objXmlReader); //Temp is the inget file name
                     DSRLocalReport.SetDataSource(DSTempDSR);
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
                       new CrystalDecisions.Shared.DiskFileDestinationOptions();
@@ -604,7 +607,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempVSatup = new DataSet();
-                    DSTempVSatup.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempVSatup.ReadXml(objXmlReader); //Temp is the inget file name
                     verifysetup.SetDataSource(DSTempVSatup);
 
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =

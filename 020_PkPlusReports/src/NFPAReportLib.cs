@@ -32,7 +32,8 @@ namespace NFPAReports
                 return false;
 
             DataSet DSTempReport = new DataSet();
-            DSTempReport.ReadXml(strXMLFileName);
+            using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                DSTempReport.ReadXml(objXmlReader);
             udtReport.SetDataSource(DSTempReport);
 
             DiskFileDestinationOptions CrDiskFileDestinationOptions = new DiskFileDestinationOptions();

@@ -32,7 +32,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempAlarms = new DataSet();
-                    DSTempAlarms.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempAlarms.ReadXml(objXmlReader); //Temp is the inget file name
                     RHLocalReport.SetDataSource(DSTempAlarms);
 
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
@@ -70,7 +71,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempWalktest = new DataSet();
-                    DSTempWalktest.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempWalktest.ReadXml(objXmlReader); //Temp is the inget file name
                     WalktestLocalReport.SetDataSource(DSTempWalktest);
 
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
@@ -101,7 +103,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempDSR = new DataSet();
-                    DSTempDSR.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempDSR.ReadXml(objXmlReader); //Temp is the inget file name
                     DSRLocalReport.SetDataSource(DSTempDSR);
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
                       new CrystalDecisions.Shared.DiskFileDestinationOptions();
@@ -131,7 +134,8 @@ namespace PkPlusReports
         {
             DiffUdDd UpldDwnldDiffeLocalReport = new DiffUdDd();
             DataSet DSTempReportField = new DataSet();
-            DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+            using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
             UpldDwnldDiffeLocalReport.SetDataSource(DSTempReportField);
             // Suppression only hides a section in the output; the data for it is still read from
             // the XML and bound.
@@ -173,7 +177,8 @@ namespace PkPlusReports
         {
             PkPlusReport AnnSnapshotReport = new PkPlusReport();
             DataSet DSTempReportField = new DataSet();
-            DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+            using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
             AnnSnapshotReport.SetDataSource(DSTempReportField);
 
             // Panel type is matched by substring, and the first matching branch wins. A type
@@ -362,7 +367,8 @@ namespace PkPlusReports
             {
                 PkPlusReportEvo AnnSnapshotReport = new PkPlusReportEvo();
                 DataSet DSTempReportField = new DataSet();
-                DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+                using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                    DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
                 AnnSnapshotReport.SetDataSource(DSTempReportField);
 
                 // Substring match, tested in this order: "200", "9900" or "954 Pt Addr." first,
@@ -522,7 +528,8 @@ namespace PkPlusReports
             {
                 CompareDifference ReportDifference = new CompareDifference();
                 DataSet DSTempReportField = new DataSet();
-                DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+                using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                    DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
                 ReportDifference.SetDataSource(DSTempReportField);
                 if (!objCompareInfo.bEventCodes)
                 {
@@ -604,7 +611,8 @@ namespace PkPlusReports
                 try
                 {
                     DataSet DSTempVSatup = new DataSet();
-                    DSTempVSatup.ReadXml(strXMLFileName); //Temp is the inget file name
+                    using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                        DSTempVSatup.ReadXml(objXmlReader); //Temp is the inget file name
                     verifysetup.SetDataSource(DSTempVSatup);
 
                     DiskFileDestinationOptions CrDiskFileDestinationOptions =
@@ -658,7 +666,8 @@ namespace PkPlusReports
             {
                 PkPlusReports.EvtCodDeviceTypeMap EvtCodReport = new PkPlusReports.EvtCodDeviceTypeMap();
                 DataSet DSEvtCodInfo = new DataSet();
-                DSEvtCodInfo.ReadXml(strXMLFileName); //Temp is the inget file name
+                using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                    DSEvtCodInfo.ReadXml(objXmlReader); //Temp is the inget file name
                 EvtCodReport.SetDataSource(DSEvtCodInfo);
                 // The switch comes from the caller, not from the row count in the DataSet, so an
                 // empty table with bIsDataPresent true still prints empty detail sections.

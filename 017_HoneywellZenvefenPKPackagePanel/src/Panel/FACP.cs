@@ -76,6 +76,10 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             set { intRevisionID = value; }
         }
 
+        // arrDiffData is static, which XmlSerializer skips: this view puts the compared rows into
+        // the XML that Report writes for the difference report.
+        public ComparedResult[] DiffPrint { get { return (ComparedResult[])arrDiffData.ToArray(typeof(ComparedResult)); } set { } }
+
         public FACP()
         {
             intRevisionID = 1;

@@ -91,7 +91,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             row1.Cells["ColZipCodeGridCustomer"].Value = udtCustomerListFromArray1[int_gridCell].ZipCode;
                             row1.Cells["ColPhoneNumberGridCustomer"].Value = udtCustomerListFromArray1[int_gridCell].PhoneNumber;
                             row1.Cells["ColCustomerId"].Value = udtCustomerListFromArray1[int_gridCell].CustomerID;
-                            row1.Cells["ColPanelTypes"].Value = udtCustomerListFromArray1[int_gridCell].PanelType;
+                            row1.Cells["colPanelTypes"].Value = udtCustomerListFromArray1[int_gridCell].PanelType;
 
                         }
                         int_gridCell++;
@@ -140,7 +140,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             gridCustomer["ColZipCodeGridCustomer", int32_i].Value = udtCustomerListFromArray2[int_gridCell].ZipCode;
                             gridCustomer["ColPhoneNumberGridCustomer", int32_i].Value = udtCustomerListFromArray2[int_gridCell].PhoneNumber;
                             gridCustomer["ColCustomerId", int32_i].Value = udtCustomerListFromArray2[int_gridCell].CustomerID;
-                            gridCustomer["ColPanelTypes", int32_i].Value = udtCustomerListFromArray2[int_gridCell].PanelType;
+                            gridCustomer["colPanelTypes", int32_i].Value = udtCustomerListFromArray2[int_gridCell].PanelType;
                             // Only the addressable store supplies a version, so conventional rows
                             // leave this column empty.
                             gridCustomer["colVersionTypes", int32_i].Value = udtCustomerListFromArray2[int_gridCell].Version;

@@ -351,7 +351,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     tbxPhone.Text = gridCustomer["ColPhoneNumberGridCustomer", iSelectedRowIndex].Value.ToString();
                     tbxStreet2.Text = gridCustomer["ColStreet2GridCustomer", iSelectedRowIndex].Value.ToString();
                     cbxState.Text = gridCustomer["ColStrateGridCustomer", iSelectedRowIndex].Value.ToString();
-                    cmbVersions.Text = gridCustomer["colVersionTypes", iSelectedRowIndex].Value.ToString();
+                    cmbVersions.Text = Convert.ToString(gridCustomer["colVersionTypes", iSelectedRowIndex].Value);
                     /*************************************************
                  * added for IP Support - 02/07/2017
                  * **********************************************/

@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPackage.Panel;
+using Xunit;
+using Addr = Honeywell.Zenvefen.PKPlus.Panel;
+using frmCompareResults = Honeywell.Zenvefen.PKPlus.GUI.frmCompareResults;
+
+namespace Tests
+{
+    // The main window's report and compare jobs (issue #12) and the addressable compare screen
+    // (issue #13), run from the menus of CustomerDetail on the databases App.config names.
+    public class MainWindowReportsTests
+    {
+        static MainWindowReportsTests()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);
+            string strMessage = "";
+            CustomerDetail.udtMessages.Clear();
+            Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage);
+        }
+
+        // Runs the action and hands every modal form it opens (dialogs, message boxes) to onDialog once;
+        // posted, so that the dialogs a step opens are seen while it waits on them.
+        static void Dialogs(Action action, Action<Form> onDialog)
+        {
+            var handled = new HashSet<Form>();
+            Exception error = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToArray())
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { onDialog(form); }
+                        catch (Exception ex) { error = error ?? ex; form.Close(); }
+                    }));
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null)
+                throw error;
+        }
+
+        // Runs a print handler that does not catch the opening of the PDF it wrote: Mono looks a
+        // "C:\..." document up as /... with the backslashes as folders, so the opening fails here.
+        static void Printing(Action action)
+        {
+            try { action(); }
+            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is System.ComponentModel.Win32Exception) { }
+        }
+
+        // Answers a dialog with OK; a file dialog with its Save button (the name it proposes).
+        static void Accept(Form dialog)
+        {
+            Button btnSave = Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+            if (btnSave != null)
+                btnSave.PerformClick();
+            else
+                dialog.DialogResult = DialogResult.OK;
+        }
+
+        static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        static void Pick(Form form, string strCombo, string strText)
+        {
+            ComboBox cbx = (ComboBox)Ui.Field(form, strCombo);
+            cbx.SelectedIndex = cbx.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(strText);
+        }
+
+        // The main window as the program builds it, its grid loaded from the databases and the
+        // customer's row clicked.
+        static CustomerDetail MainWindowOn(string strFirstName)
+        {
+            CustomerDetail form = new CustomerDetail();
+            Ui.Call(form, "loadCustomerGridFromDatabase");
+            DataGridView grid = (DataGridView)Ui.Field(form, "gridCustomer");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strFirstName);
+            grid.ClearSelection();
+            row.Cells["ColFirstNameGridCustomer"].Selected = true;
+            Ui.Call(form, "gridCustomer_CellClick", grid, new DataGridViewCellEventArgs(1, row.Index));
+            return form;
+        }
+
+        // Files (report inputs left out) the jobs wrote for the customer since the test began; the
+        // "C:\FS-Tools\..." report paths are plain names in the working directory here.
+        static string[] Written(string strName, DateTime dtSince)
+        {
+            return Directory.GetFiles(Environment.CurrentDirectory, "*", SearchOption.AllDirectories)
+                .Where(f => Path.GetFileName(f).Contains(strName) && !f.EndsWith(".xml") && File.GetLastWriteTime(f) >= dtSince).ToArray();
+        }
+
+        // A 5/10 zone customer with the factory default saved as "Configuration" and, with another
+        // banner text and an NFPA site name, as "Saved".
+        static Customer ConventionalCustomerWithTwoConfigurations()
+        {
+            Customer objCustomer = new Customer();
+            objCustomer.FirstName = "Rep" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            objCustomer.LastName = "Conv";
+            objCustomer.Street1 = "1 Main St";
+            objCustomer.Street2 = "Unit 2";
+            objCustomer.City = "Austin";
+            objCustomer.State = "TX";
+            objCustomer.ZipCode = "78701";
+            objCustomer.PhoneNumber = Guid.NewGuid().ToString("N").Substring(0, 10);
+            objCustomer.PanelType = "5/10 Zones Conv.";
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = new FACP();
+            objFacp.PanelRevisionText = "5/10 Zones Conv.";
+            objFacp.intRevisionID = objManager.getPanelRevision(objFacp.PanelRevisionText).lngPanelRevisionID;
+            Assert.Equal(0, objManager.getData(objCustomer.CustomerID, FACPType.zenvefen, "Factory Default", ref objFacp));
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Configuration", ref objFacp));
+            objFacp.ConfigData.systemSetup.banner.bannerText.strFeatureValue = "CHANGED BANNER";
+            objFacp.recordOfCompletion.protectedSiteInfn.sitename = new Addr.FeatureMap { strFeatureValue = "MALL SITE" };
+            // As the configuration screen's save stores them with the configuration.
+            Assert.Equal(0, objManager.setAnnBusDescription(objCustomer.CustomerID, new string[8]));
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+            return objCustomer;
+        }
+
+        // Job: Tools > Compare Files on two conventional configurations, differences, print.
+        [Fact]
+        public void CompareConventional_PrintsTheDifferingSetting()
+        {
+            Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
+            string strName = objCustomer.FirstName + " " + objCustomer.LastName;
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            int intShown = -1;
+            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
+            {
+                Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
+                {
+                    if (dialog is CompareFiles)
+                    {
+                        Pick(dialog, "cbxFirstCustomer", strName);
+                        Pick(dialog, "cbxSecondCustomer", strName);
+                        Pick(dialog, "cbxFirstConfiguration", "Configuration");
+                        Pick(dialog, "cbxSecondConfiguration", "Saved");
+                        Ui.Click(dialog, "btnCompare_Click");
+                    }
+                    else if (dialog is CompareAfterSelect)
+                    {
+                        Ui.Click(dialog, "btn_Difference_Click");
+                        intShown = ((DataGridView)Ui.Field(dialog, "gridConfigTwo")).Rows.Cast<DataGridViewRow>().Count(r => r.Visible && Convert.ToString(r.Cells[2].Value) == "CHANGED BANNER");
+                        Printing(() => Ui.Click(dialog, "btnPrintDiff_Click"));
+                        Ui.Click(dialog, "btn_Close_On_CompareFiles1_Click");
+                    }
+                    else
+                        Accept(dialog);
+                });
+            }
+            Assert.Equal(1, intShown);
+            string strReport = File.ReadAllText(Assert.Single(Written(objCustomer.FirstName, dtStart)));
+            Assert.Contains("CHANGED BANNER", strReport);
+            Assert.Contains("Banner Text", strReport);
+        }
+
+        // An ES-200 customer: "Saved" is the factory default with detector 7 labelled HALL, an NFPA
+        // site name and an uploaded NFPA detector row; "Changed" has another panel id and zone 1 message.
+        static Addr.Customer AddressableCustomerWithTwoConfigurations()
+        {
+            Addr.Customer objCustomer = new Addr.Customer();
+            objCustomer.FirstName = "Rep" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            objCustomer.LastName = "Addr";
+            objCustomer.Street1 = "1 Main St";
+            objCustomer.Street2 = "Unit 2";
+            objCustomer.City = "Austin";
+            objCustomer.State = "TX";
+            objCustomer.ZipCode = "78701";
+            objCustomer.PanelType = "FacpES200";
+            objCustomer.PhoneNumber = Guid.NewGuid().ToString("N").Substring(0, 10);
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Addr.Manager objManager = new Addr.Manager();
+            Addr.FACP objFacp = Addr.FacpObject.CreatePanelObject(5, 1);
+            objFacp.intRevisionID = 8;
+            Assert.Equal(0, objManager.getFeatureValueMap(8));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            objFacp.deviceConfigData.detector[0].DeviceTypeDescription.strFeatureValue = "1";
+            objFacp.deviceConfigData.detector[0].DeviceAddress.strFeatureValue = "7";
+            objFacp.deviceConfigData.detector[0].CustomLabel.strFeatureValue = "HALL";
+            objFacp.recordOfCompletion.protectedSiteInfn.sitename = new Addr.FeatureMap { strFeatureValue = "MALL SITE" };
+            objFacp.inspectionTesting.lstUploadNFPAInfn.Add(new Honeywell.Zenvefen.NFPA.UploadInfnNFPA { customLabel = new Addr.FeatureMap { strFeatureValue = "HALL" } });
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", Addr.FACPType.Configuration, null, ref objFacp));
+            objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc = "4242";
+            objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", Addr.FACPType.Configuration, null, ref objFacp));
+            return objCustomer;
+        }
+
+        static int Shown(Form form, string strGrid)
+        {
+            return ((DataGridView)Ui.Field(form, strGrid)).Rows.Cast<DataGridViewRow>().Count(r => r.Visible);
+        }
+
+        // Job: Tools > Compare Files on two addressable configurations: differences only, expand,
+        // collapse, print, show all.
+        [Fact]
+        public void CompareAddressable_ShowsAndPrintsTheDifferences()
+        {
+            Addr.Customer objCustomer = AddressableCustomerWithTwoConfigurations();
+            string strName = objCustomer.FirstName + " " + objCustomer.LastName;
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            var lstShown = new List<int>();
+            bool boolPanelIdShown = false, boolPanelIdCollapsed = true;
+            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
+            {
+                Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
+                {
+                    if (dialog is CompareFiles)
+                    {
+                        Pick(dialog, "cbxFirstCustomer", strName);
+                        Pick(dialog, "cbxSecondCustomer", strName);
+                        Pick(dialog, "cbxFirstConfiguration", "Saved");
+                        Pick(dialog, "cbxSecondConfiguration", "Changed");
+                        Ui.Click(dialog, "btnCompare_Click");
+                    }
+                    else if (dialog is frmCompareResults)
+                    {
+                        DataGridView gridSystemConfig = (DataGridView)Ui.Field(dialog, "gridSystemConfig");
+                        int intPanelId = (int)((System.Collections.ArrayList)Ui.Field(dialog, "arlSystemConfigDifferIndex"))[0];
+                        lstShown.Add(Shown(dialog, "dataGridZones"));
+                        Ui.Click(dialog, "btn_Difference_Click");
+                        lstShown.Add(Shown(dialog, "dataGridZones"));
+                        Ui.Click(dialog, "btnExpandAll_Click");
+                        boolPanelIdShown = gridSystemConfig.Rows[intPanelId].Visible;
+                        Ui.Click(dialog, "btnCollapseAll_Click");
+                        boolPanelIdCollapsed = !gridSystemConfig.Rows[intPanelId].Visible;
+                        Ui.Click(dialog, "btnPrintDiff_Click");
+                        Ui.Click(dialog, "btn_showAll_CompareFile_Click");
+                        lstShown.Add(Shown(dialog, "dataGridZones"));
+                        Ui.Click(dialog, "btn_Close_On_CompareFiles1_Click");
+                    }
+                    else
+                        Accept(dialog);
+                });
+            }
+            Assert.Equal(2, lstShown[1]);
+            Assert.True(lstShown[0] > 2);
+            Assert.Equal(lstShown[0], lstShown[2]);
+            Assert.True(boolPanelIdShown);
+            Assert.True(boolPanelIdCollapsed);
+            string strReport = File.ReadAllText(Assert.Single(Written(objCustomer.FirstName, dtStart)));
+            Assert.Contains("4242", strReport);
+            Assert.Contains("LOBBY", strReport);
+        }
+
+        // Job: Reports > Event Code / Detector Mapping (PDF) and Central Station Report (Excel) for
+        // an addressable customer whose saved configuration has a detector.
+        [Fact]
+        public void EventCodeMapAndCentralStation_Addressable()
+        {
+            Addr.Customer objCustomer = AddressableCustomerWithTwoConfigurations();
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
+            {
+                Dialogs(() =>
+                {
+                    Ui.Click(form, "exportToPDFToolStripMenuItem_Click");
+                    Ui.Click(form, "exportToExcelToolStripMenuItem1_Click");
+                }, Accept);
+            }
+            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            Assert.Contains("| 7 |  | HALL |", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
+            Assert.Contains("HALL", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".xls"))));
+        }
+
+        // Job: the same two reports for a conventional customer.
+        [Fact]
+        public void EventCodeMapAndCentralStation_Conventional()
+        {
+            Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
+            {
+                Dialogs(() =>
+                {
+                    Ui.Click(form, "exportToPDFToolStripMenuItem_Click");
+                    Ui.Click(form, "exportToExcelToolStripMenuItem1_Click");
+                }, Accept);
+            }
+            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            Assert.Contains("CHANGED BANNER", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
+            string strExcel = File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".xls")));
+            Assert.Contains(objCustomer.FirstName + " Conv", strExcel);
+            Assert.Contains("Primary Central Station Event Codes", strExcel);
+        }
+
+        // Job: Reports > Configuration Data > Saved Configuration and the NFPA Record of Completion /
+        // Inspection and Testing exports for an addressable customer.
+        [Fact]
+        public void ConfigurationAndNfpaReports_Addressable()
+        {
+            Addr.Customer objCustomer = AddressableCustomerWithTwoConfigurations();
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
+            {
+                Dialogs(() =>
+                {
+                    Ui.Click(form, "savedConfigurationToolStripMenuItem_Click");
+                    Ui.Click(form, "exportToWordToolStripMenuItem_Click");
+                    Ui.Click(form, "exportToPDFITToolStripMenuItem2_Click");
+                }, Accept);
+            }
+            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            Assert.Equal(3, arrFiles.Length);
+            Assert.Contains(arrFiles, f => f.EndsWith(".pdf") && File.ReadAllText(f).Contains("(deviceConfigData.detector[0].CustomLabel |  | HALL"));
+            Assert.Contains(arrFiles, f => f.EndsWith(".pdf") && File.ReadAllText(f).Contains("(inspectionTesting.lstUploadNFPAInfn[0].customLabel |  | HALL"));
+            Assert.Contains("sitename | Site Name | MALL SITE", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".rtf"))));
+        }
+
+        // Job: the NFPA Record of Completion / Inspection and Testing exports for a conventional customer.
+        [Fact]
+        public void NfpaReports_Conventional()
+        {
+            Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
+            {
+                Dialogs(() =>
+                {
+                    Ui.Click(form, "exportToWordToolStripMenuItem_Click");
+                    Ui.Click(form, "exportToPDFITToolStripMenuItem2_Click");
+                }, Accept);
+            }
+            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            Assert.Contains("Site Name | MALL SITE", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".rtf"))));
+            string strInspection = File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf")));
+            Assert.Contains("(InspectionAndTesting)", strInspection);
+            Assert.Contains(objCustomer.FirstName + " Conv", strInspection);
+        }
+    }
+}

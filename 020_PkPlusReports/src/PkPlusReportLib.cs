@@ -134,7 +134,8 @@ namespace PkPlusReports
         {
             DiffUdDd UpldDwnldDiffeLocalReport = new DiffUdDd();
             DataSet DSTempReportField = new DataSet();
-            DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+            using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
             UpldDwnldDiffeLocalReport.SetDataSource(DSTempReportField);
             // Suppression only hides a section in the output; the data for it is still read from
             // the XML and bound.
@@ -176,7 +177,8 @@ namespace PkPlusReports
         {
             PkPlusReport AnnSnapshotReport = new PkPlusReport();
             DataSet DSTempReportField = new DataSet();
-            DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+            using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
             AnnSnapshotReport.SetDataSource(DSTempReportField);
 
             // Panel type is matched by substring, and the first matching branch wins. A type
@@ -365,7 +367,8 @@ namespace PkPlusReports
             {
                 PkPlusReportEvo AnnSnapshotReport = new PkPlusReportEvo();
                 DataSet DSTempReportField = new DataSet();
-                DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+                using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                    DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
                 AnnSnapshotReport.SetDataSource(DSTempReportField);
 
                 // Substring match, tested in this order: "200", "9900" or "954 Pt Addr." first,
@@ -525,7 +528,8 @@ namespace PkPlusReports
             {
                 CompareDifference ReportDifference = new CompareDifference();
                 DataSet DSTempReportField = new DataSet();
-                DSTempReportField.ReadXml(strXMLFileName); //Temp is the inget file name
+                using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                    DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
                 ReportDifference.SetDataSource(DSTempReportField);
                 if (!objCompareInfo.bEventCodes)
                 {
@@ -662,7 +666,8 @@ namespace PkPlusReports
             {
                 PkPlusReports.EvtCodDeviceTypeMap EvtCodReport = new PkPlusReports.EvtCodDeviceTypeMap();
                 DataSet DSEvtCodInfo = new DataSet();
-                DSEvtCodInfo.ReadXml(strXMLFileName); //Temp is the inget file name
+                using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
+                    DSEvtCodInfo.ReadXml(objXmlReader); //Temp is the inget file name
                 EvtCodReport.SetDataSource(DSEvtCodInfo);
                 // The switch comes from the caller, not from the row count in the DataSet, so an
                 // empty table with bIsDataPresent true still prints empty detail sections.

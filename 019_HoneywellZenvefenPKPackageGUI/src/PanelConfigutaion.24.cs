@@ -119,7 +119,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     strBanner1 = tbxBannerText.Text;
                     int counter = tbxBannerText.Text.Length;
-                    for (int i = counter - 1; i < 20; i++)
+                    for (int i = counter; i < 20; i++)
                     {
                         strBanner1 = strBanner1 + " ";
                     }

@@ -43,6 +43,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// Set while the screens are being filled; the NFPA pages write nothing back meanwhile.
         /// </summary>
         public static bool bIsPanelLoading;
+        /// <summary>
+        /// Set by the conventional upload screen before it opens this screen on the uploaded data only.
+        /// </summary>
+        public static bool boolDisableUploaded;
 
         private bool bIsFirePanelScreen = true;
         private bool bIsITScreen;
@@ -59,7 +63,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private bool boolAdjectiveChecked;
         private bool boolCommPrimaryChanged;
         private bool boolCommSecondaryChanged;
-        private bool boolDisableUploaded;
         private bool boolCheckForUpload;
         private bool boolUploadedType;
         private bool boolFactoryDefaultConfiguration;

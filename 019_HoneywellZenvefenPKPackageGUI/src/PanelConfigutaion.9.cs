@@ -255,11 +255,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             strBanner2 = tbxBannerText2.Text;
 
                             int intLegth = tbxBannerText2.Text.Length;
-                            // Each pass adds one space, from index L-1 through 19, so a text of
-                            // length L gets 21-L spaces. For example, "LOBBY" (5 characters) gets
-                            // 16 spaces and strBanner2 ends up 21 characters long. An empty text
-                            // gets 21 spaces.
-                            for (int intNum = intLegth - 1; intNum < 20; intNum++)
+                            // Each pass adds one space, from index L through 19, so a text of
+                            // length L gets 20-L spaces. For example, "LOBBY" (5 characters) gets
+                            // 15 spaces and strBanner2 ends up 20 characters long.
+                            for (int intNum = intLegth; intNum < 20; intNum++)
                             {
                                 strBanner2 = strBanner2 + " ";
                             }

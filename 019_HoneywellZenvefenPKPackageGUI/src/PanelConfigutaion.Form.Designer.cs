@@ -3164,7 +3164,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridSecondaryEvents.AllowUserToDeleteRows = false;
             this.gridSecondaryEvents.RowHeadersVisible = false;
             this.gridSecondaryEvents.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridSecondaryEvents.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColZoneOnSecondaryEvents, this.ColZoneDescriptionOnSecondaryEvents, this.ColAlarmCodeOnSecondaryEvents, this.ColAlarmRestoralCodeOnSecondaryEvents, this.ColFaultCodeSecondaryEvents, this.ColFaultRestoralCodeSecondaryEvents, this.ColDisableOnSecondaryEvents, this.ColDisableRestoralOnSecondaryEvents, this.ColZoneMaintenanceRestoralSecondaryEvents, this.ColZoneMaintenanceOnSecondaryEvents});
+            this.gridSecondaryEvents.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColZoneOnSecondaryEvents, this.ColZoneDescriptionOnSecondaryEvents, this.ColAlarmCodeOnSecondaryEvents, this.ColAlarmRestoralCodeOnSecondaryEvents, this.ColDisableOnSecondaryEvents, this.ColDisableRestoralOnSecondaryEvents, this.ColFaultCodeSecondaryEvents, this.ColFaultRestoralCodeSecondaryEvents, this.ColZoneMaintenanceOnSecondaryEvents, this.ColZoneMaintenanceRestoralSecondaryEvents});
             this.gridSecondaryEvents.Name = "gridSecondaryEvents";
             this.gridSecondaryEvents.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecondaryEvents_CellEnter);
             this.gridSecondaryEvents.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.gridSecondaryEvents_EditingControlShowing);
@@ -3178,7 +3178,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridZoneEventsOnPrimary.AllowUserToDeleteRows = false;
             this.gridZoneEventsOnPrimary.RowHeadersVisible = false;
             this.gridZoneEventsOnPrimary.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridZoneEventsOnPrimary.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColZonePrimary, this.ColZoneDescriptionPrimary, this.ColAlarmPrimary, this.ColAlarmRestoralPrimary, this.ColFaultPrimary, this.ColFaultRestoralPrimary, this.ColDisablePrimary, this.ColDisableRestoralPrimary, this.ColZoneMaintenacePrimary, this.ColZoneMaintenaceRestoralPrimary});
+            this.gridZoneEventsOnPrimary.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColZonePrimary, this.ColZoneDescriptionPrimary, this.ColAlarmPrimary, this.ColAlarmRestoralPrimary, this.ColDisablePrimary, this.ColDisableRestoralPrimary, this.ColFaultPrimary, this.ColFaultRestoralPrimary, this.ColZoneMaintenacePrimary, this.ColZoneMaintenaceRestoralPrimary});
             this.gridZoneEventsOnPrimary.Name = "gridZoneEventsOnPrimary";
             this.gridZoneEventsOnPrimary.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridZoneEventsOnPrimary_CellEnter);
             this.gridZoneEventsOnPrimary.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridZoneEventsOnPrimary_CellValueChanged);

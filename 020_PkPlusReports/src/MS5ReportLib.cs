@@ -39,7 +39,10 @@ namespace MS5Report
                 return false;
 
             DataSet DSTempReport = new DataSet();
-            DSTempReport.ReadXml(strXMLFileName);
+            // A reader, not the file name: Mono's URI resolver turns the backslashes of the
+            // callers' paths into folders.
+            using (StreamReader objReader = new StreamReader(strXMLFileName))
+                DSTempReport.ReadXml(objReader);
             udtReport.SetDataSource(DSTempReport);
 
             DiskFileDestinationOptions CrDiskFileDestinationOptions = new DiskFileDestinationOptions();

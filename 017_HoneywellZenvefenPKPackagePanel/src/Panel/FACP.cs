@@ -64,6 +64,15 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         public static ArrayList arrNACStatusPrnt = new ArrayList();
         public static ArrayList arrDiffData = new ArrayList();
 
+        // The print lists above are static, which XmlSerializer skips: these views put them into
+        // the XML that PanelConfigutaion writes for the print reports.
+        public SHistoryPrnt[] HistoryPrint { get { return (SHistoryPrnt[])arrHistoryData.ToArray(typeof(SHistoryPrnt)); } set { } }
+        public SWalktestPrnt[] WalktestPrint { get { return (SWalktestPrnt[])arrWalktestPrnt.ToArray(typeof(SWalktestPrnt)); } set { } }
+        public SPanelFaultsPrnt[] PanelFaultPrint { get { return (SPanelFaultsPrnt[])arrPanelFaultPrnt.ToArray(typeof(SPanelFaultsPrnt)); } set { } }
+        public SZoneStatusPrnt[] ZoneStatusPrint { get { return (SZoneStatusPrnt[])arrZoneStatusPrnt.ToArray(typeof(SZoneStatusPrnt)); } set { } }
+        public SOthersStatusPrnt[] OthersStatusPrint { get { return (SOthersStatusPrnt[])arrOthersStatusPrnt.ToArray(typeof(SOthersStatusPrnt)); } set { } }
+        public SNACStatusPrnt[] NACStatusPrint { get { return (SNACStatusPrnt[])arrNACStatusPrnt.ToArray(typeof(SNACStatusPrnt)); } set { } }
+
         public string PanelRevisionText
         {
             get { return strPanelRevisionText; }

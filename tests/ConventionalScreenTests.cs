@@ -62,9 +62,25 @@ namespace Tests
             typeof(PanelConfigurationTests).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { result, action });
         }
 
+        // The panel stand-in on a pty, linked as a listed port (strPortLink).
+        private void StartPanel(string strOptions)
+        {
+            string strRoot = Path.GetDirectoryName(new Uri(typeof(ConventionalScreenTests).Assembly.CodeBase).LocalPath);
+            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
+                strRoot = Path.GetDirectoryName(strRoot);
+            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
+            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" --link-file \"" + strLinkFile + "\" " + strOptions) { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
+                Thread.Sleep(100);
+            Thread.Sleep(100);
+            strPortLink = "/dev/ttyS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Process.Start("ln", "-s " + File.ReadAllText(strLinkFile).Trim() + " " + strPortLink).WaitForExit();
+        }
+
         // A conventional customer, the panel (holding strSecret) on a pty linked as a listed port,
         // and the screen as CustomerDetail opens it for that customer over the modem.
-        private Customer Open(string strSecret)
+        private Customer Open(string strSecret, string strPanelOptions = "")
         {
             Customer objCustomer = new Customer();
             objCustomer.FirstName = "Ud" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -73,17 +89,7 @@ namespace Tests
             objCustomer.PanelType = "5/10 Zones Conv.";
             Assert.Equal(0, objCustomer.SaveCustomer());
 
-            string strRoot = Path.GetDirectoryName(new Uri(typeof(ConventionalScreenTests).Assembly.CodeBase).LocalPath);
-            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
-                strRoot = Path.GetDirectoryName(strRoot);
-            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
-            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
-                + "\" --link modem --conventional --panel 5UD --revision 0310 --secret " + strSecret + " --link-file \"" + strLinkFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
-                Thread.Sleep(100);
-            Thread.Sleep(100);
-            strPortLink = "/dev/ttyS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Process.Start("ln", "-s " + File.ReadAllText(strLinkFile).Trim() + " " + strPortLink).WaitForExit();
+            StartPanel("--link modem --conventional --panel 5UD --revision 0310 --secret " + strSecret + " " + strPanelOptions);
 
             // CustomerDetail's communication fields and the link chosen in Connectionsettings.
             CustomerDetail.intCustId = objCustomer.CustomerID;
@@ -94,6 +100,20 @@ namespace Tests
             objScreen = new Upload_Download_Conventional();
             objScreen.Show();
             return objCustomer;
+        }
+
+        // Fills in the modal form of type T the action opens, as the user would (once).
+        static void OnDialog<T>(Action<T> fill, Action action) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                if (form != null) { timer.Stop(); fill(form); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
         }
 
         private string[] Messages()
@@ -182,6 +202,182 @@ namespace Tests
             FACP objRead = new FACP();
             Assert.Equal(0, Reader().GetTimeDateFromDB(objCustomer.CustomerID, 9, ref objRead));
             Assert.Equal(DateTime.Now.Day.ToString(), objRead.timeDateData.Day.strFeatureValue);
+        }
+
+        // Job: connect asks the panel for its product ID and takes the firmware generation from it.
+        [Fact]
+        public void Connect_ProductId_GivesTheFirmware()
+        {
+            Open("0000", "--revision 0250");
+            Connect();
+            Assert.Contains("5/10 Zones Conv. 0250.", Messages());
+            Assert.Equal(2, Ui.Field(objScreen, "iPanelFirmware"));
+        }
+
+        // Job: upload the walk test; the panel's walk-test events are stored for the customer.
+        [Fact]
+        public void UploadWalkTest_IsSavedInTheDatabase()
+        {
+            Customer objCustomer = Open("0000", "--walktest 2");
+            Connect();
+            Control<RadioButton>(objScreen, "radWalktest").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("Walktest data uploaded.", Messages());
+
+            FACP objRead = new FACP();
+            Assert.Equal(0, Reader().GetWalktestDataFromDB(objCustomer.CustomerID, ref objRead));
+            Assert.Equal("Zone 1 Active", objRead.walktestData[0].walktestEvents[0].walktestEventNumber.strFeatureValue);
+            Assert.Equal("Zone 2 Active", objRead.walktestData[0].walktestEvents[1].walktestEventNumber.strFeatureValue);
+            Assert.Equal(DateTime.Now.Day.ToString(), objRead.walktestData[0].walktestEvents[1].walktestEventTimeDate.Day.strFeatureValueDesc);
+        }
+
+        // Job: download the time and date chosen in DateTimeForm; the panel clock then uploads as that date.
+        [Fact]
+        public void DownloadTimeDate_SetsThePanelClock()
+        {
+            Customer objCustomer = Open("0000");
+            Connect();
+            Control<RadioButton>(objScreen, "radDateDownload").Checked = true;
+            OnDialog<DateTimeForm>(f => { ((DateTimePicker)Ui.Field(f, "dtpDate")).Value = new DateTime(2030, 3, 4); Ui.Click(f, "btnOK_Click"); },
+                () => Ui.Click(objScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("Time date data downloaded.", Messages());
+
+            Control<RadioButton>(objScreen, "radDateTime").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            FACP objRead = new FACP();
+            Assert.Equal(0, Reader().GetTimeDateFromDB(objCustomer.CustomerID, 9, ref objRead));
+            Assert.Equal("4", objRead.timeDateData.Day.strFeatureValue);
+            Assert.Equal("30", objRead.timeDateData.Year.strFeatureValue);
+        }
+
+        // Job: download the saved configuration; a following upload reads the downloaded values back.
+        [Fact]
+        public void DownloadConfiguration_IsReadBackByUpload()
+        {
+            Customer objCustomer = Open("0000");
+            Manager objManager = new Manager();
+            FACP objFacp = (FACP)typeof(ConventionalTests).GetMethod("LoadFactoryDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objManager, objCustomer.CustomerID });
+            objFacp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue = "1";
+            // The reference data gives the zone message no values (see report); the user picks one.
+            foreach (IOZone udtZone in objFacp.ConfigData.inputOutput.zone)
+                udtZone.zoneMessages.strFeatureValue = "0";
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+            Connect();
+            Control<RadioButton>(objScreen, "radAllConfigDownload").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("Communicator and Event Codes downloaded.", Messages());
+            Assert.Contains("Custom data downloaded.", Messages());
+
+            Control<RadioButton>(objScreen, "radAllConfiguration").Checked = true;
+            Answering(DialogResult.No, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            FACP objUploaded = ((ProtocolManager)Ui.Field(objScreen, "protoMgr")).udtFACPUploadConfigData;
+            Assert.Equal("1", objUploaded.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue);
+            Assert.Equal("6", objUploaded.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
+        }
+
+        // Job: a line dropped during a transfer is reported and the panel requests are disabled.
+        [Fact]
+        public void DroppedLine_DuringUpload_IsReported()
+        {
+            Open("0000", "--drop-after 3");
+            Connect();
+            Control<RadioButton>(objScreen, "radDateTime").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("Panel connection lost. Please connect the panel and try again.", Messages());
+            Assert.False(Control<GroupBox>(objScreen, "gbxUploads").Enabled);
+        }
+
+        // Job: the panel commands (silences, evacuation, clear walk test, clear history) are
+        // acknowledged; after clearing the history the panel has none to upload.
+        [Fact]
+        public void PanelCommands_AreAcknowledged_ClearHistoryEmptiesIt()
+        {
+            Open("0000");
+            Connect();
+            foreach (string strHandler in new[] { "btnTroubleSilence_Click", "btnAlarmSilence_Click", "btnManual_Click", "btnRestoralEvacuate_Click", "btnClearWalkTest_Click", "btnClearHistory_Click" })
+                Answering(DialogResult.Yes, () => Ui.Click(objScreen, strHandler));
+            Assert.Equal(new[] { "Trouble silenced Successfully.", "Alarm Silenced.", "Manual evac at panel end.", "Evac restored at panel end.", "Walktest data cleared.", "History data cleared." },
+                Messages().Skip(Messages().Length - 6));
+
+            Control<RadioButton>(objScreen, "radHistory").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("No history events present in panel.", Messages());
+        }
+
+        // Job: the screen's command button opens the test client; over the modem it dials the panel,
+        // a packet it builds goes out on the line and the panel's answer is shown in hex.
+        [Fact]
+        public void TestClient_SendsAPacketOverTheModem()
+        {
+            Open("0000");
+            string strRead = null;
+            OnDialog<USB_Test_Client>(f =>
+            {
+                Ui.Click(f, "btnInitModem_Click");
+                f.radTimeDateUpload.Checked = true;
+                Ui.Click(f, "btnCreatePacket_Click");
+                Ui.Click(f, "btnWrite_Click");
+                strRead = f.txtUplaodPacket.Text;
+                f.Close();
+            }, () => Ui.Click(objScreen, "btnCommand_Click"));
+            Assert.Contains("Data Bytes Read", strRead);
+            Assert.Contains("10  01  01  FE  20  70", strRead);
+        }
+
+        // Job: the secret-code requests: the panel's code is read, then cleared to the default.
+        [Fact]
+        public void SecretCode_ReadAndCleared()
+        {
+            Open("0000");
+            Connect();
+            Ui.Click(objScreen, "btnReadSecretCode_Click");
+            Assert.Contains("Secret code read 0000.", Messages());
+            Ui.Click(objScreen, "btnClearSecretCode_Click");
+            Assert.Contains("Secret Code Cleared.", Messages());
+        }
+
+        // Job: upload the system status; the panel and zone status are stored for the customer.
+        [Fact]
+        public void UploadSystemStatus_IsSavedInTheDatabase()
+        {
+            Customer objCustomer = Open("0000");
+            Connect();
+            Control<RadioButton>(objScreen, "radSystemStatus").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("System status uploaded.", Messages());
+
+            FACP objRead = new FACP();
+            Assert.Equal(0, Reader().GetPanelStatusFromDB(objCustomer.CustomerID, 10, ref objRead));
+            Assert.Equal(0, Reader().GetZoneStatusDataFromDB(objCustomer.CustomerID, 11, ref objRead));
+        }
+
+        // Job: the addressable screen's command button opens Unit_Test_Client_Addressable; on a
+        // serial link the packet it builds goes out and the panel's answer is shown in hex.
+        [Fact]
+        public void AddressableTestClient_SendsAPacketOverSerial()
+        {
+            StartPanel("--link serial --panel 9200 --revision 40 --secret 0000");
+            CustomerDetail.strComportForModem = strPortLink;
+            Honeywell.Zenvefen.PKPlus.Panel.PanelRevisionAddr objRevisionBefore = CustomerDetail.objPanelRevision;
+            CustomerDetail.objPanelRevision = new Honeywell.Zenvefen.PKPlus.Panel.PanelRevisionAddr { lngPanelRevisionID = 6 };
+            string strRead = null;
+            using (Honeywell.Zenvefen.PKPlus.GUI.Upload_Download frmUpload = new Honeywell.Zenvefen.PKPlus.GUI.Upload_Download())
+            {
+                ((ComboBox)Ui.Field(frmUpload, "cbxPortBaudRate")).SelectedIndex = 0;
+                OnDialog<Unit_Test_Client_Addressable>(f =>
+                {
+                    f.cbxCommMode.SelectedItem = "Serial";
+                    f.radVerifySecretCode.Checked = true;
+                    Ui.Click(f, "btnCreatePacket_Click");
+                    Ui.Click(f, "btnWrite_Click");
+                    strRead = f.txtUplaodPacket.Text;
+                    f.Close();
+                }, () => Ui.Click(frmUpload, "btnCommand_Click"));
+            }
+            Honeywell.Zenvefen.PKPlus.GUI.UploadDownload.comMgr.closePort();
+            CustomerDetail.objPanelRevision = objRevisionBefore;
+            Assert.Contains("Data Bytes Read", strRead);
+            Assert.Contains("10  1  1  FE  10  50  0  0  0  0  0  1  6  ", strRead);
         }
     }
 }

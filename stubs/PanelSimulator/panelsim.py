@@ -112,8 +112,9 @@ class Panel:
         self.product_id = (args.product_id or product_id).encode('ascii')
         self.stored = {}
         self.history = []
-        self.walktest = []
         self.clock_offset = 0.0
+        # Walk-test events recorded at the panel before the program calls (event n: zone n+1 active).
+        self.walktest = [bytes([COMMAND_EVENTS[POINT_TEST], n, 0]) + self.time_word() for n in range(args.walktest)]
         if args.protocol:
             for node in ElementTree.parse(args.protocol).getroot().find('PacketLength'):
                 if node.tag in PROTOCOL_UPLOADS:
@@ -306,6 +307,7 @@ def main():
     parser.add_argument('--protocol', help="the program's protocol spec XML of the panel (addressable)")
     parser.add_argument('--secret', default='0000', help='the secret code the panel holds')
     parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
+    parser.add_argument('--walktest', type=int, default=0, help='walk-test events recorded before the call')
     parser.add_argument('--drop-after', type=int, help='drop the line after answering N frames')
     args = parser.parse_args()
     panel = Panel(args)

@@ -3524,8 +3524,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			Upload_Download_Conventional udtTempUploadDownload = (Upload_Download_Conventional)this.Owner;
 			udtTempUploadDownload.setModemFlags();
 
-			// The serial port is opened at the baud rate held in ModemManager before the owner
-			// initialises the modem.
+			// The serial port is the one chosen in the connection settings (as in
+			// Unit_Test_Client_Addressable); its name cannot change while it is open. It is opened
+			// at the baud rate held in ModemManager before the owner initialises the modem.
+			if(Honeywell.Zenvefen.PKPackage.CommunicationConventional.ModemManager.objCom.IsOpen)
+				Honeywell.Zenvefen.PKPackage.CommunicationConventional.ModemManager.objCom.Close();
+			Honeywell.Zenvefen.PKPackage.CommunicationConventional.ModemManager.objCom.PortName = CustomerDetail.strComportForModem;
 			udtModemManager.InitializeSerialPort(Honeywell.Zenvefen.PKPackage.CommunicationConventional.ModemManager.intBaudrateModem);
 
 			int intTempFlag = udtTempUploadDownload.initModemForConnection();

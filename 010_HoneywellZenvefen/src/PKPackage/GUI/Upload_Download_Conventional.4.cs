@@ -325,7 +325,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         /// <summary>
         /// Uploads the chosen data: the configuration (sections 1 to 6, saved as "Saved"), history
-        /// or walk test (groups 1 to 4, until the panel has no more), or the panel time.
+        /// or walk test (groups 1 to 4, until the panel has no more), the system status or the panel time.
         /// </summary>
         private void btnUploadFromPanel_Click(object sender, EventArgs e)
         {
@@ -368,6 +368,26 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             break;
                         if (radHistory.Checked)
                             mgr.AddHistoryDataToDB(CustomerDetail.intCustId, intGroup, intGroup, DateTime.Now.ToString(), DateTime.Now.ToString(), ref protoMgr.udtFACPUploadConfigData);
+                        else
+                        {
+                            // The walk test is parsed into walktestData but stored from the group's
+                            // text (objWalktestExpImp, "event,zone type,hour,minute,month,day,year;" an
+                            // event, upload types 5 to 8), so the group is written as that text first.
+                            string strRows = "";
+                            foreach (WalktestEvent udtEvent in protoMgr.udtFACPUploadConfigData.walktestData[intGroup - 1].walktestEvents)
+                                if (udtEvent.walktestEventNumber.strFeatureValue != null)
+                                    strRows += string.Join(",", udtEvent.walktestEventNumber.strFeatureValue, udtEvent.walktestEventZoneType.strFeatureValue, udtEvent.walktestEventTimeDate.Hour.strFeatureValue,
+                                        udtEvent.walktestEventTimeDate.Minute.strFeatureValue, udtEvent.walktestEventTimeDate.Month.strFeatureValue, udtEvent.walktestEventTimeDate.Day.strFeatureValue, udtEvent.walktestEventTimeDate.Year.strFeatureValue) + ";";
+                            WalktestExpImp udtText = protoMgr.udtFACPUploadConfigData.objWalktestExpImp;
+                            switch (intGroup)
+                            {
+                                case 1: udtText.strWalktest1 = strRows; break;
+                                case 2: udtText.strWalktest2 = strRows; break;
+                                case 3: udtText.strWalktest3 = strRows; break;
+                                case 4: udtText.strWalktest4 = strRows; break;
+                            }
+                            mgr.AddWalktestDataToDBForImport(CustomerDetail.intCustId, intGroup, intGroup + 4, DateTime.Now.ToString(), DateTime.Now.ToString(), ref protoMgr.udtFACPUploadConfigData);
+                        }
                     }
                     if (radHistory.Checked)
                     {
@@ -379,6 +399,19 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         setListBoxMessage(blnNotEvenASingleWalkTestEvent ? strNoWalketest : strWalktestUploaded);
                         udtUploadedFlags.blnWalkTestData = true;
                     }
+                }
+                else if (radSystemStatus.Checked)
+                {
+                    // Panel status, then zone status (upload types 10 and 11), one reply each; flag 7
+                    // reads them as short replies without saving a configuration.
+                    ComMGR.intConfigDataFlag = 7;
+                    filters.blnSystemStatusData = true;
+                    bool blnUploaded = UploadCommandsConfigData(ref filters) && mgr.AddPanelStatusDataToDB(CustomerDetail.intCustId, 10, DateTime.Now.ToString(), DateTime.Now.ToString(), ref protoMgr.udtFACPUploadConfigData) == 0;
+                    filters = new UploadFilters();
+                    filters.blnVoltageData = true;
+                    blnUploaded = blnUploaded && UploadCommandsConfigData(ref filters) && mgr.AddZoneStatusDataToDB(CustomerDetail.intCustId, 11, DateTime.Now.ToString(), DateTime.Now.ToString(), ref protoMgr.udtFACPUploadConfigData) == 0;
+                    setListBoxMessage(blnUploaded ? "System status uploaded." : strPSToolsFailedUpload);
+                    udtUploadedFlags.blnSystemStatusData = blnUploaded;
                 }
                 else if (radDateTime.Checked)
                 {
@@ -424,11 +457,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <summary>
         /// Sends one panel command or single-packet download (time/date, clear history or walk
         /// test, silence, evacuation, reset) and reports the panel's answer through
-        /// AnalyzeDownloadResponse.
+        /// AnalyzeDownloadResponse. A configuration download names its section (1 to 6) in intSection.
         /// </summary>
-        private bool sendCommandToPanel(DownloadProgramCode enmProgramCode)
+        private bool sendCommandToPanel(DownloadProgramCode enmProgramCode, int intSection = 0)
         {
-            ComMGR.intDownloadConfigDataFlag = 0;
+            ComMGR.intDownloadConfigDataFlag = intSection;
             byte[] byteRequest = ComMGR.Download(CustomerDetail.intCustId, enmProgramCode);
             if (byteRequest == null)
             {
@@ -450,8 +483,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             else
             {
-                byte[] byteFrame = new byte[64];
-                byteFrame[1] = Convert.ToByte(byteRequest.Length);
+                byte[] byteFrame = new byte[Math.Max(64, byteRequest.Length + 3)];
+                byteFrame[1] = (byte)byteRequest.Length;
                 byteRequest.CopyTo(byteFrame, 2);
                 byteFrame[2 + byteRequest.Length] = 13;
                 setModemFlags();
@@ -484,6 +517,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 ProtocolManager.setDateTime(DateTimeForm.dateTimeForDownlaod);
                 sendCommandToPanel(DownloadProgramCode.DownloadTimeDate);
             }
+            else
+            {
+                // The sections of the saved configuration: 1 system programming, 2 communicator,
+                // 3 options (with the ANN-Bus), 4 zones, 5 event codes, 6 custom data (the last saves what was downloaded).
+                int[] intSections = radAllConfigDownload.Checked ? new int[] { 1, 2, 3, 4, 5, 6 } : radSyatemProgDownload.Checked ? new int[] { 1 }
+                    : radDACTDownload.Checked ? new int[] { 2 } : radOptionDownload.Checked || radANNBus.Checked ? new int[] { 3 } : radZoneDownload.Checked ? new int[] { 4 } : new int[0];
+                CommunicationManager.boolFirstTimeDownload = true;
+                foreach (int intSection in intSections)
+                    if (!sendCommandToPanel(DownloadProgramCode.DownloadConfigData, intSection))
+                        break;
+            }
         }
 
         private void btnTroubleSilence_Click(object sender, EventArgs e)
@@ -509,6 +553,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void btnRestoralEvacuate_Click(object sender, EventArgs e)
         {
             sendCommandToPanel(DownloadProgramCode.RestoreFromEvacSequence);
+        }
+
+        private void btnReadSecretCode_Click(object sender, EventArgs e)
+        {
+            sendCommandToPanel(DownloadProgramCode.ReadPanelSecretCode);
+        }
+
+        private void btnClearSecretCode_Click(object sender, EventArgs e)
+        {
+            sendCommandToPanel(DownloadProgramCode.ClearPanelSecretCode);
         }
 
         private void btnClearHistory_Click(object sender, EventArgs e)

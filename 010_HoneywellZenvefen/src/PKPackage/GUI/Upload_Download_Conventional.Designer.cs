@@ -397,6 +397,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnReadSecretCode.Size = new System.Drawing.Size(160, 23);
             this.btnReadSecretCode.Text = "Read Secret Code";
             this.btnReadSecretCode.UseVisualStyleBackColor = true;
+            this.btnReadSecretCode.Click += new System.EventHandler(this.btnReadSecretCode_Click);
             //
             // btnSetSecretCodePC
             //
@@ -421,6 +422,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnClearSecretCode.Size = new System.Drawing.Size(160, 23);
             this.btnClearSecretCode.Text = "Clear Secret Code";
             this.btnClearSecretCode.UseVisualStyleBackColor = true;
+            this.btnClearSecretCode.Click += new System.EventHandler(this.btnClearSecretCode_Click);
             //
             // gbxSpecialRequest
             //

@@ -187,6 +187,12 @@ namespace Tests
             Assert.Equal(0, Reader().GetHistoryDataFromDB(objCustomer.CustomerID, ref objRead));
             Assert.Equal(DateTime.Now.Day.ToString(), objRead.historyData[0].historyEvents[0].historyEventDateTime.Day.strFeatureValueDesc);
             Assert.Equal((DateTime.Now.Year % 100).ToString(), objRead.historyData[0].historyEvents[0].historyEventDateTime.Year.strFeatureValueDesc);
+
+            // View Uploaded Files opens the configuration screen on the uploaded history.
+            string strShownDate = null;
+            OnDialog<PanelConfigutaion>(f => { strShownDate = Convert.ToString(f.gridHistory["ColDateOnHistory", 0].Value); f.Close(); },
+                () => Answering(DialogResult.OK, () => Call(objScreen, "btnViewUploadFiles_Click", null, EventArgs.Empty)));
+            Assert.EndsWith("/" + DateTime.Now.Year, strShownDate);
         }
 
         // Job: upload the panel time; the screen stores the panel clock for the customer.

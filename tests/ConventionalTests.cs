@@ -24,6 +24,10 @@ namespace Tests
 
         static ConventionalTests()
         {
+            // Mono's file dialog opens on the desktop folder when its last folder (kept in
+            // ~/.mono/mwf_config, e.g. a C:\FS-Tools report folder) does not exist here, and refuses
+            // a chosen file while that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             // The app's appSettings (database paths) for this test domain; Manager keeps its
             // connection strings in statics, so they are set again in case Manager was loaded first.
             string strRoot = Path.GetDirectoryName(new Uri(typeof(ConventionalTests).Assembly.CodeBase).LocalPath);

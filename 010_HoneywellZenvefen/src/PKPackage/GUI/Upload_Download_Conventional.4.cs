@@ -447,6 +447,20 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             objTestClient.ShowDialog(this);
         }
 
+        /// <summary>
+        /// View Uploaded Files: the conventional configuration screen in its uploaded-data mode
+        /// (PanelConfigutaion.boolDisableUploaded), showing what udtUploadedFlags marks as uploaded.
+        /// </summary>
+        private void btnViewUploadFiles_Click(object sender, EventArgs e)
+        {
+            PanelConfigutaion.boolDisableUploaded = true;
+            using (PanelConfigutaion objPanelConfiguration = new PanelConfigutaion())
+            {
+                objPanelConfiguration.writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strPhoneNumberForCommunication, "Upload Files");
+                objPanelConfiguration.ShowDialog(this);
+            }
+        }
+
         private void btnCloase_Click(object sender, EventArgs e)
         {
             if (boolConnectedCall || ModemManager.objCom.IsOpen)

@@ -296,6 +296,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnViewUploadFiles.Size = new System.Drawing.Size(160, 23);
             this.btnViewUploadFiles.Text = "View Uploaded Files";
             this.btnViewUploadFiles.UseVisualStyleBackColor = true;
+            this.btnViewUploadFiles.Click += new System.EventHandler(this.btnViewUploadFiles_Click);
             //
             // gbxDownloadToPanel
             //

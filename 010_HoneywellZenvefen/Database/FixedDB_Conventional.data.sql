@@ -2040,7 +2040,7 @@ INSERT INTO Messages VALUES (112, 'Customer saved');
 INSERT INTO Messages VALUES (113, 'Enter the details of the new customer.');
 INSERT INTO Messages VALUES (114, '');
 INSERT INTO Messages VALUES (115, 'Creating the report...');
-INSERT INTO Messages VALUES (116, 'Reports');
+INSERT INTO Messages VALUES (116, 'C:\FS-Tools\ReportsConventional\PDFs');
 INSERT INTO Messages VALUES (117, 'The report could not be created.');
 INSERT INTO Messages VALUES (118, 'Reports');
 INSERT INTO Messages VALUES (119, 'The report could not be opened.');

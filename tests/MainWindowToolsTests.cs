@@ -162,7 +162,7 @@ namespace Tests
         static string LiveDb(string strKey)
         {
             string strPath = ConfigurationManager.AppSettings[strKey];
-            return strPath.Substring(12, strPath.Length - 13).Replace('\\', '/');
+            return strPath.Substring(12).TrimEnd(';').Replace('\\', '/');
         }
 
         // Job: Import All appends the saved customers of another configuration database.
@@ -318,6 +318,8 @@ namespace Tests
         public void ChangePassword_ReplacesThePasswordOfTheCredentials()
         {
             string strCredentials = ConfigurationManager.AppSettings["Credentials"];
+            // The program's Credentials (App.config); AddressableDbFixture sets them empty.
+            AddressableDbFixture.SetSettings("Credentials", "User ID=Admin;Password=;");
             Func<string, Func<Form, bool>> enter = strOld => f =>
             {
                 if (!(f is ChangePassword)) return false;
@@ -334,7 +336,7 @@ namespace Tests
             {
                 Run(form, "chagePasswordToolStripMenuItem_Click", null, DialogResult.OK, enter("wrong"));
                 Assert.True(form.Visible);
-                Assert.Equal(strCredentials, saved());
+                Assert.Equal("User ID=Admin;Password=;", saved());
 
                 Run(form, "chagePasswordToolStripMenuItem_Click", null, DialogResult.OK, enter(""));
                 Assert.False(form.Visible);

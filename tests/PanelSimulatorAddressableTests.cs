@@ -256,7 +256,7 @@ namespace Tests
         }
 
         // Job: ES series over TCP: the session opens to AlarmentHost/AlarmentPort, the panel's
-        // RDTCR is accepted with RDTCA, then the product ID and the zones (in 79-byte pieces) upload.
+        // RDTCR is accepted with RDTCA (the panel polls once), then the product ID and the zones (in 79-byte pieces) upload.
         [Fact]
         public void Tcp_EsSeries_HandshakeAndUpload()
         {
@@ -267,6 +267,8 @@ namespace Tests
             Assert.Equal(4, msg.subCommand);
             Assert.Equal("RDTCR\0", System.Text.Encoding.ASCII.GetString(msg.bytes));
             Reply(ds, msg, System.Text.Encoding.ASCII.GetBytes("RDTCA\0"));
+            msg = ReceiveMessage(ds);
+            Assert.Empty(msg.bytes);
 
             byte[] bytReply = EsRequest(ds, ref msg, Frame(0x20C0, new byte[0]));
             Assert.True(pack.checkCRC(bytReply));

@@ -1,5 +1,8 @@
 using System;
-using System.Reflection;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.GUI;
@@ -8,22 +11,188 @@ using Xunit;
 
 namespace Tests
 {
-    // Addressable upload/download screens of 010 PKPlus/GUI, on the addressable databases of
-    // AddressableDbFixture (the parts that need no panel).
-    public class UploadDownloadTests : IClassFixture<AddressableDbFixture>
+    // Addressable upload/download screen of 010 PKPlus/GUI (Upload_Download), on the addressable
+    // databases of AddressableDbFixture; its jobs run over IP against the ES200 panel stand-in
+    // (panelsim.py, see PanelSimulatorAddressableTests). Each IP job opens its own session and
+    // the screen polls the panel for 6 s before each request, so these tests take minutes.
+    public class UploadDownloadTests : IClassFixture<AddressableDbFixture>, IDisposable
     {
+        private Process prcPanel;
+        private Upload_Download frmScreen;
+
         public UploadDownloadTests(AddressableDbFixture db)
         {
         }
 
-        static object Call(object target, string name, params object[] args)
+        public void Dispose()
         {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            if (frmScreen != null)
+                frmScreen.Dispose();
+            if (prcPanel != null && !prcPanel.HasExited)
+                prcPanel.Kill();
         }
 
-        static T Field<T>(object target, string name)
+        // The ES200 panel stand-in (secret code 1234) on 127.0.0.1, its product ID ("0200", the
+        // firmware) and system programming as long as the screen reads them (2 and 40 pieces),
+        // App.config's AlarmentHost/Port pointed at it, and the screen as CustomerDetail opens it
+        // for an ES200 customer whose stored secret code is strSecret, on the Ethernet link.
+        private int OpenOverIP(string strSecret, bool boolSaved)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
+                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
+            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
+            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
+                Thread.Sleep(100);
+            AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());
+
+            int intCustomerId = NewCustomer();
+            Security.updateSecreteCode(intCustomerId, strSecret);
+            Security.SetDownloadPasswordState(true);
+            Manager objManager = new Manager();
+            objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
+            if (boolSaved)
+            {
+                // A saved configuration: factory defaults and the zone messages the zone editor fills.
+                FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+                objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+                Assert.Equal(0, objManager.getFeatureValueMap(objSaved.intRevisionID));
+                objManager.fillFacpWithFactoryDefaults(ref objSaved);
+                foreach (var zone in objSaved.systemConfigData.inputOutput.zone)
+                    zone.zoneMessage.strFeatureValue = "2";
+                Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objSaved));
+            }
+            CustomerDetail.intCustId = intCustomerId;
+            CustomerDetail.strCustomerNameForCommunication = "Ud Lee";
+            CustomerDetail.strPanelTypeForCommunication = "FacpES200";
+            Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
+            frmScreen = new Upload_Download();
+            frmScreen.Show(new Form());
+            ((ComboBox)Ui.Field(frmScreen, "cmbCommunication")).SelectedIndex = 1;
+            return intCustomerId;
+        }
+
+        // Fills the dialog T once the handler opens it, then presses its OK.
+        private static void OnDialog<T>(Action<T> fill) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (T frmDialog in Application.OpenForms.OfType<T>().ToArray())
+                {
+                    timer.Stop();
+                    fill(frmDialog);
+                    Ui.Click(frmDialog, "btnOK_Click");
+                }
+            };
+            timer.Start();
+        }
+
+        private string[] Messages()
+        {
+            return ((ListBox)Ui.Field(frmScreen, "lstbx_OnUpDown")).Items.Cast<string>().ToArray();
+        }
+
+        // Job: connect over IP (ES series): secret code, product ID, the system programming
+        // uploaded and saved for the customer.
+        [Fact]
+        public void IP_ConnectUploadsAndSavesSystemProgramming()
+        {
+            int intCustomerId = OpenOverIP("1234", false);
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnIP_Click"));
+            Assert.Contains("Secret code verified.", Messages());
+            Assert.Contains("System programming data uploaded.", Messages());
+            Assert.Contains("Uploaded data saved.", Messages());
+            Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
+        }
+
+        // Jobs: download the saved configuration by section (zones) and its points over IP once
+        // connected; the panel acknowledges each packet.
+        [Fact]
+        public void IP_DownloadZonesAndPoints()
+        {
+            OpenOverIP("1234", true);
+            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
+            ((RadioButton)Ui.Field(frmScreen, "radZoneDownload")).Checked = true;
+            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("Zone data downloaded.", Messages());
+            ((RadioButton)Ui.Field(frmScreen, "radPointProgramming")).Checked = true;
+            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("4 packets of loop 1 points downloaded.", Messages());
+            Assert.Contains("Custom data downloaded.", Messages());
+        }
+
+        // Jobs: the secret code set at the panel (the dialog's new code), which the panel then
+        // verifies; a code the panel does not hold is refused; the code cleared at the panel.
+        [Fact]
+        public void IP_SecretCode_SetAtPanel_WrongRefused_Cleared()
+        {
+            int intCustomerId = OpenOverIP("1234", false);
+            OnDialog<ChangeSecretCode>(frmCode =>
+            {
+                ((TextBox)Ui.Field(frmCode, "tbxNewSecretCode")).Text = "4321";
+                ((TextBox)Ui.Field(frmCode, "tbxConfirmSecretCode")).Text = "4321";
+            });
+            Ui.Click(frmScreen, "button1_Click");
+            Assert.Equal("4321", Security.getSecreteCode(intCustomerId));
+
+            Security.updateSecreteCode(intCustomerId, "1234");
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnIP_Click"));
+            Assert.Contains("Verify secret code request denied.", Messages());
+            Assert.DoesNotContain("Secret code verified.", Messages());
+
+            Security.updateSecreteCode(intCustomerId, "4321");
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnClearSecretCode_Click"));
+            Assert.Contains("Secret code verified.", Messages());
+            Assert.Contains("Secret Code Cleared.", Messages());
+            Assert.Equal("0000", Security.getSecreteCode(intCustomerId));
+        }
+
+        // Jobs: set the panel's time (the time chosen in the date/time dialog), then upload the
+        // panel's date and time.
+        [Fact]
+        public void IP_SetTime_ThenUploadDateTime()
+        {
+            OpenOverIP("1234", false);
+            OnDialog<DateTimeForm>(frmTime =>
+            {
+                ((DateTimePicker)Ui.Field(frmTime, "dtpDate")).Value = new DateTime(2024, 3, 5);
+                ((DateTimePicker)Ui.Field(frmTime, "dtpTime")).Value = new DateTime(2024, 3, 5, 14, 30, 0);
+            });
+            ((RadioButton)Ui.Field(frmScreen, "radDateDownload")).Checked = true;
+            Ui.Click(frmScreen, "btnDownloadToPanel_Click");
+            ((RadioButton)Ui.Field(frmScreen, "radDateTime")).Checked = true;
+            Ui.Answering(DialogResult.OK, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains(Messages(), m => m.StartsWith("Time date data downloaded."));
+            Assert.Contains(Messages(), m => m.StartsWith("Time date data uploaded.   3/5/24 14:3"));
+        }
+
+        // Jobs: panel commands over IP (clear history, reset, evacuate, restore, trouble silence),
+        // then the history uploaded and saved.
+        [Fact]
+        public void IP_PanelCommands_ThenHistoryUpload()
+        {
+            OpenOverIP("1234", false);
+            Ui.Answering(DialogResult.Yes, () =>
+            {
+                foreach (string strHandler in new[] { "btnClearHistory_Click", "btnPanelReset_Click", "btnManual_Click", "btnRestoralEvacuate_Click", "btnTroubleSilence_Click" })
+                    Ui.Click(frmScreen, strHandler);
+            });
+            Assert.Contains("History data cleared.", Messages());
+            Assert.Contains("Panel Reset.", Messages());
+            Assert.Contains("Manual evac at panel end.", Messages());
+            Assert.Contains("Evac restored at panel end.", Messages());
+            Assert.Contains("Trouble silenced Successfully.", Messages());
+
+            ((RadioButton)Ui.Field(frmScreen, "radHistory")).Checked = true;
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("1 of 1 history data packets uploaded.", Messages());
+            Assert.Contains("History Data uploaded", Messages());
+            // Saved: the uploaded files of the customer can be viewed.
+            Assert.True(((Button)Ui.Field(frmScreen, "btnViewUploadFiles")).Enabled);
         }
 
         static int NewCustomer()
@@ -46,9 +215,9 @@ namespace Tests
             ChangeSecretCode.boolSecretCodeChangeInPanelSide = false;
             using (ChangeSecretCode frmSecretCode = new ChangeSecretCode())
             {
-                Field<TextBox>(frmSecretCode, "tbxNewSecretCode").Text = "4321";
-                Field<TextBox>(frmSecretCode, "tbxConfirmSecretCode").Text = "4321";
-                Call(frmSecretCode, "btnOK_Click", null, EventArgs.Empty);
+                ((TextBox)Ui.Field(frmSecretCode, "tbxNewSecretCode")).Text = "4321";
+                ((TextBox)Ui.Field(frmSecretCode, "tbxConfirmSecretCode")).Text = "4321";
+                Ui.Click(frmSecretCode, "btnOK_Click");
             }
             Assert.Equal("4321", Security.getSecreteCode(CustomerDetail.intCustId));
         }
@@ -60,13 +229,13 @@ namespace Tests
         {
             using (downloadPassword frmPassword = new downloadPassword())
             {
-                Field<TextBox>(frmPassword, "tbxPassword").Text = "";
-                Call(frmPassword, "btnOK_Click", null, EventArgs.Empty);
+                ((TextBox)Ui.Field(frmPassword, "tbxPassword")).Text = "";
+                Ui.Click(frmPassword, "btnOK_Click");
                 Assert.True(downloadPassword.boolPasswordcheck);
             }
             using (downloadPassword frmPassword = new downloadPassword())
             {
-                Call(frmPassword, "btnCancel_Click", null, EventArgs.Empty);
+                Ui.Click(frmPassword, "btnCancel_Click");
                 Assert.False(downloadPassword.boolPasswordcheck);
             }
         }
@@ -80,16 +249,16 @@ namespace Tests
             Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
             using (Upload_Download frmUpload = new Upload_Download())
             {
-                ComboBox cmbCommunication = Field<ComboBox>(frmUpload, "cmbCommunication");
+                ComboBox cmbCommunication = ((ComboBox)Ui.Field(frmUpload, "cmbCommunication"));
                 cmbCommunication.SelectedIndex = 1;
                 Assert.Equal(4, Connectionsettings.iFlagForAddressableCommunication);
                 Assert.EndsWith("Ethernet Connection – IPOTS", frmUpload.Text);
-                Assert.False(Field<Button>(frmUpload, "btnConnectOnUpDown").Enabled);
+                Assert.False(((Button)Ui.Field(frmUpload, "btnConnectOnUpDown")).Enabled);
 
                 cmbCommunication.SelectedIndex = 0;
                 Assert.Equal(3, Connectionsettings.iFlagForAddressableCommunication);
                 Assert.EndsWith("Direct Connection - USB", frmUpload.Text);
-                Assert.True(Field<Button>(frmUpload, "btnConnectOnUpDown").Enabled);
+                Assert.True(((Button)Ui.Field(frmUpload, "btnConnectOnUpDown")).Enabled);
             }
         }
     }

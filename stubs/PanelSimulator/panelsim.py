@@ -13,8 +13,9 @@ Links:
           (--drop-after N) answers NO CARRIER;
   tcp     127.0.0.1:<port>, the CCP envelope: it sends the data-transfer request (subCommand 4,
           "RDTCR\\0"), the program answers "RDTCA\\0", then frames travel as message payloads
-          (a reply in 79-byte pieces, one a message, the next on each empty poll; a poll with
-          nothing to send and each piece of a longer request get an empty message).
+          (an empty message after the accept; a reply in 79-byte pieces, one a message, the next
+          on each empty poll; a poll with nothing to send and each piece of a longer request get
+          an empty message, the empty message that acknowledges a reply's last piece none).
 The pty slave path (or the TCP port) is written to --link-file.
 
 The panel holds a secret code, the product ID of the type/revision it is started with, what
@@ -32,6 +33,7 @@ import select
 import socket
 import struct
 import time
+import threading
 import tty
 from xml.etree import ElementTree
 
@@ -40,6 +42,7 @@ ACK, NAK = 0x06, 0x15
 
 # Initialize codes.
 CHANGE_SECRET, CLEAR_SECRET, READ_SECRET, VERIFY_SECRET = 0x1010, 0x1020, 0x1030, 0x1050
+CLEAR_SECRET_KEY = 0x1060   # addressable: clears the secret code with the panel-settings key
 PRODUCT_ID_CODES = (0x1040, 0x20C0)   # request, and upload, of the product ID
 # Upload codes that are not stored configuration.
 TIME_DATE_UPLOAD, TIME_DATE_DOWNLOAD = 0x2070, 0x3070
@@ -118,6 +121,9 @@ class Panel:
             for node in ElementTree.parse(args.protocol).getroot().find('PacketLength'):
                 if node.tag in PROTOCOL_UPLOADS:
                     UPLOAD_LENGTHS['addressable'][PROTOCOL_UPLOADS[node.tag]] = int(node.text.split(',')[0]) - 14
+        for item in args.upload_length or []:
+            code, length = item.split('=')
+            UPLOAD_LENGTHS[self.family][int(code, 16)] = int(length) - 14
 
     def now(self):
         return time.localtime(time.time() + self.clock_offset)
@@ -139,7 +145,7 @@ class Panel:
             return make_frame(code, [ACK if self.digits(data) == self.secret else NAK])
         if code == CHANGE_SECRET:
             self.secret = self.digits(data)
-        elif code == CLEAR_SECRET:
+        elif code == CLEAR_SECRET or (code == CLEAR_SECRET_KEY and self.family == 'addressable'):
             self.secret = '0000'
         elif code == READ_SECRET:
             return make_frame(code, self.secret.encode('ascii') if self.family == 'addressable' else [int(c) for c in self.secret])
@@ -255,35 +261,46 @@ def serve_tcp(panel, args):
     write_link(args, str(server.getsockname()[1]))
     while True:
         conn, _ = server.accept()
-        conn.sendall(ccp_message(4, b'RDTCR\x00'))
-        buf = b''
-        frames = b''
-        pending = []
-        answered = 0
-        while True:
-            chunk = conn.recv(4096)
-            if not chunk:
-                break
-            buf += chunk
-            while len(buf) >= 20 and len(buf) >= struct.unpack('<H', buf[6:8])[0]:
-                length = struct.unpack('<H', buf[6:8])[0]
-                payload, buf = buf[18:length - 2], buf[length:]
-                if payload == b'RDTCA\x00':
-                    continue
-                frames += payload
-                frame, frames = take_frame(frames)
-                if frame:
-                    if args.drop_after is not None and answered >= args.drop_after:
-                        conn.close()
-                        break
-                    reply = panel.answer(frame)
-                    answered += 1
-                    pending = [reply[i:i + 79] for i in range(0, len(reply), 79)]
-                    frames = b''
-                conn.sendall(ccp_message(0, pending.pop(0) if pending else b''))
-            if conn.fileno() < 0:
-                break
-        conn.close()
+        # Each session on its own thread: the program opens a new one per job and leaves old ones open.
+        threading.Thread(target=serve_session, args=(panel, args, conn), daemon=True).start()
+
+
+def serve_session(panel, args, conn):
+    conn.sendall(ccp_message(4, b'RDTCR\x00'))
+    buf = b''
+    frames = b''
+    pending = []
+    answered = 0
+    acked = True   # the program acknowledges a reply's last piece with an empty message
+    while True:
+        chunk = conn.recv(4096)
+        if not chunk:
+            break
+        buf += chunk
+        while len(buf) >= 20 and len(buf) >= struct.unpack('<H', buf[6:8])[0]:
+            length = struct.unpack('<H', buf[6:8])[0]
+            payload, buf = buf[18:length - 2], buf[length:]
+            if payload == b'RDTCA\x00':
+                conn.sendall(ccp_message(0, b''))   # the panel's first poll after the accept
+                continue
+            if not payload and not pending and not acked:
+                acked = True
+                continue
+            frames += payload
+            frame, frames = take_frame(frames)
+            if frame:
+                if args.drop_after is not None and answered >= args.drop_after:
+                    conn.close()
+                    break
+                reply = panel.answer(frame)
+                answered += 1
+                pending = [reply[i:i + 79] for i in range(0, len(reply), 79)]
+                frames = b''
+            acked = not (pending and len(pending) == 1)
+            conn.sendall(ccp_message(0, pending.pop(0) if pending else b''))
+        if conn.fileno() < 0:
+            break
+    conn.close()
 
 
 def write_link(args, text):
@@ -304,6 +321,8 @@ def main():
     parser.add_argument('--revision', default='31', help='revision in the product ID')
     parser.add_argument('--product-id', help='the whole product ID text instead')
     parser.add_argument('--protocol', help="the program's protocol spec XML of the panel (addressable)")
+    parser.add_argument('--upload-length', action='append', metavar='CODE=LENGTH',
+                        help='reply frame length of an upload (hex code), over the protocol spec')
     parser.add_argument('--secret', default='0000', help='the secret code the panel holds')
     parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
     parser.add_argument('--drop-after', type=int, help='drop the line after answering N frames')

@@ -43,6 +43,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 byte[] byteRequest = new ProtocolManager().InitializePanel(InitializeProgramCode.CHANGE_SECRET_CODE, strNewSecretCode);
                 byte[] byteResponse = new byte[0];
+                Honeywell.Zenvefen.PSTools.Globals.Shared.strSecretCodeString = strNewSecretCode;
                 dynamic udtUploadDownload = Owner;
                 if (udtUploadDownload == null || byteRequest == null
                     || udtUploadDownload.changeSecretCode(ref byteResponse, ref byteRequest) != 0

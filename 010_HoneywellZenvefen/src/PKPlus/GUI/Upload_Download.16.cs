@@ -575,6 +575,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return;
                 }
 
+                //Over TCP/IP the sections are built before the session starts (its product ID request makes a new FACP)
+                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                {
+                    if (!radDateDownload.Checked)
+                    {
+                        byteZones = pack.FormZoneDataPacket();
+                        byteCCPEventCodes = pack.FormDACTPacket();
+                        byteAnnBus = pack.FormANNPacket();
+                        byteSystemProgramming = pack.FormSystemProgrammingPacket();
+                        byteResponseFromPackPoints1 = pack.createPointProgrammingDataPacket(1, 1, 1);
+                        byteResponseFromPackPoints2 = pack.createPointProgrammingDataPacket(2, 1, 2);
+                        byteResponseFromPackPoints3 = pack.createPointProgrammingDataPacket(3, 2, 3);
+                        byteResponseFromPackPoints4 = pack.createPointProgrammingDataPacket(4, 2, 4);
+                        byteCustomDATA = pack.createCustomDataPacket();
+                    }
+                    if (!CCP_IP_Connect())
+                        return;
+                }
+
                 if (radAllConfigDownload.Checked)
                 {
 
@@ -782,7 +801,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     else if (radDateDownload.Checked)
                     {
                         // Date and time is sent on its own and needs neither a check config nor a
-                        // FACP.
+                        // FACP; the time is the one chosen in the date/time dialog.
+                        dt = new DateTimeForm();
+                        dt.ShowDialog();
+                        if (DateTimeForm.boolCancel)
+                            return;
                         downloadDateAndTime();
                         return;
                     }
@@ -917,6 +940,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             finally
             {
+                if (writerLog != null)
+                    writerLog.Dispose();
                 ModemManagerAddressable.bIsDownloadMessage = false;
                 // The communication controls come back only while a link is still up: a connected
                 // call, serial not dropped, or USB. Otherwise the screen goes to the disconnected

@@ -264,9 +264,6 @@ namespace Tests
             Manager objManager = new Manager();
             FACP objFacp = (FACP)typeof(ConventionalTests).GetMethod("LoadFactoryDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objManager, objCustomer.CustomerID });
             objFacp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue = "1";
-            // The reference data gives the zone message no values (see report); the user picks one.
-            foreach (IOZone udtZone in objFacp.ConfigData.inputOutput.zone)
-                udtZone.zoneMessages.strFeatureValue = "0";
             Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
             Connect();
             Control<RadioButton>(objScreen, "radAllConfigDownload").Checked = true;

@@ -461,6 +461,11 @@ namespace Tests
             Customer objCustomer = NewCustomer();
             string strWord = "A" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
             string strStored = strWord.PadLeft(9) + " ";
+            // At most ten adjectives are selected at a time: the words other tests selected are unselected first.
+            System.Collections.ArrayList arlSelected = new System.Collections.ArrayList();
+            new Manager().getSelectedCustomData("adjective", ref arlSelected);
+            foreach (string strSelected in arlSelected)
+                new Manager().SetCustomDataSelectedFlg("adjective", strSelected, false);
             PanelConfigutaion objScreen = Open(objCustomer, "Factory Default");
             try
             {

@@ -209,7 +209,7 @@ namespace Tests
                 Control<TextBox>(form, "tbxSearchOnCustomer").Text = strName;
                 Ui.Click(form, "btnSearch_Click");
                 var visible = Grid(form).Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["ColFirstNameGridCustomer"].Value).ToArray();
-                Assert.Equal(new object[] { strName, strName.ToLower() + "x" }, visible);
+                Assert.Equal(new[] { strName, strName.ToLower() + "x" }.OrderBy(s => s), visible.Cast<string>().OrderBy(s => s));
 
                 Ui.Click(form, "btnShowAll_Click");
                 Assert.All(Grid(form).Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Visible));

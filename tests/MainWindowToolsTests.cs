@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
@@ -318,8 +319,8 @@ namespace Tests
         public void ChangePassword_ReplacesThePasswordOfTheCredentials()
         {
             string strCredentials = ConfigurationManager.AppSettings["Credentials"];
-            // The program's Credentials (App.config); AddressableDbFixture sets them empty.
-            AddressableDbFixture.SetSettings("Credentials", "User ID=Admin;Password=;");
+            var objBefore = new DbConnectionStringBuilder { ConnectionString = strCredentials };
+            string strOldPassword = objBefore.ContainsKey("Password") ? objBefore["Password"].ToString() : "";
             Func<string, Func<Form, bool>> enter = strOld => f =>
             {
                 if (!(f is ChangePassword)) return false;
@@ -336,12 +337,16 @@ namespace Tests
             {
                 Run(form, "chagePasswordToolStripMenuItem_Click", null, DialogResult.OK, enter("wrong"));
                 Assert.True(form.Visible);
-                Assert.Equal("User ID=Admin;Password=;", saved());
+                Assert.Equal(strCredentials, saved());
 
-                Run(form, "chagePasswordToolStripMenuItem_Click", null, DialogResult.OK, enter(""));
+                Run(form, "chagePasswordToolStripMenuItem_Click", null, DialogResult.OK, enter(strOldPassword));
                 Assert.False(form.Visible);
-                Assert.Contains("password=s3cret", saved().ToLower());
-                Assert.Contains("user id=admin", saved().ToLower());
+                // Only the Password part changes.
+                var objSaved = new DbConnectionStringBuilder { ConnectionString = saved() };
+                Assert.Equal("s3cret", objSaved["Password"]);
+                objSaved.Remove("Password");
+                objBefore.Remove("Password");
+                Assert.Equal(objBefore.ConnectionString, objSaved.ConnectionString);
             }
             finally
             {

@@ -65,14 +65,18 @@ namespace Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToArray())
                 {
                     handled.Add(form);
-                    FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
-                    if (objDialog != null)
+                    // Posted, so that a message box the answer raises (e.g. in FormClosing) is seen by the next tick.
+                    form.BeginInvoke(new Action(() =>
                     {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strPath;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
-                    }
-                    else if (onForm == null || !onForm(form))
-                        form.DialogResult = result;
+                        FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
+                        if (objDialog != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strPath;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
+                        }
+                        else if (onForm == null || !onForm(form))
+                            form.DialogResult = result;
+                    }));
                 }
             };
             timer.Start();

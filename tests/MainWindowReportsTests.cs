@@ -14,8 +14,14 @@ namespace Tests
 {
     // The main window's report and compare jobs (issue #12) and the addressable compare screen
     // (issue #13), run from the menus of CustomerDetail on the databases App.config names.
-    public class MainWindowReportsTests
+    // The addressable customers are made on AddressableDbFixture's databases, as the other
+    // addressable classes make theirs, whichever class ran before.
+    public class MainWindowReportsTests : IClassFixture<AddressableDbFixture>
     {
+        public MainWindowReportsTests(AddressableDbFixture db)
+        {
+        }
+
         static MainWindowReportsTests()
         {
             RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);

@@ -98,6 +98,22 @@ namespace Tests
 
         // Files (report inputs left out) the jobs wrote for the customer since the test began; the
         // "C:\FS-Tools\..." report paths are plain names in the working directory here.
+        // Runs the report menu handlers on the customer's row in the main window, accepting their
+        // dialogs, and gives the files they wrote.
+        static string[] MenuReports(string strFirstName, params string[] arrHandlers)
+        {
+            DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            using (CustomerDetail form = MainWindowOn(strFirstName))
+            {
+                Dialogs(() =>
+                {
+                    foreach (string strHandler in arrHandlers)
+                        Ui.Click(form, strHandler);
+                }, Accept);
+            }
+            return Written(strFirstName, dtStart);
+        }
+
         static string[] Written(string strName, DateTime dtSince)
         {
             return Directory.GetFiles(Environment.CurrentDirectory, "*", SearchOption.AllDirectories)
@@ -265,16 +281,7 @@ namespace Tests
         public void EventCodeMapAndCentralStation_Addressable()
         {
             Addr.Customer objCustomer = AddressableCustomerWithTwoConfigurations();
-            DateTime dtStart = DateTime.Now.AddSeconds(-1);
-            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
-            {
-                Dialogs(() =>
-                {
-                    Ui.Click(form, "exportToPDFToolStripMenuItem_Click");
-                    Ui.Click(form, "exportToExcelToolStripMenuItem1_Click");
-                }, Accept);
-            }
-            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToPDFToolStripMenuItem_Click", "exportToExcelToolStripMenuItem1_Click");
             Assert.Contains("| 7 |  | HALL |", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
             Assert.Contains("HALL", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".xls"))));
         }
@@ -284,16 +291,7 @@ namespace Tests
         public void EventCodeMapAndCentralStation_Conventional()
         {
             Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
-            DateTime dtStart = DateTime.Now.AddSeconds(-1);
-            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
-            {
-                Dialogs(() =>
-                {
-                    Ui.Click(form, "exportToPDFToolStripMenuItem_Click");
-                    Ui.Click(form, "exportToExcelToolStripMenuItem1_Click");
-                }, Accept);
-            }
-            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToPDFToolStripMenuItem_Click", "exportToExcelToolStripMenuItem1_Click");
             Assert.Contains("CHANGED BANNER", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
             string strExcel = File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".xls")));
             Assert.Contains(objCustomer.FirstName + " Conv", strExcel);
@@ -306,17 +304,7 @@ namespace Tests
         public void ConfigurationAndNfpaReports_Addressable()
         {
             Addr.Customer objCustomer = AddressableCustomerWithTwoConfigurations();
-            DateTime dtStart = DateTime.Now.AddSeconds(-1);
-            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
-            {
-                Dialogs(() =>
-                {
-                    Ui.Click(form, "savedConfigurationToolStripMenuItem_Click");
-                    Ui.Click(form, "exportToWordToolStripMenuItem_Click");
-                    Ui.Click(form, "exportToPDFITToolStripMenuItem2_Click");
-                }, Accept);
-            }
-            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            string[] arrFiles = MenuReports(objCustomer.FirstName, "savedConfigurationToolStripMenuItem_Click", "exportToWordToolStripMenuItem_Click", "exportToPDFITToolStripMenuItem2_Click");
             Assert.Equal(3, arrFiles.Length);
             Assert.Contains(arrFiles, f => f.EndsWith(".pdf") && File.ReadAllText(f).Contains("(deviceConfigData.detector[0].CustomLabel |  | HALL"));
             Assert.Contains(arrFiles, f => f.EndsWith(".pdf") && File.ReadAllText(f).Contains("(inspectionTesting.lstUploadNFPAInfn[0].customLabel |  | HALL"));
@@ -328,16 +316,7 @@ namespace Tests
         public void NfpaReports_Conventional()
         {
             Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
-            DateTime dtStart = DateTime.Now.AddSeconds(-1);
-            using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
-            {
-                Dialogs(() =>
-                {
-                    Ui.Click(form, "exportToWordToolStripMenuItem_Click");
-                    Ui.Click(form, "exportToPDFITToolStripMenuItem2_Click");
-                }, Accept);
-            }
-            string[] arrFiles = Written(objCustomer.FirstName, dtStart);
+            string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToWordToolStripMenuItem_Click", "exportToPDFITToolStripMenuItem2_Click");
             Assert.Contains("Site Name | MALL SITE", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".rtf"))));
             string strInspection = File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf")));
             Assert.Contains("(InspectionAndTesting)", strInspection);

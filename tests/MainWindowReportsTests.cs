@@ -304,10 +304,14 @@ namespace Tests
         public void ConfigurationAndNfpaReports_Addressable()
         {
             Addr.Customer objCustomer = AddressableCustomerWithTwoConfigurations();
-            string[] arrFiles = MenuReports(objCustomer.FirstName, "savedConfigurationToolStripMenuItem_Click", "exportToWordToolStripMenuItem_Click", "exportToPDFITToolStripMenuItem2_Click");
-            Assert.Equal(3, arrFiles.Length);
-            Assert.Contains(arrFiles, f => f.EndsWith(".pdf") && File.ReadAllText(f).Contains("(deviceConfigData.detector[0].CustomLabel |  | HALL"));
-            Assert.Contains(arrFiles, f => f.EndsWith(".pdf") && File.ReadAllText(f).Contains("(inspectionTesting.lstUploadNFPAInfn[0].customLabel |  | HALL"));
+            // After a history print (type 3). Read and removed before the next report: both PDFs are
+            // named after the customer, the configuration date and the current second.
+            Addr.FACP.iReportType = 3;
+            string strSaved = Assert.Single(MenuReports(objCustomer.FirstName, "savedConfigurationToolStripMenuItem_Click"));
+            Assert.Contains("(deviceConfigData.detector[0].CustomLabel |  | HALL", File.ReadAllText(strSaved));
+            File.Delete(strSaved);
+            string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToWordToolStripMenuItem_Click", "exportToPDFITToolStripMenuItem2_Click");
+            Assert.Contains("(inspectionTesting.lstUploadNFPAInfn[0].customLabel |  | HALL", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
             Assert.Contains("sitename | Site Name | MALL SITE", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".rtf"))));
         }
 

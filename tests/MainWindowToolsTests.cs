@@ -228,6 +228,9 @@ namespace Tests
                 Assert.True(new Manager().IsMigratedData(objMigrated.CustomerID));
 
                 Select(form, objMigrated.CustomerID, "50 Pt Addr.");
+                // As at the program's start: a page edited in an earlier test leaves this set, and the
+                // screen would then ask on closing whether to save.
+                SystemInformation.boolDataChange = false;
                 Form objShown = null;
                 Run(form, "viewMigratedHistoryAndWalktestDataToolStripMenuItem_Click", null, DialogResult.OK, f => { objShown = f; return false; });
                 Assert.IsType<SystemInformation>(objShown);

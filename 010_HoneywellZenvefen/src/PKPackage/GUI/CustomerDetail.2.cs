@@ -928,6 +928,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <param name="e">mandatory</param>
         private void savedConfigurationToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The configuration rows are written for type 0, the value at the program's start; a
+            // print run before leaves its own type set, as the other report handlers set theirs.
+            Honeywell.Zenvefen.PKPlus.Panel.FACP.iReportType = 0;
             generatePkPlusReports("Saved");
         }
 

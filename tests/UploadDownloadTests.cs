@@ -191,6 +191,11 @@ namespace Tests
             Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
             Assert.Contains("1 of 1 history data packets uploaded.", Messages());
             Assert.Contains("History Data uploaded", Messages());
+            // The panel's records, newest first: trouble silence (event 0x23), restore (sent as the
+            // unlock request, 0x25), evacuate, reset, numbered as recorded, zone 0, this year.
+            string[] strEvents = frmScreen.pack.udtFACP.historyData.historyEvents.Cast<string>().ToArray();
+            Assert.Equal(new[] { "#\u0003\0", "%\u0002\0", " \u0001\0", "$\0\0" }, strEvents.Select(s => s.Substring(0, 3)));
+            Assert.All(strEvents, s => Assert.Equal((DateTime.Now.Year - 2000) << 1 | DateTime.Now.Month >> 3, s[3]));
             // Saved: the uploaded files of the customer can be viewed.
             Assert.True(((Button)Ui.Field(frmScreen, "btnViewUploadFiles")).Enabled);
         }

@@ -97,6 +97,31 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             return parseSystemProgrammingData_ESseries(byteResponse);
         }
 
+        /// <summary>
+        /// ES history and walk-test replies have the 4.0 layout the upload screen reads
+        /// (uploadHistoryData_40, uploadWalktestData_40): the packet number, the record count at
+        /// byte 14, the records from byte 15, each as long as the spec file says.
+        /// </summary>
+        public override int parseHistoryRecords(byte[] byteResponse)
+        {
+            return parseEventRecords(byteResponse, udtFACP.historyData.historyEvents);
+        }
+
+        public override int parseWalktestRecords(byte[] byteResponse)
+        {
+            return parseEventRecords(byteResponse, udtFACP.walktestData.WalktestEvents);
+        }
+
+        private int parseEventRecords(byte[] byteResponse, ArrayList udtEvents)
+        {
+            int[] intValues = new int[3];
+            if (byteResponse == null || XmlReaderPK.readXMLForHistoryAndWalkTest(ref intValues) == -1)
+                return -1;
+            for (int i = 0; i < byteResponse[14]; i++)
+                udtEvents.Add(encoding.GetString(byteResponse, 15 + i * intValues[2], intValues[2]));
+            return 0;
+        }
+
         private string getThumbDriveFileName()
         {
             if (udtFACP is FacpES50)

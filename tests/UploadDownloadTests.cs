@@ -109,7 +109,7 @@ namespace Tests
             Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
         }
 
-        // Jobs: download the saved configuration by section (zones) and its points over IP once
+        // Jobs: download the saved configuration by section (zones, system programming) and its points over IP once
         // connected; the panel acknowledges each packet.
         [Fact]
         public void IP_DownloadZonesAndPoints()
@@ -119,6 +119,9 @@ namespace Tests
             ((RadioButton)Ui.Field(frmScreen, "radZoneDownload")).Checked = true;
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
             Assert.Contains("Zone data downloaded.", Messages());
+            ((RadioButton)Ui.Field(frmScreen, "radSyatemProgDownload")).Checked = true;
+            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("System programming data downloaded.", Messages());
             ((RadioButton)Ui.Field(frmScreen, "radPointProgramming")).Checked = true;
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
             Assert.Contains("4 packets of loop 1 points downloaded.", Messages());

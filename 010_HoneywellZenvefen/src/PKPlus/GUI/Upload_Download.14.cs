@@ -1176,6 +1176,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (pack.udtFACP == null)
                     return -1;
                 pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+                // The new FACP holds none of the customer's configuration: the next upload or
+                // download fills it again.
+                boolFACPReadyInMemory = false;
                 setConnectionControls(true);
                 return 0;
             }

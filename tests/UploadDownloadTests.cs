@@ -32,10 +32,11 @@ namespace Tests
                 prcPanel.Kill();
         }
 
-        // The ES200 panel stand-in (secret code 1234) on 127.0.0.1, its product ID ("0200", the
-        // firmware) and system programming as long as the screen reads them (2 and 40 pieces),
-        // App.config's AlarmentHost/Port pointed at it, and the screen as CustomerDetail opens it
-        // for an ES200 customer whose stored secret code is strSecret, on the Ethernet link.
+        // The ES200 panel stand-in (secret code 1234, two walk-test events) on 127.0.0.1, its
+        // product ID ("0200", the firmware) and system programming as long as the screen reads
+        // them (2 and 40 pieces), App.config's AlarmentHost/Port pointed at it, and the screen as
+        // CustomerDetail opens it for an ES200 customer whose stored secret code is strSecret,
+        // on the Ethernet link.
         private int OpenOverIP(string strSecret, bool boolSaved)
         {
             string strRoot = AppDomain.CurrentDomain.BaseDirectory;
@@ -44,7 +45,7 @@ namespace Tests
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100") { UseShellExecute = false, RedirectStandardOutput = true });
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --walktest 2") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());
@@ -174,9 +175,9 @@ namespace Tests
         }
 
         // Jobs: panel commands over IP (clear history, reset, evacuate, restore, trouble silence),
-        // then the history uploaded and saved.
+        // then the history uploaded and saved, then the walk test uploaded.
         [Fact]
-        public void IP_PanelCommands_ThenHistoryUpload()
+        public void IP_PanelCommands_ThenHistoryAndWalktestUpload()
         {
             OpenOverIP("1234", false);
             Ui.Answering(DialogResult.Yes, () =>
@@ -201,6 +202,12 @@ namespace Tests
             Assert.All(strEvents, s => Assert.Equal((DateTime.Now.Year - 2000) << 1 | DateTime.Now.Month >> 3, s[3]));
             // Saved: the uploaded files of the customer can be viewed.
             Assert.True(((Button)Ui.Field(frmScreen, "btnViewUploadFiles")).Enabled);
+
+            // The walk test recorded at the panel: two point-test events (0x27), numbered 0 and 1.
+            ((RadioButton)Ui.Field(frmScreen, "radWalktest")).Checked = true;
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("Walktest data packets uploaded.", Messages());
+            Assert.Equal(new[] { "'\0\0", "'\u0001\0" }, frmScreen.pack.udtFACP.walktestData.WalktestEvents.Cast<string>().Select(s => s.Substring(0, 3)));
         }
 
         static int NewCustomer()

@@ -30,29 +30,6 @@ namespace Tests
             Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage);
         }
 
-        // Runs the action and hands every modal form it opens (dialogs, message boxes) to onDialog once;
-        // posted, so that the dialogs a step opens are seen while it waits on them.
-        static void Dialogs(Action action, Action<Form> onDialog)
-        {
-            var handled = new HashSet<Form>();
-            Exception error = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToArray())
-                    form.BeginInvoke(new Action(() =>
-                    {
-                        try { onDialog(form); }
-                        catch (Exception ex) { error = error ?? ex; form.Close(); }
-                    }));
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (error != null)
-                throw error;
-        }
-
         // Runs a print handler that does not catch the opening of the PDF it wrote: Mono looks a
         // "C:\..." document up as /... with the backslashes as folders, so the opening fails here.
         static void Printing(Action action)
@@ -105,7 +82,7 @@ namespace Tests
             DateTime dtStart = DateTime.Now.AddSeconds(-1);
             using (CustomerDetail form = MainWindowOn(strFirstName))
             {
-                Dialogs(() =>
+                Ui.Dialogs(() =>
                 {
                     foreach (string strHandler in arrHandlers)
                         Ui.Click(form, strHandler);
@@ -159,7 +136,7 @@ namespace Tests
             int intShown = -1;
             using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
             {
-                Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
+                Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
                 {
                     if (dialog is CompareFiles)
                     {
@@ -235,7 +212,7 @@ namespace Tests
             bool boolPanelIdShown = false, boolPanelIdCollapsed = true;
             using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
             {
-                Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
+                Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
                 {
                     if (dialog is CompareFiles)
                     {

@@ -58,30 +58,17 @@ namespace Tests
         static void Run(object objForm, string strHandler, string strPath, DialogResult result = DialogResult.OK, Func<Form, bool> onForm = null, Action action = null)
         {
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            var handled = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            Ui.Dialogs(action ?? (() => Ui.Click(objForm, strHandler)), form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToArray())
+                FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
+                if (objDialog != null)
                 {
-                    handled.Add(form);
-                    // Posted, so that a message box the answer raises (e.g. in FormClosing) is seen by the next tick.
-                    form.BeginInvoke(new Action(() =>
-                    {
-                        FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
-                        if (objDialog != null)
-                        {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strPath;
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
-                        }
-                        else if (onForm == null || !onForm(form))
-                            form.DialogResult = result;
-                    }));
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strPath;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
                 }
-            };
-            timer.Start();
-            try { if (action != null) action(); else Ui.Click(objForm, strHandler); }
-            finally { timer.Stop(); timer.Dispose(); }
+                else if (onForm == null || !onForm(form))
+                    form.DialogResult = result;
+            });
         }
 
         static int NewAddressableCustomer(string strFirstName)

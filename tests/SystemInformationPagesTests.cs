@@ -63,22 +63,6 @@ namespace Tests
             return objBack;
         }
 
-        // Hands each modal form the handler shows (once) to the action, which fills it in and closes it.
-        static void Dialogs(Action<Form> action, Action show)
-        {
-            HashSet<Form> setSeen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form frmDialog in Application.OpenForms.Cast<Form>().ToArray())
-                    if (frmDialog.Modal && frmDialog.Visible && setSeen.Add(frmDialog))
-                        action(frmDialog);
-            };
-            timer.Start();
-            try { show(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         // Types into a page's text box and leaves it (its Leave event runs the handlers wired to it).
         static void Type(object objPage, string strBox, string strText)
         {
@@ -121,8 +105,8 @@ namespace Tests
                 Type(objNac1, "txtZone2", "31");
                 SaveAndReload(frmConfiguration);
                 Type(objNac1, "txtZone2", "32");
-                Dialogs(frmDialog => frmDialog.DialogResult = frmDialog.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK,
-                    () => Ui.Click(frmConfiguration, "btnSaveToDatabase_Click"));
+                Ui.Dialogs(() => Ui.Click(frmConfiguration, "btnSaveToDatabase_Click"),
+                    frmDialog => frmDialog.DialogResult = frmDialog.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK);
                 Assert.False(SystemInformation.boolDataChange);
                 Assert.Equal("32", Reload().systemConfigData.inputOutput.nacs[0].zone2.strFeatureValue);
             }
@@ -184,14 +168,14 @@ namespace Tests
                 DataGridView gridAnn = (DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView");
                 gridAnn[1, 0].Value = "Ann-RLY";
                 string strOption = null;
-                Dialogs(frmRelay =>
+                Ui.Dialogs(() => Ui.Call(objPage, "PrimaryANNdataGridView_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0)), frmRelay =>
                 {
                     DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
                     DataGridViewComboBoxColumn colOption = (DataGridViewComboBoxColumn)gridRelay.Columns[1];
                     strOption = colOption.Items[colOption.Items.Count - 1].ToString();
                     gridRelay[1, 0].Value = strOption;
                     ((Button)Ui.Field(frmRelay, "btnSaveAndExit")).PerformClick();
-                }, () => Ui.Call(objPage, "PrimaryANNdataGridView_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0)));
+                });
                 FACP objBack = SaveAndReload(frmConfiguration);
                 Assert.Equal(strOption, objBack.systemConfigData.annBus.annAddress[0].annRelay[0].annStatus.strFeatureValueDesc);
             }
@@ -208,11 +192,11 @@ namespace Tests
                 ((CheckBox)Ui.Field(objPage, "chkFuncKey2")).Checked = true;
                 ListBox lstOperations = (ListBox)Ui.Field(objPage, "lstboxKeyOperations2");
                 lstOperations.SelectedItems.Add("NAC");
-                Dialogs(frmNac =>
+                Ui.Dialogs(() => Ui.Click(objPage, "btnNACF2_Click"), frmNac =>
                 {
                     ((CheckBox)Ui.Field(frmNac, "chkNac1")).Checked = true;
                     ((Button)Ui.Field(frmNac, "btnOK")).PerformClick();
-                }, () => Ui.Click(objPage, "btnNACF2_Click"));
+                });
                 FunctionKeys objKey = SaveAndReload(frmConfiguration).systemConfigData.functionKeys[1];
                 Assert.Equal("1", objKey.FunctionKeyEnable.strFeatureValue);
                 Assert.Equal("1", objKey.KeyOperations[lstOperations.Items.IndexOf("NAC")].strFeatureValue);
@@ -262,12 +246,12 @@ namespace Tests
             using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
             {
                 Type(Ui.Field(frmConfiguration, "uctrlNAC21"), "txtZone3", "21");
-                Dialogs(frmDialog =>
+                Ui.Dialogs(() => Ui.Click(frmConfiguration, "btnSaveasTemplate_Click"), frmDialog =>
                 {
                     foreach (TextBox txtName in frmDialog.Controls.OfType<TextBox>())
                         txtName.Text = "Pages template";
                     frmDialog.DialogResult = DialogResult.OK;
-                }, () => Ui.Click(frmConfiguration, "btnSaveasTemplate_Click"));
+                });
                 Assert.Equal("21", Reload(FACPType.Template, "Pages template").systemConfigData.inputOutput.nacs[1].zone3.strFeatureValue);
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,6 +38,30 @@ namespace Tests
         public static void Click(object objTarget, string strHandler)
         {
             Call(objTarget, strHandler, null, EventArgs.Empty);
+        }
+
+        // Runs the action and hands every modal form it shows (dialogs, message boxes) to onDialog once;
+        // posted, so that a form raised while another one closes is seen by the next tick. What
+        // onDialog throws closes its form and is thrown after the action.
+        public static void Dialogs(Action action, Action<Form> onDialog)
+        {
+            var handled = new HashSet<Form>();
+            Exception error = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && handled.Add(f)).ToArray())
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { onDialog(form); }
+                        catch (Exception ex) { error = error ?? ex; form.Close(); }
+                    }));
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null)
+                throw error;
         }
 
         // Answers every modal form (message boxes, dialogs) raised while the action runs with the given result.

@@ -175,7 +175,7 @@ namespace Tests
         }
 
         // Jobs: panel commands over IP (clear history, reset, evacuate, restore, trouble silence),
-        // then the history uploaded and saved, then the walk test uploaded.
+        // then the history uploaded and saved, then the walk test and the panel status uploaded.
         [Fact]
         public void IP_PanelCommands_ThenHistoryAndWalktestUpload()
         {
@@ -208,6 +208,12 @@ namespace Tests
             Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
             Assert.Contains("Walktest data packets uploaded.", Messages());
             Assert.Equal(new[] { "'\0\0", "'\u0001\0" }, frmScreen.pack.udtFACP.walktestData.WalktestEvents.Cast<string>().Select(s => s.Substring(0, 3)));
+
+            // The panel status (the stand-in's is all clear): each of the ES200's 69 faults off.
+            ((RadioButton)Ui.Field(frmScreen, "radSystemStatus")).Checked = true;
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("Panel Status data uploaded.", Messages());
+            Assert.All(frmScreen.pack.udtFACP.systemStatusData.panelStatus.panelFault, f => Assert.Equal("0", f.strTypeAlarm));
         }
 
         static int NewCustomer()

@@ -3953,8 +3953,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             else
                 udtFACP.systemStatusData.panelStatus.ledGraound.strFeatureValue = "0";
 
-            // Reads 72 fault bytes directly after the LED word.
-            for (int i = 0; i < 72; i++)
+            // Reads one fault byte per panel fault directly after the LED word.
+            for (int i = 0; i < udtFACP.systemStatusData.panelStatus.panelFault.Length; i++)
             {
                 udtFACP.systemStatusData.panelStatus.panelFault[i].strTypeAlarm = byteResponse[start++].ToString();
             }

@@ -53,11 +53,12 @@ CLEAR_HISTORY, CLEAR_WALKTEST, POINT_TEST = 0x4000, 0x4010, 0x4020
 COMMAND_EVENTS = {0x5000: 0x20, 0x5010: 0x21, 0x5020: 0x22, 0x5030: 0x23, 0x5040: 0x24, 0x5050: 0x25,
                   CLEAR_WALKTEST: 0x26, POINT_TEST: 0x27, 0x4030: 0x28}
 # Data length of each upload reply while nothing was downloaded (zeros), and the length a
-# stored download is padded to.
+# stored download is padded to (addressable panel status 0x2143: a 130-byte frame, as the
+# program reads a panel status over serial).
 UPLOAD_LENGTHS = {
     'conventional': {0x2010: 83, 0x2030: 112, 0x2040: 61, 0x2050: 10, 0x2060: 308, 0x20B0: 282,
                      0x20D0: 2, 0x2110: 16, 0x2120: 16},
-    'addressable': {},
+    'addressable': {0x2143: 116},
 }
 DEFAULT_UPLOAD_LENGTH = {'conventional': 16, 'addressable': 64}
 # Addressable lengths come from the program's protocol spec (--protocol, e.g.

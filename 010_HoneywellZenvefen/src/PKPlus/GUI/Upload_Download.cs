@@ -807,7 +807,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }//if ends
                 else if (Connectionsettings.iFlagForAddressableCommunication == 4)
                 {
-                    INT_PACKETS_TO_READ = 1;
+                    INT_PACKETS_TO_READ = 2;
                     // The network path first sends the polling messages and then makes the
                     // request.
                     CCP_Polling_Messages();

@@ -59,6 +59,16 @@ namespace Tests
             cbx.SelectedIndex = cbx.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(strText);
         }
 
+        // Compare Files: the customer's two configurations picked, then Compare.
+        static void Compare(Form dialog, string strName, string strFirst, string strSecond)
+        {
+            Pick(dialog, "cbxFirstCustomer", strName);
+            Pick(dialog, "cbxSecondCustomer", strName);
+            Pick(dialog, "cbxFirstConfiguration", strFirst);
+            Pick(dialog, "cbxSecondConfiguration", strSecond);
+            Ui.Click(dialog, "btnCompare_Click");
+        }
+
         // The main window as the program builds it, its grid loaded from the databases and the
         // customer's row clicked.
         static CustomerDetail MainWindowOn(string strFirstName)
@@ -139,13 +149,7 @@ namespace Tests
                 Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
                 {
                     if (dialog is CompareFiles)
-                    {
-                        Pick(dialog, "cbxFirstCustomer", strName);
-                        Pick(dialog, "cbxSecondCustomer", strName);
-                        Pick(dialog, "cbxFirstConfiguration", "Configuration");
-                        Pick(dialog, "cbxSecondConfiguration", "Saved");
-                        Ui.Click(dialog, "btnCompare_Click");
-                    }
+                        Compare(dialog, strName, "Configuration", "Saved");
                     else if (dialog is CompareAfterSelect)
                     {
                         Ui.Click(dialog, "btn_Difference_Click");
@@ -215,13 +219,7 @@ namespace Tests
                 Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
                 {
                     if (dialog is CompareFiles)
-                    {
-                        Pick(dialog, "cbxFirstCustomer", strName);
-                        Pick(dialog, "cbxSecondCustomer", strName);
-                        Pick(dialog, "cbxFirstConfiguration", "Saved");
-                        Pick(dialog, "cbxSecondConfiguration", "Changed");
-                        Ui.Click(dialog, "btnCompare_Click");
-                    }
+                        Compare(dialog, strName, "Saved", "Changed");
                     else if (dialog is frmCompareResults)
                     {
                         DataGridView gridSystemConfig = (DataGridView)Ui.Field(dialog, "gridSystemConfig");

@@ -76,7 +76,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         /// <summary>
         /// Byte 0 the packet number, bytes 1-2 its point range, then the point records; the
-        /// packet size is element 4 of the spec's points table.
+        /// packet sizes are elements 4-7 of the spec's points table, one per packet of a loop.
         /// </summary>
         public override byte[] createPointProgrammingDataPacket(int intPacketNumber, int PointType, int intPacketNumber1)
         {
@@ -84,7 +84,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int[] intLengths = new int[9];
             if (XmlReaderPK.readPacketLengthForPoints(ref intLengths) == -1)
                 return null;
-            byte[] byteRequest = new byte[intLengths[4]];
+            byte[] byteRequest = new byte[intLengths[4 + (intPacketNumber - 1) % 4]];
             byteRequest[0] = Convert.ToByte(intPacketNumber);
             this.setDataLengthForES_SeriesProtocol(ref byteRequest, intPacketNumber);
             if (PacketConstructionES_Series.createPointProgrammingPacketLoop_ESseries(ref byteRequest, ref udtFACP, PointType, intPacketNumber) == -1)

@@ -241,6 +241,43 @@ namespace Tests
             assertDetector(pmUp.udtFACP.deviceConfigData.detector[0]);
         }
 
+        // Job: ES200 point packets 1-4 (detectors at slots 0 and 40, a module at slot 0),
+        // answered back over IP (each frame padded with zeros to 79-byte pieces), upload to the
+        // same points; empty slots stay empty.
+        [Fact]
+        public void PointsES200_DownloadThenUpload_GivesSamePoints()
+        {
+            loadSpec("ESseries_1.0.xml", 4);
+            ProtocolManagerES_Series pmDown = new ProtocolManagerES_Series();
+            pmDown.createFACPForProtocol(5, 1);
+            setDetector(pmDown.udtFACP.deviceConfigData.detector[0]);
+            setDetector(pmDown.udtFACP.deviceConfigData.detector[40]);
+            setDetector(pmDown.udtFACP.deviceConfigData.module[0]);
+            pmDown.udtFACP.deviceConfigData.module[0].DeviceTypeDescription.strFeatureValue = "40";
+
+            ProtocolManagerES_Series pmUp = new ProtocolManagerES_Series();
+            pmUp.createFACPForProtocol(5, 1);
+            ProtocolManager.udtDetectorConfiguration = new ArrayList();
+            ProtocolManager.udtModulesConfiguration = new ArrayList();
+            for (int intPacket = 1; intPacket <= 4; intPacket++)
+            {
+                byte[] bytReply = reply(pmDown, pmDown.createPointProgrammingDataPacket(intPacket, intPacket < 3 ? 1 : 2, intPacket));
+                Array.Resize(ref bytReply, (bytReply.Length / 79 + 1) * 79);
+                Assert.Equal(0, pmUp.parsePointForloops(bytReply, intPacket < 3 ? 1 : 2, 1, null));
+            }
+            Assert.Equal(0, pmUp.fillFACPWithDeviceInfo(4));
+
+            Device udtModule = pmUp.udtFACP.deviceConfigData.module[0];
+            assertDetector(pmUp.udtFACP.deviceConfigData.detector[0]);
+            Assert.Equal("1", pmUp.udtFACP.deviceConfigData.detector[0].Status.strFeatureValue);
+            Assert.Equal("41", pmUp.udtFACP.deviceConfigData.detector[40].DeviceAddress.strFeatureValue);
+            Assert.Equal("LOBBY", pmUp.udtFACP.deviceConfigData.detector[40].CustomLabel.strFeatureValue);
+            Assert.Null(pmUp.udtFACP.deviceConfigData.detector[1].DeviceAddress.strFeatureValue);
+            Assert.Equal(new[] { "1", "40", "LOBBY", "3", "7" }, new[] { udtModule.DeviceAddress.strFeatureValue, udtModule.DeviceTypeDescription.strFeatureValue,
+                udtModule.CustomLabel.strFeatureValue, udtModule.Zone1.strFeatureValue, udtModule.Zone5.strFeatureValue });
+            Assert.Null(pmUp.udtFACP.deviceConfigData.module[1].DeviceAddress.strFeatureValue);
+        }
+
         // Job: the passwords download, answered back, upload to the same passwords.
         [Fact]
         public void Security_DownloadThenUpload_GivesSamePasswords()

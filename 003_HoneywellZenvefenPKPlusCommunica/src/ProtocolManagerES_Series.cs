@@ -92,6 +92,133 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             return byteRequest;
         }
 
+        /// <summary>
+        /// A point reply holds [packet, first, last] and then 116-byte point records from byte
+        /// 15; its data length (bytes 10-11) bounds them, as an IP reply is padded with zeros.
+        /// </summary>
+        public override int parsePointForloops(byte[] byteResponse, int intDeviceType, int iPacketNumber, System.Net.Sockets.Socket ds)
+        {
+            if (byteResponse == null || byteResponse.Length < 15)
+                return -1;
+            int intLength = ((byteResponse[10] << 8) | byteResponse[11]) - 3;
+            if (intLength < 0 || 15 + intLength > byteResponse.Length)
+                return -1;
+            byte[] byteRecords = new byte[intLength];
+            Array.Copy(byteResponse, 15, byteRecords, 0, intLength);
+            if (intDeviceType == 1)
+                udtDetectorConfiguration.AddRange(byteRecords);
+            else
+                udtModulesConfiguration.AddRange(byteRecords);
+            return 0;
+        }
+
+        /// <summary>
+        /// Reads the 116-byte point records back (the layout createPointProgrammingPacketLoop_ESseries
+        /// writes): record i is point slot i, loop i / 159 + 1, address i % 159 + 1; filType is not read.
+        /// </summary>
+        public override int fillFACPWithDeviceInfo(int filType)
+        {
+            try
+            {
+                fillDevices(udtFACP.deviceConfigData.detector, (byte[])udtDetectorConfiguration.ToArray(typeof(byte)), true);
+                fillDevices(udtFACP.deviceConfigData.module, (byte[])udtModulesConfiguration.ToArray(typeof(byte)), false);
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        private void fillDevices(Device[] udtDevices, byte[] byteRecords, bool boolDetector)
+        {
+            int intSize = PSTools.Globals.Constants.slc_Point_Struct_Size;
+            for (int i = 0; i < udtDevices.Length && (i + 1) * intSize <= byteRecords.Length; i++)
+            {
+                int n = i * intSize;
+                Device udtDevice = udtDevices[i];
+                // Byte 2 is 1 (detector) or 2/3 (module class) in every programmed record, 0 in
+                // an empty slot (0, 0, 0, 88, 88, zeros).
+                if (byteRecords[n + 2] == 0)
+                {
+                    udtDevice.DeviceAddress.strFeatureValue = null;
+                    continue;
+                }
+                udtDevice.DeviceInstalled.strFeatureValue = byteRecords[n].ToString();
+                // Status "0" went out as 1; 0 and 2 (address disabled by zones) both stand for
+                // "1": which addresses zones disabled is not in the record.
+                udtDevice.Status.strFeatureValue = byteRecords[n + 1] == 1 ? "0" : "1";
+                udtDevice.LoopId.strFeatureValue = (i / 159 + 1).ToString();
+                udtDevice.DeviceAddress.strFeatureValue = (i % 159 + 1).ToString();
+                udtDevice.DeviceAddress.strFeatureValueDesc = udtDevice.DeviceAddress.strFeatureValue;
+                udtDevice.DeviceTypeDescription.strFeatureValue = byteRecords[n + 3].ToString();
+                udtDevice.Delay_Timer.strFeatureValue = byteRecords[n + 9].ToString();
+                if (boolDetector)
+                    udtDevice.AlarmVerificationEnabled.strFeatureValue = byteRecords[n + 10].ToString();
+                udtDevice.PreSignalEnabled.strFeatureValue = byteRecords[n + 12].ToString();
+                udtDevice.PASEnabled.strFeatureValue = byteRecords[n + 13].ToString();
+                udtDevice.DeviceWalktestable.strFeatureValue = byteRecords[n + 14].ToString();
+                // On v4.0/4.2 a silenceable "2" (ignore) went out as 1 and reads back as "1".
+                if (!boolDetector || byteRecords[n + 102] > 0)
+                    udtDevice.DeviceSilenceable.strFeatureValue = byteRecords[n + 16].ToString();
+                if (!boolDetector)
+                    udtDevice.MNSOverride.strFeatureValue = byteRecords[n + 17].ToString();
+                udtDevice.Wireless.strFeatureValue = byteRecords[n + 18].ToString();
+                udtDevice.CustomLabel.strFeatureValue = byteRecords[n + 19] > 0 ? encoding.GetString(byteRecords, n + 21, 21).TrimEnd(' ') : "";
+                readZones(byteRecords, n + 42, ref udtDevice.Zone1, ref udtDevice.Zone2, ref udtDevice.Zone3, ref udtDevice.Zone4, ref udtDevice.Zone5);
+                if (!boolDetector)
+                    continue;
+                // Sounder base: flag, installed value, coding (1 and 2 went out as 3 and 4), volume, zones.
+                udtDevice.sounderBase.sounderBaseInstalled.strFeatureValue = byteRecords[n + 102] > 0 ? byteRecords[n + 103].ToString() : "0";
+                if (byteRecords[n + 102] > 0)
+                {
+                    udtDevice.Coding.strFeatureValue = (byteRecords[n + 104] > 0 ? byteRecords[n + 104] - 2 : 0).ToString();
+                    udtDevice.Volume.strFeatureValue = byteRecords[n + 105].ToString();
+                    readZones(byteRecords, n + 106, ref udtDevice.sounderBase.Zone1, ref udtDevice.sounderBase.Zone2, ref udtDevice.sounderBase.Zone3, ref udtDevice.sounderBase.Zone4, ref udtDevice.sounderBase.Zone5);
+                }
+                // Heat types (26, 27) carry the sub-types CO, heat, photo, photo types (28, 29)
+                // CO, photo: sub-type k at byte 5 + k, its zones at 62 + 10k. A sub-type enabled
+                // with an event the builder has no code for went out as not used (88).
+                int intType = byteRecords[n + 3];
+                if (intType < 26 || intType > 29)
+                    continue;
+                FireCO udtFireCO = udtDevice.fireCO;
+                readSubType(byteRecords[n + 5], new int[] { 14, 20 }, ref udtFireCO.CO.COEnable, ref udtFireCO.CO.COEvent);
+                readZones(byteRecords, n + 62, ref udtFireCO.CO.Zone1, ref udtFireCO.CO.Zone2, ref udtFireCO.CO.Zone3, ref udtFireCO.CO.Zone4, ref udtFireCO.CO.Zone5);
+                int k = 1;
+                if (intType <= 27)
+                {
+                    readSubType(byteRecords[n + 6], new int[] { 8 }, ref udtFireCO.Heat.HeatEnable, ref udtFireCO.Heat.HeatEvent);
+                    readZones(byteRecords, n + 72, ref udtFireCO.Heat.Zone1, ref udtFireCO.Heat.Zone2, ref udtFireCO.Heat.Zone3, ref udtFireCO.Heat.Zone4, ref udtFireCO.Heat.Zone5);
+                    k = 2;
+                }
+                readSubType(byteRecords[n + 5 + k], new int[] { 4, 16, 18 }, ref udtFireCO.Photo.PhotoEnable, ref udtFireCO.Photo.PhotoEvent);
+                readZones(byteRecords, n + 62 + 10 * k, ref udtFireCO.Photo.Zone1, ref udtFireCO.Photo.Zone2, ref udtFireCO.Photo.Zone3, ref udtFireCO.Photo.Zone4, ref udtFireCO.Photo.Zone5);
+            }
+        }
+
+        // The sub-type code is intCodes[event]; 88 (not used) reads as disabled.
+        private static void readSubType(byte byteCode, int[] intCodes, ref FeatureMap udtEnable, ref FeatureMap udtEvent)
+        {
+            int intEvent = Array.IndexOf(intCodes, (int)byteCode);
+            udtEnable.strFeatureValue = intEvent >= 0 ? "1" : "0";
+            if (intEvent >= 0)
+                udtEvent.strFeatureValue = intEvent.ToString();
+        }
+
+        // Five 2-byte zones, high byte first (Shared.InsertMSBAndLSB_Zones); 255, 255 is no zone.
+        private static void readZones(byte[] byteRecords, int n, ref FeatureMap udtZone1, ref FeatureMap udtZone2, ref FeatureMap udtZone3, ref FeatureMap udtZone4, ref FeatureMap udtZone5)
+        {
+            string[] strZones = new string[5];
+            for (int j = 0; j < 5; j++)
+                strZones[j] = byteRecords[n + 2 * j] == 255 && byteRecords[n + 2 * j + 1] == 255 ? "" : PSTools.Globals.Shared.convertBytesPanelQuery(byteRecords, n + 2 * j).ToString();
+            udtZone1.strFeatureValue = strZones[0];
+            udtZone2.strFeatureValue = strZones[1];
+            udtZone3.strFeatureValue = strZones[2];
+            udtZone4.strFeatureValue = strZones[3];
+            udtZone5.strFeatureValue = strZones[4];
+        }
+
         public override int parseSystemProgrammingData(byte[] byteResponse, System.Net.Sockets.Socket ds)
         {
             return parseSystemProgrammingData_ESseries(byteResponse);

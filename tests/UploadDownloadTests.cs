@@ -45,7 +45,7 @@ namespace Tests
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --walktest 2") { UseShellExecute = false, RedirectStandardOutput = true });
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());
@@ -64,6 +64,10 @@ namespace Tests
                 objManager.fillFacpWithFactoryDefaults(ref objSaved);
                 foreach (var zone in objSaved.systemConfigData.inputOutput.zone)
                     zone.zoneMessage.strFeatureValue = "2";
+                // A detector past the 25th slot of its point packet, labelled.
+                objSaved.deviceConfigData.detector[40].DeviceAddress.strFeatureValue = "41";
+                objSaved.deviceConfigData.detector[40].DeviceTypeDescription.strFeatureValue = "2";
+                objSaved.deviceConfigData.detector[40].CustomLabel.strFeatureValue = "LOBBY";
                 Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objSaved));
             }
             CustomerDetail.intCustId = intCustomerId;
@@ -111,9 +115,10 @@ namespace Tests
         }
 
         // Jobs: download the saved configuration by section (zones, system programming) and its points over IP once
-        // connected; the panel acknowledges each packet.
+        // connected; the panel acknowledges each packet. Then the whole configuration uploaded
+        // and saved: the panel gives back the zones and points it was sent.
         [Fact]
-        public void IP_DownloadZonesAndPoints()
+        public void IP_DownloadZonesAndPoints_ThenUploadAll()
         {
             OpenOverIP("1234", true);
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
@@ -127,6 +132,16 @@ namespace Tests
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
             Assert.Contains("4 packets of loop 1 points downloaded.", Messages());
             Assert.Contains("Custom data downloaded.", Messages());
+
+            ((RadioButton)Ui.Field(frmScreen, "radAllConfiguration")).Checked = true;
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
+            Assert.Contains("Zone data uploaded.", Messages());
+            Assert.Contains("Uploaded data saved.", Messages());
+            FACP objUploaded = frmScreen.pack.udtFACP;
+            Assert.All(objUploaded.systemConfigData.inputOutput.zone, z => Assert.Equal("2", z.zoneMessage.strFeatureValue));
+            Assert.Equal("41", objUploaded.deviceConfigData.detector[40].DeviceAddress.strFeatureValue);
+            Assert.Equal("LOBBY", objUploaded.deviceConfigData.detector[40].CustomLabel.strFeatureValue);
+            Assert.Null(objUploaded.deviceConfigData.detector[39].DeviceAddress.strFeatureValue);
         }
 
         // Jobs: the secret code set at the panel (the dialog's new code), which the panel then

@@ -219,6 +219,39 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             udtZone5.strFeatureValue = strZones[4];
         }
 
+        /// <summary>
+        /// An ES zone reply holds the ES zone packet from the spec's zone upload start: enabled,
+        /// type and message, 3 bytes a zone, as many as its data length holds.
+        /// </summary>
+        public override int parseZoneData(byte[] byteResponse)
+        {
+            try
+            {
+                int[] intZoneInfo = new int[2];
+                int[] intZoneTypes = new int[26];
+                string[] strIncrementArray = new string[13];
+                if (byteResponse == null || XmlReaderPK.readXMLForZoneUpload(ref intZoneInfo, ref intZoneTypes, ref strIncrementArray) == -1)
+                    return -1;
+                fillZones(byteResponse, intZoneInfo[0], (byteResponse[10] << 8) | byteResponse[11]);
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        // Zones from byte i of byteData: enabled, type and message, 3 bytes a zone, within intLength bytes.
+        private void fillZones(byte[] byteData, int i, int intLength)
+        {
+            for (int intZone = 0; intZone < udtFACP.systemConfigData.inputOutput.zone.Length && intZone * 3 < intLength; intZone++)
+            {
+                udtFACP.systemConfigData.inputOutput.zone[intZone].zoneEnabled.strFeatureValue = byteData[i++].ToString();
+                udtFACP.systemConfigData.inputOutput.zone[intZone].zoneType.strFeatureValue = byteData[i++].ToString();
+                udtFACP.systemConfigData.inputOutput.zone[intZone].zoneMessage.strFeatureValue = byteData[i++].ToString();
+            }
+        }
+
         public override int parseSystemProgrammingData(byte[] byteResponse, System.Net.Sockets.Socket ds)
         {
             return parseSystemProgrammingData_ESseries(byteResponse);
@@ -331,12 +364,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     int i = intIndex + 4;
                     if (intCode == (int)DownloadProgramCode.ZONE_DATA)
                     {
-                        for (int intZone = 0; intZone < udtFACP.systemConfigData.inputOutput.zone.Length && intZone * 3 < intLength; intZone++)
-                        {
-                            udtFACP.systemConfigData.inputOutput.zone[intZone].zoneEnabled.strFeatureValue = byteData[i++].ToString();
-                            udtFACP.systemConfigData.inputOutput.zone[intZone].zoneType.strFeatureValue = byteData[i++].ToString();
-                            udtFACP.systemConfigData.inputOutput.zone[intZone].zoneMessage.strFeatureValue = byteData[i++].ToString();
-                        }
+                        fillZones(byteData, i, intLength);
                     }
                     else if (intCode == (int)DownloadProgramCode.OPTION_MODE)
                     {

@@ -21,6 +21,8 @@ The pty slave path (or the TCP port) is written to --link-file.
 The panel holds a secret code, the product ID of the type/revision it is started with, what
 downloads write (returned on the matching upload), a clock, and the history / walk-test events
 it records (commands add events).  Codes are in the tables below, so they are easy to align.
+With --point-record N an addressable point request (packet, first, last) is answered with that
+range's N-byte records.
 
 Run:  python3 panelsim.py --link modem --link-file /tmp/panel.link --conventional \\
           --panel 5UD --revision 0310 --secret 1234
@@ -71,6 +73,7 @@ PROTOCOL_UPLOADS = {'SystemProgramming': 0x2010, 'ZoneData': 0x20B0, 'DACTData':
 CONVENTIONAL_SECTIONS = {81: 0x2010, 82: 0x2010, 111: 0x2030, 59: 0x2040, 280: 0x20B0, 306: 0x2060}
 # Downloads whose upload is not code - 0x1000 (addressable point packets, zones).
 DOWNLOAD_UPLOADS = {0x3021: 0x2020, 0x3023: 0x2020, 0x3080: 0x20B0}
+POINT_UPLOAD = 0x2020
 
 
 def crc16(frame):
@@ -115,6 +118,7 @@ class Panel:
             product_id = '\0' * 4 + args.panel.ljust(4) + ' ' + args.revision.rjust(4)
         self.product_id = (args.product_id or product_id).encode('ascii')
         self.stored = {}
+        self.point_record = args.point_record
         self.history = []
         self.clock_offset = 0.0
         # Walk-test events recorded at the panel before the program calls (event n: zone n+1 active).
@@ -176,6 +180,10 @@ class Panel:
             # An upload request's data (loop, packet...) picks the latest download starting with it.
             stored = next((d for d in reversed(self.stored.get(code, [])) if d.startswith(data)), b'')
             length = UPLOAD_LENGTHS[self.family].get(code, DEFAULT_UPLOAD_LENGTH[self.family])
+            if code == POINT_UPLOAD and self.point_record and len(data) >= 3 and 0 < data[1] <= data[2]:
+                # A point request names its range (first, last): that many records follow the
+                # three request bytes.
+                length = 3 + (data[2] - data[1] + 1) * self.point_record
             return make_frame(code, stored + bytes(max(0, length - len(stored))))
         elif 0x3000 <= code < 0x4000:
             upload_code = DOWNLOAD_UPLOADS.get(code, code - 0x1000)
@@ -325,6 +333,7 @@ def main():
     parser.add_argument('--protocol', help="the program's protocol spec XML of the panel (addressable)")
     parser.add_argument('--upload-length', action='append', metavar='CODE=LENGTH',
                         help='reply frame length of an upload (hex code), over the protocol spec')
+    parser.add_argument('--point-record', type=int, help='bytes a point record holds (addressable point upload by range)')
     parser.add_argument('--secret', default='0000', help='the secret code the panel holds')
     parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
     parser.add_argument('--walktest', type=int, default=0, help='walk-test events recorded before the call')

@@ -1171,7 +1171,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 ProtocolManager.strPanelNameForProtocol = strPanelName;
                 setDisplayOnListBox(strPanelNameMessage + strPanelName + "." + strPanelFirmwareMessage + strPanelVersion + ".");
                 createProtocolManager(CustomerDetail.objPanelRevision.intPanelType, ref pack, b9050_4X_Above);
-                pack.loadXML(CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                // ES panels read their own spec; loadXML numbers only the 9600/9200/9050 revisions.
+                if (pack is ProtocolManagerES_Series)
+                    pack.loadXML_ESseries(0);
+                else
+                    pack.loadXML(CustomerDetail.objPanelRevision.lngPanelRevisionID);
                 pack.createFACPForProtocol(CustomerDetail.objPanelRevision.intPanelType, ProtocolManager.intVERSIONID);
                 if (pack.udtFACP == null)
                     return -1;

@@ -114,22 +114,21 @@ namespace Tests
             Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
         }
 
-        // Jobs: download the saved configuration by section (zones, system programming) and its points over IP once
-        // connected; the panel acknowledges each packet. Then the whole configuration uploaded
-        // and saved: the panel gives back the zones and points it was sent.
+        // Jobs: download the saved configuration over IP once connected, by section (zones) and
+        // all of it (every section, points included); the panel acknowledges each packet. Then the
+        // whole configuration uploaded and saved: the panel gives back the zones and points it was sent.
         [Fact]
-        public void IP_DownloadZonesAndPoints_ThenUploadAll()
+        public void IP_DownloadZonesAndAll_ThenUploadAll()
         {
             OpenOverIP("1234", true);
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
             ((RadioButton)Ui.Field(frmScreen, "radZoneDownload")).Checked = true;
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
             Assert.Contains("Zone data downloaded.", Messages());
-            ((RadioButton)Ui.Field(frmScreen, "radSyatemProgDownload")).Checked = true;
+            ((RadioButton)Ui.Field(frmScreen, "radAllConfigDownload")).Checked = true;
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("ANN Bus data downloaded.", Messages());
             Assert.Contains("System programming data downloaded.", Messages());
-            ((RadioButton)Ui.Field(frmScreen, "radPointProgramming")).Checked = true;
-            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
             Assert.Contains("4 packets of loop 1 points downloaded.", Messages());
             Assert.Contains("Custom data downloaded.", Messages());
 

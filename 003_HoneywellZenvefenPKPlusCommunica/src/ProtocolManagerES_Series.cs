@@ -100,7 +100,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             if (byteResponse == null || byteResponse.Length < 15)
                 return -1;
-            int intLength = ((byteResponse[10] << 8) | byteResponse[11]) - 3;
+            int intLength = PSTools.Globals.Shared.convertBytesPanelQuery(byteResponse, 10) - 3;
             if (intLength < 0 || 15 + intLength > byteResponse.Length)
                 return -1;
             byte[] byteRecords = new byte[intLength];
@@ -232,7 +232,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 string[] strIncrementArray = new string[13];
                 if (byteResponse == null || XmlReaderPK.readXMLForZoneUpload(ref intZoneInfo, ref intZoneTypes, ref strIncrementArray) == -1)
                     return -1;
-                fillZones(byteResponse, intZoneInfo[0], (byteResponse[10] << 8) | byteResponse[11]);
+                fillZones(byteResponse, intZoneInfo[0], PSTools.Globals.Shared.convertBytesPanelQuery(byteResponse, 10));
                 return 0;
             }
             catch (Exception)

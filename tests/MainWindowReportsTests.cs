@@ -30,17 +30,14 @@ namespace Tests
             Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage);
         }
 
-        // Runs a print handler that does not catch the opening of the PDF it wrote: Mono looks a
-        // "C:\..." document up as /... with the backslashes as folders, so the opening fails here.
-        static void Printing(Action action)
-        {
-            try { action(); }
-            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is System.ComponentModel.Win32Exception) { }
-        }
+        // The texts of the message boxes Accept answered since the last MenuReports began.
+        static readonly List<string> lstMessages = new List<string>();
 
         // Answers a dialog with OK; a file dialog with its Save button (the name it proposes).
         static void Accept(Form dialog)
         {
+            if (dialog.GetType().Name == "MessageBoxForm")
+                lstMessages.Add((string)Ui.Field(dialog, "msgbox_text"));
             Button btnSave = Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
             if (btnSave != null)
                 btnSave.PerformClick();
@@ -90,6 +87,7 @@ namespace Tests
         static string[] MenuReports(string strFirstName, params string[] arrHandlers)
         {
             DateTime dtStart = DateTime.Now.AddSeconds(-1);
+            lstMessages.Clear();
             using (CustomerDetail form = MainWindowOn(strFirstName))
             {
                 Ui.Dialogs(() =>
@@ -144,6 +142,7 @@ namespace Tests
             string strName = objCustomer.FirstName + " " + objCustomer.LastName;
             DateTime dtStart = DateTime.Now.AddSeconds(-1);
             int intShown = -1;
+            Exception exPrint = null;
             using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
             {
                 Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
@@ -154,7 +153,7 @@ namespace Tests
                     {
                         Ui.Click(dialog, "btn_Difference_Click");
                         intShown = ((DataGridView)Ui.Field(dialog, "gridConfigTwo")).Rows.Cast<DataGridViewRow>().Count(r => r.Visible && Convert.ToString(r.Cells[2].Value) == "CHANGED BANNER");
-                        Printing(() => Ui.Click(dialog, "btnPrintDiff_Click"));
+                        exPrint = Record.Exception(() => Ui.Click(dialog, "btnPrintDiff_Click"));
                         Ui.Click(dialog, "btn_Close_On_CompareFiles1_Click");
                     }
                     else
@@ -162,6 +161,7 @@ namespace Tests
                 });
             }
             Assert.Equal(1, intShown);
+            Assert.Null(exPrint);
             string strReport = File.ReadAllText(Assert.Single(Written(objCustomer.FirstName, dtStart)));
             Assert.Contains("CHANGED BANNER", strReport);
             Assert.Contains("Banner Text", strReport);
@@ -214,6 +214,7 @@ namespace Tests
             DateTime dtStart = DateTime.Now.AddSeconds(-1);
             var lstShown = new List<int>();
             bool boolPanelIdShown = false, boolPanelIdCollapsed = true;
+            string strStatus = null;
             using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
             {
                 Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
@@ -232,6 +233,7 @@ namespace Tests
                         Ui.Click(dialog, "btnCollapseAll_Click");
                         boolPanelIdCollapsed = !gridSystemConfig.Rows[intPanelId].Visible;
                         Ui.Click(dialog, "btnPrintDiff_Click");
+                        strStatus = ((Label)Ui.Field(form, "lblHelperToDisplayMessage")).Text;
                         Ui.Click(dialog, "btn_showAll_CompareFile_Click");
                         lstShown.Add(Shown(dialog, "dataGridZones"));
                         Ui.Click(dialog, "btn_Close_On_CompareFiles1_Click");
@@ -245,6 +247,7 @@ namespace Tests
             Assert.Equal(lstShown[0], lstShown[2]);
             Assert.True(boolPanelIdShown);
             Assert.True(boolPanelIdCollapsed);
+            Assert.Equal("", strStatus);
             string strReport = File.ReadAllText(Assert.Single(Written(objCustomer.FirstName, dtStart)));
             Assert.Contains("4242", strReport);
             Assert.Contains("LOBBY", strReport);
@@ -259,6 +262,7 @@ namespace Tests
             string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToPDFToolStripMenuItem_Click", "exportToExcelToolStripMenuItem1_Click");
             Assert.Contains("| 7 |  | HALL |", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
             Assert.Contains("HALL", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".xls"))));
+            Assert.StartsWith("Selected details exported successfully", Assert.Single(lstMessages));
         }
 
         // Job: the same two reports for a conventional customer.
@@ -271,6 +275,7 @@ namespace Tests
             string strExcel = File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".xls")));
             Assert.Contains(objCustomer.FirstName + " Conv", strExcel);
             Assert.Contains("Primary Central Station Event Codes", strExcel);
+            Assert.StartsWith("The configuration was exported to:", Assert.Single(lstMessages));
         }
 
         // Job: Reports > Configuration Data > Saved Configuration and the NFPA Record of Completion /
@@ -284,10 +289,13 @@ namespace Tests
             Addr.FACP.iReportType = 3;
             string strSaved = Assert.Single(MenuReports(objCustomer.FirstName, "savedConfigurationToolStripMenuItem_Click"));
             Assert.Contains("(deviceConfigData.detector[0].CustomLabel |  | HALL", File.ReadAllText(strSaved));
+            Assert.Empty(lstMessages);
             File.Delete(strSaved);
             string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToWordToolStripMenuItem_Click", "exportToPDFITToolStripMenuItem2_Click");
             Assert.Contains("(inspectionTesting.lstUploadNFPAInfn[0].customLabel |  | HALL", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf"))));
-            Assert.Contains("sitename | Site Name | MALL SITE", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".rtf"))));
+            string strWord = Assert.Single(arrFiles, f => f.EndsWith(".rtf"));
+            Assert.Contains("sitename | Site Name | MALL SITE", File.ReadAllText(strWord));
+            Assert.Equal("Report successfully generated at " + Path.GetFileName(strWord), Assert.Single(lstMessages));
         }
 
         // Job: the NFPA Record of Completion / Inspection and Testing exports for a conventional customer.
@@ -296,7 +304,9 @@ namespace Tests
         {
             Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
             string[] arrFiles = MenuReports(objCustomer.FirstName, "exportToWordToolStripMenuItem_Click", "exportToPDFITToolStripMenuItem2_Click");
-            Assert.Contains("Site Name | MALL SITE", File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".rtf"))));
+            string strWord = Assert.Single(arrFiles, f => f.EndsWith(".rtf"));
+            Assert.Contains("Site Name | MALL SITE", File.ReadAllText(strWord));
+            Assert.Equal("Report successfully generated at " + Path.GetFileName(strWord), Assert.Single(lstMessages));
             string strInspection = File.ReadAllText(Assert.Single(arrFiles, f => f.EndsWith(".pdf")));
             Assert.Contains("(InspectionAndTesting)", strInspection);
             Assert.Contains(objCustomer.FirstName + " Conv", strInspection);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.ComponentModel;
 using System.Diagnostics;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -18,7 +19,8 @@ namespace MS5Report
         /// 4 system status and 5 the zone / event code map (the types Report and PanelConfigutaion
         /// set on the FACP they write). Returns false, with nothing
         /// written, when the XML file is missing or the type has no report; other failures reach
-        /// the caller as exceptions.
+        /// the caller as exceptions. A PDF that is written but that no viewer opens is still
+        /// written: true.
         /// </summary>
         static public bool GenerateReportForUploadDownload(string strXMLFileName, string strReportFileName, int iReportType)
         {
@@ -57,7 +59,8 @@ namespace MS5Report
                 psi.UseShellExecute = true;
                 psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                Process.Start(psi);
+                try { Process.Start(psi); }
+                catch (Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
             }
             return true;
         }

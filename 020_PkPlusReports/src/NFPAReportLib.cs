@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.ComponentModel;
 using System.Diagnostics;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -12,7 +13,8 @@ namespace NFPAReports
     /// binds it to the form's report and exports it as strReportType asks: "0" PDF (then opened),
     /// "1" Excel, "2" Word. strPanelType names the caller's panel; both forms serve every panel.
     /// Returns false, with nothing written, when the XML file is missing; other failures (an
-    /// output file open elsewhere...) reach the caller as exceptions.
+    /// output file open elsewhere...) reach the caller as exceptions. A PDF that is written but
+    /// that no viewer opens is still written: true.
     /// </summary>
     public class NFPAReportLib
     {
@@ -53,7 +55,8 @@ namespace NFPAReports
                 psi.UseShellExecute = true;
                 psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                Process.Start(psi);
+                try { Process.Start(psi); }
+                catch (Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
             }
             return true;
         }

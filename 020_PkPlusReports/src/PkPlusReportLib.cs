@@ -54,7 +54,8 @@ namespace PkPlusReports
                         psi.UseShellExecute = true;
                         psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                         psi.WindowStyle = ProcessWindowStyle.Hidden;
-                        Process.Start(psi);
+                        try { Process.Start(psi); }
+                        catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                     }
                 }
                 catch (Exception)
@@ -87,7 +88,8 @@ namespace PkPlusReports
                         // This passes just the file name, which the shell also opens with the
                         // registered PDF program, so it behaves like the ProcessStartInfo form
                         // used in the other branches.
-                        Process.Start(CrDiskFileDestinationOptions.DiskFileName);
+                        try { Process.Start(CrDiskFileDestinationOptions.DiskFileName); }
+                        catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                     }
 
                 }
@@ -115,7 +117,8 @@ namespace PkPlusReports
                     DSRLocalReport.Export();
                     if (File.Exists(CrDiskFileDestinationOptions.DiskFileName))
                     {
-                        Process.Start(CrDiskFileDestinationOptions.DiskFileName);
+                        try { Process.Start(CrDiskFileDestinationOptions.DiskFileName); }
+                        catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                     }
 
                 }
@@ -165,7 +168,8 @@ namespace PkPlusReports
                 psi.UseShellExecute = true;
                 psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                Process.Start(psi);
+                try { Process.Start(psi); }
+                catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
             }
             return true;
         }
@@ -323,7 +327,8 @@ namespace PkPlusReports
                 psi.UseShellExecute = true;
                 psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                Process.Start(psi);
+                try { Process.Start(psi); }
+                catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
             }
             return true;
         }
@@ -500,7 +505,8 @@ namespace PkPlusReports
                         psi.UseShellExecute = true;
                         psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                         psi.WindowStyle = ProcessWindowStyle.Hidden;
-                        Process.Start(psi);
+                        try { Process.Start(psi); }
+                        catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                     }
                 }
                 catch (InvalidOperationException ioe)
@@ -577,7 +583,8 @@ namespace PkPlusReports
                     psi.UseShellExecute = true;
                     psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                     psi.WindowStyle = ProcessWindowStyle.Hidden;
-                    Process.Start(psi);
+                    try { Process.Start(psi); }
+                    catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                 }
                 return true;
             }
@@ -630,7 +637,8 @@ namespace PkPlusReports
                         psi.UseShellExecute = true;
                         psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                         psi.WindowStyle = ProcessWindowStyle.Hidden;
-                        Process.Start(psi);
+                        try { Process.Start(psi); }
+                        catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                     }
                 }
                 catch (Exception e)
@@ -690,7 +698,8 @@ namespace PkPlusReports
                     psi.UseShellExecute = true;
                     psi.FileName = CrDiskFileDestinationOptions.DiskFileName;
                     psi.WindowStyle = ProcessWindowStyle.Hidden;
-                    Process.Start(psi);
+                    try { Process.Start(psi); }
+                    catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
                 }
                 return true;
             }

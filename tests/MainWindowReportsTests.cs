@@ -298,6 +298,18 @@ namespace Tests
             Assert.Equal("Report successfully generated at " + Path.GetFileName(strWord), Assert.Single(lstMessages));
         }
 
+        // Job: Reports > Configuration Data > Saved Configuration for a conventional customer.
+        [Fact]
+        public void ConfigurationReport_Conventional()
+        {
+            Customer objCustomer = ConventionalCustomerWithTwoConfigurations();
+            string strSaved = File.ReadAllText(Assert.Single(MenuReports(objCustomer.FirstName, "savedConfigurationToolStripMenuItem_Click")));
+            Assert.Contains("(Configuration_Report)", strSaved);
+            Assert.Contains(objCustomer.FirstName + " Conv", strSaved);
+            Assert.Contains("CHANGED BANNER", strSaved);
+            Assert.Empty(lstMessages);
+        }
+
         // Job: the NFPA Record of Completion / Inspection and Testing exports for a conventional customer.
         [Fact]
         public void NfpaReports_Conventional()

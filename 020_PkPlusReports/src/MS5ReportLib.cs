@@ -15,9 +15,10 @@ namespace MS5Report
     public class MS5ReportLib
     {
         /// <summary>
-        /// iReportType 1 is the compared differences of two configurations, 2 history, 3 walk test,
-        /// 4 system status and 5 the zone / event code map (the types Report and PanelConfigutaion
-        /// set on the FACP they write). Returns false, with nothing
+        /// iReportType 0 is a saved configuration (the type at the program's start, Reports >
+        /// Saved Configuration), 1 the compared differences of two configurations, 2 history, 3 walk
+        /// test, 4 system status and 5 the zone / event code map (the types Report and
+        /// PanelConfigutaion set on the FACP they write). Returns false, with nothing
         /// written, when the XML file is missing or the type has no report; other failures reach
         /// the caller as exceptions. A PDF that is written but that no viewer opens is still
         /// written: true.
@@ -25,7 +26,9 @@ namespace MS5Report
         static public bool GenerateReportForUploadDownload(string strXMLFileName, string strReportFileName, int iReportType)
         {
             ReportClass udtReport;
-            if (iReportType == 1)
+            if (iReportType == 0)
+                udtReport = new Configuration_Report();
+            else if (iReportType == 1)
                 udtReport = new CompareDifference_Report();
             else if (iReportType == 2)
                 udtReport = new History_Report();

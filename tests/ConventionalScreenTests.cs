@@ -154,7 +154,8 @@ namespace Tests
             Assert.False(Control<GroupBox>(objScreen, "gbxUploads").Enabled);
         }
 
-        // Job: upload the whole configuration; the screen saves it for the customer as "Saved".
+        // Job: upload the whole configuration; the screen saves it for the customer as "Saved",
+        // where the conventional reports find it.
         [Fact]
         public void UploadConfiguration_IsSavedInTheDatabase()
         {
@@ -170,6 +171,9 @@ namespace Tests
             objSaved.intRevisionID = 1;
             Assert.Equal(0, new Manager().getData(objCustomer.CustomerID, FACPType.OFFICIAL, "Saved", ref objSaved));
             Assert.NotNull(objSaved.ConfigData.inputOutput.zone[0].zoneFunction.strFeatureValueDesc);
+            // The conventional reports read it, with the customer's 8 ANN-BUS descriptions.
+            string strDateConfig = "";
+            Assert.Equal(0, new Report().catchCustomerData(objCustomer.CustomerID, "Saved", ref strDateConfig));
         }
 
         // Job: after a panel reset from the screen, the history upload stores the reset event.

@@ -164,6 +164,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             catch (System.Exception)
                             {
                             }
+                            // The customer's 8 ANN-BUS descriptions (empty where it has none) are stored with the
+                            // configuration, as the configuration screen's save stores them: the reports read 8.
+                            string[] strAnnDescription = new string[8];
+                            mgr.getAnnBusDescription(CustomerDetail.intCustId, ref strAnnDescription);
+                            Array.Resize(ref strAnnDescription, 8);
+                            mgr.setAnnBusDescription(CustomerDetail.intCustId, strAnnDescription);
                             // A return of 0 means a new saved record was added. A return of 4
                             // means a saved record already exists, and the user must confirm
                             // before it is overwritten. Any other code falls out of the switch and
@@ -371,6 +377,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             catch (System.Exception)
                             {
                             }
+                            // The customer's 8 ANN-BUS descriptions (empty where it has none) are stored with the
+                            // configuration, as the configuration screen's save stores them: the reports read 8.
+                            string[] strAnnDescription = new string[8];
+                            mgr.getAnnBusDescription(CustomerDetail.intCustId, ref strAnnDescription);
+                            Array.Resize(ref strAnnDescription, 8);
+                            mgr.setAnnBusDescription(CustomerDetail.intCustId, strAnnDescription);
                             int intReturn = mgr.addConfigurationData(CustomerDetail.intCustId, Upload_Download_Conventional.strSavedDiisplay, ref protoMgr.udtFACPUploadConfigData);
                             switch (intReturn)
                             {

@@ -101,13 +101,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 {
                                     resCust = objCustomer.getCustomer(ref objCustomer, intCustomerIdForConfigure);
                                     // A result of 1 means the configuration database for the
-                                    // customer was not found. Close() only requests closing, so
-                                    // the method keeps running into the in-use checks below.
+                                    // customer was not found. The form closes and the handler
+                                    // returns at once.
                                     if (resCust == 1 && boolNetworkDB)
                                     {
                                         MessageBox.Show("Application did not find database for loading the configuration database for the selected customer.  Application has to be restarted to load the latest database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         boolErrorOccured = true;
                                         Close();
+                                        return;
                                     }
                                 }
                                 else
@@ -118,6 +119,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         MessageBox.Show("Application did not find database for loading the configuration database for the selected customer.  Application has to be restarted to load the latest database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         boolErrorOccured = true;
                                         Close();
+                                        return;
                                     }
                                 }
 
@@ -146,6 +148,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             MessageBox.Show("FS-Tools found some other client accessing the application database in network. Application need to restart for running in network database.", "FS-Tools Network Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             boolErrorOccured = true;
                                             Close();
+                                            return;
                                         }
                                     }
 
@@ -169,6 +172,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             MessageBox.Show("FS-Tools found some other client accessing the application database in network. Application need to restart for running in network database.", "FS-Tools Network Client", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             boolErrorOccured = true;
                                             Close();
+                                            return;
                                         }
                                     }
 

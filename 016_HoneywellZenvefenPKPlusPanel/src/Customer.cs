@@ -963,11 +963,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     {
                         if (strCustomerPCName == strPCNames)
                         {
-                            // Changing udtList inside foreach throws once the loop resumes, so
-                            // when the name is found, this path ends in the catch and returns -1.
+                            // The name is removed here and put first below, where the rebuilt
+                            // list is prefixed with it ("A;B;C" with C becomes "C;A;B").
                             udtList.Remove(strPCNames);
-                            udtList.Insert(0, strCustomerPCName);
                             status = true;
+                            break;
                         }
                     }
                     foreach (string strBoardsInUse in udtList)
@@ -984,8 +984,6 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     if (strfinalInUse.Trim().Length != 0)
                     {
-                        // The name is prepended again after the rebuilt list, so when the name was
-                        // already in the list it would appear twice.
                         strfinalInUse = strCustomerPCName + ";" + strfinalInUse;
                     }
                     else

@@ -1,6 +1,7 @@
 -- Addressable configuration database (ConfigureDB.mdb): customers, saved configurations,
 -- templates, uploaded panel data and settings. Opened through the OleDb (Jet) stand-in over SQLite:
--- text compares without case as in Jet, dates are kept as text, OLE objects as blobs.
+-- text compares without case as in Jet, dates are kept as text, OLE objects as blobs. A customer's
+-- configurations and uploads are related to it (as the Access relations are): deleting it deletes them.
 CREATE TABLE CustomerInfo (
     CustomerId INTEGER PRIMARY KEY AUTOINCREMENT,
     FirstName TEXT COLLATE NOCASE,
@@ -20,7 +21,7 @@ CREATE TABLE CustomerInfo (
     boolMigrationFlag YESNO DEFAULT 0
 );
 CREATE TABLE ConfigDetails (
-    CustomerId INTEGER,
+    CustomerId INTEGER REFERENCES CustomerInfo (CustomerId) ON DELETE CASCADE,
     PanelRevisionId INTEGER,
     ConfigType TEXT COLLATE NOCASE,
     SystemInfo BLOB,
@@ -45,7 +46,7 @@ CREATE TABLE Template (
     TemplateInspectionTesting BLOB
 );
 CREATE TABLE UploadInfo (
-    CustomerId INTEGER,
+    CustomerId INTEGER REFERENCES CustomerInfo (CustomerId) ON DELETE CASCADE,
     UploadTypeId INTEGER,
     UploadInfo BLOB,
     dtmCleared TEXT,

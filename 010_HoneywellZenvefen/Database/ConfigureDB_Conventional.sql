@@ -1,7 +1,8 @@
 -- Conventional configuration database (ConfigureDB_Conventional.mdb): customers, saved configurations,
 -- templates, uploaded panel data, custom zone words, modem and serial settings. Opened through the
 -- OleDb (Jet) stand-in over SQLite: text compares without case as in Jet, dates are kept as text,
--- OLE objects as blobs, Yes/No columns as YESNO.
+-- OLE objects as blobs, Yes/No columns as YESNO. A customer's configurations, uploads and ANN-BUS
+-- descriptions are related to it (as the Access relations are): deleting it deletes them.
 CREATE TABLE Customer (
     lngCustomerID INTEGER PRIMARY KEY AUTOINCREMENT,
     strFirstName TEXT COLLATE NOCASE,
@@ -18,7 +19,7 @@ CREATE TABLE Customer (
     strPanelSecretCode TEXT COLLATE NOCASE
 );
 CREATE TABLE Configuration (
-    lngCustomerID INTEGER,
+    lngCustomerID INTEGER REFERENCES Customer (lngCustomerID) ON DELETE CASCADE,
     lngPanelRevisionID INTEGER,
     strConfigData TEXT COLLATE NOCASE,
     strConfigType TEXT COLLATE NOCASE,
@@ -38,7 +39,7 @@ CREATE TABLE Template (
     oleTemplateInspectionTesting BLOB
 );
 CREATE TABLE UploadedData (
-    lngCustomerID INTEGER,
+    lngCustomerID INTEGER REFERENCES Customer (lngCustomerID) ON DELETE CASCADE,
     lngPanelRevisionID INTEGER,
     lngUploadedTypeID INTEGER,
     strUploadedData TEXT COLLATE NOCASE,
@@ -59,7 +60,7 @@ CREATE TABLE SerialPort (
     strPort TEXT COLLATE NOCASE
 );
 CREATE TABLE ANNBUSDescription (
-    intCustomerID INTEGER,
+    intCustomerID INTEGER REFERENCES Customer (lngCustomerID) ON DELETE CASCADE,
     strANNBUSModuleDescription TEXT COLLATE NOCASE
 );
 CREATE TABLE ModemSettings (

@@ -1,6 +1,7 @@
 // Stand-in for System.Data.OleDb.OleDbConnection (Mono's OleDb throws NotImplementedException).
 // Compiled into the app so it shadows the framework type (CS0436). It takes a Jet connection string
-// "Provider=...;Data Source=<path>;..." and opens the SQLite file at that path through Mono.Data.Sqlite.
+// "Provider=...;Data Source=<path>;..." and opens the SQLite file at that path through Mono.Data.Sqlite,
+// with the foreign keys (the Access relations) enforced, as Jet does.
 using System;
 using System.Data;
 using System.IO;
@@ -49,6 +50,8 @@ namespace System.Data.OleDb
                 throw new FileNotFoundException("Could not find file '" + strPath + "'.", strPath);
             objSqlite = new SqliteConnection("Data Source=" + strPath + ";Version=3;Default Timeout=30");
             objSqlite.Open();
+            using (SqliteCommand objPragma = new SqliteCommand("PRAGMA foreign_keys = ON", objSqlite))
+                objPragma.ExecuteNonQuery();
         }
 
         public void Close()

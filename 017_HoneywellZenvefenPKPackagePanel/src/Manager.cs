@@ -516,6 +516,36 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
         }
 
         /// <summary>
+        /// Fills arlTemplateNames with the names of the templates saved for the panel revision.
+        /// Returns 0 on success and -1 on any exception.
+        /// </summary>
+        public int getTemplateNames(int intPanelRevisionID, ref ArrayList arlTemplateNames)
+        {
+            OleDb.OleDbConnection objConnection = new OleDb.OleDbConnection(strConnectionStringDownloadDB);
+            try
+            {
+                OleDb.OleDbCommand objCommand = new OleDb.OleDbCommand("SELECT strTemplateName FROM Template WHERE lngPanelRevisionID = @lngPanelRevisionID", objConnection);
+                objCommand.Parameters.AddWithValue("@lngPanelRevisionID", intPanelRevisionID);
+                objConnection.Open();
+                DataSet objDataSet = new DataSet();
+                new OleDb.OleDbDataAdapter(objCommand).Fill(objDataSet);
+                foreach (DataRow drTemp in objDataSet.Tables[0].Rows)
+                {
+                    arlTemplateNames.Add(drTemp["strTemplateName"].ToString());
+                }
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+            finally
+            {
+                objConnection.Close();
+            }
+        }
+
+        /// <summary>
         /// Return codes: 0 loaded, 1 feature map failed, 2 stored values failed, 5 or 6 primary or
         /// secondary event codes failed, 3 FACP fill failed, -1 on exception.
         /// </summary>

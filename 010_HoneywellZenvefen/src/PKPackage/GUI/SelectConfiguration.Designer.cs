@@ -68,6 +68,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.Controls.Add(this.btnCancel);
             this.Name = "SelectConfiguration";
             this.Text = "Select Configuration";
+            this.Load += new System.EventHandler(this.SelectConfiguration_Load);
             this.ResumeLayout(false);
         }
 

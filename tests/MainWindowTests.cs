@@ -63,9 +63,9 @@ namespace Tests
             return objCustomer.CustomerID;
         }
 
-        static int AddAddressable(string strFirstName)
+        static int AddAddressable(string strFirstName, string strPanelType = "FacpES50")
         {
-            AddrCustomer objCustomer = new AddrCustomer { FirstName = strFirstName, PhoneNumber = "5554321", PanelType = "FacpES50", Version = "1.0" };
+            AddrCustomer objCustomer = new AddrCustomer { FirstName = strFirstName, PhoneNumber = "5554321", PanelType = strPanelType, Version = "1.0" };
             Assert.Equal(0, objCustomer.SaveCustomer());
             return objCustomer.CustomerID;
         }
@@ -225,8 +225,9 @@ namespace Tests
         }
 
         // Runs Configure on the customer's row: SelectConfiguration is answered with the given
-        // choice; the configuration screen that opens is read (label or fields) and closed.
-        static string Configure(CustomerDetail form, string strName, int intChoice)
+        // choice (an index or an item); the configuration screen that opens is read (label or
+        // fields, or by read) and closed.
+        static string Configure(CustomerDetail form, string strName, object objChoice, Func<Form, string> read = null)
         {
             string strOpened = null;
             ClickRow(form, RowOf(form, strName));
@@ -237,12 +238,15 @@ namespace Tests
                 {
                     if (objOpen is SelectConfiguration)
                     {
-                        ((SelectConfiguration)objOpen).cbxConfigType.SelectedIndex = intChoice;
+                        ComboBox cbxConfigType = ((SelectConfiguration)objOpen).cbxConfigType;
+                        cbxConfigType.SelectedIndex = objChoice is int ? (int)objChoice : cbxConfigType.Items.IndexOf(objChoice);
                         Ui.Click(objOpen, "btnOK_Click");
                     }
                     else
                     {
-                        if (objOpen is Honeywell.Zenvefen.PKPlus.GUI.SystemInformation)
+                        if (read != null && (objOpen is Honeywell.Zenvefen.PKPlus.GUI.SystemInformation || objOpen is PanelConfigutaion))
+                            strOpened = read(objOpen);
+                        else if (objOpen is Honeywell.Zenvefen.PKPlus.GUI.SystemInformation)
                             strOpened = Ui.Field(objOpen, "iCustomerId") + " " + Ui.Field(objOpen, "strSelectedConfig");
                         else if (objOpen is PanelConfigutaion)
                             strOpened = ((Label)Ui.Field(objOpen, "lblCustomerOninformationPanel")).Text + "|" + ((Label)Ui.Field(objOpen, "lblConfigType")).Text;
@@ -271,6 +275,107 @@ namespace Tests
                 Assert.Equal("Customer :" + strConv + " |Configuration :Factory Default", Configure(form, strConv, 0));
             }
             finally { form.Close(); }
+        }
+
+        // Job: Configure from a template saved for the customer's panel revision: SelectConfiguration
+        // lists it, and the addressable and the conventional screen open with the template's values.
+        [Fact]
+        public void Configure_FromASavedTemplate_ShowsTheTemplatesValues()
+        {
+            string strAddr = NewName("TplA"), strConv = NewName("TplC"), strTemplate = NewName("Tpl");
+            AddAddressable(strAddr, "FacpES200");
+            int intConvId = AddConventional(strConv);
+            // The first start upgrades the database, which rebuilds the addressable templates.
+            CustomerDetail form = Open();
+            try
+            {
+                var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+                var objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(5, 1);
+                objFacp.intRevisionID = 8;
+                Assert.Equal(0, objManager.getFeatureValueMap(8));
+                objManager.fillFacpWithFactoryDefaults(ref objFacp);
+                objFacp.deviceConfigData.detector[0].CustomLabel.strFeatureValue = "LOBBY";
+                Assert.Equal(0, objManager.addTemplateData(0, 8, strTemplate, ref objFacp));
+                var objConvFacp = new Honeywell.Zenvefen.PKPackage.Panel.FACP { PanelRevisionText = "5/10 Zones Conv.", intRevisionID = 1 };
+                Assert.Equal(0, new Honeywell.Zenvefen.PKPackage.Panel.Manager().getData(intConvId, Honeywell.Zenvefen.PKPackage.Panel.FACPType.TEST, "Factory Default", ref objConvFacp));
+                objConvFacp.ConfigData.inputOutput.zone[2].zoneDescription.strFeatureValue = "Hall";
+                // As Save as Template on the conventional screen saves it (SaveAsTemplate.btnSave_Click).
+                Assert.Equal(0, Ui.Call(new Honeywell.Zenvefen.PKPackage.Panel.Manager(), "addData", intConvId, Honeywell.Zenvefen.PKPackage.Panel.FACPType.Template, strTemplate, objConvFacp));
+                Assert.Equal(strTemplate + " LOBBY", Configure(form, strAddr, strTemplate, f => Ui.Field(f, "strSelectedConfig") + " " + Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.objFacp.deviceConfigData.detector[0].CustomLabel.strFeatureValue));
+                Assert.Equal("Configuration :" + strTemplate + " Hall", Configure(form, strConv, strTemplate, f => ((Label)Ui.Field(f, "lblConfigType")).Text + " " + ((PanelConfigutaion)f).gridZoneFirstFive["ColumnCustomlabel", 2].Value));
+            }
+            finally { form.Close(); }
+        }
+
+        // Job: Configure on a customer another workstation holds, on a local database: the message
+        // is shown and the main window closes; the handler ends there (no configuration is offered).
+        [Fact]
+        public void Configure_OnACustomerHeldElsewhere_ClosesTheMainWindow()
+        {
+            string strName = NewName("Held");
+            int intId = AddAddressable(strName);
+            Assert.Equal(0, new AddrCustomer().addCustomerToInUseCustData(intId, "OTHERPC"));
+            CustomerDetail form = Open();
+            bool blnOffered = false;
+            try
+            {
+                ClickRow(form, RowOf(form, strName));
+                Ui.Dialogs(() => Ui.Click(form, "btnConfigureOnCustomer_Click"), f =>
+                {
+                    blnOffered |= f is SelectConfiguration;
+                    f.DialogResult = f is SelectConfiguration ? DialogResult.Cancel : DialogResult.OK;
+                });
+                Assert.False(blnOffered);
+                Assert.False(form.Visible);
+            }
+            finally
+            {
+                form.Close();
+                Honeywell.Zenvefen.PKPackage.IO.IOManager.writeConfigSettings("NetworkDB", "");
+            }
+        }
+
+        static int Rows(string strDbKey, string strSql)
+        {
+            string strPath = System.Configuration.ConfigurationManager.AppSettings[strDbKey].Substring(12).TrimEnd(';').Replace('\\', '/');
+            return Convert.ToInt32(AddressableDbFixture.NewDb(strPath).ExecuteScalar(strSql, System.Data.CommandType.Text));
+        }
+
+        // Job: Delete (answered Yes) deletes the customer with its configuration and uploads, in the
+        // addressable and in the conventional database.
+        [Fact]
+        public void Delete_RemovesTheCustomersConfigurationAndUploads()
+        {
+            string strAddr = NewName("DelA"), strConv = NewName("DelC");
+            int intAddrId = AddAddressable(strAddr, "FacpES200"), intConvId = AddConventional(strConv);
+            var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+            var objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(5, 1);
+            objFacp.intRevisionID = 8;
+            Assert.Equal(0, objManager.getFeatureValueMap(8));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            Assert.Equal(0, objManager.insertConfigurationData(intAddrId, "Saved", Honeywell.Zenvefen.PKPlus.Panel.FACPType.Configuration, null, ref objFacp));
+            objFacp.historyData.historyEvents.Add("FIRE ALARM LOBBY 01/02/2024");
+            Assert.Equal(1, objManager.insertUploadinfo(intAddrId, objManager.getUploadTypeId("History"), objFacp));
+            var objConvManager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
+            var objConvFacp = new Honeywell.Zenvefen.PKPackage.Panel.FACP { PanelRevisionText = "5/10 Zones Conv.", intRevisionID = 1 };
+            Assert.Equal(0, objConvManager.getData(intConvId, Honeywell.Zenvefen.PKPackage.Panel.FACPType.TEST, "Factory Default", ref objConvFacp));
+            Assert.Equal(0, objConvManager.addConfigurationData(intConvId, "Saved", ref objConvFacp));
+            Assert.Equal(0, objConvManager.AddTimeDateDataToDB(intConvId, 3, "", "", ref objConvFacp));
+            CustomerDetail form = Open();
+            try
+            {
+                ClickRow(form, RowOf(form, strAddr));
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete_Click"));
+                ClickRow(form, RowOf(form, strConv));
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete_Click"));
+            }
+            finally { form.Close(); }
+            Assert.Equal(0, Rows("DownloadDBPathAddressable", "SELECT Count(*) FROM CustomerInfo WHERE CustomerId = " + intAddrId));
+            Assert.Equal(0, Rows("DownloadDBPathAddressable", "SELECT Count(*) FROM ConfigDetails WHERE CustomerId = " + intAddrId));
+            Assert.Equal(0, Rows("DownloadDBPathAddressable", "SELECT Count(*) FROM UploadInfo WHERE CustomerId = " + intAddrId));
+            Assert.Equal(0, Rows("DownloadDBPathConventional", "SELECT Count(*) FROM Customer WHERE lngCustomerID = " + intConvId));
+            Assert.Equal(0, Rows("DownloadDBPathConventional", "SELECT Count(*) FROM Configuration WHERE lngCustomerID = " + intConvId));
+            Assert.Equal(0, Rows("DownloadDBPathConventional", "SELECT Count(*) FROM UploadedData WHERE lngCustomerID = " + intConvId));
         }
 
         static string[] TemplateNames(Honeywell.Zenvefen.PKPlus.Panel.Manager objManager, int intRevision)

@@ -371,6 +371,35 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: Tools > Get Write Access on a network database puts this workstation first in the
+        // customer's in-use list when another workstation is listed before it.
+        [Fact]
+        public void GetWriteAccess_MovesThisWorkstationFirst()
+        {
+            int intId = NewAddressableCustomer(NewName("Wa"));
+            Customer objCustomer = new Customer();
+            Assert.Equal(0, objCustomer.addCustomerToInUseCustData(intId, "OTHERPC"));
+            Assert.Equal(0, objCustomer.addCustomerToInUseCustData(intId, Environment.MachineName));
+            string strSetting = ConfigurationManager.AppSettings["NetworkDB"];
+            AddressableDbFixture.SetSettings("NetworkDB", "true");
+            CustomerDetail form = Open();
+            try
+            {
+                Select(form, intId);
+                Assert.True(((ToolStripMenuItem)Ui.Field(form, "getWriteAccessToolStripMenuItem")).Enabled);
+                Run(form, "getWriteAccessToolStripMenuItem_Click", null);
+                ArrayList arlInUse = new ArrayList();
+                Assert.Equal(0, objCustomer.GetInUseData(intId, ref arlInUse));
+                Assert.Equal(new object[] { Environment.MachineName, "OTHERPC" }, arlInUse.ToArray());
+            }
+            finally
+            {
+                form.Close();
+                AddressableDbFixture.SetSettings("NetworkDB", strSetting);
+                CustomerDetail.boolNetworkDB = false;
+            }
+        }
+
         // Job: User Manual opens the manual of the chosen panel (Mono hands it to the help viewer
         // named by MONO_HELP_VIEWER; touch stands for it here).
         [Fact]

@@ -69,7 +69,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (objFacpManager.FillFACP(iCustomerId, strSelectedConfig, ref objFacp) < 0)
                     return -1;
-                objFacpManager.getDeviceTypesFromDB(objFacp.intRevisionID, ref objFacp);
 
                 if (objFacp is Facp9050)
                 {

@@ -256,6 +256,52 @@ namespace Tests
             }
         }
 
+        // Job: a new ES200 configuration from the Factory Default (the template the program stores at
+        // its start) shows fault times the central station page accepts, and Return to Main Screen
+        // after visiting both fault time boxes closes it without a 1-60 message.
+        [Fact]
+        public void FactoryDefaultEs200_ClosesWithoutFaultTimeMessages()
+        {
+            _manager.fetchMessages(ref CustomerDetail.arlMessages);
+            PanelRevisionAddr objRevision = new PanelRevisionAddr();
+            Assert.Equal(0, _manager.getPanelInformation("FacpES200", ref objRevision));
+            CustomerDetail.objPanelRevision = objRevision;
+            FACP objDefault = FacpObject.CreatePanelObject(objRevision.intPanelType, Convert.ToInt32(objRevision.strFirmwareVersionID));
+            objDefault.intRevisionID = objRevision.lngPanelRevisionID;
+            Assert.Equal(0, _manager.getFeatureValueMap(objDefault.intRevisionID));
+            _manager.fillFacpWithFactoryDefaults(ref objDefault);
+            Assert.Equal(0, _manager.InsertDefaultTemplate(objDefault.intRevisionID, "Factory Default", "Yes", ref objDefault));
+            Customer objCustomer = new Customer { FirstName = "Fresh", PanelType = "FacpES200" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            CustomerDetail.intCustomerIdForConfigure = objCustomer.CustomerID;
+
+            List<string> lstMessages = new List<string>();
+            SystemInformation frmConfiguration = new SystemInformation();
+            frmConfiguration.writeMessage("Fresh", "", "Factory Default", objCustomer.CustomerID, (int)objRevision.lngPanelRevisionID);
+            frmConfiguration.Show();
+            Application.DoEvents();
+            object objCentral = Ui.Field(frmConfiguration, "uctrlCentralStation1");
+            TextBox txtipfault = (TextBox)Ui.Field(objCentral, "txtipfault");
+            TextBox txtcelfault = (TextBox)Ui.Field(objCentral, "txtcelfault");
+            Assert.Equal("1", txtipfault.Text);
+            Assert.Equal("1", txtcelfault.Text);
+            Ui.Dialogs(() =>
+            {
+                txtipfault.Focus();
+                txtcelfault.Focus();
+                ((Button)Ui.Field(frmConfiguration, "ReturntoMainScreen")).PerformClick();
+            }, frmDialog =>
+            {
+                string strText = string.Join(" ", frmDialog.Controls.Cast<Control>().Select(c => c.Text));
+                lstMessages.Add(strText);
+                if (strText.Contains("1-60"))
+                    txtipfault.Text = txtcelfault.Text = "1";
+                frmDialog.DialogResult = frmDialog.Controls.OfType<Button>().Any(b => b.Text.Contains("No")) ? DialogResult.No : DialogResult.OK;
+            });
+            Assert.DoesNotContain(lstMessages, m => m.Contains("1-60"));
+            Assert.True(frmConfiguration.IsDisposed || !frmConfiguration.Visible);
+        }
+
         // Rule: a 9050 has two NACs; its fire panel tree offers NAC 1 and NAC 2 only.
         [Fact]
         public void Open9050_TreeShowsTwoNacs()

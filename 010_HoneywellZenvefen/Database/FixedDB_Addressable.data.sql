@@ -42,8 +42,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 2, 'Secondary Phone Line Supervision', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 3, 'Communicator enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 4, 'Trouble Call Limit', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 5, 'IP Fault', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 6, 'Cellular Fault', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 5, 'IP Fault', '1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 6, 'Cellular Fault', '1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 7, 'Reporting Style', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 8, 'Central Station reporting enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 9, 'Panel Identification Number', '0' FROM PanelRevisionInfo;

@@ -6,7 +6,7 @@ namespace PkPlusReports
     // The report layouts PkPlusReportLib binds its XML to. Each section names the rows it shows: a
     // table of the report XML that FACP.WriteXml writes (a difference list, or the configuration's
     // Feature rows picked by their strPath); rows no section names print in the report header.
-    // Sections whose content the libraries do not tell (9, 12, 46, 47; CompareDifference 6; Evo 4,
+    // Sections whose content the libraries do not tell (9, 12, 46, 47; Evo 4,
     // 50 and the named IO / LED ones, which show beside 21, 23, 32 and 35 on most panels) show no rows.
 
     public class ReportHistory : ReportClass { }
@@ -42,7 +42,7 @@ namespace PkPlusReports
             DetailSection3 = AddSection("arrDiffModules");
             DetailSection4 = AddSection("arrDiffZones");
             DetailSection5 = AddSection("arrEventCodes");
-            DetailSection6 = AddSection();
+            DetailSection6 = AddSection("arrDiffModules");
         }
     }
 

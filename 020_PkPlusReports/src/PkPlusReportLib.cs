@@ -551,9 +551,8 @@ namespace PkPlusReports
                 {
                     ReportDifference.DetailSection4.SectionFormat.EnableSuppress = true;
                 }
-                // Applied after the flags. For any panel type without "50" in its name, section 3
-                // is hidden even when bModules is true, so module differences appear only for "50"
-                // panels. For "50" panels, section 6 is hidden instead.
+                // Applied after the flags. The module differences print in section 3 for panel
+                // types with "50" in their name and in section 6 for the others.
                 if (strPanelType.Contains("50"))
                 {
                     ReportDifference.DetailSection6.SectionFormat.EnableSuppress = true;

@@ -87,5 +87,65 @@ namespace Tests
                 Assert.Empty(Field<ArrayList>(frmCompare, "arlEventCodeDifferIndex"));
             }
         }
+
+        // Job: two ES200 configurations from the factory defaults that differ in PAS, relay 1, NAC 1,
+        // a module and a zone: the comparison lists all five and Differences > Print puts them in
+        // the PDF.
+        [Fact]
+        public void Compare_Es200FactoryDefaults_ListsAndPrintsEveryPart()
+        {
+            Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Five", PanelType = "FacpES200", PhoneNumber = "5550198" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = FacpObject.CreatePanelObject(5, 1);
+            objFacp.intRevisionID = 8;
+            Assert.Equal(0, objManager.getFeatureValueMap(8));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            Device udtModule = objFacp.deviceConfigData.module[1];
+            udtModule.LoopId.strFeatureValue = "1";
+            udtModule.DeviceAddress.strFeatureValue = udtModule.DeviceAddress.strFeatureValueDesc = "2";
+            udtModule.DeviceTypeDescription.strFeatureValue = "0";
+            udtModule.DeviceTypeDescription.strFeatureValueDesc = "Pull Station";
+            udtModule.CustomLabel.strFeatureValue = "DOOR";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            objFacp.systemConfigData.generalSystemSettings.positiveAlarmSequence.strFeatureValueDesc = "77";
+            objFacp.systemConfigData.inputOutput.relays[0].relayType.strFeatureValueDesc = "SUPERVISORY";
+            objFacp.systemConfigData.inputOutput.nacs[0].nACEnabled.strFeatureValueDesc = "RELAYX";
+            udtModule.CustomLabel.strFeatureValue = "GATE";
+            objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
+            if (CustomerDetail.udtMessages.Count < 3)
+                CustomerDetail.udtMessages.AddRange(new[] { "", "", "Factory Default" });
+            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
+            CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
+            CompareFiles.strFirstCustomerConfiguration = "Saved";
+            CompareFiles.strSecondCustomerConfiguration = "Changed";
+
+            // The main window, whose status line the print writes to, owns the compare screen.
+            using (CustomerDetail frmOwner = new CustomerDetail())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                Ui.Answering(DialogResult.OK, () => frmOwner.Show());
+                frmCompare.Owner = frmOwner;
+                frmCompare.Show();
+                string[] arrSystem = frmCompareResults.udtArrayListSystemInfo.Cast<SystemInformationV4>().Select(s => s.strFeatureVal + "=" + s.strFeatureValDesc2).ToArray();
+                Assert.Contains("Positive Alarm Sequence Delay=77", arrSystem);
+                Assert.Contains("Relay1=SUPERVISORY", arrSystem);
+                Assert.Contains("NAC1 Enabled=RELAYX", arrSystem);
+                Assert.Contains(frmCompareResults.udtArrayListModules.Cast<ModulesDetectors>(), m => m.strCustomLabel == "GATE");
+                Assert.Contains(frmCompareResults.udtArrayListZones.Cast<Zones>(), z => z.strZoneMessage == "LOBBY");
+
+                ((Button)Field<Button>(frmCompare, "btn_Difference")).PerformClick();
+                DateTime dtStart = DateTime.Now.AddSeconds(-1);
+                Ui.Answering(DialogResult.OK, () => Field<Button>(frmCompare, "btnPrintDiff").PerformClick());
+                string strPdf = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory(), "*.pdf", System.IO.SearchOption.AllDirectories)
+                    .Where(f => System.IO.File.GetLastWriteTime(f) >= dtStart).OrderBy(f => System.IO.File.GetLastWriteTime(f)).Last();
+                string strReport = System.IO.File.ReadAllText(strPdf);
+                foreach (string strValue in new[] { "77", "SUPERVISORY", "RELAYX", "GATE", "LOBBY" })
+                    Assert.Contains(strValue, strReport);
+            }
+        }
     }
 }

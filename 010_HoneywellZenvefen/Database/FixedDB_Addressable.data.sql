@@ -66,7 +66,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 26, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 27, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 28, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 29, 'Test start time', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 29, 'Test start time', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 30, 'Phone Line 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 31, 'Beeper Number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 32, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -75,7 +75,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 35, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 36, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 37, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 38, 'Test start time', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 38, 'Test start time', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 39, 'Phone Line 2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 40, 'Beeper Number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 41, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -84,7 +84,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 44, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 45, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 46, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 47, 'Test start time', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 47, 'Test start time', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 48, 'Phone Line 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 49, 'Beeper Number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 50, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;

@@ -210,10 +210,13 @@ namespace Tests
             Assert.Contains("1 of 1 history data packets uploaded.", Messages());
             Assert.Contains("History Data uploaded", Messages());
             // The panel's records, newest first: trouble silence (event 0x23), restore (sent as the
-            // unlock request, 0x25), evacuate, reset, numbered as recorded, zone 0, this year.
+            // unlock request, 0x25), evacuate, reset, numbered as recorded, zone 0, this year; stored
+            // as the pages' text records (number, type, zone, "HH*MM MM/DD/YY", device).
             string[] strEvents = frmScreen.pack.udtFACP.historyData.historyEvents.Cast<string>().ToArray();
-            Assert.Equal(new[] { "#\u0003\0", "%\u0002\0", " \u0001\0", "$\0\0" }, strEvents.Select(s => s.Substring(0, 3)));
-            Assert.All(strEvents, s => Assert.Equal((DateTime.Now.Year - 2000) << 1 | DateTime.Now.Month >> 3, s[3]));
+            Func<int, int, string> Record = (n, t) => n.ToString().PadRight(20) + t.ToString().PadRight(20) + "0".PadRight(20);
+            Assert.Equal(new[] { Record(3, 0x23), Record(2, 0x25), Record(1, 0x20), Record(0, 0x24) }, strEvents.Select(s => s.Substring(0, 60)));
+            Assert.All(strEvents, s => Assert.Equal(80, s.Length));
+            Assert.All(strEvents, s => Assert.Equal(DateTime.Now.ToString("MM'/'dd'/'yy"), s.Substring(66, 8)));
             // Saved: the uploaded files of the customer can be viewed.
             Assert.True(((Button)Ui.Field(frmScreen, "btnViewUploadFiles")).Enabled);
 
@@ -221,7 +224,7 @@ namespace Tests
             ((RadioButton)Ui.Field(frmScreen, "radWalktest")).Checked = true;
             Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
             Assert.Contains("Walktest data packets uploaded.", Messages());
-            Assert.Equal(new[] { "'\0\0", "'\u0001\0" }, frmScreen.pack.udtFACP.walktestData.WalktestEvents.Cast<string>().Select(s => s.Substring(0, 3)));
+            Assert.Equal(new[] { Record(0, 0x27), Record(1, 0x27) }, frmScreen.pack.udtFACP.walktestData.WalktestEvents.Cast<string>().Select(s => s.Substring(0, 60)));
 
             // The panel status (the stand-in's is all clear): each of the ES200's 69 faults off.
             ((RadioButton)Ui.Field(frmScreen, "radSystemStatus")).Checked = true;

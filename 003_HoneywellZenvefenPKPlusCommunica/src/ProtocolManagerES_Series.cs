@@ -260,7 +260,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// <summary>
         /// ES history and walk-test replies have the 4.0 layout the upload screen reads
         /// (uploadHistoryData_40, uploadWalktestData_40): the packet number, the record count at
-        /// byte 14, the records from byte 15, each as long as the spec file says.
+        /// byte 14, the records from byte 15, each as long as the spec file says: event type,
+        /// event number, zone type and the packed time (year from 2000 in 7 bits, month 4, day 5,
+        /// hour 5, minute 6, seconds / 2 in 5). Each is stored as the text record the walk-test and
+        /// history pages read: event number 0-19, event type 20-39, zone type 40-59, time and date
+        /// 60-73 ("HH*MM MM/DD/YY") and the device address 74-79, which the record does not hold.
         /// </summary>
         public override int parseHistoryRecords(byte[] byteResponse)
         {
@@ -278,7 +282,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             if (byteResponse == null || XmlReaderPK.readXMLForHistoryAndWalkTest(ref intValues) == -1)
                 return -1;
             for (int i = 0; i < byteResponse[14]; i++)
-                udtEvents.Add(encoding.GetString(byteResponse, 15 + i * intValues[2], intValues[2]));
+            {
+                int n = 15 + i * intValues[2];
+                long lngTime = ((long)byteResponse[n + 3] << 24) | ((long)byteResponse[n + 4] << 16) | ((long)byteResponse[n + 5] << 8) | byteResponse[n + 6];
+                udtEvents.Add(byteResponse[n + 1].ToString().PadRight(20) + byteResponse[n].ToString().PadRight(20) + byteResponse[n + 2].ToString().PadRight(20)
+                    + string.Format("{0:00}*{1:00} {2:00}/{3:00}/{4:00}", (lngTime >> 11) & 0x1F, (lngTime >> 5) & 0x3F, (lngTime >> 21) & 0x0F, (lngTime >> 16) & 0x1F, (lngTime >> 25) & 0x7F).PadRight(20));
+            }
             return 0;
         }
 

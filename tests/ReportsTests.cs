@@ -112,9 +112,9 @@ namespace Tests
             Assert.DoesNotContain("Zone-3", strReport);
         }
 
-        // Rule: a panel without "50" in its type never shows module differences.
+        // Rule: a panel without "50" in its type shows its module differences (in section 6).
         [Fact]
-        public void GenerateReportDifference_Non50Panel_LeavesModulesOut()
+        public void GenerateReportDifference_Non50Panel_ShowsModules()
         {
             PkPlusReportLib.CompareInfo objCompareInfo = default(PkPlusReportLib.CompareInfo);
             objCompareInfo.bModules = true;
@@ -122,7 +122,7 @@ namespace Tests
 
             PkPlusReportLib.GenerateReportDifference(WriteXml(Row("arrDiffModules", "<strAddress>M-012</strAddress>")), strPdf, ref objCompareInfo, "9200");
 
-            Assert.DoesNotContain("M-012", File.ReadAllText(strPdf));
+            Assert.Contains("M-012", File.ReadAllText(strPdf));
         }
 
         // Job: differences between the saved configuration and the panel's upload / download.

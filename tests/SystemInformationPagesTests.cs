@@ -256,11 +256,9 @@ namespace Tests
             }
         }
 
-        // Job: a new ES200 configuration from the Factory Default (the template the program stores at
-        // its start) shows fault times the central station page accepts, and Return to Main Screen
-        // after visiting both fault time boxes closes it without a 1-60 message.
-        [Fact]
-        public void FactoryDefaultEs200_ClosesWithoutFaultTimeMessages()
+        // A new ES200 customer's configuration from the Factory Default (the template the program
+        // stores at its start), opened on the screen.
+        SystemInformation OpenFactoryDefault()
         {
             _manager.fetchMessages(ref CustomerDetail.arlMessages);
             PanelRevisionAddr objRevision = new PanelRevisionAddr();
@@ -275,11 +273,21 @@ namespace Tests
             Assert.Equal(0, objCustomer.SaveCustomer());
             CustomerDetail.intCustomerIdForConfigure = objCustomer.CustomerID;
 
-            List<string> lstMessages = new List<string>();
             SystemInformation frmConfiguration = new SystemInformation();
             frmConfiguration.writeMessage("Fresh", "", "Factory Default", objCustomer.CustomerID, (int)objRevision.lngPanelRevisionID);
             frmConfiguration.Show();
             Application.DoEvents();
+            return frmConfiguration;
+        }
+
+        // Job: a new ES200 configuration from the Factory Default shows fault times the central
+        // station page accepts, and Return to Main Screen after visiting both fault time boxes
+        // closes it without a 1-60 message.
+        [Fact]
+        public void FactoryDefaultEs200_ClosesWithoutFaultTimeMessages()
+        {
+            List<string> lstMessages = new List<string>();
+            SystemInformation frmConfiguration = OpenFactoryDefault();
             object objCentral = Ui.Field(frmConfiguration, "uctrlCentralStation1");
             TextBox txtipfault = (TextBox)Ui.Field(objCentral, "txtipfault");
             TextBox txtcelfault = (TextBox)Ui.Field(objCentral, "txtcelfault");
@@ -300,6 +308,19 @@ namespace Tests
             });
             Assert.DoesNotContain(lstMessages, m => m.Contains("1-60"));
             Assert.True(frmConfiguration.IsDisposed || !frmConfiguration.Visible);
+        }
+
+        // Rule: saved and closed (the closing form validates every control under Mono), the
+        // configuration keeps its fault times; the 9050's central station page, unused and empty
+        // on an ES200, stores none.
+        [Fact]
+        public void FactoryDefaultEs200_SavedAndClosed_KeepsFaultTimes()
+        {
+            SystemInformation frmConfiguration = OpenFactoryDefault();
+            Ui.Answering(DialogResult.OK, () => ((Button)Ui.Field(frmConfiguration, "btnSaveToDatabase")).PerformClick());
+            Ui.Dialogs(() => ((Button)Ui.Field(frmConfiguration, "ReturntoMainScreen")).PerformClick(),
+                frmDialog => frmDialog.DialogResult = frmDialog.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK);
+            Assert.Equal("1", Reload().systemConfigData.communicatorSettings.centralStation.ip_fault.strFeatureValue);
         }
 
         // Rule: a 9050 has two NACs; its fire panel tree offers NAC 1 and NAC 2 only.

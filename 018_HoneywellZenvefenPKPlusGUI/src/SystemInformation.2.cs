@@ -399,14 +399,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     // When there is no upload, the 9050 model swaps in its own central station
                     // control. The shared field then points at it, so later BringToFront and
-                    // LiteConnect calls act on the 9050 control.
+                    // LiteConnect calls act on the 9050 control. The control the panel does not
+                    // use is never filled; it leaves the form, since a closing form validates all
+                    // its controls under Mono and its empty boxes would be stored (an empty
+                    // Ethernet fault time as 0).
                     if (!boolUploadedFilesExist)
                     {
                         if (objFacp is Facp9050)
                         {
+                            panel1.Controls.Remove(uctrlCentralStation1);
                             uctrlCentralStation1 = uctrMS9050CentralStation1;
                             uctrlCentralStation1.BringToFront();
                         }
+                        else
+                            panel1.Controls.Remove(uctrMS9050CentralStation1);
                     }
                 }
                 catch (Exception exexec)

@@ -274,9 +274,10 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                 objCom.DtrEnable = true;
                 Thread.Sleep(400);
                 // The buffer is sized from BytesToRead taken at this moment. Bytes that arrive
-                // after this point stay in the driver for the next read.
+                // after this point stay in the driver for the next read. With nothing waiting no
+                // read is made (a read of zero bytes blocks under Mono).
                 byteResponseForModem = new byte[objCom.BytesToRead];
-                int count = objCom.Read(byteResponseForModem, 0, byteResponseForModem.Length);
+                int count = byteResponseForModem.Length == 0 ? 0 : objCom.Read(byteResponseForModem, 0, byteResponseForModem.Length);
                 if (count == 0)
                 {
                     return null;

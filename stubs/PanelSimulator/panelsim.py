@@ -235,7 +235,7 @@ def serve_pty(panel, args):
                     break
                 os.write(master, b'\r\nOK\r\n')
             continue
-        if modem and buf.strip(b'\x00') == b'+++':
+        if modem and buf.strip(b'\x00\r') == b'+++':
             buf = b''
             online = False
             os.write(master, b'\r\nOK\r\n')

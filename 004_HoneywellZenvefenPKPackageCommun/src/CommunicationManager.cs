@@ -36,6 +36,11 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
         public int intHistoryGroupFlag = 0;
         public int intWalktestGroupFlag = 0;
         public string strErrorMessage = null;
+        /// <summary>
+        /// The firmware the panel reported in its product ID at Connect; the download's blocks are
+        /// formed for it, whatever the saved configuration holds.
+        /// </summary>
+        public string strPanelFirmwareString = null;
         private ProtocolManager objProtocolManager = new ProtocolManager();
         private Manager mgr = new Manager();
 
@@ -89,6 +94,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         strErrorMessage = "Saved configuration could not be read.";
                         return null;
                     }
+                    facpSaved.strPanelFirmwareString = strPanelFirmwareString;
                     ProtocolManager.facp = facpSaved;
                     boolFirstTimeDownload = false;
                 }

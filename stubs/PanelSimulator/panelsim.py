@@ -112,10 +112,11 @@ class Panel:
         self.secret = args.secret
         # Product ID: addressable "<type><revision>" (8 characters, e.g. "9200  31"); conventional
         # four reserved bytes, the type, a space and the revision (the modem reply parse reads the
-        # type from data byte 4 and the revision from byte 9).
-        product_id = args.panel.ljust(4) + args.revision.rjust(4)
+        # type from data byte 4 and the revision from byte 9; the revision is the firmware the
+        # program forms its blocks for, 200 to 399 on a conventional panel).
+        product_id = args.panel.ljust(4) + (args.revision or '31').rjust(4)
         if args.conventional:
-            product_id = '\0' * 4 + args.panel.ljust(4) + ' ' + args.revision.rjust(4)
+            product_id = '\0' * 4 + args.panel.ljust(4) + ' ' + (args.revision or '0310').rjust(4)
         self.product_id = (args.product_id or product_id).encode('ascii')
         self.stored = {}
         self.point_record = args.point_record
@@ -328,7 +329,7 @@ def main():
     parser.add_argument('--port', type=int, default=7000, help='TCP port on 127.0.0.1 (0: any)')
     parser.add_argument('--conventional', action='store_true', help='a conventional panel')
     parser.add_argument('--panel', default='9200', help='panel type in the product ID')
-    parser.add_argument('--revision', default='31', help='revision in the product ID')
+    parser.add_argument('--revision', help='revision in the product ID (31; conventional 0310)')
     parser.add_argument('--product-id', help='the whole product ID text instead')
     parser.add_argument('--protocol', help="the program's protocol spec XML of the panel (addressable)")
     parser.add_argument('--upload-length', action='append', metavar='CODE=LENGTH',

@@ -476,6 +476,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private bool sendCommandToPanel(DownloadProgramCode enmProgramCode, int intSection = 0)
         {
             ComMGR.intDownloadConfigDataFlag = intSection;
+            ComMGR.strPanelFirmwareString = protoMgr.udtFACPUploadConfigData.strPanelFirmwareString;
             byte[] byteRequest = ComMGR.Download(CustomerDetail.intCustId, enmProgramCode);
             if (byteRequest == null)
             {

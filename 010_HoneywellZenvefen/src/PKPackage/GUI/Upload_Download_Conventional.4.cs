@@ -1,4 +1,5 @@
 using System;
+using System.Data.OleDb;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
@@ -282,14 +283,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 ModemManager.intBaudrateModem = Convert.ToInt32(cbxPortBaudRate.Text);
                 intBaudRate = ModemManager.intBaudrateModem;
             }
-            if (!Connect(InitializeProgramCode.VERIFY_SECRET_CODE, strDefaultSecretCode, intCommModeFlag))
+            string strSecretCode = getSecretCode();
+            if (!Connect(InitializeProgramCode.VERIFY_SECRET_CODE, strSecretCode, intCommModeFlag))
             {
                 setListBoxMessage(strFailedConnection);
                 disconnectPanel();
                 return;
             }
             boolConnectedCall = intCommModeFlag == (int)ConnTypeMode.strModem;
-            if (!ConnectRequestProdutID(InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD, strDefaultSecretCode, intCommModeFlag) || bWrongPanel)
+            if (!ConnectRequestProdutID(InitializeProgramCode.REQUEST_FOR_PRODUCT_ID_UPLOAD, strSecretCode, intCommModeFlag) || bWrongPanel)
             {
                 setListBoxMessage(strFailedConnection);
                 disconnectPanel();
@@ -578,6 +580,91 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void btnClearSecretCode_Click(object sender, EventArgs e)
         {
             sendCommandToPanel(DownloadProgramCode.ClearPanelSecretCode);
+        }
+
+        /// <summary>
+        /// The secret code stored for the customer (Customer.strPanelSecretCode in the conventional
+        /// database), strDefaultSecretCode when none is stored.
+        /// </summary>
+        private string getSecretCode()
+        {
+            OleDbConnection objConnection = new OleDbConnection(new Customer().strConnectionString);
+            try
+            {
+                OleDbCommand objCommand = new OleDbCommand("SELECT strPanelSecretCode FROM Customer WHERE lngCustomerID = @lngCustomerID", objConnection);
+                objCommand.Parameters.AddWithValue("@lngCustomerID", CustomerDetail.intCustId);
+                objConnection.Open();
+                object objCode = objCommand.ExecuteScalar();
+                return objCode == null || objCode == DBNull.Value || objCode.ToString().Length == 0 ? strDefaultSecretCode : objCode.ToString();
+            }
+            catch (Exception)
+            {
+                return strDefaultSecretCode;
+            }
+            finally
+            {
+                objConnection.Close();
+            }
+        }
+
+        /// <summary>
+        /// Asks for a new secret code of four digits; "" when the user cancels or enters another.
+        /// </summary>
+        private string askSecretCode(string strTitle)
+        {
+            string strNewSecretCode = Microsoft.VisualBasic.Interaction.InputBox("New secret code (four digits):", strTitle, "", -1, -1).Trim();
+            if (strNewSecretCode.Length == 4 && strNewSecretCode.Trim("0123456789".ToCharArray()).Length == 0)
+                return strNewSecretCode;
+            if (strNewSecretCode.Length > 0)
+                MessageBox.Show("The secret code must be four digits.", strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return "";
+        }
+
+        /// <summary>
+        /// Sends the new secret code to the panel (ConnectForChangeSecretCode); once the panel has
+        /// changed it, it is stored for the customer, so the next Connect sends it.
+        /// </summary>
+        private void btnSetSecretCodeAtPanel_Click(object sender, EventArgs e)
+        {
+            string strNewSecretCode = askSecretCode(btnSetSecretCodeAtPanel.Text);
+            if (strNewSecretCode.Length > 0 && ConnectForChangeSecretCode(InitializeProgramCode.CHANGE_SECRET_CODE, strNewSecretCode, intCommModeFlag)
+                && UnPackingPanelResponse.parseChangeSecretCode(byteResponseFromPanel) == 0)
+                mgr.updateSecretCode(strNewSecretCode, CustomerDetail.intCustId);
+        }
+
+        /// <summary>
+        /// Stores a new secret code for the customer only (the code the panel already holds).
+        /// </summary>
+        private void btnSetSecretCodePC_Click(object sender, EventArgs e)
+        {
+            string strNewSecretCode = askSecretCode(strSecretCoceheader);
+            if (strNewSecretCode.Length > 0)
+                setListBoxMessage(mgr.updateSecretCode(strNewSecretCode, CustomerDetail.intCustId) == 0 ? "Secret code saved at PC." : "Secret code not saved at PC.");
+        }
+
+        /// <summary>
+        /// View Configuration Files: the customer's saved configuration in the conventional
+        /// configuration screen, read only.
+        /// </summary>
+        private void btnViewConfigFiles_Click(object sender, EventArgs e)
+        {
+            // The configuration screen loads the selection SelectConfiguration holds of the
+            // customer Configure chose; they are given back for a configuration screen this one
+            // was opened from.
+            bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
+            string strSelectedBefore = SelectConfiguration.strSelectedPanelObject;
+            int intCustomerBefore = CustomerDetail.intCustomerIdForConfigure;
+            CustomerDetail.boolReadOnlyConfiguration = true;
+            SelectConfiguration.strSelectedPanelObject = strSavedDiisplay;
+            CustomerDetail.intCustomerIdForConfigure = CustomerDetail.intCustId;
+            using (PanelConfigutaion objPanelConfiguration = new PanelConfigutaion())
+            {
+                objPanelConfiguration.writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strPhoneNumberForCommunication, strSavedDiisplay);
+                objPanelConfiguration.ShowDialog(this);
+            }
+            CustomerDetail.boolReadOnlyConfiguration = boolReadOnlyBefore;
+            SelectConfiguration.strSelectedPanelObject = strSelectedBefore;
+            CustomerDetail.intCustomerIdForConfigure = intCustomerBefore;
         }
 
         private void btnClearHistory_Click(object sender, EventArgs e)

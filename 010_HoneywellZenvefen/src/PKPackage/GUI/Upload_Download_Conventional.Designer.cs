@@ -379,6 +379,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnViewConfigFiles.Size = new System.Drawing.Size(160, 23);
             this.btnViewConfigFiles.Text = "View Configuration Files";
             this.btnViewConfigFiles.UseVisualStyleBackColor = true;
+            this.btnViewConfigFiles.Click += new System.EventHandler(this.btnViewConfigFiles_Click);
             //
             // groupBox2
             //
@@ -407,6 +408,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnSetSecretCodePC.Size = new System.Drawing.Size(160, 23);
             this.btnSetSecretCodePC.Text = "Set Secret Code at PC";
             this.btnSetSecretCodePC.UseVisualStyleBackColor = true;
+            this.btnSetSecretCodePC.Click += new System.EventHandler(this.btnSetSecretCodePC_Click);
             //
             // btnSetSecretCodeAtPanel
             //
@@ -415,6 +417,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnSetSecretCodeAtPanel.Size = new System.Drawing.Size(160, 23);
             this.btnSetSecretCodeAtPanel.Text = "Set Secret Code at Panel";
             this.btnSetSecretCodeAtPanel.UseVisualStyleBackColor = true;
+            this.btnSetSecretCodeAtPanel.Click += new System.EventHandler(this.btnSetSecretCodeAtPanel_Click);
             //
             // btnClearSecretCode
             //

@@ -452,7 +452,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         // 0 means changed, -1 means denied, and any other value is reported as
                         // unreadable.
-                        intResult = UnPackingPanelResponse.parseChangeSecretCode(readBuffer);
+                        intResult = UnPackingPanelResponse.parseChangeSecretCode(byteResponseFromPanel = readBuffer);
                         if (intResult == 0)
                         {
                             setListBoxMessage("Secret Code Changed.");

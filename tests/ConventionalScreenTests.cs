@@ -135,12 +135,13 @@ namespace Tests
             Assert.Contains("Panel connected.", Messages());
         }
 
-        // Job: connect dials the panel and verifies the screen's secret code; a panel holding
-        // another code refuses it and the panel requests stay disabled.
+        // Job: connect dials the panel and verifies the customer's stored secret code; a panel
+        // holding another code refuses it and the panel requests stay disabled.
         [Fact]
-        public void Connect_SecretCodeVerified_WrongOneRefused()
+        public void Connect_StoredSecretCodeVerified_WrongOneRefused()
         {
-            Open("0000");
+            Customer objCustomer = Open("1234");
+            Assert.Equal(0, new Manager().updateSecretCode("1234", objCustomer.CustomerID));
             Connect();
             Assert.Contains("Secret code verified.", Messages());
             Assert.True(Control<GroupBox>(objScreen, "gbxUploads").Enabled);
@@ -256,7 +257,9 @@ namespace Tests
             Assert.Equal("30", objRead.timeDateData.Year.strFeatureValue);
         }
 
-        // Job: download the saved configuration; a following upload reads the downloaded values back.
+        // Job: download the saved configuration (its firmware the template's "01.01", none: the
+        // blocks take the firmware the panel reported at Connect); a following upload reads the
+        // downloaded values back, and Disconnect then hangs the modem up.
         [Fact]
         public void DownloadConfiguration_IsReadBackByUpload()
         {
@@ -264,10 +267,12 @@ namespace Tests
             Manager objManager = new Manager();
             FACP objFacp = (FACP)typeof(ConventionalTests).GetMethod("LoadFactoryDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objManager, objCustomer.CustomerID });
             objFacp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue = "1";
+            objFacp.strPanelFirmwareString = "01.01";
             Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
             Connect();
             Control<RadioButton>(objScreen, "radAllConfigDownload").Checked = true;
             Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnDownloadToPanel_Click"));
+            Assert.Contains("System programming data downloaded.", Messages());
             Assert.Contains("Communicator and Event Codes downloaded.", Messages());
             Assert.Contains("Custom data downloaded.", Messages());
 
@@ -276,6 +281,10 @@ namespace Tests
             FACP objUploaded = ((ProtocolManager)Ui.Field(objScreen, "protoMgr")).udtFACPUploadConfigData;
             Assert.Equal("1", objUploaded.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue);
             Assert.Equal("6", objUploaded.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
+
+            Ui.Click(objScreen, "btnDisconnect_Click");
+            Assert.Contains("Hung Up.", Messages());
+            Assert.False(ModemManager.objCom.IsOpen);
         }
 
         // Job: a line dropped during a transfer is reported and the panel requests are disabled.
@@ -381,6 +390,83 @@ namespace Tests
             CustomerDetail.objPanelRevision = objRevisionBefore;
             Assert.Contains("Data Bytes Read", strRead);
             Assert.Contains("10  1  1  FE  10  50  0  0  0  0  0  1  6  ", strRead);
+        }
+
+        // Answers the secret-code input box the action raises with the code.
+        static void EnteringSecretCode(string strCode, Action action)
+        {
+            Ui.Dialogs(action, f =>
+            {
+                Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                TextBox tbx = all(f).OfType<TextBox>().FirstOrDefault();
+                if (tbx != null) tbx.Text = strCode;
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        // Job: Set Secret Code at Panel changes the panel's code and stores it for the customer;
+        // the next Connect is verified with it.
+        [Fact]
+        public void SetSecretCodeAtPanel_ReconnectsWithTheNewCode()
+        {
+            Open("0000");
+            Connect();
+            EnteringSecretCode("4321", () => ((Button)Ui.Field(objScreen, "btnSetSecretCodeAtPanel")).PerformClick());
+            Assert.Contains("Secret code changed.", Messages());
+            Ui.Click(objScreen, "btnDisconnect_Click");
+            Ui.Click(objScreen, "btnClear_Click");
+            Connect();
+            Assert.Contains("Secret code verified.", Messages());
+        }
+
+        // Job: Set Secret Code at PC stores the code for the customer only: the panel, still
+        // holding the old one, refuses the next Connect.
+        [Fact]
+        public void SetSecretCodeAtPC_IsSentAtTheNextConnect()
+        {
+            Open("0000");
+            Connect();
+            EnteringSecretCode("5678", () => ((Button)Ui.Field(objScreen, "btnSetSecretCodePC")).PerformClick());
+            Ui.Click(objScreen, "btnDisconnect_Click");
+            Ui.Click(objScreen, "btnConnectOnUpDown_Click");
+            Assert.Contains("Request denied for verify secret code.", Messages());
+        }
+
+        // Job: View Configuration Files shows the customer's saved configuration (saved from the
+        // configuration screen), read only.
+        [Fact]
+        public void ViewConfigurationFiles_ShowsTheSavedConfiguration()
+        {
+            Customer objCustomer = Open("0000");
+            PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            objConfig.gridZoneFirstFive["ColumnType", 3].Value = "Pull Station";
+            Answering(DialogResult.OK, () => ((Button)Ui.Field(objConfig, "btnSaveToDatabase")).PerformClick());
+            Answering(DialogResult.No, () => objConfig.Close());
+            CustomerDetail.intCustomerIdForConfigure = 0;
+            Connect();
+            object objShown = null;
+            bool boolSaveEnabled = true;
+            OnDialog<PanelConfigutaion>(f => { objShown = f.gridZoneFirstFive["ColumnType", 3].Value; boolSaveEnabled = ((Button)Ui.Field(f, "btnSaveToDatabase")).Enabled; f.Close(); },
+                () => Answering(DialogResult.OK, () => ((Button)Ui.Field(objScreen, "btnViewConfigFiles")).PerformClick()));
+            Assert.Equal("Pull Station", objShown);
+            Assert.False(boolSaveEnabled);
+        }
+
+        // Rule: the modem read returns (nothing) when no byte waits, instead of blocking.
+        [Fact]
+        public void ModemRead_NothingWaiting_ReturnsNull()
+        {
+            StartPanel("--link modem --conventional");
+            ModemManager.objCom.PortName = strPortLink;
+            ModemManager.objCom.Open();
+            try
+            {
+                System.Threading.Tasks.Task<byte[]> objRead = System.Threading.Tasks.Task.Run(() => new ModemManager().Read());
+                Assert.True(objRead.Wait(5000));
+                Assert.Null(objRead.Result);
+            }
+            finally { ModemManager.objCom.Close(); }
         }
     }
 }

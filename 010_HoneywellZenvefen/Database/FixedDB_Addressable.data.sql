@@ -80,6 +80,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 40, 'Beeper Number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 41, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 42, 'Communication Path1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 243, 'Communication Path2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 43, 'Phone number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 44, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 45, 'Account code', '0000' FROM PanelRevisionInfo;
@@ -200,6 +201,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 160, 'Zone 94  Suite Silence', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 161, 'Zone 95 CO active zone', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 162, 'ZoneTypeDescription', 'Fire Alarm:0;Supervisory:1;Trouble:2' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 242, 'NonAlarmZone', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 163, 'ZoneStatus', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 164, 'ZoneMessage', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 13, 165, 'Adjectives', 'NORTH;SOUTH;EAST;WEST;FLOOR' FROM PanelRevisionInfo;

@@ -944,9 +944,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     writerLog.Dispose();
                 ModemManagerAddressable.bIsDownloadMessage = false;
                 // The communication controls come back only while a link is still up: a connected
-                // call, serial not dropped, or USB. Otherwise the screen goes to the disconnected
-                // state.
-                if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == 1 && !bSerialDisConnect) || Connectionsettings.iFlagForAddressableCommunication == 3)
+                // call, serial not dropped, USB, or IP (each job opens its own session). Otherwise
+                // the screen goes to the disconnected state.
+                if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == 1 && !bSerialDisConnect) || Connectionsettings.iFlagForAddressableCommunication == 3 || Connectionsettings.iFlagForAddressableCommunication == 4)
                     setConnectionControlsForCommunication(true);
                 else
                     setConnectionControls(false);

@@ -578,8 +578,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     Directory.CreateDirectory(PSTools.Globals.Constants.strPacketsLogs);
                 fileName = fileName + PSTools.Globals.Constants.strPacketsLogs + "FS_Tools_IP_Packets.txt";
                 // File.CreateText overwrites the packet log on every connect, so only the latest
-                // session is kept. The path is plain concatenation, so strPacketsLogs must end
-                // with a directory separator.
+                // session is kept; a log an earlier session left open is closed first, as the
+                // file cannot be opened twice. The path is plain concatenation, so strPacketsLogs
+                // must end with a directory separator.
+                if (writerLog != null) writerLog.Close();
                 writerLog = System.IO.File.CreateText(fileName);
                 // lastCCPMsg is seeded with command 0x01 and subCommand 0x02. Send and
                 // CloseConnetion can then build a header even if no message arrives from the
@@ -830,10 +832,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     else if (nRetValue == -2)
                         return;
 
+                    // The product ID request made a new, empty FACP: it is filled as the upload
+                    // fills it (the saved configuration, else the factory default), so that what
+                    // is saved below keeps every section the system programming reply does not carry.
+                    string[] configType = udtManager.getConfigurationType(CustomerDetail.intCustId, CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                    udtManager.FillFACP(CustomerDetail.intCustId, Array.Exists(configType, element => element == strSavedMessage) ? strSavedMessage : "Factory Default", ref pack.udtFACP);
+
                     // Selecting the full-configuration option before the upload decides what
                     // uploadSystemProgramming reads.
                     radAllConfigDownload.Checked = true;
                     int iRetVal = uploadSystemProgramming();
+                    // Its success flag belongs to the whole-configuration upload (the communicator
+                    // prompt), not to this one.
+                    Shared.isSystemProgrammingUploadSuccessfull = false;
 
                     // The upload is stored in the customer records only outside NFPA mode. In NFPA
                     // mode the connected controls are set instead.

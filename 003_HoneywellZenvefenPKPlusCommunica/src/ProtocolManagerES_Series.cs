@@ -282,6 +282,48 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             return 0;
         }
 
+        /// <summary>
+        /// ES detector sensitivity reply: 10-byte records from byte 29 (where fillNFPAUploads reads
+        /// them), bounded by the frame's data length: the device address (2 bytes, the detector
+        /// slot from 1), then one byte each of loop, type, chamber reading, temperature, percent of
+        /// alarm, CO PPM, drift and status (the fields fillDetectorSensitivityES_Series reads, in
+        /// its order). A record whose address is no detector slot of the panel is left out; pass 1
+        /// starts the list, later passes add to it, and the members are the records read.
+        /// </summary>
+        public override int parseDetectorSensitity(byte[] byteResponse, int iLoopNumber)
+        {
+            try
+            {
+                System.Collections.Generic.List<detectormembers> udtMembers = new System.Collections.Generic.List<detectormembers>();
+                if (iLoopNumber > 1)
+                    udtMembers.AddRange(udtFACP.detectorSensitivity.udtDetectorSensitivityMembers);
+                int intEnd = 12 + PSTools.Globals.Shared.convertBytesPanelQuery(byteResponse, 10);
+                for (int i = 29; i + 10 <= intEnd && i + 10 <= byteResponse.Length; i += 10)
+                {
+                    int intAddress = (byteResponse[i] << 8) + byteResponse[i + 1];
+                    if (intAddress < 1 || intAddress > udtFACP.deviceConfigData.detector.Length)
+                        continue;
+                    detectormembers udtMember = new detectormembers();
+                    udtMember.strDetectorNumber = intAddress.ToString();
+                    udtMember.strLoopNumber = byteResponse[i + 2].ToString();
+                    udtMember.strDetectorType = byteResponse[i + 3].ToString();
+                    udtMember.strChamberReading = byteResponse[i + 4].ToString();
+                    udtMember.strTemparature = byteResponse[i + 5].ToString();
+                    udtMember.strPercentAlarm = byteResponse[i + 6].ToString();
+                    udtMember.strPPM = byteResponse[i + 7].ToString();
+                    udtMember.strDriftPercentage = byteResponse[i + 8].ToString();
+                    udtMember.strDeviceStatus = byteResponse[i + 9].ToString();
+                    udtMembers.Add(udtMember);
+                }
+                udtFACP.detectorSensitivity.udtDetectorSensitivityMembers = udtMembers.ToArray();
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
         private string getThumbDriveFileName()
         {
             if (udtFACP is FacpES50)

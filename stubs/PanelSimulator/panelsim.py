@@ -22,7 +22,8 @@ The panel holds a secret code, the product ID of the type/revision it is started
 downloads write (returned on the matching upload), a clock, and the history / walk-test events
 it records (commands add events).  Codes are in the tables below, so they are easy to align.
 With --point-record N an addressable point request (packet, first, last) is answered with that
-range's N-byte records.
+range's N-byte records; with --sensitivity N the ES detector sensitivity upload with readings of
+detectors 1..N.
 
 Run:  python3 panelsim.py --link modem --link-file /tmp/panel.link --conventional \\
           --panel 5UD --revision 0310 --secret 1234
@@ -51,6 +52,7 @@ TIME_DATE_UPLOAD, TIME_DATE_DOWNLOAD = 0x2070, 0x3070
 HISTORY_CODES = (0x2080, 0x2081, 0x2082, 0x2083)   # one group of 64 records each
 WALKTEST_CODES = (0x2090, 0x2091, 0x2092, 0x2093)
 CLEAR_HISTORY, CLEAR_WALKTEST, POINT_TEST = 0x4000, 0x4010, 0x4020
+DETECTOR_SENSITIVITY = 0x20A0
 # Commands and the history event type each records.
 COMMAND_EVENTS = {0x5000: 0x20, 0x5010: 0x21, 0x5020: 0x22, 0x5030: 0x23, 0x5040: 0x24, 0x5050: 0x25,
                   CLEAR_WALKTEST: 0x26, POINT_TEST: 0x27, 0x4030: 0x28}
@@ -119,6 +121,7 @@ class Panel:
         self.product_id = (args.product_id or product_id).encode('ascii')
         self.stored = {}
         self.point_record = args.point_record
+        self.sensitivity = args.sensitivity
         self.history = []
         self.clock_offset = 0.0
         # Walk-test events recorded at the panel before the program calls (event n: zone n+1 active).
@@ -176,6 +179,14 @@ class Panel:
                 events = [event[1:] for event in events]
             group = events[64 * (code & 0x0F):64 * ((code & 0x0F) + 1)]
             return make_frame(code, b''.join(group) or b'\x00')
+        elif code == DETECTOR_SENSITIVITY and self.sensitivity and len(data) == 1:
+            # ES (one request a pass): 17 bytes, then 10-byte records of the detectors 1..N on
+            # pass 1: address (2 bytes), loop, type (4, photo), chamber, temperature, percent of
+            # alarm, CO PPM, drift, status; zero padded to the upload length.
+            records = b''.join(struct.pack('>H', n) + bytes([1, 4, 100 + n, 0, 10 + n, 0, n, 0])
+                               for n in range(1, self.sensitivity + 1)) if data[0] == 1 else b''
+            reply = bytes(17) + records
+            return make_frame(code, reply + bytes(max(0, UPLOAD_LENGTHS[self.family].get(code, 0) - len(reply))))
         elif 0x2000 <= code < 0x3000:
             # An upload request's data (loop, packet...) picks the latest download starting with it.
             stored = next((d for d in reversed(self.stored.get(code, [])) if d.startswith(data)), b'')
@@ -334,6 +345,7 @@ def main():
     parser.add_argument('--upload-length', action='append', metavar='CODE=LENGTH',
                         help='reply frame length of an upload (hex code), over the protocol spec')
     parser.add_argument('--point-record', type=int, help='bytes a point record holds (addressable point upload by range)')
+    parser.add_argument('--sensitivity', type=int, default=0, help='detectors 1..N answering the ES detector sensitivity upload')
     parser.add_argument('--secret', default='0000', help='the secret code the panel holds')
     parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
     parser.add_argument('--walktest', type=int, default=0, help='walk-test events recorded before the call')

@@ -1276,20 +1276,28 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 this.Cursor = Cursors.WaitCursor;
+                // Over Ethernet each job opens its own session, as the other uploads do.
+                if (cmbCommunication.SelectedIndex == 1 && !CCP_IP_Connect())
+                    return;
                 int intRetValue;
                 if (CustomerDetail.objPanelRevision.intPanelType >= 4)
                     intRetValue = uploadDetectorSensitivityPW4();
                 else
-                {
                     intRetValue = uploadDetectorSensitivity();
-                    if (intRetValue == 0)
-                        intRetValue = fillDetectorSensitivityES_Series();
-                }
+                // Either upload leaves the readings in the detector sensitivity members, which
+                // the upload list of the Inspection and Testing page is filled from.
+                if (intRetValue == 0)
+                    intRetValue = fillDetectorSensitivityES_Series();
                 setDisplayOnListBox(intRetValue == 0 ? strDetectorSensitivityUploaded : strUploadFailed);
             }
             finally
             {
                 this.Cursor = Cursors.Default;
+                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                {
+                    if (ds != null) ds.Dispose();
+                    if (writerLog != null) writerLog.Close();
+                }
             }
         }
 

@@ -1288,7 +1288,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // the upload list of the Inspection and Testing page is filled from.
                 if (intRetValue == 0)
                     intRetValue = fillDetectorSensitivityES_Series();
-                setDisplayOnListBox(intRetValue == 0 ? strDetectorSensitivityUploaded : strUploadFailed);
+                // Both uploads report their own success.
+                if (intRetValue != 0)
+                    setDisplayOnListBox(strUploadFailed);
             }
             finally
             {

@@ -32,7 +32,8 @@ namespace Tests
                 prcPanel.Kill();
         }
 
-        // The ES200 panel stand-in (secret code 1234, two walk-test events) on 127.0.0.1, its
+        // The ES200 panel stand-in (secret code 1234, two walk-test events, readings of detectors
+        // 1-3) on 127.0.0.1, its
         // product ID ("0200", the firmware) and system programming as long as the screen reads
         // them (2 and 40 pieces), App.config's AlarmentHost/Port pointed at it, and the screen as
         // CustomerDetail opens it for an ES200 customer whose stored secret code is strSecret,
@@ -45,7 +46,7 @@ namespace Tests
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2") { UseShellExecute = false, RedirectStandardOutput = true });
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());
@@ -228,6 +229,96 @@ namespace Tests
             Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
             Assert.Contains("Panel Status data uploaded.", Messages());
             Assert.All(frmScreen.pack.udtFACP.systemStatusData.panelStatus.panelFault, f => Assert.Equal("0", f.strTypeAlarm));
+        }
+
+        // Jobs: IP Connect, the panel's system programming saved over the saved configuration
+        // (Yes), then a download as the first job: points, then system programming; the
+        // configuration keeps its points and the screen stays usable after each.
+        [Fact]
+        public void IP_Connect_ThenDownloadsFromTheSavedConfiguration()
+        {
+            int intCustomerId = OpenOverIP("1234", true);
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnIP_Click"));
+            Assert.Contains("Uploaded data saved.", Messages());
+            FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, 1);
+            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, new Manager().FillFACP(intCustomerId, "Saved", ref objSaved));
+            Assert.Equal("LOBBY", objSaved.deviceConfigData.detector[40].CustomLabel.strFeatureValue);
+            Button btnDownload = (Button)Ui.Field(frmScreen, "btnDownloadToPanel");
+            ((RadioButton)Ui.Field(frmScreen, "radPointProgramming")).Checked = true;
+            Ui.Answering(DialogResult.No, () => btnDownload.PerformClick());
+            Assert.Contains("4 packets of loop 1 points downloaded.", Messages());
+            Assert.True(btnDownload.Enabled);
+            ((RadioButton)Ui.Field(frmScreen, "radSyatemProgDownload")).Checked = true;
+            Ui.Answering(DialogResult.No, () => btnDownload.PerformClick());
+            Assert.Contains("System programming data downloaded.", Messages());
+        }
+
+        // Jobs: after IP Connect and a panel command (alarm silence), uploads one after another
+        // on the screen: the walk test (no communicator prompt, which belongs to the whole
+        // configuration upload), then the date and time; each opens its own packet log.
+        [Fact]
+        public void IP_UploadsOneAfterAnother_AfterConnectAndCommand()
+        {
+            OpenOverIP("1234", true);
+            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
+            Ui.Answering(DialogResult.Yes, () => ((Button)Ui.Field(frmScreen, "btnAlarmSilence")).PerformClick());
+            Button btnUpload = (Button)Ui.Field(frmScreen, "btnUploadFromPanel");
+            var lstShown = new System.Collections.Generic.List<Form>();
+            ((RadioButton)Ui.Field(frmScreen, "radWalktest")).Checked = true;
+            Ui.Dialogs(() => btnUpload.PerformClick(), f => { lstShown.Add(f); f.DialogResult = DialogResult.Yes; });
+            Assert.Contains("Walktest data packets uploaded.", Messages());
+            Assert.DoesNotContain(lstShown, f => f is CommunicatorSelector);
+            ((RadioButton)Ui.Field(frmScreen, "radDateTime")).Checked = true;
+            Ui.Answering(DialogResult.OK, () => btnUpload.PerformClick());
+            Assert.Contains(Messages(), m => m.StartsWith("Time date data uploaded."));
+        }
+
+        // Job: Inspection and Testing > Upload Data (the screen in NFPA mode): IP Connect, then
+        // Upload; the panel's detector readings become the upload list of the page.
+        [Fact]
+        public void IP_NfpaUpload_FillsTheInspectionUploadList()
+        {
+            OpenOverIP("1234", false);
+            frmScreen.Dispose();
+            Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = true;
+            try
+            {
+                frmScreen = new Upload_Download();
+                frmScreen.Show(new Form());
+                ((ComboBox)Ui.Field(frmScreen, "cmbCommunication")).SelectedIndex = 1;
+                Ui.Answering(DialogResult.Yes, () => ((Button)Ui.Field(frmScreen, "btnIP")).PerformClick());
+                Ui.Answering(DialogResult.OK, () => ((Button)Ui.Field(frmScreen, "btnUploadNFPA")).PerformClick());
+            }
+            finally
+            {
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
+            }
+            var lstUploads = frmScreen.pack.udtFACP.inspectionTesting.lstUploadNFPAInfn;
+            Assert.Equal(new[] { "1", "2", "3" }, lstUploads.Select(u => u.deviceAddress.strFeatureValue));
+            Assert.All(lstUploads, u => Assert.Equal("Photo", u.deviceType.strFeatureValue));
+            Assert.Equal(new[] { "1.0100%", "1.0200%", "1.0300%" }, lstUploads.Select(u => u.chamberValue.strFeatureValue));
+            Assert.Equal(new[] { "11", "12", "13" }, lstUploads.Select(u => u.PercentAlarm.strFeatureValue));
+        }
+
+        // Rule the NFPA upload rests on: an ES detector sensitivity reply is read as 10-byte
+        // records from byte 29 within its data length; a record whose address is no detector slot
+        // of the panel (0, or past the ES200's 99) is left out.
+        [Fact]
+        public void EsDetectorSensitivity_KeepsRecordsOfTheDetectorSlots()
+        {
+            Honeywell.Zenvefen.PKPlus.Communication.ProtocolManagerES_Series objPack = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManagerES_Series();
+            objPack.createFACPForProtocol(5, 1);
+            byte[] bytData = new byte[17 + 4 * 10];
+            new byte[] { 0, 7, 1, 22, 150, 25, 40, 0, 3, 1 }.CopyTo(bytData, 17);
+            new byte[] { 0, 100, 1, 4, 90, 0, 30, 0, 2, 0 }.CopyTo(bytData, 37);
+            new byte[] { 0, 9, 1, 4, 90, 0, 30, 0, 2, 0 }.CopyTo(bytData, 47);
+            byte[] bytFrame = objPack.createTxPacket("SOH", new byte[] { 0x20, 0xA0 }, bytData);
+            bytFrame[11] -= 10;   // the last record lies past the data length
+            Assert.Equal(0, objPack.parseDetectorSensitity(bytFrame, 1));
+            detectormembers udtMember = Assert.Single(objPack.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers);
+            Assert.Equal(new[] { "7", "1", "22", "150", "25", "40", "0", "3", "1" }, new[] { udtMember.strDetectorNumber, udtMember.strLoopNumber,
+                udtMember.strDetectorType, udtMember.strChamberReading, udtMember.strTemparature, udtMember.strPercentAlarm, udtMember.strPPM, udtMember.strDriftPercentage, udtMember.strDeviceStatus });
         }
 
         static int NewCustomer()

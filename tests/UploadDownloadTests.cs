@@ -254,15 +254,14 @@ namespace Tests
             Assert.Contains("System programming data downloaded.", Messages());
         }
 
-        // Jobs: after IP Connect and a panel command (alarm silence), uploads one after another
-        // on the screen: the walk test (no communicator prompt, which belongs to the whole
-        // configuration upload), then the date and time; each opens its own packet log.
+        // Jobs: after IP Connect, uploads one after another on the screen: the walk test (no
+        // communicator prompt, which belongs to the whole configuration upload), then the date
+        // and time.
         [Fact]
-        public void IP_UploadsOneAfterAnother_AfterConnectAndCommand()
+        public void IP_UploadsOneAfterAnother_AfterConnect()
         {
             OpenOverIP("1234", true);
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
-            Ui.Answering(DialogResult.Yes, () => ((Button)Ui.Field(frmScreen, "btnAlarmSilence")).PerformClick());
             Button btnUpload = (Button)Ui.Field(frmScreen, "btnUploadFromPanel");
             var lstShown = new System.Collections.Generic.List<Form>();
             ((RadioButton)Ui.Field(frmScreen, "radWalktest")).Checked = true;

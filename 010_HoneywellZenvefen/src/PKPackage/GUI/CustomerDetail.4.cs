@@ -766,6 +766,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                 // The upload form is flagged as opened from the main customer screen.
                 bIsUplaodMain = true;
+                if (Connectionsettings.iFlagForAddressableCommunication == 1 || Connectionsettings.iFlagForAddressableCommunication == 2)
+                {
+                    Honeywell.Zenvefen.PKPlus.GUI.UploadDownload objUploadDownloadSerial = new Honeywell.Zenvefen.PKPlus.GUI.UploadDownload();
+                    objUploadDownloadSerial.ShowDialog(this);
+                    return;
+                }
                 Honeywell.Zenvefen.PKPlus.GUI.Upload_Download objUploadDownloadIns = new Honeywell.Zenvefen.PKPlus.GUI.Upload_Download();
                 objUploadDownloadIns.ShowDialog(this);
             }

@@ -131,6 +131,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 Thread.Sleep(400);
+                if (objCom.BytesToRead == 0)
+                    return null;
                 byte[] byteResponse = new byte[objCom.BytesToRead];
                 int intCount = objCom.Read(byteResponse, 0, byteResponse.Length);
                 if (intCount == 0)
@@ -146,6 +148,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         private int readIntoResponse()
         {
+            if (objCom.BytesToRead == 0)
+                return 0;
             byte[] byteChunk = new byte[objCom.BytesToRead];
             int intCount = objCom.Read(byteChunk, 0, byteChunk.Length);
             for (int i = 0; i < intCount; i++)
@@ -218,6 +222,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             try
             {
+                if (objCom.BytesToRead == 0)
+                    return -1;
                 byte[] byteChunk = new byte[objCom.BytesToRead];
                 int intCount = objCom.Read(byteChunk, 0, byteChunk.Length);
                 if (intCount == 0)

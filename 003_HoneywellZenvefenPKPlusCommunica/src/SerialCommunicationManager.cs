@@ -119,6 +119,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 for (int intWait = 0; intWait < 50 && udtRead.Count < intExpectedLength; intWait++)
                 {
                     Thread.Sleep(100);
+                    if (objCom.BytesToRead == 0)
+                        continue;
                     byte[] byteChunk = new byte[objCom.BytesToRead];
                     int intCount = objCom.Read(byteChunk, 0, byteChunk.Length);
                     for (int i = 0; i < intCount; i++)
@@ -144,6 +146,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             try
             {
+                if (objCom.BytesToRead == 0)
+                    return -1;
                 byte[] byteChunk = new byte[objCom.BytesToRead];
                 int intCount = objCom.Read(byteChunk, 0, byteChunk.Length);
                 if (intCount == 0)

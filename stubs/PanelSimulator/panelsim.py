@@ -51,16 +51,17 @@ TIME_DATE_UPLOAD, TIME_DATE_DOWNLOAD = 0x2070, 0x3070
 HISTORY_CODES = (0x2080, 0x2081, 0x2082, 0x2083)   # one group of 64 records each
 WALKTEST_CODES = (0x2090, 0x2091, 0x2092, 0x2093)
 CLEAR_HISTORY, CLEAR_WALKTEST, POINT_TEST = 0x4000, 0x4010, 0x4020
+POLLING_ACCESS = 0x20F0
 # Commands and the history event type each records.
 COMMAND_EVENTS = {0x5000: 0x20, 0x5010: 0x21, 0x5020: 0x22, 0x5030: 0x23, 0x5040: 0x24, 0x5050: 0x25,
                   CLEAR_WALKTEST: 0x26, POINT_TEST: 0x27, 0x4030: 0x28}
 # Data length of each upload reply while nothing was downloaded (zeros), and the length a
-# stored download is padded to (addressable panel status 0x2143: a 130-byte frame, as the
-# program reads a panel status over serial).
+# stored download is padded to (addressable panel status 0x2143, and 0x2110 as the serial/modem
+# screen asks for it: a 130-byte frame, as the program reads a panel status over serial).
 UPLOAD_LENGTHS = {
     'conventional': {0x2010: 83, 0x2030: 112, 0x2040: 61, 0x2050: 10, 0x2060: 308, 0x20B0: 282,
                      0x20D0: 2, 0x2110: 16, 0x2120: 16},
-    'addressable': {0x2143: 116},
+    'addressable': {0x2143: 116, 0x2110: 116},
 }
 DEFAULT_UPLOAD_LENGTH = {'conventional': 16, 'addressable': 64}
 # Addressable lengths come from the program's protocol spec (--protocol, e.g.
@@ -153,6 +154,9 @@ class Panel:
             self.secret = self.digits(data)
         elif code == CLEAR_SECRET or (code == CLEAR_SECRET_KEY and self.family == 'addressable'):
             self.secret = '0000'
+        elif code == POLLING_ACCESS and self.family == 'addressable':
+            # The serial/modem screen's Read Secret Code: the code one digit a byte.
+            return make_frame(code, [int(c) for c in self.secret])
         elif code == READ_SECRET:
             return make_frame(code, self.secret.encode('ascii') if self.family == 'addressable' else [int(c) for c in self.secret])
         elif code == TIME_DATE_UPLOAD:
@@ -250,8 +254,14 @@ def serve_pty(panel, args):
             reply = panel.answer(frame)
             answered += 1
             if modem:
-                # A modem reply is the frame and CR, zero-padded to at least 65 bytes.
-                reply = (reply + b'\r').ljust(65, b'\x00')
+                # A modem reply is the frame and CR, zero-padded to at least 65 bytes (addressable:
+                # the padding before the CR, 3 bytes at least, as the serial/modem screen counts a
+                # modem reply 1 to 4 bytes longer than the serial one, e.g. 107 for the 103-byte
+                # product ID, and its buffer flush reads up to a CR).
+                if panel.family == 'addressable':
+                    reply = (reply + bytes(3)).ljust(64, b'\x00') + b'\r'
+                else:
+                    reply = (reply + b'\r').ljust(65, b'\x00')
             os.write(master, reply)
             frame, buf = take_frame(buf)
 

@@ -774,7 +774,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 intDownloadProgCode = DownloadProgramCode.DOWNLOAD_DACT;
-                byteResponseFromPack = null;
+                byteResponseFromPack = pack.FormDACTPacket();
                 if (byteResponseFromPack == null)
                     return -1;
 

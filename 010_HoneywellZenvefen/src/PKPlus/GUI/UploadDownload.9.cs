@@ -691,8 +691,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							if(alList[5].ToString().Length==1) alList[5] = alList[5].ToString().PadLeft(2,'0');
 						}
 						catch(Exception){}
-						// The year is "200" followed by the parsed value, so 9 shows as 2009.
-						setDisplayOnListBox("Time date data uploaded.         " + alList[0].ToString() +"/" + alList[1].ToString() + "/200" + alList[2].ToString() + " " + alList[3].ToString() + ":" + alList[4].ToString() + ":" + alList[5].ToString());
+						// The year is "20" followed by the parsed value in two digits, so 9 shows as 2009 and 24 as 2024.
+						setDisplayOnListBox("Time date data uploaded.         " + alList[0].ToString() +"/" + alList[1].ToString() + "/20" + alList[2].ToString().PadLeft(2, '0') + " " + alList[3].ToString() + ":" + alList[4].ToString() + ":" + alList[5].ToString());
 						pack.ParseTimeDateData(alList);
 					}
 					alList = null;

@@ -1,0 +1,316 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPlus.GUI;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+
+namespace Tests
+{
+    // The addressable upload/download screen for serial and modem links (010 PKPlus/GUI
+    // UploadDownload), opened as the main window's Upload/Download opens it when Connection
+    // Settings names serial or modem, for a 9600 (4.0) customer against the panel stand-in
+    // (panelsim.py on a pty; the process runs with LD_PRELOAD=libptyshim.so).
+    public class UploadDownloadSerialTests : IDisposable
+    {
+        private Process prcPanel;
+        private CustomerDetail frmMain;
+        private Action<Unit_Test_Client_Addressable> onTestClient;
+
+        static UploadDownloadSerialTests()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);
+        }
+
+        public void Dispose()
+        {
+            UploadDownload.comMgr.closePort();
+            Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.objCom.Close();
+            if (frmMain != null)
+                frmMain.Dispose();
+            if (prcPanel != null && !prcPanel.HasExited)
+                prcPanel.Kill();
+            Connectionsettings.iFlagForAddressableCommunication = 1;
+        }
+
+        private static string Root()
+        {
+            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
+                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
+            return strRoot;
+        }
+
+        // The 9600 rev 40 panel stand-in (secret code 1234, two walk-test events; its product ID: the
+        // type at 0, the version ID at 6, the version at 41, 171 bytes as the system programming
+        // upload reads it; zones, DACT and ANN bus as long as the screen reads them); its pty path.
+        private string StartPanel(string strLink)
+        {
+            string strRoot = Root();
+            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
+            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" --link " + strLink + " --product-id \"" + "9600  40".PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "9600_4.0.xml") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
+                Thread.Sleep(100);
+            return File.ReadAllText(strLinkFile).Trim();
+        }
+
+        // A 9600 customer (as Import Account brings one) whose stored secret code is strSecret.
+        private static int NewCustomer(string strFirstName, string strSecret)
+        {
+            Customer objCustomer = new Customer { FirstName = strFirstName, LastName = "Lee", PhoneNumber = "5550100", PanelPhoneNumber = "5551234", PanelType = "636 Pt Addr.", Version = "4.0" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Security.updateSecreteCode(objCustomer.CustomerID, strSecret);
+            return objCustomer.CustomerID;
+        }
+
+        // The main window shown; the customer's row clicked; Communication > Connection Settings
+        // given the port, the link (and a modem); then Upload/Download, the screen handed to onScreen.
+        private void Run(int intCustomerId, string strPort, bool boolModem, Action<UploadDownload> onScreen)
+        {
+            frmMain = new CustomerDetail();
+            Ui.Answering(DialogResult.OK, () => frmMain.Show());
+            DataGridView grid = (DataGridView)Ui.Field(frmMain, "gridCustomer");
+            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColCustomerId"].Value) == intCustomerId.ToString() && Convert.ToString(r.Cells["colPanelTypes"].Value) == "636 Pt Addr.").Index;
+            grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
+            Ui.Call(frmMain, "gridCustomer_CellClick", null, new DataGridViewCellEventArgs(1, intRow));
+            ToolStripMenuItem mnuSettings = (ToolStripMenuItem)Ui.Field(frmMain, "connectionSettingsToolStripMenuItem");
+            Ui.Dialogs(() => mnuSettings.PerformClick(), f =>
+            {
+                ((ComboBox)Ui.Field(f, "cbxComPort")).Text = strPort;
+                ((RadioButton)Ui.Field(f, boolModem ? "radAddressableModem" : "radAddressableSerial")).Checked = true;
+                if (boolModem)
+                    ((ComboBox)Ui.Field(f, "cbxModem")).SelectedIndex = 0;
+                ((Button)Ui.Field(f, "btnOK")).PerformClick();
+            });
+            ToolStripMenuItem mnuUpDown = (ToolStripMenuItem)Ui.Field(frmMain, "uploadDownLoadToolStripMenuItem1");
+            bool boolOpened = false;
+            Ui.Dialogs(() => mnuUpDown.PerformClick(), f =>
+            {
+                if (f is UploadDownload)
+                {
+                    boolOpened = true;
+                    try { onScreen((UploadDownload)f); }
+                    finally { f.Close(); }
+                }
+                else if (f is downloadPassword)
+                    ((Button)Ui.Field(f, "btnOK")).PerformClick();
+                else if (f is ChangeSecretCode)
+                {
+                    ((TextBox)Ui.Field(f, "tbxNewSecretCode")).Text = "4321";
+                    ((TextBox)Ui.Field(f, "tbxConfirmSecretCode")).Text = "4321";
+                    ((Button)Ui.Field(f, "btnOK")).PerformClick();
+                }
+                else if (f is DateTimeForm)
+                {
+                    ((DateTimePicker)Ui.Field(f, "dtpDate")).Value = new DateTime(2024, 3, 5);
+                    ((DateTimePicker)Ui.Field(f, "dtpTime")).Value = new DateTime(2024, 3, 5, 14, 30, 0);
+                    ((Button)Ui.Field(f, "btnOK")).PerformClick();
+                }
+                else if (f is Unit_Test_Client_Addressable && onTestClient != null)
+                {
+                    try { onTestClient((Unit_Test_Client_Addressable)f); }
+                    finally { f.Close(); }
+                }
+                else
+                    f.DialogResult = DialogResult.Yes;
+            });
+            Assert.True(boolOpened);
+        }
+
+        private static T Get<T>(UploadDownload frm, string strName)
+        {
+            return (T)Ui.Field(frm, strName);
+        }
+
+        private static string[] Lines(UploadDownload frm)
+        {
+            return Get<ListBox>(frm, "lstbx_OnUpDown").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        private static void Press(UploadDownload frm, string strButton)
+        {
+            Button btn = Get<Button>(frm, strButton);
+            Assert.True(btn.Visible && btn.Enabled, strButton);
+            btn.PerformClick();
+        }
+
+        private static void Connect(UploadDownload frm)
+        {
+            Press(frm, "btnConnectOnUpDown");
+            Assert.Contains("Secret code verified.", Lines(frm));
+            Assert.Contains("Panel name 9600.   Panel firmware version 40.", Lines(frm));
+            Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+        }
+
+        private static void Upload(UploadDownload frm, string strCheckBox)
+        {
+            foreach (CheckBox chk in Get<GroupBox>(frm, "gbx2OnUploadDownload").Controls.OfType<CheckBox>())
+                chk.Checked = chk.Name == strCheckBox;
+            Press(frm, "btnUploadFromPanel");
+        }
+
+        private static FACP Facp(UploadDownload frm)
+        {
+            return ((Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Ui.Field(frm, "pack")).udtFACP;
+        }
+
+        // Job: connect over serial with the customer's secret code (the product ID names the
+        // 9600); trouble silence at the panel; the history uploaded, holding that event (0x23),
+        // and saved for the customer.
+        [Fact]
+        public void Serial_ConnectAndUploadHistory()
+        {
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnTroubleSilence");
+                Assert.Contains("Trouble silenced Successfully.", Lines(frm));
+                Upload(frm, "chkbxHistoryData");
+                Assert.Contains("History Data uploaded", Lines(frm));
+                Assert.Equal(new[] { "#\0\0" }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 3)));
+                Assert.True(Get<Button>(frm, "btnViewUploadFiles").Enabled);
+            });
+        }
+
+        // Rule: a secret code the panel does not hold is refused; the panel's jobs stay locked.
+        [Fact]
+        public void Serial_WrongSecretCode_Refused()
+        {
+            Run(NewCustomer("Ser", "4321"), StartPanel("serial"), false, frm =>
+            {
+                Press(frm, "btnConnectOnUpDown");
+                Assert.Contains("Verify secret code request denied.", Lines(frm));
+                Assert.DoesNotContain("Secret code verified.", Lines(frm));
+                Assert.False(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+            });
+        }
+
+        // Jobs: the walk test recorded at the panel (two point-test events, 0x27, numbered 0 and
+        // 1) and the system status (the stand-in's panel status is all clear) uploaded.
+        [Fact]
+        public void Serial_UploadWalkTestAndStatus()
+        {
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Upload(frm, "chkbxWalkTestData");
+                Assert.Contains("Walktest data packets uploaded.", Lines(frm));
+                Assert.Equal(new[] { "'\0\0", "'\u0001\0" }, Facp(frm).walktestData.WalktestEvents.Cast<string>().Select(e => e.Substring(0, 3)));
+                Upload(frm, "chkbxSystemStatus");
+                Assert.Contains("Panel Status data uploaded.", Lines(frm));
+                Assert.All(Facp(frm).systemStatusData.panelStatus.panelFault, f => Assert.Equal("0", f.strTypeAlarm));
+                Assert.Contains("Detector Sensitivity data uploaded.", Lines(frm));
+            });
+        }
+
+        // Jobs: the panel's time set (download password asked, the date/time dialog's time sent)
+        // and uploaded again;
+        // the panel's secret code read and stored; a new secret code set at the panel, which the
+        // panel then verifies on the next connect.
+        [Fact]
+        public void Serial_SetTime_ReadAndChangeSecretCode()
+        {
+            int intCustomerId = NewCustomer("Ser", "1234");
+            Run(intCustomerId, StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnSetDateTime");
+                Assert.Contains("Time date data downloaded.    " + new DateTime(2024, 3, 5, 14, 30, 0), Lines(frm));
+                Press(frm, "btnEnableDisable");
+                Assert.Contains("Time date data uploaded.         3/5/2024 14:30:00", Lines(frm));
+                Press(frm, "btnReadSecretCode");
+                Assert.Contains("Secret Code uploaded: 1234", Lines(frm));
+                Press(frm, "btnChangeSecretCode");
+                Assert.Equal("4321", Security.getSecreteCode(intCustomerId));
+                Press(frm, "btnDisconnect");
+                Get<ListBox>(frm, "lstbx_OnUpDown").Items.Clear();
+                Connect(frm);
+            });
+        }
+
+        // Job: the whole configuration uploaded from the panel and saved for the customer.
+        [Fact]
+        public void Serial_UploadConfiguration_Saved()
+        {
+            int intCustomerId = NewCustomer("Ser", "1234");
+            Run(intCustomerId, StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Upload(frm, "chkbxConfig");
+                Assert.Contains("Zone data uploaded.", Lines(frm));
+                Assert.Contains("System programming data uploaded.", Lines(frm));
+                Assert.Contains("Point programming for loop 2 devices data uploaded.", Lines(frm));
+                Assert.Contains("Uploaded data saved.", Lines(frm));
+                Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
+            });
+        }
+
+        // Job: the customer's saved configuration (factory defaults, the zone messages the zone
+        // editor fills) downloaded: the panel acknowledges the zone and the DACT packets (the
+        // event-code step after them still fails).
+        [Fact]
+        public void Serial_DownloadSavedConfiguration()
+        {
+            int intCustomerId = NewCustomer("Ser", "1234");
+            Manager objManager = new Manager();
+            FACP objSaved = FacpObject.CreatePanelObject(1, 40);
+            objSaved.intRevisionID = 5;
+            Assert.Equal(0, objManager.getFeatureValueMap(5));
+            objManager.fillFacpWithFactoryDefaults(ref objSaved);
+            foreach (var zone in objSaved.systemConfigData.inputOutput.zone)
+                zone.zoneMessage.strFeatureValue = "2";
+            Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objSaved));
+            Run(intCustomerId, StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnDownloadToPanel");
+                Assert.Contains("Zone data downloaded.", Lines(frm));
+                Assert.Contains("Communicator and Event Codes downloaded.", Lines(frm));
+            });
+        }
+
+        // Job: the test client (Commands) sends one packet, the verify-secret-code request it
+        // builds with code 0000, and shows the panel's reply: the NAK of a panel holding 1234.
+        [Fact]
+        public void Serial_TestClient_SendsOnePacket()
+        {
+            onTestClient = frmClient =>
+            {
+                frmClient.cbxCommMode.SelectedItem = "Serial";
+                frmClient.radVerifySecretCode.Checked = true;
+                frmClient.btnCreatePacket.PerformClick();
+                frmClient.btnWrite.PerformClick();
+                Assert.Contains("Data Bytes Read\n10  1  1  FE  10  50  0  0  0  0  0  1  15", frmClient.txtUplaodPacket.Text);
+            };
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnCommand");
+            });
+        }
+
+        // Job: over a modem (the Hayes dialogue: init string, ATDT, CONNECT): secret code, product
+        // ID, trouble silence and the history upload, then hang up.
+        [Fact]
+        public void Modem_ConnectAndUploadHistory()
+        {
+            Run(NewCustomer("Mod", "1234"), StartPanel("modem"), true, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnTroubleSilence");
+                Upload(frm, "chkbxHistoryData");
+                Assert.Contains("History Data uploaded", Lines(frm));
+                Assert.Equal(new[] { "#\0\0" }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 3)));
+                Press(frm, "btnDisconnect");
+                Assert.Contains("Hung Up.", Lines(frm));
+            });
+        }
+    }
+}

@@ -66,10 +66,11 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
                             using (System.Net.Http.HttpContent content = new StreamContent(fileStream))
                             {
                                 // The part is named only by its file name. The local directory
-                                // path is stripped, so only the file name reaches the server.
+                                // path is stripped (backslashed folders too, which Mono's
+                                // GetFileName keeps), so only the file name reaches the server.
                                 content.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data")
                                 {
-                                    FileName = Path.GetFileName(fileName)
+                                    FileName = Path.GetFileName(fileName.Replace('\\', Path.DirectorySeparatorChar))
                                 };
                                 multipartContent.Add(content);
                                 // The request must be sent while fileStream is still open. The

@@ -10,7 +10,7 @@
 import base64, email.parser, email.policy, hashlib, hmac, io, json, os, re, secrets, sys, threading, time, uuid, zipfile
 from datetime import datetime, timezone
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import urlsplit, parse_qs
+from urllib.parse import urlsplit, parse_qs, unquote
 
 PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8089
 DATA = os.path.abspath(sys.argv[2] if len(sys.argv) > 2 else "cloud-data")
@@ -147,7 +147,7 @@ class Handler(BaseHTTPRequestHandler):
 
     def route(self, method):
         url = urlsplit(self.path)
-        path, q = re.sub("/+", "/", url.path).strip("/"), {k: v[0] for k, v in parse_qs(url.query).items()}
+        path, q = re.sub("/+", "/", unquote(url.path)).strip("/"), {k: v[0] for k, v in parse_qs(url.query).items()}
         data = self.body()
         with LOCK:
             st = load("state.json")

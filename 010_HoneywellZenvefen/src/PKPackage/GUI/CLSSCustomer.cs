@@ -220,28 +220,36 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
         }
         /// <summary>
-        /// The grid builds its columns from CLSSProjectInfo property names. FileId and FileUri are
-        /// hidden but still read by the selection handler.
+        /// The grid builds its columns from CLSSProjectInfo properties; a column is found by its
+        /// property (DataPropertyName), since Mono names it by the display name ("File Name").
+        /// </summary>
+        private DataGridViewColumn GridColumn(string strPropertyName)
+        {
+            return DtGridViewAvailableFiles.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == strPropertyName);
+        }
+
+        /// <summary>
+        /// FileId and FileUri are hidden but still read by the selection handler.
         /// </summary>
         private void ChangeDataGridViewColumnProperty()
         {
             try
             {
-                if (DtGridViewAvailableFiles.Columns["FileId"].Visible)
+                if (GridColumn("FileId").Visible)
                 {
-                    DtGridViewAvailableFiles.Columns["FileId"].Visible = false;
+                    GridColumn("FileId").Visible = false;
                 }
-                if (DtGridViewAvailableFiles.Columns["FileUri"].Visible)
+                if (GridColumn("FileUri").Visible)
                 {
-                    DtGridViewAvailableFiles.Columns["FileUri"].Visible = false;
+                    GridColumn("FileUri").Visible = false;
                 }
-                if (!DtGridViewAvailableFiles.Columns["FileName"].ReadOnly)
+                if (!GridColumn("FileName").ReadOnly)
                 {
-                    DtGridViewAvailableFiles.Columns["FileName"].ReadOnly = true;
+                    GridColumn("FileName").ReadOnly = true;
                 }
-                if (!DtGridViewAvailableFiles.Columns["ModifiedDate"].ReadOnly)
+                if (!GridColumn("ModifiedDate").ReadOnly)
                 {
-                    DtGridViewAvailableFiles.Columns["ModifiedDate"].ReadOnly = true;
+                    GridColumn("ModifiedDate").ReadOnly = true;
                 }
             }
             catch (Exception)
@@ -419,9 +427,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             // FileName here becomes a full path under the user's temp folder, not
                             // the bare name shown in the grid.
-                            CLSSSelectedProject.FileName = Path.Combine(Path.GetTempPath(), DGRow.Cells["FileName"].Value.ToString());
-                            CLSSSelectedProject.FileId = DGRow.Cells["FileId"].Value.ToString();
-                            CLSSSelectedProject.FileUri = DGRow.Cells["FileUri"].Value.ToString();
+                            CLSSSelectedProject.FileName = Path.Combine(Path.GetTempPath(), DGRow.Cells[GridColumn("FileName").Index].Value.ToString());
+                            CLSSSelectedProject.FileId = DGRow.Cells[GridColumn("FileId").Index].Value.ToString();
+                            CLSSSelectedProject.FileUri = DGRow.Cells[GridColumn("FileUri").Index].Value.ToString();
                         }
                     }
                 }

@@ -172,6 +172,77 @@ namespace Tests
             }
         }
 
+        // Job: Communication > CLSS Project Sync backs the selected customer up to a building; the
+        // customer is deleted; Project Sync download of its file restores it with its configuration.
+        [Fact]
+        public void ProjectSyncDownloadRestoresADeletedCustomerWithItsConfiguration()
+        {
+            SignIn("technician");
+            string strName = "Sync" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var objCustomer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = strName, PhoneNumber = "5550100", PanelType = "FacpES200", Version = "1.0" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+            objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
+            var objSaved = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            objManager.getFeatureValueMap(objSaved.intRevisionID);
+            objManager.fillFacpWithFactoryDefaults(ref objSaved);
+            objSaved.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue = "2";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", Honeywell.Zenvefen.PKPlus.Panel.FACPType.Configuration, null, ref objSaved));
+
+            var main = new CustomerDetail();
+            Ui.Answering(DialogResult.OK, () => main.Show());
+            var grid = (DataGridView)Ui.Field(main, "gridCustomer");
+            Action selectRow = () =>
+            {
+                int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strName).Index;
+                grid.ClearSelection();
+                grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
+                Ui.Call(main, "gridCustomer_CellClick", grid, new DataGridViewCellEventArgs(1, intRow));
+            };
+            bool boolDownload = false;
+            Action<Form> answer = form =>
+            {
+                Func<string, Control> find = n => form.Controls.Find(n, true).First();
+                if (form is CLSSProjectSync)
+                {
+                    ((RadioButton)find(boolDownload ? "RdbDownloadProject" : "RdbBackupProject")).Checked = true;
+                    ((Button)find("BtnNext")).PerformClick();
+                }
+                else if (form is CLSSCustomerWizard)
+                {
+                    ((ComboBox)find("CboBuildings")).SelectedIndex = 0;
+                    var files = (DataGridView)find("DtGridViewAvailableFiles");
+                    if (boolDownload)
+                        files.CurrentCell = files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith(strName + "_"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    ((Button)find("BtnNext")).PerformClick();
+                    if (form.Visible)
+                        ((Button)find("BtnCancel")).PerformClick();
+                }
+                else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
+                    form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "Yes" ? 0 : 1).First().PerformClick();
+            };
+            try
+            {
+                selectRow();
+                Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
+                selectRow();
+                Ui.Dialogs(() => ((Button)Ui.Field(main, "btnDelete")).PerformClick(), answer);
+                boolDownload = true;
+                Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
+            }
+            finally { main.Close(); }
+
+            var arlCustomers = new System.Collections.ArrayList();
+            new Honeywell.Zenvefen.PKPlus.Panel.Customer().getCustomer(ref arlCustomers);
+            var objRestored = arlCustomers.Cast<Honeywell.Zenvefen.PKPlus.Panel.Customer>().Single(c => c.FirstName == strName);
+            Assert.NotEqual(objCustomer.CustomerID, objRestored.CustomerID);
+            var objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+            objFacp.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, objManager.FillFACP(objRestored.CustomerID, "Saved", ref objFacp));
+            Assert.Equal("2", objFacp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue);
+        }
+
         [Fact]
         public void CentralStationReportIsGeneratedForTheBuilding()
         {

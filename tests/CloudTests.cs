@@ -267,6 +267,36 @@ namespace Tests
             Assert.Null(vouchers.Data);
         }
 
+        // Job: the README's example of a caller of the cloud libraries compiles and runs as written.
+        [Fact]
+        public void ReadmeExampleRunsAgainstTheStandIn()
+        {
+            string root = Path.GetDirectoryName(new Uri(typeof(CloudTests).Assembly.CodeBase).LocalPath);
+            string readme = root;
+            while (!File.Exists(Path.Combine(readme, "README.md")))
+                readme = Path.GetDirectoryName(readme);
+            string[] lines = File.ReadAllLines(Path.Combine(readme, "README.md"));
+            int start = Array.IndexOf(lines, "    using System;");
+            string dir = NewDir();
+            File.WriteAllLines(Path.Combine(dir, "example.cs"), lines.Skip(start).TakeWhile(l => l == "" || l.StartsWith("    ")).Select(l => l.Length > 4 ? l.Substring(4) : l));
+            foreach (string file in Directory.GetFiles(root, "*.dll").Concat(new[] { Path.Combine(root, "Honeywell.Zenvefen.exe") }))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(dir, "example.exe.config"));
+
+            Func<string, string, string> run = (program, arguments) =>
+            {
+                using (var process = Process.Start(new ProcessStartInfo(program, arguments) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    string output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    Assert.Equal(0, process.ExitCode);
+                    return output;
+                }
+            };
+            run("mcs", "-r:Honeywell.Zenvefen.exe example.cs");
+            Assert.Equal(new[] { "Panel: Lobby", "Site files: 0", "Licence file accepted: False" }, run("mono", "example.exe").Trim().Split('\n'));
+        }
+
         [Fact]
         public async Task BadRequestAnswersTakeTheErrorPaths()
         {

@@ -179,16 +179,7 @@ namespace Tests
         {
             SignIn("technician");
             string strName = "Sync" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var objCustomer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = strName, PhoneNumber = "5550100", PanelType = "FacpES200", Version = "1.0" };
-            Assert.Equal(0, objCustomer.SaveCustomer());
-            var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
-            objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
-            var objSaved = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
-            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
-            objManager.getFeatureValueMap(objSaved.intRevisionID);
-            objManager.fillFacpWithFactoryDefaults(ref objSaved);
-            objSaved.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue = "2";
-            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", Honeywell.Zenvefen.PKPlus.Panel.FACPType.Configuration, null, ref objSaved));
+            int intCustomerId = SaveEs200Customer(strName, f => f.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue = "2");
 
             var main = new CustomerDetail();
             Ui.Answering(DialogResult.OK, () => main.Show());
@@ -236,11 +227,49 @@ namespace Tests
             var arlCustomers = new System.Collections.ArrayList();
             new Honeywell.Zenvefen.PKPlus.Panel.Customer().getCustomer(ref arlCustomers);
             var objRestored = arlCustomers.Cast<Honeywell.Zenvefen.PKPlus.Panel.Customer>().Single(c => c.FirstName == strName);
-            Assert.NotEqual(objCustomer.CustomerID, objRestored.CustomerID);
+            Assert.NotEqual(intCustomerId, objRestored.CustomerID);
+            var objFacp = NewEs200();
+            Assert.Equal(0, new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillFACP(objRestored.CustomerID, "Saved", ref objFacp));
+            Assert.Equal("2", objFacp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue);
+        }
+
+        // Rule the CLSS central-station report rests on: the saved configuration of an uploaded ES
+        // panel (marked uploaded, communicator chosen) is read with its descriptions filled.
+        [Fact]
+        public void AnUploadedEsConfigurationIsReadForTheCentralStationReport()
+        {
+            int intCustomerId = SaveEs200Customer("Csr" + Guid.NewGuid().ToString("N").Substring(0, 8), f =>
+            {
+                f.systemConfigData.boolUploadedConfig = true;
+                f.systemConfigData.communicatorSettings.centralStation.communicator_index.strFeatureValue = "1";
+                f.systemConfigData.inputOutput.NonAlarmZone.strFeatureValue = "1";
+            });
+
+            var objFacp = NewEs200();
+            Assert.Equal(0, new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillFACP(intCustomerId, "Saved", ref objFacp));
+            Assert.Equal("True", objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc);
+        }
+
+        static Honeywell.Zenvefen.PKPlus.Panel.FACP NewEs200()
+        {
+            new Honeywell.Zenvefen.PKPlus.Panel.Manager().getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
             var objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
             objFacp.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
-            Assert.Equal(0, objManager.FillFACP(objRestored.CustomerID, "Saved", ref objFacp));
-            Assert.Equal("2", objFacp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue);
+            return objFacp;
+        }
+
+        // An ES200 customer with a saved factory-default configuration, changed by change.
+        static int SaveEs200Customer(string strName, Action<Honeywell.Zenvefen.PKPlus.Panel.FACP> change)
+        {
+            var objCustomer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = strName, PhoneNumber = "5550100", PanelType = "FacpES200", Version = "1.0" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+            var objSaved = NewEs200();
+            objManager.getFeatureValueMap(objSaved.intRevisionID);
+            objManager.fillFacpWithFactoryDefaults(ref objSaved);
+            change(objSaved);
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", Honeywell.Zenvefen.PKPlus.Panel.FACPType.Configuration, null, ref objSaved));
+            return objCustomer.CustomerID;
         }
 
         [Fact]

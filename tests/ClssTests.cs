@@ -242,12 +242,14 @@ namespace Tests
             {
                 f.systemConfigData.boolUploadedConfig = true;
                 f.systemConfigData.communicatorSettings.centralStation.communicator_index.strFeatureValue = "1";
+                f.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValue = "1";
                 f.systemConfigData.inputOutput.NonAlarmZone.strFeatureValue = "1";
             });
 
             var objFacp = NewEs200();
             Assert.Equal(0, new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillFACP(intCustomerId, "Saved", ref objFacp));
             Assert.Equal("True", objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc);
+            Assert.Equal("True", objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValueDesc);
         }
 
         static Honeywell.Zenvefen.PKPlus.Panel.FACP NewEs200()

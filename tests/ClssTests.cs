@@ -274,6 +274,24 @@ namespace Tests
             return objCustomer.CustomerID;
         }
 
+        // Rule the CLSS central-station report rests on: its form, as the report menu opens it, lists
+        // the sites and buildings of the customer it preselects (here the only one).
+        [Fact]
+        public void CentralStationReportFormListsTheBuildingsOfThePreselectedCustomer()
+        {
+            SignIn("technician");
+            using (var main = new CustomerDetail())
+            {
+                var brands = Task.Run(() => main.GetBrandDetails()).Result;
+                var customers = Task.Run(() => main.LoadCustomerSiteBuildingList()).Result.Data;
+                using (var form = new CentralStationCLSS(customers, brands))
+                {
+                    var buildings = (ComboBox)form.Controls.Find("CboBuildings", true).Single();
+                    Assert.Equal(new[] { "Hall" }, buildings.Items.Cast<object>().Select(b => buildings.GetItemText(b)).ToArray());
+                }
+            }
+        }
+
         [Fact]
         public void CentralStationReportIsGeneratedForTheBuilding()
         {

@@ -95,6 +95,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     _customers.Add(customer);
                 }
+                // The handlers are attached before the first customer is selected, so that
+                // selection fills its sites and buildings (a single customer cannot be chosen again).
+                CboCustomers.SelectedValueChanged += CboCustomers_SelectedValueChanged;
+                CboSites.SelectedValueChanged += CboSites_SelectedValueChanged;
                 // With no customers, the combo stays unbound.
                 if (_customers.Count > 0)
                 {
@@ -103,10 +107,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     CboCustomers.DisplayMember = "Name";
                     CboCustomers.ValueMember = "Id";
                 }
-                // The handlers are attached after the first customer is selected, so that first
-                // selection does not run CboCustomers_SelectedValueChanged from here.
-                CboCustomers.SelectedValueChanged += CboCustomers_SelectedValueChanged;
-                CboSites.SelectedValueChanged += CboSites_SelectedValueChanged;
                 _brandDetails = brandDetails;
                 if (_brandDetails != null && _brandDetails.Count() > 0)
                 {

@@ -458,7 +458,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     fileStreamContent.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data")
                     {
                         Name = "fileToUpload",
-                        FileName = System.IO.Path.GetFileName(fileName)
+                        FileName = System.IO.Path.GetFileName(fileName.Replace('\\', System.IO.Path.DirectorySeparatorChar))
                     };
                     multiForm.Add(fileStreamContent);
                     // The post must finish while the file stream is still open. The stream is

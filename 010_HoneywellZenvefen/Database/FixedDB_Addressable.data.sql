@@ -40,7 +40,7 @@ INSERT INTO FeatureCategory (FeatureCategoryId, FeatureCategoryName) VALUES (21,
 INSERT INTO FeatureCategory (FeatureCategoryId, FeatureCategoryName) VALUES (22, 'Fire CO');
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 1, 'Central station Backup reporting', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 2, 'Secondary Phone Line Supervision', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 3, 'Communicator enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 3, 'Communicator enabled', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 4, 'Trouble Call Limit', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 5, 'IP Fault', '1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 6, 'Cellular Fault', '1' FROM PanelRevisionInfo;
@@ -200,6 +200,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 159, 'Special Zone 99 -Two-Stage', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 160, 'Zone 94  Suite Silence', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 161, 'Zone 95 CO active zone', 'False:0;True:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 242, 'NonAlarmZone', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 162, 'ZoneTypeDescription', 'Fire Alarm:0;Supervisory:1;Trouble:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 242, 'NonAlarmZone', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 5, 163, 'ZoneStatus', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;

@@ -683,7 +683,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 intDownloadProgCode = DownloadProgramCode.DOWNLOAD_SYSTEM_PROGRAMMING;
-                byteResponseFromPack = null;
+                byteResponseFromPack = pack.FormSystemProgrammingPacket();
                 if (byteResponseFromPack == null)
                     return -1;
 

@@ -253,8 +253,8 @@ namespace Tests
         }
 
         // Job: the customer's saved configuration (factory defaults, the zone messages the zone
-        // editor fills) downloaded: the panel acknowledges the zone and the DACT packets (the
-        // event-code step after them still fails).
+        // editor fills) downloaded whole: zones, DACT, the event codes of both central stations
+        // (the secondary's SIA codes), options and ANN bus, system programming.
         [Fact]
         public void Serial_DownloadSavedConfiguration()
         {
@@ -273,6 +273,9 @@ namespace Tests
                 Press(frm, "btnDownloadToPanel");
                 Assert.Contains("Zone data downloaded.", Lines(frm));
                 Assert.Contains("Communicator and Event Codes downloaded.", Lines(frm));
+                Assert.Contains("Event code data downloaded.", Lines(frm));
+                Assert.Contains("System configuration download completed successfully.", Lines(frm));
+                Assert.DoesNotContain("Download failed.", Lines(frm));
             });
         }
 

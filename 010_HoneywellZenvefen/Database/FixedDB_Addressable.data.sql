@@ -281,9 +281,9 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 236, 'KeyZones', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 237, 'AllZones', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 238, 'RemoteSync', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 239, 'Aux1Settings', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 240, 'Aux2Settings', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 241, 'Aux3Settings', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 239, 'Aux1Settings', 'False:0;True:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 240, 'Aux2Settings', 'False:0;True:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 241, 'Aux3Settings', 'False:0;True:1' FROM PanelRevisionInfo;
 -- Device types: the codes and names of Constants.DeviceTypeCodes, per revision as many as its type tables hold.
 INSERT INTO DeviceTypes (PanelRevisionId, DeviceTypeCode, DeviceTypeDescription, IsExists, CustomType, InputOrOutputType, DeviceType) SELECT PanelRevisionId, 0, 'Pull Station', 1, 0, 0, 1 FROM PanelRevisionInfo WHERE PanelRevisionId IN (4, 5, 6, 7, 8, 9, 10);
 INSERT INTO DeviceTypes (PanelRevisionId, DeviceTypeCode, DeviceTypeDescription, IsExists, CustomType, InputOrOutputType, DeviceType) SELECT PanelRevisionId, 1, 'User Defined Monitor 1', 1, 1, 0, 1 FROM PanelRevisionInfo WHERE PanelRevisionId IN (4, 5, 6, 7, 8, 9, 10);

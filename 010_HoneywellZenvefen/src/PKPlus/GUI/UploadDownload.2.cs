@@ -654,9 +654,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return -1;
                 if (byteResponseFromPanel.Length >= intPacketLength)
                 {
-                    int intParseStatus = 0;
-                    // As with system programming, nothing is parsed. A long enough reply counts as
-                    // uploaded.
+                    int intParseStatus = pack.parseDCATData(byteResponseFromPanel, null);
                     if (intParseStatus == 0)
                     {
                         //edi 4952- displaying different message for Dact sending success/fail 

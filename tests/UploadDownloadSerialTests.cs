@@ -235,9 +235,10 @@ namespace Tests
             });
         }
 
-        // Job: the whole configuration uploaded from the panel and saved for the customer.
+        // Job: the whole configuration uploaded from the panel and saved for the customer; the
+        // saved configuration is read back and downloaded whole.
         [Fact]
-        public void Serial_UploadConfiguration_Saved()
+        public void Serial_UploadConfiguration_SavedAndDownloaded()
         {
             int intCustomerId = NewCustomer("Ser", "1234");
             Run(intCustomerId, StartPanel("serial"), false, frm =>
@@ -249,6 +250,9 @@ namespace Tests
                 Assert.Contains("Point programming for loop 2 devices data uploaded.", Lines(frm));
                 Assert.Contains("Uploaded data saved.", Lines(frm));
                 Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
+                Press(frm, "btnDownloadToPanel");
+                Assert.Contains("Event code data downloaded.", Lines(frm));
+                Assert.Contains("System configuration download completed successfully.", Lines(frm));
             });
         }
 

@@ -182,12 +182,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponse.Length < 19) return -3;
 
                 int intPanelLen = System.Convert.ToInt32(byteResponse[11].ToString());
-                byte[] bytePanel = new byte[4];
+                byte[] bytePanel = new byte[6];
                 byte[] bytePanelVer;
                 byte[] byteProduct;
 
-                // Bytes 12 to 15 hold the four-character panel name, decoded as ASCII.
-                for (int i = 12, j = 0; i < 16; i++, j++)
+                // Bytes 12 to 17 hold the six-character panel name, decoded as ASCII.
+                for (int i = 12, j = 0; i < 18; i++, j++)
                 {
                     bytePanel[j] = byteResponse[i];
                 }

@@ -49,22 +49,22 @@ namespace Tests
         // The 9600 rev 40 panel stand-in (secret code 1234, two walk-test events; its product ID: the
         // type at 0, the version ID at 6, the version at 41, 171 bytes as the system programming
         // upload reads it; zones, DACT and ANN bus as long as the screen reads them); its pty path.
-        private string StartPanel(string strLink)
+        private string StartPanel(string strLink, string strProductId = "9600  40", string strProtocol = "9600_4.0.xml")
         {
             string strRoot = Root();
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
-                + "\" --link " + strLink + " --product-id \"" + "9600  40".PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "9600_4.0.xml") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                + "\" --link " + strLink + " --product-id \"" + strProductId.PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", strProtocol) + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             return File.ReadAllText(strLinkFile).Trim();
         }
 
         // A 9600 customer (as Import Account brings one) whose stored secret code is strSecret.
-        private static int NewCustomer(string strFirstName, string strSecret)
+        private static int NewCustomer(string strFirstName, string strSecret, string strPanelType = "636 Pt Addr.")
         {
-            Customer objCustomer = new Customer { FirstName = strFirstName, LastName = "Lee", PhoneNumber = "5550100", PanelPhoneNumber = "5551234", PanelType = "636 Pt Addr.", Version = "4.0" };
+            Customer objCustomer = new Customer { FirstName = strFirstName, LastName = "Lee", PhoneNumber = "5550100", PanelPhoneNumber = "5551234", PanelType = strPanelType, Version = "4.0" };
             Assert.Equal(0, objCustomer.SaveCustomer());
             Security.updateSecreteCode(objCustomer.CustomerID, strSecret);
             return objCustomer.CustomerID;
@@ -72,12 +72,12 @@ namespace Tests
 
         // The main window shown; the customer's row clicked; Communication > Connection Settings
         // given the port, the link (and a modem); then Upload/Download, the screen handed to onScreen.
-        private void Run(int intCustomerId, string strPort, bool boolModem, Action<UploadDownload> onScreen)
+        private void Run(int intCustomerId, string strPort, bool boolModem, Action<UploadDownload> onScreen, string strPanelType = "636 Pt Addr.")
         {
             frmMain = new CustomerDetail();
             Ui.Answering(DialogResult.OK, () => frmMain.Show());
             DataGridView grid = (DataGridView)Ui.Field(frmMain, "gridCustomer");
-            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColCustomerId"].Value) == intCustomerId.ToString() && Convert.ToString(r.Cells["colPanelTypes"].Value) == "636 Pt Addr.").Index;
+            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColCustomerId"].Value) == intCustomerId.ToString() && Convert.ToString(r.Cells["colPanelTypes"].Value) == strPanelType).Index;
             grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
             Ui.Call(frmMain, "gridCustomer_CellClick", null, new DataGridViewCellEventArgs(1, intRow));
             ToolStripMenuItem mnuSettings = (ToolStripMenuItem)Ui.Field(frmMain, "connectionSettingsToolStripMenuItem");
@@ -145,7 +145,7 @@ namespace Tests
         {
             Press(frm, "btnConnectOnUpDown");
             Assert.Contains("Secret code verified.", Lines(frm));
-            Assert.Contains("Panel name 9600.   Panel firmware version 40.", Lines(frm));
+            Assert.Contains("Panel name 9600  .   Panel firmware version 40.", Lines(frm));
             Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
         }
 
@@ -301,6 +301,19 @@ namespace Tests
                 Connect(frm);
                 Press(frm, "btnCommand");
             });
+        }
+
+        // Rule: a 9200 customer connects to a panel whose product ID names the 9200UD (the
+        // six-character panel name); the panel's jobs are open.
+        [Fact]
+        public void Serial_9200_Connects()
+        {
+            Run(NewCustomer("Ser", "1234", "198 Pt Addr."), StartPanel("serial", "9200UD40", "9200_4.0.xml"), false, frm =>
+            {
+                Press(frm, "btnConnectOnUpDown");
+                Assert.Contains("Panel name 9200UD.   Panel firmware version 40.", Lines(frm));
+                Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+            }, "198 Pt Addr.");
         }
 
         // Job: over a modem (the Hayes dialogue: init string, ATDT, CONNECT): secret code, product

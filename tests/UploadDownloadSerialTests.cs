@@ -49,22 +49,22 @@ namespace Tests
         // The 9600 rev 40 panel stand-in (secret code 1234, two walk-test events; its product ID: the
         // type at 0, the version ID at 6, the version at 41, 171 bytes as the system programming
         // upload reads it; zones, DACT and ANN bus as long as the screen reads them); its pty path.
-        private string StartPanel(string strLink)
+        private string StartPanel(string strLink, string strProductId = "9600  40", string strProtocol = "9600_4.0.xml")
         {
             string strRoot = Root();
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
-                + "\" --link " + strLink + " --product-id \"" + "9600  40".PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "9600_4.0.xml") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                + "\" --link " + strLink + " --product-id \"" + strProductId.PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", strProtocol) + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             return File.ReadAllText(strLinkFile).Trim();
         }
 
         // A 9600 customer (as Import Account brings one) whose stored secret code is strSecret.
-        private static int NewCustomer(string strFirstName, string strSecret)
+        private static int NewCustomer(string strFirstName, string strSecret, string strPanelType = "636 Pt Addr.")
         {
-            Customer objCustomer = new Customer { FirstName = strFirstName, LastName = "Lee", PhoneNumber = "5550100", PanelPhoneNumber = "5551234", PanelType = "636 Pt Addr.", Version = "4.0" };
+            Customer objCustomer = new Customer { FirstName = strFirstName, LastName = "Lee", PhoneNumber = "5550100", PanelPhoneNumber = "5551234", PanelType = strPanelType, Version = "4.0" };
             Assert.Equal(0, objCustomer.SaveCustomer());
             Security.updateSecreteCode(objCustomer.CustomerID, strSecret);
             return objCustomer.CustomerID;
@@ -72,12 +72,12 @@ namespace Tests
 
         // The main window shown; the customer's row clicked; Communication > Connection Settings
         // given the port, the link (and a modem); then Upload/Download, the screen handed to onScreen.
-        private void Run(int intCustomerId, string strPort, bool boolModem, Action<UploadDownload> onScreen)
+        private void Run(int intCustomerId, string strPort, bool boolModem, Action<UploadDownload> onScreen, string strPanelType = "636 Pt Addr.")
         {
             frmMain = new CustomerDetail();
             Ui.Answering(DialogResult.OK, () => frmMain.Show());
             DataGridView grid = (DataGridView)Ui.Field(frmMain, "gridCustomer");
-            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColCustomerId"].Value) == intCustomerId.ToString() && Convert.ToString(r.Cells["colPanelTypes"].Value) == "636 Pt Addr.").Index;
+            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColCustomerId"].Value) == intCustomerId.ToString() && Convert.ToString(r.Cells["colPanelTypes"].Value) == strPanelType).Index;
             grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
             Ui.Call(frmMain, "gridCustomer_CellClick", null, new DataGridViewCellEventArgs(1, intRow));
             ToolStripMenuItem mnuSettings = (ToolStripMenuItem)Ui.Field(frmMain, "connectionSettingsToolStripMenuItem");
@@ -145,7 +145,7 @@ namespace Tests
         {
             Press(frm, "btnConnectOnUpDown");
             Assert.Contains("Secret code verified.", Lines(frm));
-            Assert.Contains("Panel name 9600.   Panel firmware version 40.", Lines(frm));
+            Assert.Contains("Panel name 9600  .   Panel firmware version 40.", Lines(frm));
             Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
         }
 
@@ -235,9 +235,10 @@ namespace Tests
             });
         }
 
-        // Job: the whole configuration uploaded from the panel and saved for the customer.
+        // Job: the whole configuration uploaded from the panel and saved for the customer; the
+        // saved configuration is read back and downloaded whole.
         [Fact]
-        public void Serial_UploadConfiguration_Saved()
+        public void Serial_UploadConfiguration_SavedAndDownloaded()
         {
             int intCustomerId = NewCustomer("Ser", "1234");
             Run(intCustomerId, StartPanel("serial"), false, frm =>
@@ -249,12 +250,15 @@ namespace Tests
                 Assert.Contains("Point programming for loop 2 devices data uploaded.", Lines(frm));
                 Assert.Contains("Uploaded data saved.", Lines(frm));
                 Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
+                Press(frm, "btnDownloadToPanel");
+                Assert.Contains("Event code data downloaded.", Lines(frm));
+                Assert.Contains("System configuration download completed successfully.", Lines(frm));
             });
         }
 
         // Job: the customer's saved configuration (factory defaults, the zone messages the zone
-        // editor fills) downloaded: the panel acknowledges the zone and the DACT packets (the
-        // event-code step after them still fails).
+        // editor fills) downloaded whole: zones, DACT, the event codes of both central stations
+        // (the secondary's SIA codes), options and ANN bus, system programming.
         [Fact]
         public void Serial_DownloadSavedConfiguration()
         {
@@ -273,6 +277,9 @@ namespace Tests
                 Press(frm, "btnDownloadToPanel");
                 Assert.Contains("Zone data downloaded.", Lines(frm));
                 Assert.Contains("Communicator and Event Codes downloaded.", Lines(frm));
+                Assert.Contains("Event code data downloaded.", Lines(frm));
+                Assert.Contains("System configuration download completed successfully.", Lines(frm));
+                Assert.DoesNotContain("Download failed.", Lines(frm));
             });
         }
 
@@ -294,6 +301,19 @@ namespace Tests
                 Connect(frm);
                 Press(frm, "btnCommand");
             });
+        }
+
+        // Rule: a 9200 customer connects to a panel whose product ID names the 9200UD (the
+        // six-character panel name); the panel's jobs are open.
+        [Fact]
+        public void Serial_9200_Connects()
+        {
+            Run(NewCustomer("Ser", "1234", "198 Pt Addr."), StartPanel("serial", "9200UD40", "9200_4.0.xml"), false, frm =>
+            {
+                Press(frm, "btnConnectOnUpDown");
+                Assert.Contains("Panel name 9200UD.   Panel firmware version 40.", Lines(frm));
+                Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+            }, "198 Pt Addr.");
         }
 
         // Job: over a modem (the Hayes dialogue: init string, ATDT, CONNECT): secret code, product

@@ -72,7 +72,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 32, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 33, 'Communication Path1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 34, 'Phone number', '' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 35, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 35, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 5;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) VALUES (5, 3, 35, 'communication format', 'SIA:15;Contact ID:14;4+2 Standard:1');
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 36, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 37, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 38, 'Test start time', '0000' FROM PanelRevisionInfo;
@@ -280,9 +281,9 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 236, 'KeyZones', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 237, 'AllZones', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 238, 'RemoteSync', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 239, 'Aux1Settings', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 240, 'Aux2Settings', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 241, 'Aux3Settings', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 239, 'Aux1Settings', 'False:0;True:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 240, 'Aux2Settings', 'False:0;True:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 241, 'Aux3Settings', 'False:0;True:1' FROM PanelRevisionInfo;
 -- Device types: the codes and names of Constants.DeviceTypeCodes, per revision as many as its type tables hold.
 INSERT INTO DeviceTypes (PanelRevisionId, DeviceTypeCode, DeviceTypeDescription, IsExists, CustomType, InputOrOutputType, DeviceType) SELECT PanelRevisionId, 0, 'Pull Station', 1, 0, 0, 1 FROM PanelRevisionInfo WHERE PanelRevisionId IN (4, 5, 6, 7, 8, 9, 10);
 INSERT INTO DeviceTypes (PanelRevisionId, DeviceTypeCode, DeviceTypeDescription, IsExists, CustomType, InputOrOutputType, DeviceType) SELECT PanelRevisionId, 1, 'User Defined Monitor 1', 1, 1, 0, 1 FROM PanelRevisionInfo WHERE PanelRevisionId IN (4, 5, 6, 7, 8, 9, 10);

@@ -489,9 +489,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
 
-                    // The payload is set to null and then tested right away, so every pass through
-                    // this loop returns -1 before anything is sent.
-                    byteResponseFromPack = null;
+                    byteResponseFromPack = pack.createPointProgrammingDataPacket(intIndex, intPointId, pointCheck);
                     if (byteResponseFromPack == null)
                         return -1;
 

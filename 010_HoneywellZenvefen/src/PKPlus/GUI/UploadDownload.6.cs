@@ -63,7 +63,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     else
                         intLoopNo = 1;
 
-                    byteResponseFromPack = null;
+                    byteResponseFromPack = pack.createPointProgrammingDataPacket(i, intRequestType, i);
                     if (byteResponseFromPack == null)
                         return -1;
 
@@ -170,7 +170,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         else
                             intLoopNo = 1;
 
-                        byteResponseFromPack = null;
+                        byteResponseFromPack = pack.createPointProgrammingDataPacketLoop2(i + 4, intRequestType, intLoopNo);
                         if (byteResponseFromPack == null)
                             return -1;
 

@@ -853,7 +853,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         return -2;
                     }
-                    else if (byteResponseFromPanel[12].ToString() == "0")
+                    else if (byteResponseFromPanel[12].ToString() == "0" || byteResponseFromPanel[12] == 0x06)
                     {
                         return 0;
                     }

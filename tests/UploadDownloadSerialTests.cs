@@ -256,13 +256,10 @@ namespace Tests
             });
         }
 
-        // Job: the customer's saved configuration (factory defaults, the zone messages the zone
-        // editor fills) downloaded whole: zones, DACT, the event codes of both central stations
-        // (the secondary's SIA codes), options and ANN bus, system programming.
-        [Fact]
-        public void Serial_DownloadSavedConfiguration()
+        // The customer's saved configuration: the 9600 (4.0) factory defaults, the zone messages
+        // the zone editor fills.
+        private static void SaveConfiguration(int intCustomerId)
         {
-            int intCustomerId = NewCustomer("Ser", "1234");
             Manager objManager = new Manager();
             FACP objSaved = FacpObject.CreatePanelObject(1, 40);
             objSaved.intRevisionID = 5;
@@ -271,6 +268,16 @@ namespace Tests
             foreach (var zone in objSaved.systemConfigData.inputOutput.zone)
                 zone.zoneMessage.strFeatureValue = "2";
             Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objSaved));
+        }
+
+        // Job: the customer's saved configuration (factory defaults, the zone messages the zone
+        // editor fills) downloaded whole: zones, DACT, the event codes of both central stations
+        // (the secondary's SIA codes), options and ANN bus, system programming.
+        [Fact]
+        public void Serial_DownloadSavedConfiguration()
+        {
+            int intCustomerId = NewCustomer("Ser", "1234");
+            SaveConfiguration(intCustomerId);
             Run(intCustomerId, StartPanel("serial"), false, frm =>
             {
                 Connect(frm);
@@ -280,6 +287,24 @@ namespace Tests
                 Assert.Contains("Event code data downloaded.", Lines(frm));
                 Assert.Contains("System configuration download completed successfully.", Lines(frm));
                 Assert.DoesNotContain("Download failed.", Lines(frm));
+            });
+        }
+
+        // Job: Download Points: the saved configuration's point programming (both loops) and
+        // custom data sent to the panel, each packet acknowledged.
+        [Fact]
+        public void Serial_DownloadPoints()
+        {
+            int intCustomerId = NewCustomer("Ser", "1234");
+            SaveConfiguration(intCustomerId);
+            Run(intCustomerId, StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnPointData");
+                Assert.Contains("Point programming data for loop 1 downloaded.", Lines(frm));
+                Assert.Contains("Point programming data for loop 2 downloaded.", Lines(frm));
+                Assert.Contains("Custom data downloaded.", Lines(frm));
+                Assert.DoesNotContain("Point download failed.", Lines(frm));
             });
         }
 

@@ -24,6 +24,29 @@ namespace Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
+        // The ES200 (revision 8) factory default configuration.
+        static FACP FactoryDefaultEs200(Manager objManager)
+        {
+            FACP objFacp = FacpObject.CreatePanelObject(5, 1);
+            objFacp.intRevisionID = 8;
+            Assert.Equal(0, objManager.getFeatureValueMap(8));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            return objFacp;
+        }
+
+        // What CustomerDetail and CompareFiles hold when CompareFiles opens the screen on the
+        // customer's "Saved" and "Changed" configurations.
+        static void CompareSavedWithChanged(Manager objManager, Customer objCustomer)
+        {
+            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
+            if (CustomerDetail.udtMessages.Count < 3)
+                CustomerDetail.udtMessages.AddRange(new[] { "", "", "Factory Default" });
+            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
+            CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
+            CompareFiles.strFirstCustomerConfiguration = "Saved";
+            CompareFiles.strSecondCustomerConfiguration = "Changed";
+        }
+
         // Job: compare two saved addressable configurations that differ in the panel id and the
         // message of zone 1; the grids mark those rows only and the print lists hold exactly
         // those values.
@@ -38,24 +61,14 @@ namespace Tests
             Assert.Equal(0, objCustomer.SaveCustomer());
 
             Manager objManager = new Manager();
-            FACP objFacp = FacpObject.CreatePanelObject(5, 1);
-            objFacp.intRevisionID = 8;
-            Assert.Equal(0, objManager.getFeatureValueMap(8));
-            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            FACP objFacp = FactoryDefaultEs200(objManager);
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
             string strPanelId = objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc;
             objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc = "4242";
             objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
 
-            // What CustomerDetail and CompareFiles hold when CompareFiles opens the screen.
-            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
-            if (CustomerDetail.udtMessages.Count < 3)
-                CustomerDetail.udtMessages.AddRange(new[] { "", "", "Factory Default" });
-            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
-            CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
-            CompareFiles.strFirstCustomerConfiguration = "Saved";
-            CompareFiles.strSecondCustomerConfiguration = "Changed";
+            CompareSavedWithChanged(objManager, objCustomer);
 
             using (Form frmOwner = new Form())
             using (frmCompareResults frmCompare = new frmCompareResults())
@@ -97,10 +110,7 @@ namespace Tests
             Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Five", PanelType = "FacpES200", PhoneNumber = "5550198" };
             Assert.Equal(0, objCustomer.SaveCustomer());
             Manager objManager = new Manager();
-            FACP objFacp = FacpObject.CreatePanelObject(5, 1);
-            objFacp.intRevisionID = 8;
-            Assert.Equal(0, objManager.getFeatureValueMap(8));
-            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            FACP objFacp = FactoryDefaultEs200(objManager);
             Device udtModule = objFacp.deviceConfigData.module[1];
             udtModule.LoopId.strFeatureValue = "1";
             udtModule.DeviceAddress.strFeatureValue = udtModule.DeviceAddress.strFeatureValueDesc = "2";
@@ -115,13 +125,7 @@ namespace Tests
             objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
 
-            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
-            if (CustomerDetail.udtMessages.Count < 3)
-                CustomerDetail.udtMessages.AddRange(new[] { "", "", "Factory Default" });
-            CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
-            CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
-            CompareFiles.strFirstCustomerConfiguration = "Saved";
-            CompareFiles.strSecondCustomerConfiguration = "Changed";
+            CompareSavedWithChanged(objManager, objCustomer);
 
             // The main window, whose status line the print writes to, owns the compare screen.
             using (CustomerDetail frmOwner = new CustomerDetail())

@@ -170,8 +170,8 @@ namespace Tests
         {
             FACP objFacp = NewES200(new Manager());
 
-            Assert.Equal("14", objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
-            Assert.Equal("Contact ID", objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValueDesc);
+            Assert.Equal("2", objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
+            Assert.Equal("ADEMCO CONTACT ID", objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValueDesc);
             Assert.Contains("NORTH", objFacp.deviceConfigData.adjectives.Cast<object>());
             // The event index is the device type code: 8 is the heat detector.
             Assert.Equal("Heat", objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[8].EventDescription.strFeatureValueDesc);

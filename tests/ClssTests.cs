@@ -233,23 +233,71 @@ namespace Tests
             Assert.Equal("2", objFacp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue);
         }
 
-        // Rule the CLSS central-station report rests on: the saved configuration of an uploaded ES
-        // panel (marked uploaded, communicator chosen) is read with its descriptions filled.
+        // Job: Reports > CLSS Central Station Report for the selected customer's uploaded ES configuration
+        // (communicator chosen, reporting style Point, primary path POTS, format ADEMCO CONTACT ID):
+        // the configuration is read with its descriptions, the report is generated for the building
+        // and saved where the user says, carrying the configuration's account code and format.
         [Fact]
-        public void AnUploadedEsConfigurationIsReadForTheCentralStationReport()
+        public void CentralStationReportIsWrittenForAnUploadedEsConfiguration()
         {
-            int intCustomerId = SaveEs200Customer("Csr" + Guid.NewGuid().ToString("N").Substring(0, 8), f =>
+            SignIn("technician");
+            string strName = "Csr" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int intCustomerId = SaveEs200Customer(strName, f =>
             {
                 f.systemConfigData.boolUploadedConfig = true;
                 f.systemConfigData.communicatorSettings.centralStation.communicator_index.strFeatureValue = "1";
                 f.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValue = "1";
                 f.systemConfigData.inputOutput.NonAlarmZone.strFeatureValue = "1";
+                f.systemConfigData.communicatorSettings.centralStation.reportingStyle.strFeatureValue = "0";
+                f.systemConfigData.communicatorSettings.primaryCentralStation.COMM_PATHS_TYPE.strFeatureValue = "1";
+                f.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue = "2";
+                f.systemConfigData.communicatorSettings.primaryCentralStation.accountCode.strFeatureValue = "4711";
             });
 
             var objFacp = NewEs200();
             Assert.Equal(0, new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillFACP(intCustomerId, "Saved", ref objFacp));
             Assert.Equal("True", objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc);
             Assert.Equal("True", objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValueDesc);
+
+            string strReport = Path.Combine(NewDir(), "Report.pdf");
+            var main = new CustomerDetail();
+            Ui.Answering(DialogResult.OK, () => main.Show());
+            var grid = (DataGridView)Ui.Field(main, "gridCustomer");
+            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strName).Index;
+            grid.ClearSelection();
+            grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
+            Ui.Call(main, "gridCustomer_CellClick", grid, new DataGridViewCellEventArgs(1, intRow));
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            try
+            {
+                Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "clss_centralStationReportToolStripMenuItem")).PerformClick(), form =>
+                {
+                    Func<string, ComboBox> combo = n => (ComboBox)form.Controls.Find(n, true).First();
+                    FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
+                    if (form is CentralStationCLSS)
+                    {
+                        combo("CboBuildings").SelectedIndex = 0;
+                        combo("CboBrandType").SelectedIndex = 1;
+                        combo("CboReportType").SelectedIndex = combo("CboReportType").FindStringExact("PDF File");
+                        ((Button)form.Controls.Find("BtnGenerate", true).First()).PerformClick();
+                        if (form.Visible)
+                            ((Button)form.Controls.Find("BtnCancel", true).First()).PerformClick();
+                    }
+                    else if (objDialog != null)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strReport;
+                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
+                    }
+                    else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
+                        form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "No" ? 0 : 1).First().PerformClick();
+                });
+            }
+            finally { main.Close(); }
+
+            string strText = File.ReadAllText(strReport);
+            Assert.StartsWith("%PDF", strText);
+            Assert.Contains("Account number: 4711", strText);
+            Assert.Contains("signalFormat: ADEMCO CONTACT ID", strText);
         }
 
         static Honeywell.Zenvefen.PKPlus.Panel.FACP NewEs200()

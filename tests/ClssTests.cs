@@ -40,6 +40,9 @@ namespace Tests
 
         public ClssTests(CloudTests.CloudService service)
         {
+            // The program's UI thread runs with the WinForms context (Application.Run), so the
+            // progress form's worker reports and closes it on that thread; xunit wraps this one.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         static object Call(object target, string name, params object[] args)

@@ -932,37 +932,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // choose by panel type.
             if (!bIsAddressable)
             {
-                generateMS5Reports("Saved");
+                generateMS5Reports("Saved", 0);
                 return;
             }
             // The configuration rows are written for type 0, the value at the program's start; a
             // print run before leaves its own type set, as the other report handlers set theirs.
             Honeywell.Zenvefen.PKPlus.Panel.FACP.iReportType = 0;
             generatePkPlusReports("Saved");
-        }
-
-        /// <summary>
-        /// Writes the strConfigurationType configuration of the selected conventional customer as a
-        /// PDF: the XML that Report writes for it goes through the conventional report library as
-        /// its configuration report (type 0).
-        /// </summary>
-        private void generateMS5Reports(string strConfigurationType)
-        {
-            Report objReport = new Report();
-            string strDateConfig = "";
-            int intCustomerId = Int32.Parse(gridCustomer.Rows[gridCustomer.SelectedCells[0].RowIndex].Cells["ColCustomerId"].Value.ToString());
-            int intStatus = objReport.catchCustomerData(intCustomerId, strConfigurationType, ref strDateConfig);
-            if (intStatus == -2)
-            {
-                MessageBox.Show("Configuration does not exist for the selected customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
-            Directory.CreateDirectory(@"C:\FS-Tools\ReportsConventional\PDFs");
-            string strPdf = @"C:\FS-Tools\ReportsConventional\PDFs\" + tbxFirstName.Text.Trim() + "_" + (strDateConfig.Trim() + "_" + DateTime.Now).Replace("/", "_").Replace(":", "_") + ".pdf";
-            if (intStatus != 0 || !MS5Report.MS5ReportLib.GenerateReportForUploadDownload(Report.strXMLFileName, strPdf, 0))
-            {
-                MessageBox.Show("Problem generating report for current customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
         }
 
         #endregion

@@ -1016,15 +1016,25 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         /// <summary>
         /// Writes the zone / event code map of the selected conventional customer's
-        /// strConfigurationType configuration as a PDF: the XML that Report writes for it (report
-        /// type 5) goes through the conventional report library.
+        /// strConfigurationType configuration as a PDF (report type 5).
         /// </summary>
         private void generateZoneEventCodeMapReports(string strConfigurationType)
+        {
+            generateMS5Reports(strConfigurationType, 5);
+        }
+
+        /// <summary>
+        /// Writes the strConfigurationType configuration of the selected conventional customer as a
+        /// PDF: the XML that Report writes for it goes through the conventional report library as
+        /// report type iReportType (0 the configuration, 5 the zone / event code map).
+        /// </summary>
+        private void generateMS5Reports(string strConfigurationType, int iReportType)
         {
             Report objReport = new Report();
             string strDateConfig = "";
             int intCustomerId = Int32.Parse(gridCustomer.Rows[gridCustomer.SelectedCells[0].RowIndex].Cells["ColCustomerId"].Value.ToString());
-            int intStatus = objReport.catchCustomerDataZoneEventCodeMap(intCustomerId, strConfigurationType, ref strDateConfig);
+            int intStatus = iReportType == 5 ? objReport.catchCustomerDataZoneEventCodeMap(intCustomerId, strConfigurationType, ref strDateConfig)
+                : objReport.catchCustomerData(intCustomerId, strConfigurationType, ref strDateConfig);
             if (intStatus == -2)
             {
                 MessageBox.Show("Configuration does not exist for the selected customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1032,7 +1042,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             Directory.CreateDirectory(@"C:\FS-Tools\ReportsConventional\PDFs");
             string strPdf = @"C:\FS-Tools\ReportsConventional\PDFs\" + tbxFirstName.Text.Trim() + "_" + (strDateConfig.Trim() + "_" + DateTime.Now).Replace("/", "_").Replace(":", "_") + ".pdf";
-            if (intStatus != 0 || !MS5Report.MS5ReportLib.GenerateReportForUploadDownload(Report.strXMLFileName, strPdf, 5))
+            if (intStatus != 0 || !MS5Report.MS5ReportLib.GenerateReportForUploadDownload(Report.strXMLFileName, strPdf, iReportType))
             {
                 MessageBox.Show("Problem generating report for current customer.", "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -33,8 +33,9 @@ namespace Tests
     /// run it behind their progress form.
     /// </summary>
     [Collection("Clss")]
-    public class ClssTests : IClassFixture<CloudTests.CloudService>
+    public class ClssTests : IClassFixture<CloudTests.CloudService>, IDisposable
     {
+        readonly System.Threading.SynchronizationContext objContextBefore = System.Threading.SynchronizationContext.Current;
         static readonly byte[] Bytes = Enumerable.Range(0, 2000).Select(i => (byte)(i * 3)).ToArray();
         static readonly string[] TokenFiles = { "offline.token", "cloudCallAccessToken.token", "refresh.token" };
 
@@ -43,6 +44,12 @@ namespace Tests
             // The program's UI thread runs with the WinForms context (Application.Run), so the
             // progress form's worker reports and closes it on that thread; xunit wraps this one.
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        // The tests after these run on the context they had.
+        public void Dispose()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(objContextBefore);
         }
 
         static object Call(object target, string name, params object[] args)

@@ -39,17 +39,47 @@ namespace Tests
         static readonly byte[] Bytes = Enumerable.Range(0, 2000).Select(i => (byte)(i * 3)).ToArray();
         static readonly string[] TokenFiles = { "offline.token", "cloudCallAccessToken.token", "refresh.token" };
 
+        readonly ThreadContext objContext = new ThreadContext();
+
         public ClssTests(CloudTests.CloudService service)
         {
             // The program's UI thread runs with the WinForms context (Application.Run), so the
-            // progress form's worker reports and closes it on that thread; xunit wraps this one.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // progress form's worker reports and closes it on that thread. Mono's own WinForms context
+            // posts to the thread that first made a control, which in xunit is seldom this one.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(objContext);
         }
 
         // The tests after these run on the context they had.
         public void Dispose()
         {
             System.Threading.SynchronizationContext.SetSynchronizationContext(objContextBefore);
+            objContext.Dispose();
+        }
+
+        // Posts to a control made on the thread that makes the context, as the WinForms context does on Windows.
+        sealed class ThreadContext : System.Threading.SynchronizationContext, IDisposable
+        {
+            readonly Control objControl = new Control();
+
+            public ThreadContext()
+            {
+                objControl.CreateControl();
+            }
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                objControl.BeginInvoke(d, new[] { state });
+            }
+
+            public override void Send(System.Threading.SendOrPostCallback d, object state)
+            {
+                objControl.Invoke(d, new[] { state });
+            }
+
+            public void Dispose()
+            {
+                objControl.Dispose();
+            }
         }
 
         static object Call(object target, string name, params object[] args)

@@ -40,6 +40,7 @@ namespace Tests
 
             SystemInformation frmConfiguration = new SystemInformation();
             frmConfiguration.writeMessage("Pages", "5550100", "Downloaded", objCustomer.CustomerID, (int)objRevision.lngPanelRevisionID);
+            SystemInformation.boolUploadedFilesExist = false; // as the main window's Configure does
             frmConfiguration.Show();
             Application.DoEvents();
             Assert.False((bool)Ui.Field(frmConfiguration, "bErrorFlag"));
@@ -275,6 +276,7 @@ namespace Tests
 
             SystemInformation frmConfiguration = new SystemInformation();
             frmConfiguration.writeMessage("Fresh", "", "Factory Default", objCustomer.CustomerID, (int)objRevision.lngPanelRevisionID);
+            SystemInformation.boolUploadedFilesExist = false; // as the main window's Configure does
             frmConfiguration.Show();
             Application.DoEvents();
             return frmConfiguration;

@@ -33,27 +33,28 @@ namespace Tests
     /// run it behind their progress form.
     /// </summary>
     [Collection("Clss")]
-    public class ClssTests : IClassFixture<CloudTests.CloudService>, IDisposable
+    public class ClssTests : IClassFixture<CloudTests.CloudService>
     {
-        readonly System.Threading.SynchronizationContext objContextBefore = System.Threading.SynchronizationContext.Current;
         static readonly byte[] Bytes = Enumerable.Range(0, 2000).Select(i => (byte)(i * 3)).ToArray();
         static readonly string[] TokenFiles = { "offline.token", "cloudCallAccessToken.token", "refresh.token" };
 
-        readonly ThreadContext objContext = new ThreadContext();
-
         public ClssTests(CloudTests.CloudService service)
         {
-            // The program's UI thread runs with the WinForms context (Application.Run), so the
-            // progress form's worker reports and closes it on that thread. Mono's own WinForms context
-            // posts to the thread that first made a control, which in xunit is seldom this one.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(objContext);
         }
 
-        // The tests after these run on the context they had.
-        public void Dispose()
+        // Runs the action as the program's UI thread runs (Application.Run, WinForms context), so the
+        // progress form's worker reports and closes it on this thread. Mono's own WinForms context
+        // posts to the thread that first made a control, which in xunit is seldom the test's; the
+        // thread gets its earlier context back.
+        static void OnThisThread(Action action)
         {
-            System.Threading.SynchronizationContext.SetSynchronizationContext(objContextBefore);
-            objContext.Dispose();
+            System.Threading.SynchronizationContext objBefore = System.Threading.SynchronizationContext.Current;
+            using (ThreadContext objContext = new ThreadContext())
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(objContext);
+                try { action(); }
+                finally { System.Threading.SynchronizationContext.SetSynchronizationContext(objBefore); }
+            }
         }
 
         // Posts to a control made on the thread that makes the context, as the WinForms context does on Windows.
@@ -255,12 +256,15 @@ namespace Tests
             };
             try
             {
-                selectRow();
-                Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
-                selectRow();
-                Ui.Dialogs(() => ((Button)Ui.Field(main, "btnDelete")).PerformClick(), answer);
-                boolDownload = true;
-                Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
+                OnThisThread(() =>
+                {
+                    selectRow();
+                    Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
+                    selectRow();
+                    Ui.Dialogs(() => ((Button)Ui.Field(main, "btnDelete")).PerformClick(), answer);
+                    boolDownload = true;
+                    Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
+                });
             }
             finally { main.Close(); }
 
@@ -310,7 +314,7 @@ namespace Tests
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             try
             {
-                Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "clss_centralStationReportToolStripMenuItem")).PerformClick(), form =>
+                OnThisThread(() => Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "clss_centralStationReportToolStripMenuItem")).PerformClick(), form =>
                 {
                     Func<string, ComboBox> combo = n => (ComboBox)form.Controls.Find(n, true).First();
                     FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
@@ -330,7 +334,7 @@ namespace Tests
                     }
                     else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
                         form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "No" ? 0 : 1).First().PerformClick();
-                });
+                }));
             }
             finally { main.Close(); }
 

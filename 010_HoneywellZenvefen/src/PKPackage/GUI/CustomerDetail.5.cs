@@ -302,7 +302,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             //fill data for imported 200pc object for Centralstation 8.
             FillDataForImportedOldDB(ref udtFACPL);
             bool duplicate_customer = false;
-            // A customer counts as a duplicate only if its ID is already shown in the grid. A
+            // A customer counts as a duplicate only if its ID is already shown in the grid on an
+            // addressable row (conventional customers are numbered in their own database). A
             // customer that is stored but not loaded into the grid will not match. Rows whose
             // ColCustomerId cell is null, such as the new-row placeholder, are skipped before
             // Convert.ToInt32 runs.
@@ -310,8 +311,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 if (gridCustomer.Rows[i].Cells["ColCustomerId"].Value != null && udtCustomerL.CustomerID == Convert.ToInt32(gridCustomer.Rows[i].Cells["ColCustomerId"].Value.ToString()))
                 {
-                    duplicate_customer = true;
-                    break;
+                    string strRowPanelType = "";
+                    GetPanelName(i, ref strRowPanelType);
+                    if (objManagerAddressable.isAddressablePanel(strRowPanelType))
+                    {
+                        duplicate_customer = true;
+                        break;
+                    }
                 }
             }
             if (duplicate_customer)

@@ -42,44 +42,20 @@ namespace Tests
         {
         }
 
-        // Runs the action as the program's UI thread runs (Application.Run, WinForms context), so the
-        // progress form's worker reports and closes it on this thread. Mono's own WinForms context
-        // posts to the thread that first made a control, which in xunit is seldom the test's; the
-        // thread gets its earlier context back.
+        // Runs the action as the program's UI thread runs it: the progress form's worker reports and
+        // closes the form through the WinForms context, which Mono posts to the control of the
+        // thread that first made one (the program's UI thread; in xunit, seldom the test's). For the
+        // action that control is one of this thread.
         static void OnThisThread(Action action)
         {
-            System.Threading.SynchronizationContext objBefore = System.Threading.SynchronizationContext.Current;
-            using (ThreadContext objContext = new ThreadContext())
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(objContext);
-                try { action(); }
-                finally { System.Threading.SynchronizationContext.SetSynchronizationContext(objBefore); }
-            }
-        }
-
-        // Posts to a control made on the thread that makes the context, as the WinForms context does on Windows.
-        sealed class ThreadContext : System.Threading.SynchronizationContext, IDisposable
-        {
-            readonly Control objControl = new Control();
-
-            public ThreadContext()
+            FieldInfo objField = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            object objBefore = objField?.GetValue(null);
+            using (Control objControl = new Control())
             {
                 objControl.CreateControl();
-            }
-
-            public override void Post(System.Threading.SendOrPostCallback d, object state)
-            {
-                objControl.BeginInvoke(d, new[] { state });
-            }
-
-            public override void Send(System.Threading.SendOrPostCallback d, object state)
-            {
-                objControl.Invoke(d, new[] { state });
-            }
-
-            public void Dispose()
-            {
-                objControl.Dispose();
+                objField?.SetValue(null, objControl);
+                try { action(); }
+                finally { objField?.SetValue(null, objBefore); }
             }
         }
 

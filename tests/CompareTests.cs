@@ -39,10 +39,7 @@ namespace Tests
         static void CompareSavedWithChanged(Manager objManager, Customer objCustomer)
         {
             Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
-            // The messages the main window reads at its start (its load appends them to this list).
-            string strMessage = "";
-            CustomerDetail.udtMessages.Clear();
-            Assert.Equal(0, Honeywell.Zenvefen.PKPackage.Panel.Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage));
+            Assert.Equal(0, Ui.LoadMessages());
             CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
             CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
             CompareFiles.strFirstCustomerConfiguration = "Saved";

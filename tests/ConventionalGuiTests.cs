@@ -19,9 +19,7 @@ namespace Tests
         static ConventionalGuiTests()
         {
             RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);
-            string strMessage = "";
-            CustomerDetail.udtMessages.Clear();
-            Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage);
+            Ui.LoadMessages();
         }
 
         static object Call(object target, string name, params object[] args)

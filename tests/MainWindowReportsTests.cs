@@ -25,9 +25,7 @@ namespace Tests
         static MainWindowReportsTests()
         {
             RuntimeHelpers.RunClassConstructor(typeof(ConventionalTests).TypeHandle);
-            string strMessage = "";
-            CustomerDetail.udtMessages.Clear();
-            Manager.fetchMessages(ref CustomerDetail.udtMessages, ref strMessage);
+            Ui.LoadMessages();
         }
 
         // The texts of the message boxes Accept answered since the last MenuReports began.

@@ -64,6 +64,14 @@ namespace Tests
                 throw error;
         }
 
+        // Reads the messages the main window reads at its start into its static list (its load appends them).
+        public static int LoadMessages()
+        {
+            string strMessage = "";
+            Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.udtMessages.Clear();
+            return Honeywell.Zenvefen.PKPackage.Panel.Manager.fetchMessages(ref Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.udtMessages, ref strMessage);
+        }
+
         // Answers every modal form (message boxes, dialogs) raised while the action runs with the given result.
         public static void Answering(DialogResult result, Action action)
         {

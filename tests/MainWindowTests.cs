@@ -158,6 +158,31 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: one mouse click on another customer's row (the grid's own mouse handling, which under
+        // Mono raises CellClick before it selects the row) makes that customer the selected one.
+        [Fact]
+        public void OneClickOnAnotherRow_SelectsThatCustomer()
+        {
+            string strA = NewName("ClkA"), strB = NewName("ClkB");
+            AddAddressable(strA);
+            int intIdB = AddAddressable(strB);
+            CustomerDetail form = Open();
+            try
+            {
+                ClickRow(form, RowOf(form, strA));
+                DataGridView grid = Grid(form);
+                grid.FirstDisplayedScrollingRowIndex = RowOf(form, strB);
+                System.Drawing.Rectangle rect = grid.GetCellDisplayRectangle(1, RowOf(form, strB), false);
+                MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, rect.X + 5, rect.Y + 5, 0);
+                Ui.Call(grid, "OnMouseDown", args);
+                Ui.Call(grid, "OnMouseUp", args);
+                Assert.Equal(intIdB, CustomerDetail.intCustId);
+                Assert.Equal(intIdB.ToString(), Ui.Field(form, "strSelectedCustomer"));
+                Assert.Equal(strB, Control<TextBox>(form, "tbxFirstName").Text);
+            }
+            finally { form.Close(); }
+        }
+
         // Job: Duplicate starts a new customer from the selected one's fields; Save stores the copy.
         // Delete (answered Yes) removes a customer from its own database: the addressable copy and
         // a conventional customer.

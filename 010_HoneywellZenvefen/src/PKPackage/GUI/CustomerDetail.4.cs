@@ -597,6 +597,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // clicks, which are rejected only afterwards.
             tbxSearchOnCustomer.Text = "";
             string PanelName = null;
+            // Under Mono the grid raises CellClick before it selects the clicked row, which the helper reads.
+            if (e.RowIndex >= 0)
+                gridCustomer.CurrentCell = gridCustomer[e.ColumnIndex, e.RowIndex];
             gridCustomerCellClickHelper();
 
             // Header clicks have a row index of -1.

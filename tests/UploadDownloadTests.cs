@@ -58,13 +58,13 @@ namespace Tests
             objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
             if (boolSaved)
             {
-                // A saved configuration: factory defaults and the zone messages the zone editor fills.
+                // A saved configuration: factory defaults (their zone messages too) but the message
+                // of zone 3.
                 FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
                 objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
                 Assert.Equal(0, objManager.getFeatureValueMap(objSaved.intRevisionID));
                 objManager.fillFacpWithFactoryDefaults(ref objSaved);
-                foreach (var zone in objSaved.systemConfigData.inputOutput.zone)
-                    zone.zoneMessage.strFeatureValue = "2";
+                objSaved.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue = "2";
                 // A detector past the 25th slot of its point packet, labelled.
                 objSaved.deviceConfigData.detector[40].DeviceAddress.strFeatureValue = "41";
                 objSaved.deviceConfigData.detector[40].DeviceTypeDescription.strFeatureValue = "2";
@@ -115,9 +115,10 @@ namespace Tests
             Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
         }
 
-        // Jobs: download the saved configuration over IP once connected, by section (zones) and
-        // all of it (every section, points included); the panel acknowledges each packet. Then the
-        // whole configuration uploaded and saved: the panel gives back the zones and points it was sent.
+        // Jobs: download the saved configuration (factory defaults) over IP once connected, by
+        // section (zones) and all of it (every section, points included); the panel acknowledges
+        // each packet. Then the whole configuration uploaded and saved: the panel gives back the
+        // zones and points it was sent.
         [Fact]
         public void IP_DownloadZonesAndAll_ThenUploadAll()
         {
@@ -138,7 +139,7 @@ namespace Tests
             Assert.Contains("Zone data uploaded.", Messages());
             Assert.Contains("Uploaded data saved.", Messages());
             FACP objUploaded = frmScreen.pack.udtFACP;
-            Assert.All(objUploaded.systemConfigData.inputOutput.zone, z => Assert.Equal("2", z.zoneMessage.strFeatureValue));
+            Assert.Equal(objUploaded.systemConfigData.inputOutput.zone.Select((z, i) => i == 3 ? "2" : "0"), objUploaded.systemConfigData.inputOutput.zone.Select(z => z.zoneMessage.strFeatureValue));
             Assert.Equal("41", objUploaded.deviceConfigData.detector[40].DeviceAddress.strFeatureValue);
             Assert.Equal("LOBBY", objUploaded.deviceConfigData.detector[40].CustomLabel.strFeatureValue);
             Assert.Null(objUploaded.deviceConfigData.detector[39].DeviceAddress.strFeatureValue);

@@ -100,6 +100,39 @@ namespace Tests
             }
         }
 
+        // Job: compare two ES200 configurations whose test time differs, stored where the ES central
+        // station page writes it (08:30 and 14:15): the comparison lists it and its grid row differs.
+        [Fact]
+        public void Compare_Es200TestTimes_ListsTheDifference()
+        {
+            Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Time", PanelType = "FacpES200", PhoneNumber = "5550197" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = FactoryDefaultEs200(objManager);
+            objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValue = objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValueDesc = "0830";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValue = objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValueDesc = "1415";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            CompareSavedWithChanged(objManager, objCustomer);
+
+            using (Form frmOwner = new Form())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                frmCompare.Owner = frmOwner;
+                frmCompare.Show();
+
+                SystemInformationV4 udtSystem = Assert.Single(frmCompareResults.udtArrayListSystemInfo.Cast<SystemInformationV4>());
+                Assert.Equal("Test Start Time", udtSystem.strFeatureVal);
+                Assert.Equal("08:30", udtSystem.strFeatureValDesc1);
+                Assert.Equal("14:15", udtSystem.strFeatureValDesc2);
+                DataGridView gridSystemConfig = Field<DataGridView>(frmCompare, "gridSystemConfig");
+                int intRow = (int)Assert.Single(Field<ArrayList>(frmCompare, "arlSystemConfigDifferIndex").Cast<object>());
+                Assert.Equal("Test Start Time", gridSystemConfig[0, intRow].Value.ToString().Trim());
+                Assert.Equal(new object[] { "08:30", "14:15" }, new[] { gridSystemConfig[1, intRow].Value, gridSystemConfig[2, intRow].Value });
+            }
+        }
+
         // Job: two ES200 configurations from the factory defaults that differ in PAS, relay 1, NAC 1,
         // a module and a zone: the comparison lists all five and Differences > Print puts them in
         // the PDF.

@@ -286,6 +286,16 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
 
                 strFeatureVal = "Test Start Time";
+                // The ES series keep the test time in the central station settings, where the ES
+                // central station page writes it; the primary station's start time stays at its
+                // default there.
+                FeatureMap udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
+                FeatureMap udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
+                if (objFacp1 is FacpES200 || objFacp1 is FacpES50 || objFacp1 is FacpES1000)
+                {
+                    udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.centralStation.test_time;
+                    udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.centralStation.test_time;
+                }
 
                 // String.Insert returns a new string and this result is not stored. The comparison
                 // below therefore uses the raw values without a colon.
@@ -300,7 +310,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
 
                 // The raw start times are compared, so "0830" and "830" are reported as different.
-                if(objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue != objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue)
+                if(udtTestTime1.strFeatureValue != udtTestTime2.strFeatureValue)
                 {
                     SystemInformationV4 oSystemInformationV4 = new SystemInformationV4();
                     oSystemInformationV4.strFeatureDesc = strFeatureDesc;
@@ -311,19 +321,19 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     // catch then shows the raw value instead.
                     try
                     {
-                        oSystemInformationV4.strFeatureValDesc1 = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue.Insert(2,":");
+                        oSystemInformationV4.strFeatureValDesc1 = udtTestTime1.strFeatureValue.Insert(2,":");
                     }
                     catch(Exception ex)
                     {
-                        oSystemInformationV4.strFeatureValDesc1 = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue;
+                        oSystemInformationV4.strFeatureValDesc1 = udtTestTime1.strFeatureValue;
                     }
                     try
                     {
-                        oSystemInformationV4.strFeatureValDesc2 = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue.Insert(2,":");
+                        oSystemInformationV4.strFeatureValDesc2 = udtTestTime2.strFeatureValue.Insert(2,":");
                     }
                     catch (Exception ex)
                     {
-                        oSystemInformationV4.strFeatureValDesc2 = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue;
+                        oSystemInformationV4.strFeatureValDesc2 = udtTestTime2.strFeatureValue;
                     }
                     udtCompareResults.Add(oSystemInformationV4);
                 }

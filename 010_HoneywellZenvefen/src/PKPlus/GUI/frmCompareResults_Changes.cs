@@ -329,29 +329,38 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                 }
                 gridSystemConfig[0, iRow].Value = strChangedPrefix + "Test Start Time";
+                // The ES series keep the test time in the central station settings, where the ES
+                // central station page writes it.
+                FeatureMap udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
+                FeatureMap udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
+                if (objFacp1 is FacpES200 || objFacp1 is FacpES50 || objFacp1 is FacpES1000)
+                {
+                    udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.centralStation.test_time;
+                    udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.centralStation.test_time;
+                }
                 try
                 {
                     // Both null and empty are guarded because Insert would throw on null and go
                     // out of range on an empty string. When a side is skipped, its cell stays
                     // blank.
-                    if ((objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue != null) && (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue != ""))
+                    if ((udtTestTime1.strFeatureValue != null) && (udtTestTime1.strFeatureValue != ""))
                     {
                         // The stored time is shown with a colon after the first two characters.
                         // For example, "0830" is shown as "08:30". Values shorter than two
                         // characters would make Insert throw ArgumentOutOfRangeException, which
                         // only the outer catch handles.
-                        gridSystemConfig[1, iRow].Value = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue.Insert(
+                        gridSystemConfig[1, iRow].Value = udtTestTime1.strFeatureValue.Insert(
                             (2), ":");
                     }
-                    if ((objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue != "") && (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue != null))
+                    if ((udtTestTime2.strFeatureValue != "") && (udtTestTime2.strFeatureValue != null))
                     {
-                        gridSystemConfig[2, iRow].Value = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue.Insert(
+                        gridSystemConfig[2, iRow].Value = udtTestTime2.strFeatureValue.Insert(
                             (2), ":");
                     }
 
                     // The comparison uses the raw strFeatureValue, not the formatted cell text.
                     // This differs from the other rows, which compare strFeatureValueDesc.
-                    if (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue == objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime.strFeatureValue)
+                    if (udtTestTime1.strFeatureValue == udtTestTime2.strFeatureValue)
                     {
                         arlSystemConfigSimilarIndex.Add(iRow++);
                         iColorRowCount++;

@@ -134,8 +134,8 @@ namespace Tests
         }
 
         // Job: two ES200 configurations from the factory defaults that differ in PAS, relay 1, NAC 1,
-        // a module and a zone: the comparison lists all five and Differences > Print puts them in
-        // the PDF.
+        // a module, a zone and an event code (Contact ID, which has no restoral): the comparison
+        // lists all six and Differences > Print puts them in the PDF.
         [Fact]
         public void Compare_Es200FactoryDefaults_ListsAndPrintsEveryPart()
         {
@@ -155,6 +155,7 @@ namespace Tests
             objFacp.systemConfigData.inputOutput.nacs[0].nACEnabled.strFeatureValueDesc = "RELAYX";
             udtModule.CustomLabel.strFeatureValue = "GATE";
             objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
+            objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[0].Active.strFeatureValue = "0119";
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
 
             CompareSavedWithChanged(objManager, objCustomer);
@@ -172,6 +173,7 @@ namespace Tests
                 Assert.Contains("NAC1 Enabled=RELAYX", arrSystem);
                 Assert.Contains(frmCompareResults.udtArrayListModules.Cast<ModulesDetectors>(), m => m.strCustomLabel == "GATE");
                 Assert.Contains(frmCompareResults.udtArrayListZones.Cast<Zones>(), z => z.strZoneMessage == "LOBBY");
+                Assert.Equal(new[] { "Pull Station 0115", "Pull Station 0119" }, frmCompareResults.udtArrayistEvents.Cast<EventCodesDiff>().Select(c => c.strEventCodeDesc + " " + c.strActive));
 
                 ((Button)Field<Button>(frmCompare, "btn_Difference")).PerformClick();
                 DateTime dtStart = DateTime.Now.AddSeconds(-1);
@@ -179,7 +181,7 @@ namespace Tests
                 string strPdf = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory(), "*.pdf", System.IO.SearchOption.AllDirectories)
                     .Where(f => System.IO.File.GetLastWriteTime(f) >= dtStart).OrderBy(f => System.IO.File.GetLastWriteTime(f)).Last();
                 string strReport = System.IO.File.ReadAllText(strPdf);
-                foreach (string strValue in new[] { "77", "SUPERVISORY", "RELAYX", "GATE", "LOBBY" })
+                foreach (string strValue in new[] { "77", "SUPERVISORY", "RELAYX", "GATE", "LOBBY", "Pull Station", "0119" })
                     Assert.Contains(strValue, strReport);
             }
         }

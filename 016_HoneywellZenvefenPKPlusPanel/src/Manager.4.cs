@@ -113,7 +113,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         // For one-char formats only the first character is shown, upper-cased.
                         // String.Remove(1) throws on values of length 0 or 1, so those fall into
                         // the catch and are shown whole and upper-cased. For example "ab" shows as
-                        // "A", while "a" shows as "A" through the catch.
+                        // "A", while "a" shows as "A" through the catch. A missing restoral (the ES
+                        // series' event codes have none) goes there too and shows empty.
                         if (bOneCharFormatFacp1 && bOneCharFormatFacp2)
                         {
                             try
@@ -124,7 +125,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception )
                             {
                                 objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objddi1.strRestoral = (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
 
 
@@ -136,7 +137,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception )
                             {
                                 objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objddi2.strRestoral = (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
 
                         }
@@ -160,7 +161,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception )
                             {
                                 objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objddi2.strRestoral = (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
                         }
                         else if (bOneCharFormatFacp1)
@@ -181,7 +182,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             catch (Exception)
                             {
                                 objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objddi1.strRestoral = (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
                         }
                         else

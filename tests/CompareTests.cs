@@ -100,9 +100,42 @@ namespace Tests
             }
         }
 
+        // Job: compare two ES200 configurations whose test time differs, stored where the ES central
+        // station page writes it (08:30 and 14:15): the comparison lists it and its grid row differs.
+        [Fact]
+        public void Compare_Es200TestTimes_ListsTheDifference()
+        {
+            Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Time", PanelType = "FacpES200", PhoneNumber = "5550197" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = FactoryDefaultEs200(objManager);
+            objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValue = objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValueDesc = "0830";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValue = objFacp.systemConfigData.communicatorSettings.centralStation.test_time.strFeatureValueDesc = "1415";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            CompareSavedWithChanged(objManager, objCustomer);
+
+            using (Form frmOwner = new Form())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                frmCompare.Owner = frmOwner;
+                frmCompare.Show();
+
+                SystemInformationV4 udtSystem = Assert.Single(frmCompareResults.udtArrayListSystemInfo.Cast<SystemInformationV4>());
+                Assert.Equal("Test Start Time", udtSystem.strFeatureVal);
+                Assert.Equal("08:30", udtSystem.strFeatureValDesc1);
+                Assert.Equal("14:15", udtSystem.strFeatureValDesc2);
+                DataGridView gridSystemConfig = Field<DataGridView>(frmCompare, "gridSystemConfig");
+                int intRow = (int)Assert.Single(Field<ArrayList>(frmCompare, "arlSystemConfigDifferIndex").Cast<object>());
+                Assert.Equal("Test Start Time", gridSystemConfig[0, intRow].Value.ToString().Trim());
+                Assert.Equal(new object[] { "08:30", "14:15" }, new[] { gridSystemConfig[1, intRow].Value, gridSystemConfig[2, intRow].Value });
+            }
+        }
+
         // Job: two ES200 configurations from the factory defaults that differ in PAS, relay 1, NAC 1,
-        // a module and a zone: the comparison lists all five and Differences > Print puts them in
-        // the PDF.
+        // a module, a zone and an event code (Contact ID, which has no restoral): the comparison
+        // lists all six and Differences > Print puts them in the PDF.
         [Fact]
         public void Compare_Es200FactoryDefaults_ListsAndPrintsEveryPart()
         {
@@ -122,6 +155,7 @@ namespace Tests
             objFacp.systemConfigData.inputOutput.nacs[0].nACEnabled.strFeatureValueDesc = "RELAYX";
             udtModule.CustomLabel.strFeatureValue = "GATE";
             objFacp.systemConfigData.inputOutput.zone[0].zoneMessage.strFeatureValueDesc = "LOBBY";
+            objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[0].Active.strFeatureValue = "0119";
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
 
             CompareSavedWithChanged(objManager, objCustomer);
@@ -139,6 +173,7 @@ namespace Tests
                 Assert.Contains("NAC1 Enabled=RELAYX", arrSystem);
                 Assert.Contains(frmCompareResults.udtArrayListModules.Cast<ModulesDetectors>(), m => m.strCustomLabel == "GATE");
                 Assert.Contains(frmCompareResults.udtArrayListZones.Cast<Zones>(), z => z.strZoneMessage == "LOBBY");
+                Assert.Equal(new[] { "Pull Station 0115", "Pull Station 0119" }, frmCompareResults.udtArrayistEvents.Cast<EventCodesDiff>().Select(c => c.strEventCodeDesc + " " + c.strActive));
 
                 ((Button)Field<Button>(frmCompare, "btn_Difference")).PerformClick();
                 DateTime dtStart = DateTime.Now.AddSeconds(-1);
@@ -146,7 +181,7 @@ namespace Tests
                 string strPdf = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory(), "*.pdf", System.IO.SearchOption.AllDirectories)
                     .Where(f => System.IO.File.GetLastWriteTime(f) >= dtStart).OrderBy(f => System.IO.File.GetLastWriteTime(f)).Last();
                 string strReport = System.IO.File.ReadAllText(strPdf);
-                foreach (string strValue in new[] { "77", "SUPERVISORY", "RELAYX", "GATE", "LOBBY" })
+                foreach (string strValue in new[] { "77", "SUPERVISORY", "RELAYX", "GATE", "LOBBY", "Pull Station", "0119" })
                     Assert.Contains(strValue, strReport);
             }
         }

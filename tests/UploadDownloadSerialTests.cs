@@ -9,6 +9,7 @@ using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Xunit;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace Tests
 {
@@ -21,6 +22,7 @@ namespace Tests
         private Process prcPanel;
         private CustomerDetail frmMain;
         private Action<Unit_Test_Client_Addressable> onTestClient;
+        private Action<SystemInformation> onUploadFiles;
 
         static UploadDownloadSerialTests()
         {
@@ -36,6 +38,7 @@ namespace Tests
             if (prcPanel != null && !prcPanel.HasExited)
                 prcPanel.Kill();
             Connectionsettings.iFlagForAddressableCommunication = 1;
+            SystemInformation.boolUploadedFilesExist = false;
         }
 
         private static string Root()
@@ -118,6 +121,11 @@ namespace Tests
                     try { onTestClient((Unit_Test_Client_Addressable)f); }
                     finally { f.Close(); }
                 }
+                else if (f is SystemInformation && onUploadFiles != null)
+                {
+                    try { onUploadFiles((SystemInformation)f); }
+                    finally { f.Close(); }
+                }
                 else
                     f.DialogResult = DialogResult.Yes;
             });
@@ -161,6 +169,13 @@ namespace Tests
             return ((Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager)Ui.Field(frm, "pack")).udtFACP;
         }
 
+        // The first 60 characters of a stored history or walk-test text record: event number,
+        // event type, zone type (the panel's records hold zone 0).
+        private static string Record(int intNumber, int intType)
+        {
+            return intNumber.ToString().PadRight(20) + intType.ToString().PadRight(20) + "0".PadRight(20);
+        }
+
         // Job: connect over serial with the customer's secret code (the product ID names the
         // 9600); trouble silence at the panel; the history uploaded, holding that event (0x23),
         // and saved for the customer.
@@ -174,7 +189,7 @@ namespace Tests
                 Assert.Contains("Trouble silenced Successfully.", Lines(frm));
                 Upload(frm, "chkbxHistoryData");
                 Assert.Contains("History Data uploaded", Lines(frm));
-                Assert.Equal(new[] { "#\0\0" }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 3)));
+                Assert.Equal(new[] { Record(0, 0x23) }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 60)));
                 Assert.True(Get<Button>(frm, "btnViewUploadFiles").Enabled);
             });
         }
@@ -193,21 +208,37 @@ namespace Tests
         }
 
         // Jobs: the walk test recorded at the panel (two point-test events, 0x27, numbered 0 and
-        // 1) and the system status (the stand-in's panel status is all clear) uploaded.
+        // 1) uploaded as the pages' text records (number, type, zone, "HH*MM MM/DD/YY", device)
+        // and shown by View Upload Files; the system status (the stand-in's panel status is all
+        // clear) uploaded.
         [Fact]
         public void Serial_UploadWalkTestAndStatus()
         {
+            bool boolShown = false;
+            onUploadFiles = frmUploaded =>
+            {
+                boolShown = true;
+                DataGridView gridWalkTest = (DataGridView)Ui.Field(Ui.Field(frmUploaded, "uctrlWalkTest1"), "gridWalkTest");
+                Assert.Equal("0", gridWalkTest.Rows[0].Cells["ColEventType"].Value);
+                Assert.Equal("39", gridWalkTest.Rows[0].Cells["ColEventDesc"].Value);
+                Assert.Equal("1", gridWalkTest.Rows[1].Cells["ColEventType"].Value);
+                Assert.EndsWith(DateTime.Now.ToString("MM'/'dd'/'yy"), (string)gridWalkTest.Rows[1].Cells["ColTimedate"].Value);
+            };
             Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
             {
                 Connect(frm);
                 Upload(frm, "chkbxWalkTestData");
                 Assert.Contains("Walktest data packets uploaded.", Lines(frm));
-                Assert.Equal(new[] { "'\0\0", "'\u0001\0" }, Facp(frm).walktestData.WalktestEvents.Cast<string>().Select(e => e.Substring(0, 3)));
+                string[] strEvents = Facp(frm).walktestData.WalktestEvents.Cast<string>().ToArray();
+                Assert.Equal(new[] { Record(0, 0x27), Record(1, 0x27) }, strEvents.Select(e => e.Substring(0, 60)));
+                Assert.All(strEvents, e => Assert.Equal(80, e.Length));
+                Press(frm, "btnViewUploadFiles");
                 Upload(frm, "chkbxSystemStatus");
                 Assert.Contains("Panel Status data uploaded.", Lines(frm));
                 Assert.All(Facp(frm).systemStatusData.panelStatus.panelFault, f => Assert.Equal("0", f.strTypeAlarm));
                 Assert.Contains("Detector Sensitivity data uploaded.", Lines(frm));
             });
+            Assert.True(boolShown);
         }
 
         // Jobs: the panel's time set (download password asked, the date/time dialog's time sent)
@@ -352,7 +383,7 @@ namespace Tests
                 Press(frm, "btnTroubleSilence");
                 Upload(frm, "chkbxHistoryData");
                 Assert.Contains("History Data uploaded", Lines(frm));
-                Assert.Equal(new[] { "#\0\0" }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 3)));
+                Assert.Equal(new[] { Record(0, 0x23) }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 60)));
                 Press(frm, "btnDisconnect");
                 Assert.Contains("Hung Up.", Lines(frm));
             });

@@ -729,8 +729,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         /// <summary>
         /// Byte 14 holds the event count, and the records start at 15 with a fixed length taken
-        /// from the protocol XML. Events are appended to the existing history, so a repeated upload
-        /// adds duplicates.
+        /// from the protocol XML: event type, event number, zone type and the packed time (year
+        /// from 2000 in 7 bits, month 4, day 5, hour 5, minute 6, seconds / 2 in 5). Each is stored
+        /// as the text record the walk-test and history pages and the print read (getEventRecord).
+        /// Events are appended to the existing history, so a repeated upload adds duplicates.
         /// </summary>
         public override int parseHistoryRecords(byte[] byteResponse)
         {
@@ -750,9 +752,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     historyData[iIndex] = byteResponse[intOffset++];
                 }
-                // One buffer is reused for every record; GetString makes a new string each time,
-                // so the strings already added keep their own contents.
-                udtFACP.historyData.historyEvents.Add( encoding.GetString(historyData));
+                udtFACP.historyData.historyEvents.Add(getEventRecord(historyData));
             }
 
 
@@ -780,10 +780,20 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     historyData[iIndex] = byteResponse[intOffset++];
                 }
-                udtFACP.walktestData.WalktestEvents.Add( encoding.GetString(historyData));
+                udtFACP.walktestData.WalktestEvents.Add(getEventRecord(historyData));
             }
             return 0;
 
+        }
+
+        // The text record of one event record: event number 0-19, event type 20-39, zone type
+        // 40-59, time and date 60-73 ("HH*MM MM/DD/YY") and the device address 74-79, which the
+        // record does not hold.
+        private static string getEventRecord(byte[] byteRecord)
+        {
+            long lngTime = ((long)byteRecord[3] << 24) | ((long)byteRecord[4] << 16) | ((long)byteRecord[5] << 8) | byteRecord[6];
+            return byteRecord[1].ToString().PadRight(20) + byteRecord[0].ToString().PadRight(20) + byteRecord[2].ToString().PadRight(20)
+                + string.Format("{0:00}*{1:00} {2:00}/{3:00}/{4:00}", (lngTime >> 11) & 0x1F, (lngTime >> 5) & 0x3F, (lngTime >> 21) & 0x0F, (lngTime >> 16) & 0x1F, (lngTime >> 25) & 0x7F).PadRight(20);
         }
 
         /// <summary>

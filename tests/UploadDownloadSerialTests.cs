@@ -287,14 +287,14 @@ namespace Tests
             });
         }
 
-        // The customer's saved configuration: the 9600 (4.0) factory defaults, the zone messages
-        // the zone editor fills.
-        private static void SaveConfiguration(int intCustomerId)
+        // The customer's saved configuration: the 9600 (4.0) factory defaults (or the 9200's, type
+        // 2, revision 6), the zone messages the zone editor fills.
+        private static void SaveConfiguration(int intCustomerId, int intPanelType = 1, int intRevisionId = 5)
         {
             Manager objManager = new Manager();
-            FACP objSaved = FacpObject.CreatePanelObject(1, 40);
-            objSaved.intRevisionID = 5;
-            Assert.Equal(0, objManager.getFeatureValueMap(5));
+            FACP objSaved = FacpObject.CreatePanelObject(intPanelType, 40);
+            objSaved.intRevisionID = intRevisionId;
+            Assert.Equal(0, objManager.getFeatureValueMap(intRevisionId));
             objManager.fillFacpWithFactoryDefaults(ref objSaved);
             foreach (var zone in objSaved.systemConfigData.inputOutput.zone)
                 zone.zoneMessage.strFeatureValue = "2";
@@ -369,6 +369,25 @@ namespace Tests
                 Press(frm, "btnConnectOnUpDown");
                 Assert.Contains("Panel name 9200UD.   Panel firmware version 40.", Lines(frm));
                 Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+            }, "198 Pt Addr.");
+        }
+
+        // Job: Download Points over a modem for a 9200 customer: the point packets (12 and 11
+        // modem pieces of 256 bytes) and the custom data (4 pieces) sent to the panel, each
+        // acknowledged.
+        [Fact]
+        public void Modem_9200_DownloadPoints()
+        {
+            int intCustomerId = NewCustomer("Mod", "1234", "198 Pt Addr.");
+            SaveConfiguration(intCustomerId, 2, 6);
+            Run(intCustomerId, StartPanel("modem", "9200UD40", "9200_4.0.xml"), true, frm =>
+            {
+                Press(frm, "btnConnectOnUpDown");
+                Assert.Contains("Secret code verified.", Lines(frm));
+                Press(frm, "btnPointData");
+                Assert.Contains("Point programming data for loop 1 downloaded.", Lines(frm));
+                Assert.Contains("Custom data downloaded.", Lines(frm));
+                Assert.DoesNotContain("Point download failed.", Lines(frm));
             }, "198 Pt Addr.");
         }
 

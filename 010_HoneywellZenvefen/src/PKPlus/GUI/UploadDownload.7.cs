@@ -49,6 +49,17 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR2);
                     System.Threading.Thread.Sleep(100);
                 }
+                else if (intNumberofPackets == 4)
+                {
+                    int iByteWriteUSB = udtModemManager.Write(ByteRequestUSB);
+                    System.Threading.Thread.Sleep(1000);
+                    iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR1);
+                    System.Threading.Thread.Sleep(1000);
+                    iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR2);
+                    System.Threading.Thread.Sleep(1000);
+                    iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR3);
+                    System.Threading.Thread.Sleep(100);
+                }
                 else if (intNumberofPackets == 8)
                 {
                     int iByteWriteUSB = udtModemManager.Write(ByteRequestUSB);
@@ -91,10 +102,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR9);
                     System.Threading.Thread.Sleep(1000);
                     iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR10);
-                    System.Threading.Thread.Sleep(1000);
-                    iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR11);
-                    // The 11-packet case ends after R11; only the 12-packet case goes on to send
-                    // R12.
+                    // The 11-packet case ends after R10, its last packet; only the 12-packet case
+                    // goes on to send R11 and R12 (R12 is never built and stays empty).
                     if (intNumberofPackets == 11)
                     {
                         System.Threading.Thread.Sleep(100);
@@ -102,6 +111,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                     else
                     {
+                        System.Threading.Thread.Sleep(1000);
+                        iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR11);
                         System.Threading.Thread.Sleep(1000);
                         iByteWriteUSB = udtModemManager.Write(byteForSerialWriteAddR12);
                         System.Threading.Thread.Sleep(100);
@@ -132,7 +143,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// and ends the data with a carriage return (13) in the last packet. iNumberOfPackets must
         /// match the data length: each full chunk is read at fixed offsets, so data shorter than
         /// those offsets throws, shows the message box and returns -1. Counts other than 1, 2, 3,
-        /// 5, 8, 11 and 12 build nothing and still return 0.
+        /// 4, 5, 8, 11 and 12 build nothing and still return 0.
         /// </summary>
         internal int createPacketForModemAddressable(int iNumberOfPackets, byte[] byteResponseFromPack)
         {
@@ -195,6 +206,35 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                     iIndex = iIndex + 1;
                     byteForSerialWriteAddR2[iIndex] = 13;
+                }
+                else if (iNumberOfPackets == 4)
+                {
+                    byteForSerialWriteAddR = new byte[256];
+                    for (int iCount = 0; iCount < 256; iCount++)
+                    {
+                        byteForSerialWriteAddR[iCount] = byteResponseFromPack[iCount];
+                    }
+                    byteForSerialWriteAddR1 = new byte[256];
+                    for (int iCount = 256, iCount1 = 0; iCount < 512; iCount++, iCount1++)
+                    {
+                        byteForSerialWriteAddR1[iCount1] = byteResponseFromPack[iCount];
+                    }
+                    byteForSerialWriteAddR2 = new byte[256];
+                    for (int iCount = 512, iCount1 = 0; iCount < 768; iCount++, iCount1++)
+                    {
+                        byteForSerialWriteAddR2[iCount1] = byteResponseFromPack[iCount];
+                    }
+                    byteForSerialWriteAddR3 = new byte[256];
+                    int iIndex = 0;
+                    // For 917 bytes of data (the 903-byte custom data framed): R3 gets 149 bytes
+                    // at 0..148 and the 13 at 149.
+                    for (int iCount = 768, iCount1 = 0; iCount < byteResponseFromPack.Length; iCount++, iCount1++)
+                    {
+                        iIndex = iCount1;
+                        byteForSerialWriteAddR3[iCount1] = byteResponseFromPack[iCount];
+                    }
+                    iIndex = iIndex + 1;
+                    byteForSerialWriteAddR3[iIndex] = 13;
                 }
                 else if (iNumberOfPackets == 5)
                 {
@@ -348,7 +388,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         {
                             byteForSerialWriteAddR10[iCount1] = byteResponseFromPack[iCount];
                         }
-                        byteForSerialWriteAddR10[byteResponseFromPack.Length] = 13;
+                        byteForSerialWriteAddR10[byteResponseFromPack.Length - 2560] = 13;
                         return 0;
                     }
                     if (iNumberOfPackets == 12)

@@ -208,7 +208,9 @@ class Panel:
             self.stored.setdefault(upload_code, []).append(bytes(data))
         elif code == CLEAR_HISTORY:
             self.history = []
-        if code == CLEAR_WALKTEST:
+        if code in (CLEAR_WALKTEST, 0x4030):
+            # Erase Walktest: 0x4010 from the IP and conventional screens, 0x4030 from the
+            # addressable serial/modem screen.
             self.walktest = []
         if code == POINT_TEST:
             self.walktest.insert(0, bytes([COMMAND_EVENTS[POINT_TEST], len(self.walktest) % 256, 0]) + self.time_word())

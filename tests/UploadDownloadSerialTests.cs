@@ -241,6 +241,22 @@ namespace Tests
             Assert.True(boolShown);
         }
 
+        // Job: Erase Walktest (download password, confirmed) clears the panel's walk test: an
+        // upload after it finds none.
+        [Fact]
+        public void Serial_EraseWalkTest()
+        {
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                Press(frm, "btnClearWalkTest");
+                Assert.Contains("Walktest data erased.", Lines(frm));
+                Upload(frm, "chkbxWalkTestData");
+                Assert.Contains("No Walktest Data present in panel.", Lines(frm));
+                Assert.Empty(Facp(frm).walktestData.WalktestEvents);
+            });
+        }
+
         // Jobs: the panel's time set (download password asked, the date/time dialog's time sent)
         // and uploaded again;
         // the panel's secret code read and stored; a new secret code set at the panel, which the

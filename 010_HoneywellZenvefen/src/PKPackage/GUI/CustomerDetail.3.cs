@@ -112,7 +112,24 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             objManagerAddressable2 = null;
                         }
-                        // The schema upgrade runs only after the three templates are rebuilt, and
+
+                        // The addressable panels before the ES series, which customers bring by
+                        // Import Account or Database Migration, get theirs the same way: panel type,
+                        // firmware and revision as the panel catalogue numbers them (9050 at
+                        // revision 4, 9600 at 5, 9200 at 6, 9900 at 7). Only the old "Factory
+                        // Default" is deleted first, so the user's templates of the revision stay.
+                        int[,] arrPanels = { { 3, 30, 4 }, { 1, 40, 5 }, { 2, 40, 6 }, { 4, 1, 7 } };
+                        for (int intPanel = 0; intPanel < arrPanels.GetLength(0); intPanel++)
+                        {
+                            Honeywell.Zenvefen.PKPlus.Panel.FACP objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(arrPanels[intPanel, 0], arrPanels[intPanel, 1]);
+                            objFacp.intRevisionID = arrPanels[intPanel, 2];
+                            Honeywell.Zenvefen.PKPlus.Panel.Manager objManagerAddressable3 = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+                            objManagerAddressable3.deleteTemplateData("Factory Default", objFacp.intRevisionID);
+                            objManagerAddressable3.getFeatureValueMap(objFacp.intRevisionID);
+                            objManagerAddressable3.fillFacpWithFactoryDefaults(ref objFacp);
+                            objManagerAddressable3.InsertDefaultTemplate(objFacp.intRevisionID, "Factory Default", "Yes", ref objFacp);
+                        }
+                        // The schema upgrade runs only after the templates are rebuilt, and
                         // only when the database version is older than the application.
                         objManagerAddressable.UpgradeDB();
                     }

@@ -124,7 +124,8 @@ namespace Tests
 
             Assert.Equal(ProtocolManager.ACK, Exchange(Frame(0x5040, new byte[0]), 15)[12]);
             Assert.Equal(0, pack.parseHistoryRecords(Exchange(Frame(0x2080, new byte[] { 1 }), 0)));
-            Assert.Equal(0x24, (int)pack.udtFACP.historyData.historyEvents[0].ToString()[0]);
+            // Stored as the text record the history page reads: event type 0x24 at 20-39.
+            Assert.Equal("36", pack.udtFACP.historyData.historyEvents[0].ToString().Substring(20, 20).Trim());
         }
 
         // Rule: a wrong secret code is denied (the NAK ends the read at once).

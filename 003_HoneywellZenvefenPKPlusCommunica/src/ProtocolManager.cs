@@ -3099,6 +3099,18 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             }
         }
 
+        // The text record of the event record at intOffset (event type, event number, zone type and
+        // the packed time: year from 2000 in 7 bits, month 4, day 5, hour 5, minute 6, seconds / 2
+        // in 5), as the walk-test and history pages and the print read it: event number 0-19,
+        // event type 20-39, zone type 40-59, time and date 60-73 ("HH*MM MM/DD/YY") and the device
+        // address 74-79, which the record does not hold.
+        protected static string getEventRecord(byte[] byteRecord, int intOffset)
+        {
+            long lngTime = ((long)byteRecord[intOffset + 3] << 24) | ((long)byteRecord[intOffset + 4] << 16) | ((long)byteRecord[intOffset + 5] << 8) | byteRecord[intOffset + 6];
+            return byteRecord[intOffset + 1].ToString().PadRight(20) + byteRecord[intOffset].ToString().PadRight(20) + byteRecord[intOffset + 2].ToString().PadRight(20)
+                + string.Format("{0:00}*{1:00} {2:00}/{3:00}/{4:00}", (lngTime >> 11) & 0x1F, (lngTime >> 5) & 0x3F, (lngTime >> 21) & 0x0F, (lngTime >> 16) & 0x1F, (lngTime >> 25) & 0x7F).PadRight(20);
+        }
+
         /// <summary>
         /// This function will be used to get the parse Panel history coming from the panel
         /// </summary>

@@ -998,7 +998,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         /// <summary>
         /// Byte 14 holds the record count. The records follow from byte 15, each nPackInfo[2] bytes
-        /// long as read from the XML.
+        /// long as read from the XML; each is stored as its text record (getEventRecord).
         /// </summary>
         public override int parseHistoryRecords(byte[] byteResponse)
         {
@@ -1022,9 +1022,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     byteArray[i] = byteResponse[iOffSetForPanelMessage++];
                 }
 
-                // GetString makes a new string, so reusing byteArray for the next record does not
-                // change the records already added.
-                udtFACP.historyData.historyEvents.Add(encoding.GetString(byteArray));
+                udtFACP.historyData.historyEvents.Add(getEventRecord(byteArray, 0));
 
 
                 
@@ -1065,7 +1063,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     byteArray[i] = byteResponse[iOffSetForPanelMessage++];
                 }
 
-                udtFACP.walktestData.WalktestEvents.Add(encoding.GetString(byteArray));
+                udtFACP.walktestData.WalktestEvents.Add(getEventRecord(byteArray, 0));
                         
             }
 

@@ -752,7 +752,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     historyData[iIndex] = byteResponse[intOffset++];
                 }
-                udtFACP.historyData.historyEvents.Add(getEventRecord(historyData));
+                udtFACP.historyData.historyEvents.Add(getEventRecord(historyData, 0));
             }
 
 
@@ -780,20 +780,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     historyData[iIndex] = byteResponse[intOffset++];
                 }
-                udtFACP.walktestData.WalktestEvents.Add(getEventRecord(historyData));
+                udtFACP.walktestData.WalktestEvents.Add(getEventRecord(historyData, 0));
             }
             return 0;
 
-        }
-
-        // The text record of one event record: event number 0-19, event type 20-39, zone type
-        // 40-59, time and date 60-73 ("HH*MM MM/DD/YY") and the device address 74-79, which the
-        // record does not hold.
-        private static string getEventRecord(byte[] byteRecord)
-        {
-            long lngTime = ((long)byteRecord[3] << 24) | ((long)byteRecord[4] << 16) | ((long)byteRecord[5] << 8) | byteRecord[6];
-            return byteRecord[1].ToString().PadRight(20) + byteRecord[0].ToString().PadRight(20) + byteRecord[2].ToString().PadRight(20)
-                + string.Format("{0:00}*{1:00} {2:00}/{3:00}/{4:00}", (lngTime >> 11) & 0x1F, (lngTime >> 5) & 0x3F, (lngTime >> 21) & 0x0F, (lngTime >> 16) & 0x1F, (lngTime >> 25) & 0x7F).PadRight(20);
         }
 
         /// <summary>

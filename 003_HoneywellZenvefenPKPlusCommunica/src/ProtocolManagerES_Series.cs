@@ -283,10 +283,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 return -1;
             for (int i = 0; i < byteResponse[14]; i++)
             {
-                int n = 15 + i * intValues[2];
-                long lngTime = ((long)byteResponse[n + 3] << 24) | ((long)byteResponse[n + 4] << 16) | ((long)byteResponse[n + 5] << 8) | byteResponse[n + 6];
-                udtEvents.Add(byteResponse[n + 1].ToString().PadRight(20) + byteResponse[n].ToString().PadRight(20) + byteResponse[n + 2].ToString().PadRight(20)
-                    + string.Format("{0:00}*{1:00} {2:00}/{3:00}/{4:00}", (lngTime >> 11) & 0x1F, (lngTime >> 5) & 0x3F, (lngTime >> 21) & 0x0F, (lngTime >> 16) & 0x1F, (lngTime >> 25) & 0x7F).PadRight(20));
+                udtEvents.Add(getEventRecord(byteResponse, 15 + i * intValues[2]));
             }
             return 0;
         }

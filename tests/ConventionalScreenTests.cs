@@ -457,6 +457,43 @@ namespace Tests
             Assert.False(boolSaveEnabled);
         }
 
+        // Job: an uploaded configuration is saved whole, the NULs of the panel's bytes included, and Down
+        // Load To Panel on the configuration screen then sends the banner and zone descriptions uploaded.
+        [Fact]
+        public void UploadedConfiguration_DownLoadToPanelOnTheConfigurationScreen_SendsWhatWasUploaded()
+        {
+            Customer objCustomer = Open("0000");
+            Manager objManager = new Manager();
+            FACP objFacp = (FACP)typeof(ConventionalTests).GetMethod("LoadFactoryDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objManager, objCustomer.CustomerID });
+            objFacp.ConfigData.systemSetup.banner.bannerText.strFeatureValue = "Main Street Plant".PadRight(40);
+            objFacp.ConfigData.inputOutput.zone[4].zoneDescription.strFeatureValue = "Lobby";
+            objFacp.strPanelFirmwareString = "01.01";
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+            Connect();
+            Control<RadioButton>(objScreen, "radAllConfigDownload").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnDownloadToPanel_Click"));
+            Control<RadioButton>(objScreen, "radAllConfiguration").Checked = true;
+            Answering(DialogResult.Yes, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            Ui.Click(objScreen, "btnDisconnect_Click");
+
+            PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Saved" });
+            FACP objUploaded = null;
+            OnDialog<Upload_Download_Conventional>(f =>
+            {
+                Ui.Click(f, "btnConnectOnUpDown_Click");
+                Control<RadioButton>(f, "radAllConfigDownload").Checked = true;
+                Answering(DialogResult.OK, () => Ui.Click(f, "btnDownloadToPanel_Click"));
+                Control<RadioButton>(f, "radAllConfiguration").Checked = true;
+                Answering(DialogResult.No, () => Ui.Click(f, "btnUploadFromPanel_Click"));
+                objUploaded = ((ProtocolManager)Ui.Field(f, "protoMgr")).udtFACPUploadConfigData;
+                Ui.Click(f, "btnCloase_Click");
+            }, () => ((Button)Ui.Field(objConfig, "btnDownLoadToPanel")).PerformClick());
+            Answering(DialogResult.No, () => objConfig.Close());
+            CustomerDetail.intCustomerIdForConfigure = 0;
+            Assert.Equal("Main Street Plant".PadRight(40), objUploaded.ConfigData.systemSetup.banner.bannerText.strFeatureValue);
+            Assert.StartsWith("Lobby", objUploaded.ConfigData.inputOutput.zone[4].zoneDescription.strFeatureValue);
+        }
+
         // Rule: the modem read returns (nothing) when no byte waits, instead of blocking.
         [Fact]
         public void ModemRead_NothingWaiting_ReturnsNull()

@@ -88,6 +88,21 @@ namespace Tests
             Assert.Equal(1, objDal.ExecuteQuery("Delete * FROM ModemSettings WHERE strModemName = '" + strName + "'"));
         }
 
+        // Rule: text is read back whole, as Jet hands it back: a value holding NUL characters (the panel's
+        // bytes in an uploaded configuration) is stored and read in full, as a data set and as a scalar.
+        [Fact]
+        public void TextHoldingNul_IsReadBackWhole()
+        {
+            DataAccessLayerBaseClass objDal = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.MSAccess, strConventionalDB);
+            int intId = InsertCustomer(objDal, Guid.NewGuid().ToString("N"));
+            string strConfigData = "1;\0\0\0\0;Main Street Plant;\u00e9";
+            objDal.ExecuteQuery("INSERT INTO Configuration ( lngCustomerID, strConfigData, strConfigType ) Values(" + intId + ", @strConfigData, 'Saved')",
+                new IDataParameter[] { new SqlParameter("@strConfigData", strConfigData) });
+            string strSelect = "SELECT strConfigData FROM Configuration WHERE lngCustomerID = " + intId;
+            Assert.Equal(strConfigData, objDal.ExecuteDataSet(strSelect, CommandType.Text).Tables[0].Rows[0]["strConfigData"]);
+            Assert.Equal(strConfigData, objDal.ExecuteScalar(strSelect, CommandType.Text));
+        }
+
         // Error path: a failing statement throws, which the callers catch to return their error code.
         [Fact]
         public void FailingStatement_Throws()

@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Reflection;
+using System.Text;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -45,12 +47,33 @@ namespace System.Data.OleDb
 
         public object ExecuteScalar()
         {
-            using (SqliteCommand objCommand = CreateSqliteCommand()) return objCommand.ExecuteScalar();
+            using (SqliteCommand objCommand = CreateSqliteCommand())
+            using (SqliteDataReader objReader = objCommand.ExecuteReader())
+                return objReader.FieldCount > 0 && objReader.Read() ? GetWholeValue(objReader, 0) : null;
         }
 
         public DbDataReader ExecuteReader()
         {
             return CreateSqliteCommand().ExecuteReader();
+        }
+
+        // Jet hands back the whole text it stored, NULs included; Mono.Data.Sqlite reads text only up to its
+        // first NUL (sqlite3_column_text) and offers a value's bytes for blobs only. Text is read here by its
+        // length through Mono's own SQLiteBase.GetBytes (sqlite3_column_bytes, sqlite3_column_blob), as UTF-8.
+        private static readonly FieldInfo fldStatement = typeof(SqliteDataReader).GetField("_activeStatement", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo fldSqlite = fldStatement.FieldType.GetField("_sql", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly MethodInfo mthGetBytes = fldSqlite.FieldType.GetMethod("GetBytes", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        internal static object GetWholeValue(DbDataReader objReader, int intOrdinal)
+        {
+            object objValue = objReader.GetValue(intOrdinal);
+            if (!(objValue is string))
+                return objValue;
+            object objStatement = fldStatement.GetValue(objReader);
+            object objSqlite = fldSqlite.GetValue(objStatement);
+            byte[] arrText = new byte[(long)mthGetBytes.Invoke(objSqlite, new object[] { objStatement, intOrdinal, 0, null, 0, 0 })];
+            mthGetBytes.Invoke(objSqlite, new object[] { objStatement, intOrdinal, 0, arrText, 0, arrText.Length });
+            return Encoding.UTF8.GetString(arrText);
         }
     }
 
@@ -83,7 +106,7 @@ namespace System.Data.OleDb
                 while (objReader.Read())
                 {
                     object[] arrValues = new object[objReader.FieldCount];
-                    objReader.GetValues(arrValues);
+                    for (int i = 0; i < arrValues.Length; i++) arrValues[i] = OleDbCommand.GetWholeValue(objReader, i);
                     lstRows.Add(arrValues);
                 }
                 DataTable dtTable = dsTarget.Tables.Add("Table");

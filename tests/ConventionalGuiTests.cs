@@ -49,6 +49,33 @@ namespace Tests
             return objCustomer;
         }
 
+        // Rule: on the configuration screen's NFPA pages only a change is an edit: the focus passing
+        // through a field leaves the configuration unchanged; typing in it changes the record.
+        [Fact]
+        public void NfpaPage_FocusPassingThrough_IsNoEdit_TypingIs()
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            MethodInfo mthAnswering = typeof(PanelConfigurationTests).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Saved" });
+            try
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.OK, (Action)(() => objScreen.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Record of Completion").PerformClick()) });
+                var pageSite = (ApplicationNFPA.uctrlNFPAProtectedSiteInfn)((Panel)objScreen.Controls.Find("panRecordOfCompletion", true)[0]).Controls[0];
+                pageSite.txtNameOfProperty.Select();
+                pageSite.txtAddressOfProperty.Select();
+                Assert.False(PanelConfigutaion.boolValueUpdated);
+                pageSite.txtAddressOfProperty.Text = "1 Main Street";
+                Assert.True(PanelConfigutaion.boolValueUpdated);
+                Assert.Equal("1 Main Street", PanelConfigutaion.udtFACPForDataPopulation.recordOfCompletion.protectedSiteInfn.address.strFeatureValue);
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

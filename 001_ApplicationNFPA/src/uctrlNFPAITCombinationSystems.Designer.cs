@@ -52,7 +52,7 @@ namespace ApplicationNFPA
 			this.btnNextCombinationSystems.Text = "Next >>";
 			this.btnNextCombinationSystems.Location = new System.Drawing.Point(108, 100);
 			this.btnNextCombinationSystems.Size = new System.Drawing.Size(90, 21);
-			this.txtSpecialProcedure.Leave += new System.EventHandler(this.control_Changed);
+			this.txtSpecialProcedure.TextChanged += new System.EventHandler(this.control_Changed);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPAITCombinationSystems_HelpRequested);
 			this.gbxCombinationSystems.Controls.Add(this.lblSpecialProcedure);
 			this.gbxCombinationSystems.Controls.Add(this.txtSpecialProcedure);

@@ -190,11 +190,11 @@ namespace ApplicationNFPA
 			this.chkDigital.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkReversePriority.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkRF.CheckedChanged += new System.EventHandler(this.control_Changed);
-			this.txtOtherTypeTransmission.Leave += new System.EventHandler(this.control_Changed);
-			this.txtControlUnitManufacturer.Leave += new System.EventHandler(this.control_Changed);
-			this.txtModelNo.Leave += new System.EventHandler(this.control_Changed);
-			this.txtSoftwareRev.Leave += new System.EventHandler(this.control_Changed);
-			this.txtCircuitStyles.Leave += new System.EventHandler(this.control_Changed);
+			this.txtOtherTypeTransmission.TextChanged += new System.EventHandler(this.control_Changed);
+			this.txtControlUnitManufacturer.TextChanged += new System.EventHandler(this.control_Changed);
+			this.txtModelNo.TextChanged += new System.EventHandler(this.control_Changed);
+			this.txtSoftwareRev.TextChanged += new System.EventHandler(this.control_Changed);
+			this.txtCircuitStyles.TextChanged += new System.EventHandler(this.control_Changed);
 			this.dtLastDateSystemHadServicePerformed.ValueChanged += new System.EventHandler(this.dtLastDateSystemHadServicePerformed_ValueChanged);
 			this.dtLastDateSoftwareConfigured.ValueChanged += new System.EventHandler(this.dtLastDateSoftwareConfigured_ValueChanged);
 			this.txtNumCircuits.Leave += new System.EventHandler(this.txtNumber_Leave);

@@ -301,7 +301,7 @@ namespace ApplicationNFPA
 			this.chkFirePumpSwitchNotInAuto.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkFirePumpEngineTrouble.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkFirePumpLowFuel.CheckedChanged += new System.EventHandler(this.control_Changed);
-			this.txtOtherFirePump.Leave += new System.EventHandler(this.control_Changed);
+			this.txtOtherFirePump.TextChanged += new System.EventHandler(this.control_Changed);
 			this.chkAddrEngineDrivenGenerator.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkConvEngineDrivenGenerator.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkCodedEngineDrivenGenerator.CheckedChanged += new System.EventHandler(this.control_Changed);
@@ -311,7 +311,7 @@ namespace ApplicationNFPA
 			this.chkLowFuel.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkEngineControlPanelEngineDrivenGenerator.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkSwitchNotInAutoEngineDrivenGenerator.CheckedChanged += new System.EventHandler(this.control_Changed);
-			this.txtOtherEngineDrivenGenerator.Leave += new System.EventHandler(this.control_Changed);
+			this.txtOtherEngineDrivenGenerator.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtNumOfSupervisorySwitches.Leave += new System.EventHandler(this.txtNumber_Leave);
 			this.txtNumOfSupervisorySwitches.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NFPAPageHelper.txtNumber_KeyPress);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPASupervisorySignalInitiating_HelpRequested);

@@ -73,8 +73,8 @@ namespace ApplicationNFPA
 			this.btnNextSystemSoftware.Text = "Next >>";
 			this.btnNextSystemSoftware.Location = new System.Drawing.Point(108, 132);
 			this.btnNextSystemSoftware.Size = new System.Drawing.Size(90, 21);
-			this.txtOSRevisionLevel.Leave += new System.EventHandler(this.control_Changed);
-			this.txtTimeRevisionCompletedBy.Leave += new System.EventHandler(this.control_Changed);
+			this.txtOSRevisionLevel.TextChanged += new System.EventHandler(this.control_Changed);
+			this.txtTimeRevisionCompletedBy.TextChanged += new System.EventHandler(this.control_Changed);
 			this.dtTimeSiteSpecificSoftwareRevDate.ValueChanged += new System.EventHandler(this.dtTimeSiteSpecificSoftwareRevDate_ValueChanged);
 			this.dtTimeSiteSpecificSoftwareRevDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPASystemSoftware_HelpRequested);

@@ -494,6 +494,53 @@ namespace Tests
             Assert.StartsWith("Lobby", objUploaded.ConfigData.inputOutput.zone[4].zoneDescription.strFeatureValue);
         }
 
+        // Job: in a new start (nothing uploaded in this run) View Uploaded Files opens with the focus
+        // in the first NFPA field; System Status shows its page, and closing the view, read only,
+        // asks nothing (leaving a field unchanged is no edit, and the view holds no configuration).
+        [Fact]
+        public void ViewUploadedFiles_NewStart_SystemStatusShownAndClosedWithoutPrompt()
+        {
+            UploadFilters udtFlagsBefore = Upload_Download_Conventional.udtUploadedFlags;
+            Upload_Download_Conventional.udtUploadedFlags = new UploadFilters();
+            Open("0000");
+            Connect();
+            Exception objFault = null;
+            bool boolStatusShown = false;
+            var lstAsked = new System.Collections.Generic.List<string>();
+            try
+            {
+                OnDialog<PanelConfigutaion>(f =>
+                {
+                    try { ((Button)Ui.Field(f, "btnSystemStatus")).PerformClick(); }
+                    catch (Exception ex) { objFault = ex; }
+                    Panel panStatus = (Panel)Ui.Field(f, "panSystemStatus");
+                    boolStatusShown = panStatus.Parent.Controls.GetChildIndex(panStatus) < panStatus.Parent.Controls.GetChildIndex((Panel)Ui.Field(f, "panHistory"));
+                    Ui.Dialogs(() => f.Close(), d => { lstAsked.Add(d.Text); d.DialogResult = DialogResult.No; });
+                }, () => ((Button)Ui.Field(objScreen, "btnViewUploadFiles")).PerformClick());
+            }
+            finally { Upload_Download_Conventional.udtUploadedFlags = udtFlagsBefore; }
+            Assert.Null(objFault);
+            Assert.True(boolStatusShown);
+            Assert.Empty(lstAsked);
+        }
+
+        // Job: after a refused Connect (the panel holds another code), Set Secret Code at PC can be
+        // pressed while not connected; the next Connect sends the code entered and is verified.
+        [Fact]
+        public void RefusedConnect_SetSecretCodeAtPC_NextConnectVerified()
+        {
+            Open("5678");
+            Call(objScreen, "btnConnectOnUpDown_Click", null, EventArgs.Empty);
+            Assert.Contains("Request denied for verify secret code.", Messages());
+            Button btnSetAtPC = (Button)Ui.Field(objScreen, "btnSetSecretCodePC");
+            Assert.True(btnSetAtPC.CanSelect);
+            Assert.False(((Button)Ui.Field(objScreen, "btnReadSecretCode")).CanSelect);
+            EnteringSecretCode("5678", () => btnSetAtPC.PerformClick());
+            Assert.Contains("Secret code saved at PC.", Messages());
+            Connect();
+            Assert.Contains("Secret code verified.", Messages());
+        }
+
         // Rule: the modem read returns (nothing) when no byte waits, instead of blocking.
         [Fact]
         public void ModemRead_NothingWaiting_ReturnsNull()

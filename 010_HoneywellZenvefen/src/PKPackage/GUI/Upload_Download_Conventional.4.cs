@@ -70,14 +70,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         }
 
         /// <summary>
-        /// Enables the panel requests while connected and the connect controls while not.
+        /// Enables the panel requests while connected and the connect controls while not. Set Secret
+        /// Code at PC asks nothing of the panel and stays enabled, so a refused code can be corrected.
         /// </summary>
         private void setControlsEnable(bool blnEnable)
         {
             gbxUploads.Enabled = blnEnable;
             gbxDownloadToPanel.Enabled = blnEnable;
             gbxSpecialRequest.Enabled = blnEnable;
-            groupBox2.Enabled = blnEnable;
+            btnReadSecretCode.Enabled = blnEnable;
+            btnSetSecretCodeAtPanel.Enabled = blnEnable;
+            btnClearSecretCode.Enabled = blnEnable;
             btnDisconnect.Enabled = blnEnable;
             btnConnectOnUpDown.Enabled = !blnEnable;
             btnConnectionSettings.Enabled = !blnEnable;
@@ -455,12 +458,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private void btnViewUploadFiles_Click(object sender, EventArgs e)
         {
+            // The uploaded data is stored at the upload and only shown here, read only: the screen
+            // holds no configuration of the customer to save.
+            bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
+            CustomerDetail.boolReadOnlyConfiguration = true;
             PanelConfigutaion.boolDisableUploaded = true;
             using (PanelConfigutaion objPanelConfiguration = new PanelConfigutaion())
             {
                 objPanelConfiguration.writeMessage(CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strPhoneNumberForCommunication, "Upload Files");
                 objPanelConfiguration.ShowDialog(this);
             }
+            CustomerDetail.boolReadOnlyConfiguration = boolReadOnlyBefore;
         }
 
         private void btnCloase_Click(object sender, EventArgs e)

@@ -169,9 +169,6 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         if (lngCustomerID > 0)
                         {
                             StrQuery = "INSERT INTO Configuration ( lngCustomerID, lngPanelRevisionID, strConfigData, strConfigType, dtmLastModified,  strPanelSecretCode,strPrgrammingPassword,strMaintenancePassword) ";
-                            // The configuration goes as a parameter: an uploaded one holds the
-                            // panel's NUL bytes, which end the command text of a literal.
-                            object objConfigData = row["strConfigData"].ToString();
                             try
                             {
                                 // Stored configuration data is one string of feature values joined
@@ -237,23 +234,22 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                                             arrData[intCountData++] = fMap.strFeatureValue;
                                     }
                                     strData = string.Join(";", arrData);
-                                    objConfigData = strData;
                                     bIsNacChangeOneCustAtleast = true;
                                     // The two password columns are always written as empty
                                     // strings, so merged configurations carry no programming or
                                     // maintenance password.
-                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",@strConfigData,'" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
+                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(strData) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
                                 }
                                 else
                                 {
-                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",@strConfigData,'" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
+                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(row["strConfigData"]) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
                                 }
                             }
                             catch(Exception ex)
                             {
-                                StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",@strConfigData,'" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
+                                StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(row["strConfigData"]) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
                             }
-                            lReturnValue = objTargetDB.ExecuteQuery(StrQuery, new IDataParameter[] { new OleDb.OleDbParameter("@strConfigData", objConfigData) });
+                            lReturnValue = objTargetDB.ExecuteQuery(StrQuery);
                             if (lReturnValue > 0)
                             {                              
                                 aoParamsRCSave = new IDataParameter[4];

@@ -21,6 +21,8 @@ namespace System.Data.OleDb
             {
                 string strToken = m.Value;
                 if (strToken[0] == '#') strToken = "'" + strToken.Substring(1, strToken.Length - 2).Trim() + "'";
+                // Jet takes a NUL inside a text literal; SQLite's text ends there, so it is written as char(0).
+                if (strToken[0] == '\'') strToken = strToken.Replace("\0", "' || char(0) || '");
                 lstHidden.Add(strToken);
                 return "\u0001" + (lstHidden.Count - 1) + "\u0001";
             });

@@ -457,6 +457,90 @@ namespace Tests
             Assert.False(boolSaveEnabled);
         }
 
+        // Job: an uploaded configuration is saved whole, the NULs of the panel's bytes included, and Down
+        // Load To Panel on the configuration screen then sends the banner and zone descriptions uploaded.
+        [Fact]
+        public void UploadedConfiguration_DownLoadToPanelOnTheConfigurationScreen_SendsWhatWasUploaded()
+        {
+            Customer objCustomer = Open("0000");
+            Manager objManager = new Manager();
+            FACP objFacp = (FACP)typeof(ConventionalTests).GetMethod("LoadFactoryDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objManager, objCustomer.CustomerID });
+            objFacp.ConfigData.systemSetup.banner.bannerText.strFeatureValue = "Main Street Plant".PadRight(40);
+            objFacp.ConfigData.inputOutput.zone[4].zoneDescription.strFeatureValue = "Lobby";
+            objFacp.strPanelFirmwareString = "01.01";
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+            Connect();
+            Control<RadioButton>(objScreen, "radAllConfigDownload").Checked = true;
+            Answering(DialogResult.OK, () => Ui.Click(objScreen, "btnDownloadToPanel_Click"));
+            Control<RadioButton>(objScreen, "radAllConfiguration").Checked = true;
+            Answering(DialogResult.Yes, () => Ui.Click(objScreen, "btnUploadFromPanel_Click"));
+            Ui.Click(objScreen, "btnDisconnect_Click");
+
+            PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Saved" });
+            FACP objUploaded = null;
+            OnDialog<Upload_Download_Conventional>(f =>
+            {
+                Ui.Click(f, "btnConnectOnUpDown_Click");
+                Control<RadioButton>(f, "radAllConfigDownload").Checked = true;
+                Answering(DialogResult.OK, () => Ui.Click(f, "btnDownloadToPanel_Click"));
+                Control<RadioButton>(f, "radAllConfiguration").Checked = true;
+                Answering(DialogResult.No, () => Ui.Click(f, "btnUploadFromPanel_Click"));
+                objUploaded = ((ProtocolManager)Ui.Field(f, "protoMgr")).udtFACPUploadConfigData;
+                Ui.Click(f, "btnCloase_Click");
+            }, () => ((Button)Ui.Field(objConfig, "btnDownLoadToPanel")).PerformClick());
+            Answering(DialogResult.No, () => objConfig.Close());
+            CustomerDetail.intCustomerIdForConfigure = 0;
+            Assert.Equal("Main Street Plant".PadRight(40), objUploaded.ConfigData.systemSetup.banner.bannerText.strFeatureValue);
+            Assert.StartsWith("Lobby", objUploaded.ConfigData.inputOutput.zone[4].zoneDescription.strFeatureValue);
+        }
+
+        // Job: in a new start (nothing uploaded in this run) View Uploaded Files opens with the focus
+        // in the first NFPA field; System Status shows its page, and closing the view, read only,
+        // asks nothing (leaving a field unchanged is no edit, and the view holds no configuration).
+        [Fact]
+        public void ViewUploadedFiles_NewStart_SystemStatusShownAndClosedWithoutPrompt()
+        {
+            UploadFilters udtFlagsBefore = Upload_Download_Conventional.udtUploadedFlags;
+            Upload_Download_Conventional.udtUploadedFlags = new UploadFilters();
+            Open("0000");
+            Connect();
+            Exception objFault = null;
+            bool boolStatusShown = false;
+            var lstAsked = new System.Collections.Generic.List<string>();
+            try
+            {
+                OnDialog<PanelConfigutaion>(f =>
+                {
+                    try { ((Button)Ui.Field(f, "btnSystemStatus")).PerformClick(); }
+                    catch (Exception ex) { objFault = ex; }
+                    Panel panStatus = (Panel)Ui.Field(f, "panSystemStatus");
+                    boolStatusShown = panStatus.Parent.Controls.GetChildIndex(panStatus) < panStatus.Parent.Controls.GetChildIndex((Panel)Ui.Field(f, "panHistory"));
+                    Ui.Dialogs(() => f.Close(), d => { lstAsked.Add(d.Text); d.DialogResult = DialogResult.No; });
+                }, () => ((Button)Ui.Field(objScreen, "btnViewUploadFiles")).PerformClick());
+            }
+            finally { Upload_Download_Conventional.udtUploadedFlags = udtFlagsBefore; }
+            Assert.Null(objFault);
+            Assert.True(boolStatusShown);
+            Assert.Empty(lstAsked);
+        }
+
+        // Job: after a refused Connect (the panel holds another code), Set Secret Code at PC can be
+        // pressed while not connected; the next Connect sends the code entered and is verified.
+        [Fact]
+        public void RefusedConnect_SetSecretCodeAtPC_NextConnectVerified()
+        {
+            Open("5678");
+            Call(objScreen, "btnConnectOnUpDown_Click", null, EventArgs.Empty);
+            Assert.Contains("Request denied for verify secret code.", Messages());
+            Button btnSetAtPC = (Button)Ui.Field(objScreen, "btnSetSecretCodePC");
+            Assert.True(btnSetAtPC.CanSelect);
+            Assert.False(((Button)Ui.Field(objScreen, "btnReadSecretCode")).CanSelect);
+            EnteringSecretCode("5678", () => btnSetAtPC.PerformClick());
+            Assert.Contains("Secret code saved at PC.", Messages());
+            Connect();
+            Assert.Contains("Secret code verified.", Messages());
+        }
+
         // Rule: the modem read returns (nothing) when no byte waits, instead of blocking.
         [Fact]
         public void ModemRead_NothingWaiting_ReturnsNull()

@@ -189,6 +189,43 @@ namespace Tests
             }
         }
 
+        // Selects the customer strName in the main window's grid as a click selects it.
+        static void SelectRow(CustomerDetail main, string strName)
+        {
+            var grid = (DataGridView)Ui.Field(main, "gridCustomer");
+            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strName).Index;
+            grid.ClearSelection();
+            grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
+            Ui.Call(main, "gridCustomer_CellClick", grid, new DataGridViewCellEventArgs(1, intRow));
+        }
+
+        // Answers the dialogs of Communication > CLSS Project Sync as a user does: backup, or download
+        // of strName's file, to the first building; any other dialog with Yes (else its first button).
+        static Action<Form> ProjectSyncAnswer(string strName, Func<bool> download)
+        {
+            return form =>
+            {
+                Func<string, Control> find = n => form.Controls.Find(n, true).First();
+                if (form is CLSSProjectSync)
+                {
+                    ((RadioButton)find(download() ? "RdbDownloadProject" : "RdbBackupProject")).Checked = true;
+                    ((Button)find("BtnNext")).PerformClick();
+                }
+                else if (form is CLSSCustomerWizard)
+                {
+                    ((ComboBox)find("CboBuildings")).SelectedIndex = 0;
+                    var files = (DataGridView)find("DtGridViewAvailableFiles");
+                    if (download())
+                        files.CurrentCell = files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith(strName + "_"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    ((Button)find("BtnNext")).PerformClick();
+                    if (form.Visible)
+                        ((Button)find("BtnCancel")).PerformClick();
+                }
+                else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
+                    form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "Yes" ? 0 : 1).First().PerformClick();
+            };
+        }
+
         // Job: Communication > CLSS Project Sync backs the selected customer up to a building; the
         // customer is deleted; Project Sync download of its file restores it with its configuration.
         [Fact]
@@ -200,43 +237,15 @@ namespace Tests
 
             var main = new CustomerDetail();
             Ui.Answering(DialogResult.OK, () => main.Show());
-            var grid = (DataGridView)Ui.Field(main, "gridCustomer");
-            Action selectRow = () =>
-            {
-                int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strName).Index;
-                grid.ClearSelection();
-                grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
-                Ui.Call(main, "gridCustomer_CellClick", grid, new DataGridViewCellEventArgs(1, intRow));
-            };
             bool boolDownload = false;
-            Action<Form> answer = form =>
-            {
-                Func<string, Control> find = n => form.Controls.Find(n, true).First();
-                if (form is CLSSProjectSync)
-                {
-                    ((RadioButton)find(boolDownload ? "RdbDownloadProject" : "RdbBackupProject")).Checked = true;
-                    ((Button)find("BtnNext")).PerformClick();
-                }
-                else if (form is CLSSCustomerWizard)
-                {
-                    ((ComboBox)find("CboBuildings")).SelectedIndex = 0;
-                    var files = (DataGridView)find("DtGridViewAvailableFiles");
-                    if (boolDownload)
-                        files.CurrentCell = files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith(strName + "_"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    ((Button)find("BtnNext")).PerformClick();
-                    if (form.Visible)
-                        ((Button)find("BtnCancel")).PerformClick();
-                }
-                else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
-                    form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "Yes" ? 0 : 1).First().PerformClick();
-            };
+            Action<Form> answer = ProjectSyncAnswer(strName, () => boolDownload);
             try
             {
                 OnThisThread(() =>
                 {
-                    selectRow();
+                    SelectRow(main, strName);
                     Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
-                    selectRow();
+                    SelectRow(main, strName);
                     Ui.Dialogs(() => ((Button)Ui.Field(main, "btnDelete")).PerformClick(), answer);
                     boolDownload = true;
                     Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
@@ -251,6 +260,43 @@ namespace Tests
             var objFacp = NewEs200();
             Assert.Equal(0, new Honeywell.Zenvefen.PKPlus.Panel.Manager().FillFACP(objRestored.CustomerID, "Saved", ref objFacp));
             Assert.Equal("2", objFacp.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue);
+        }
+
+        // Job: Project Sync backup of a customer with no saved configuration and no upload: the export
+        // says so and the customer is neither backed up nor reported as backed up; the file of the
+        // customer backed up before it is not uploaded again (its entry keeps its file id).
+        [Fact]
+        public void ProjectSyncBackupOfACustomerWithoutDataUploadsNothing()
+        {
+            SignIn("technician");
+            string strName = "Sync" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            SaveEs200Customer(strName, f => { });
+            var objEmpty = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = "Empty" + strName, PhoneNumber = "5550100", PanelType = "FacpES200", Version = "1.0" };
+            Assert.Equal(0, objEmpty.SaveCustomer());
+            Func<string[]> files = () => Task.Run(async () => (await new ConfigFileUploadDownload().GetListOfFiles((await CommonBroker.Instance.OnGenerateAndGetAccessToken()).cloudCallAccessToken, 700)).Result).Result.Select(f => f.FileId + f.FileName).ToArray();
+
+            var main = new CustomerDetail();
+            Ui.Answering(DialogResult.OK, () => main.Show());
+            var forms = new List<string>();
+            Action<Form> answer = ProjectSyncAnswer(strName, () => false);
+            string[] arrBefore = null;
+            try
+            {
+                OnThisThread(() =>
+                {
+                    SelectRow(main, strName);
+                    Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), answer);
+                    arrBefore = files();
+                    SelectRow(main, objEmpty.FirstName);
+                    Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "CLSS_ProjectSync")).PerformClick(), form => { forms.Add(form.GetType().Name + ":" + form.Text); answer(form); });
+                });
+            }
+            finally { main.Close(); }
+
+            Assert.Contains(arrBefore, f => f.Contains(strName + "_"));
+            Assert.Equal(arrBefore, files());
+            Assert.Contains(forms, f => f.EndsWith(":Export"));
+            Assert.DoesNotContain(forms, f => f.StartsWith(nameof(CLSSBackupSuccess)));
         }
 
         // Job: Reports > CLSS Central Station Report for the selected customer's uploaded ES configuration

@@ -223,7 +223,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 // Exports the open project; the path of the written file is then read from the
-                // shared ExportFilePath.
+                // shared ExportFilePath, cleared first so that an export that returns early (a
+                // customer with no data) leaves no earlier customer's file to upload.
+                Honeywell.Zenvefen.PSTools.Globals.Shared.ExportFilePath = string.Empty;
                 _customerDetails.exportConfigurationAddressable(2, true);
                 _filePath = Honeywell.Zenvefen.PSTools.Globals.Shared.ExportFilePath;
                 if (File.Exists(_filePath))

@@ -325,45 +325,101 @@ namespace Tests
             Assert.Equal("True", objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc);
             Assert.Equal("True", objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValueDesc);
 
-            string strReport = Path.Combine(NewDir(), "Report.pdf");
-            var main = new CustomerDetail();
-            Ui.Answering(DialogResult.OK, () => main.Show());
-            var grid = (DataGridView)Ui.Field(main, "gridCustomer");
-            int intRow = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ColFirstNameGridCustomer"].Value) == strName).Index;
-            grid.ClearSelection();
-            grid.CurrentCell = grid["ColFirstNameGridCustomer", intRow];
-            Ui.Call(main, "gridCustomer_CellClick", grid, new DataGridViewCellEventArgs(1, intRow));
-            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            try
-            {
-                OnThisThread(() => Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "clss_centralStationReportToolStripMenuItem")).PerformClick(), form =>
-                {
-                    Func<string, ComboBox> combo = n => (ComboBox)form.Controls.Find(n, true).First();
-                    FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
-                    if (form is CentralStationCLSS)
-                    {
-                        combo("CboBuildings").SelectedIndex = 0;
-                        combo("CboBrandType").SelectedIndex = 1;
-                        combo("CboReportType").SelectedIndex = combo("CboReportType").FindStringExact("PDF File");
-                        ((Button)form.Controls.Find("BtnGenerate", true).First()).PerformClick();
-                        if (form.Visible)
-                            ((Button)form.Controls.Find("BtnCancel", true).First()).PerformClick();
-                    }
-                    else if (objDialog != null)
-                    {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strReport;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
-                    }
-                    else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
-                        form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "No" ? 0 : 1).First().PerformClick();
-                }));
-            }
-            finally { main.Close(); }
-
-            string strText = File.ReadAllText(strReport);
+            string strText = WriteCentralStationReport(strName);
             Assert.StartsWith("%PDF", strText);
             Assert.Contains("Account number: 4711", strText);
             Assert.Contains("signalFormat: ADEMCO CONTACT ID", strText);
+        }
+
+        // Job: Reports > CLSS Central Station Report after the whole configuration of an ES200 whose
+        // panel has an IPOTS-COM installed (the panel stand-in's account 4711; the customer's saved
+        // configuration has none) is uploaded over IP: the report carries the panel's account and format.
+        [Fact]
+        public void CentralStationReportOfAPanelUploadCarriesThePanelsAccountAndFormat()
+        {
+            SignIn("technician");
+            string strName = "Csr" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int intCustomerId = SaveEs200Customer(strName, f => { });
+            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
+                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
+            string strLinkFile = Path.Combine(NewDir(), "panel.link");
+            var prcPanel = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --communicator 4711 --link-file \"" + strLinkFile + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116") { UseShellExecute = false });
+            var objBefore = Tuple.Create(CustomerDetail.intCustId, CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strPanelTypeForCommunication);
+            try
+            {
+                for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
+                    System.Threading.Thread.Sleep(100);
+                AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());
+                Honeywell.Zenvefen.PKPlus.Panel.Security.updateSecreteCode(intCustomerId, "1234");
+                // The upload screen as the main window opens it for the customer, on the Ethernet link.
+                CustomerDetail.intCustId = intCustomerId;
+                CustomerDetail.strCustomerNameForCommunication = strName;
+                CustomerDetail.strPanelTypeForCommunication = "FacpES200";
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
+                using (var frmScreen = new Honeywell.Zenvefen.PKPlus.GUI.Upload_Download())
+                {
+                    frmScreen.Show(new Form());
+                    ((ComboBox)Ui.Field(frmScreen, "cmbCommunication")).SelectedIndex = 1;
+                    Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnIP_Click"));
+                    ((RadioButton)Ui.Field(frmScreen, "radAllConfiguration")).Checked = true;
+                    Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnUploadFromPanel_Click"));
+                    Assert.Contains("DACT data uploaded.", ((ListBox)Ui.Field(frmScreen, "lstbx_OnUpDown")).Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                prcPanel.Kill();
+                CustomerDetail.intCustId = objBefore.Item1;
+                CustomerDetail.strCustomerNameForCommunication = objBefore.Item2;
+                CustomerDetail.strPanelTypeForCommunication = objBefore.Item3;
+            }
+
+            string strText = WriteCentralStationReport(strName);
+            Assert.Contains("Account number: 4711", strText);
+            Assert.Contains("signalFormat: ADEMCO CONTACT ID", strText);
+        }
+
+        // Selects the customer strName in the main window, generates Reports > CLSS Central Station
+        // Report for the first building and brand as a PDF, saved where the user says; returns its text.
+        static string WriteCentralStationReport(string strName)
+        {
+            string strReport = Path.Combine(NewDir(), "Report.pdf");
+            var main = new CustomerDetail();
+            Ui.Answering(DialogResult.OK, () => main.Show());
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            try
+            {
+                OnThisThread(() =>
+                {
+                    SelectRow(main, strName);
+                    Ui.Dialogs(() => ((ToolStripMenuItem)Ui.Field(main, "clss_centralStationReportToolStripMenuItem")).PerformClick(), form =>
+                    {
+                        Func<string, ComboBox> combo = n => (ComboBox)form.Controls.Find(n, true).First();
+                        FileDialog objDialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
+                        if (form is CentralStationCLSS)
+                        {
+                            combo("CboBuildings").SelectedIndex = 0;
+                            combo("CboBrandType").SelectedIndex = 1;
+                            combo("CboReportType").SelectedIndex = combo("CboReportType").FindStringExact("PDF File");
+                            ((Button)form.Controls.Find("BtnGenerate", true).First()).PerformClick();
+                            if (form.Visible)
+                                ((Button)form.Controls.Find("BtnCancel", true).First()).PerformClick();
+                        }
+                        else if (objDialog != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(objDialog)).Text = strReport;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(objDialog, new object[] { null, EventArgs.Empty });
+                        }
+                        else if (!(form is Honeywell.Zenvefen.PKPlus.Application.ProgressForm))
+                            form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().OrderBy(b => b.Text.Replace("&", "") == "No" ? 0 : 1).First().PerformClick();
+                    });
+                });
+            }
+            finally { main.Close(); }
+            return File.ReadAllText(strReport);
         }
 
         static Honeywell.Zenvefen.PKPlus.Panel.FACP NewEs200()

@@ -21,6 +21,8 @@ The pty slave path (or the TCP port) is written to --link-file.
 The panel holds a secret code, the product ID of the type/revision it is started with, what
 downloads write (returned on the matching upload), a clock, and the history / walk-test events
 it records (commands add events).  Codes are in the tables below, so they are easy to align.
+An ES DACT download comes back on the ES DACT upload in the upload reader's layout; with
+--communicator ACCOUNT the ES panel holds an IPOTS-COM before any download.
 With --point-record N an addressable point request (packet, first, last) is answered with that
 range's N-byte records; with --sensitivity N the ES detector sensitivity upload with readings of
 detectors 1..N.
@@ -77,6 +79,9 @@ CONVENTIONAL_SECTIONS = {81: 0x2010, 82: 0x2010, 111: 0x2030, 59: 0x2040, 280: 0
 # Downloads whose upload is not code - 0x1000 (addressable point packets, zones).
 DOWNLOAD_UPLOADS = {0x3021: 0x2020, 0x3023: 0x2020, 0x3080: 0x20B0}
 POINT_UPLOAD = 0x2020
+# The ES series uploads the DACT section it downloads with 0x3030 (kept under 0x2030) with
+# 0x2142, in the upload reader's layout (es_dact_upload).
+DACT_UPLOAD, ES_DACT_UPLOAD = 0x2030, 0x2142
 
 
 def crc16(frame):
@@ -93,6 +98,22 @@ def crc16(frame):
 def make_frame(code, data):
     frame = HEADER + struct.pack('>H', code) + b'\x00' * 4 + struct.pack('>H', len(data)) + bytes(data)
     return frame + struct.pack('>H', crc16(frame))
+
+
+def es_dact_upload(download):
+    """An ES DACT download (the program's ES packet builder: communicator; for the primary and the
+    secondary central station the path type, phone (40 bytes), format, account (6), location and
+    central station IDs (2 each); reporting style, trouble call limit, DHCP, four IP addresses,
+    APN (64), the two lines' enables, supervisions and prefixes (9 each), each station's phone
+    line, ...) in the layout the upload reader takes: each station's phone (20 bytes), format and
+    account (4) at 1, 22, 24 and 33, 54, 56, the reporting style at 23, the phone lines at 119
+    and 120, the trouble call limit at 174 and the communicator at 175; the rest zero."""
+    d = download.ljust(212, b'\x00')
+    reply = bytearray(176)
+    reply[1:21], reply[22], reply[23], reply[24:28] = d[2:22], d[42], d[105], d[43:47]
+    reply[33:53], reply[54], reply[56:60] = d[54:74], d[94], d[95:99]
+    reply[119], reply[120], reply[174], reply[175] = d[210], d[211], d[106], d[0]
+    return bytes(reply)
 
 
 def take_frame(buf):
@@ -122,6 +143,10 @@ class Panel:
             product_id = '\0' * 4 + args.panel.ljust(4) + ' ' + (args.revision or '0310').rjust(4)
         self.product_id = (args.product_id or product_id).encode('ascii')
         self.stored = {}
+        if args.communicator:
+            # As the ES packet builder writes it: the communicator installed, the primary central
+            # station on POTS (1) in ADEMCO Contact ID (2) with the account; point reporting (0).
+            self.stored[DACT_UPLOAD] = [bytes([1, 1]) + bytes(40) + bytes([2]) + args.communicator.encode('ascii').ljust(6, b'\x00')]
         self.point_record = args.point_record
         self.sensitivity = args.sensitivity
         self.history = []
@@ -192,6 +217,10 @@ class Panel:
                                for n in range(1, self.sensitivity + 1)) if data[0] == 1 else b''
             reply = bytes(17) + records
             return make_frame(code, reply + bytes(max(0, UPLOAD_LENGTHS[self.family].get(code, 0) - len(reply))))
+        elif code == ES_DACT_UPLOAD and self.stored.get(DACT_UPLOAD):
+            reply = es_dact_upload(self.stored[DACT_UPLOAD][-1])
+            length = UPLOAD_LENGTHS[self.family].get(code, DEFAULT_UPLOAD_LENGTH[self.family])
+            return make_frame(code, reply + bytes(max(0, length - len(reply))))
         elif 0x2000 <= code < 0x3000:
             # An upload request's data (loop, packet...) picks the latest download starting with it.
             stored = next((d for d in reversed(self.stored.get(code, [])) if d.startswith(data)), b'')
@@ -357,6 +386,7 @@ def main():
                         help='reply frame length of an upload (hex code), over the protocol spec')
     parser.add_argument('--point-record', type=int, help='bytes a point record holds (addressable point upload by range)')
     parser.add_argument('--sensitivity', type=int, default=0, help='detectors 1..N answering the ES detector sensitivity upload')
+    parser.add_argument('--communicator', metavar='ACCOUNT', help='ES series: an IPOTS-COM installed, reporting to this account (until a DACT download)')
     parser.add_argument('--secret', default='0000', help='the secret code the panel holds')
     parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
     parser.add_argument('--walktest', type=int, default=0, help='walk-test events recorded before the call')

@@ -242,15 +242,19 @@ namespace Tests
         }
 
         // Job: Erase Walktest (download password, confirmed) clears the panel's walk test: an
-        // upload after it finds none.
+        // upload after it finds none; the customer's stored history upload stays.
         [Fact]
         public void Serial_EraseWalkTest()
         {
-            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            int intCustomerId = NewCustomer("Ser", "1234");
+            Run(intCustomerId, StartPanel("serial"), false, frm =>
             {
                 Connect(frm);
+                Press(frm, "btnTroubleSilence");
+                Upload(frm, "chkbxHistoryData");
                 Press(frm, "btnClearWalkTest");
                 Assert.Contains("Walktest data erased.", Lines(frm));
+                Assert.True(new Manager().UploadFilesExists(intCustomerId, 1));
                 Upload(frm, "chkbxWalkTestData");
                 Assert.Contains("No Walktest Data present in panel.", Lines(frm));
                 Assert.Empty(Facp(frm).walktestData.WalktestEvents);

@@ -115,7 +115,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strWalktestErasedInPanel);
                     // Stored upload files for the current customer are deleted only after the
                     // panel confirms the erase.
-                    udtManager.DeleteUploadFiles(CustomerDetail.intCustId, 1);
+                    udtManager.DeleteUploadFiles(CustomerDetail.intCustId, (int)Upload.WALK_TEST);
                 }
             }
             catch (System.Exception)

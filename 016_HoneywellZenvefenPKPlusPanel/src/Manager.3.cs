@@ -5,6 +5,19 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     public partial class Manager
     {
         /// <summary>
+        /// The test start times of two configurations being compared. The ES series keep the test
+        /// time in the central station settings, where the ES central station page writes it (the
+        /// primary station's start time stays at its default there); the other panels keep it in
+        /// the primary central station.
+        /// </summary>
+        public static FeatureMap[] getTestStartTimes(FACP objFacp1, FACP objFacp2)
+        {
+            if (objFacp1 is FacpES200 || objFacp1 is FacpES50 || objFacp1 is FacpES1000)
+                return new FeatureMap[] { objFacp1.systemConfigData.communicatorSettings.centralStation.test_time, objFacp2.systemConfigData.communicatorSettings.centralStation.test_time };
+            return new FeatureMap[] { objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime, objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime };
+        }
+
+        /// <summary>
         /// compares system configurations a,b
         /// </summary>
         /// <param name="objFacp1">system 1</param>
@@ -286,16 +299,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
 
                 strFeatureVal = "Test Start Time";
-                // The ES series keep the test time in the central station settings, where the ES
-                // central station page writes it; the primary station's start time stays at its
-                // default there.
-                FeatureMap udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
-                FeatureMap udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
-                if (objFacp1 is FacpES200 || objFacp1 is FacpES50 || objFacp1 is FacpES1000)
-                {
-                    udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.centralStation.test_time;
-                    udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.centralStation.test_time;
-                }
+                FeatureMap[] arrTestTimes = getTestStartTimes(objFacp1, objFacp2);
+                FeatureMap udtTestTime1 = arrTestTimes[0], udtTestTime2 = arrTestTimes[1];
 
                 // String.Insert returns a new string and this result is not stored. The comparison
                 // below therefore uses the raw values without a colon.

@@ -329,17 +329,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                 }
                 gridSystemConfig[0, iRow].Value = strChangedPrefix + "Test Start Time";
-                // The ES series keep the test time in the central station settings, where the ES
-                // central station page writes it.
-                FeatureMap udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
-                FeatureMap udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.testStartTime;
-                if (objFacp1 is FacpES200 || objFacp1 is FacpES50 || objFacp1 is FacpES1000)
-                {
-                    udtTestTime1 = objFacp1.systemConfigData.communicatorSettings.centralStation.test_time;
-                    udtTestTime2 = objFacp2.systemConfigData.communicatorSettings.centralStation.test_time;
-                }
                 try
                 {
+                    // Where each panel keeps its test time (Manager.getTestStartTimes).
+                    FeatureMap[] arrTestTimes = Manager.getTestStartTimes(objFacp1, objFacp2);
+                    FeatureMap udtTestTime1 = arrTestTimes[0], udtTestTime2 = arrTestTimes[1];
                     // Both null and empty are guarded because Insert would throw on null and go
                     // out of range on an empty string. When a side is skipped, its cell stays
                     // blank.

@@ -26,7 +26,7 @@ namespace System.Data.OleDb
         public OleDbConnection Connection { get; set; }
         public OleDbParameterCollection Parameters { get { return objParameters; } }
 
-        private SqliteCommand CreateSqliteCommand()
+        internal SqliteCommand CreateSqliteCommand()
         {
             if (Connection == null || Connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
@@ -99,7 +99,10 @@ namespace System.Data.OleDb
         // Fills one table "Table" with every row of the first result (none for a statement that returns no rows).
         public int Fill(DataSet dsTarget)
         {
-            using (DbDataReader objReader = SelectCommand.ExecuteReader())
+            // The command is disposed here too: a statement left to the GC is finalized on the finalizer
+            // thread, after the connection closed, which Mono.Data.Sqlite does not survive.
+            using (SqliteCommand objCommand = SelectCommand.CreateSqliteCommand())
+            using (DbDataReader objReader = objCommand.ExecuteReader())
             {
                 if (objReader.FieldCount == 0) return 0;
                 List<object[]> lstRows = new List<object[]>();

@@ -26,7 +26,7 @@ namespace System.Data.OleDb
         public OleDbConnection Connection { get; set; }
         public OleDbParameterCollection Parameters { get { return objParameters; } }
 
-        internal SqliteCommand CreateSqliteCommand()
+        private SqliteCommand CreateSqliteCommand()
         {
             if (Connection == null || Connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
@@ -52,9 +52,12 @@ namespace System.Data.OleDb
                 return objReader.FieldCount > 0 && objReader.Read() ? GetWholeValue(objReader, 0) : null;
         }
 
+        // The reader disposes the command when it closes (Mono.Data.Sqlite defers a command disposed while
+        // its reader is open): a statement left to the GC is finalized on the finalizer thread, after the
+        // connection closed, which Mono.Data.Sqlite does not survive.
         public DbDataReader ExecuteReader()
         {
-            return CreateSqliteCommand().ExecuteReader();
+            using (SqliteCommand objCommand = CreateSqliteCommand()) return objCommand.ExecuteReader();
         }
 
         // Jet hands back the whole text it stored, NULs included; Mono.Data.Sqlite reads text only up to its
@@ -99,10 +102,7 @@ namespace System.Data.OleDb
         // Fills one table "Table" with every row of the first result (none for a statement that returns no rows).
         public int Fill(DataSet dsTarget)
         {
-            // The command is disposed here too: a statement left to the GC is finalized on the finalizer
-            // thread, after the connection closed, which Mono.Data.Sqlite does not survive.
-            using (SqliteCommand objCommand = SelectCommand.CreateSqliteCommand())
-            using (DbDataReader objReader = objCommand.ExecuteReader())
+            using (DbDataReader objReader = SelectCommand.ExecuteReader())
             {
                 if (objReader.FieldCount == 0) return 0;
                 List<object[]> lstRows = new List<object[]>();

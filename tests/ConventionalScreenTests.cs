@@ -494,6 +494,45 @@ namespace Tests
             Assert.StartsWith("Lobby", objUploaded.ConfigData.inputOutput.zone[4].zoneDescription.strFeatureValue);
         }
 
+        // Job: View Uploaded Files, opened from the upload screen that a configuration screen's Down Load
+        // To Panel opened, leaves that screen's configuration: its next Save To Database saves its
+        // banner and zones.
+        [Fact]
+        public void ViewUploadedFiles_FromDownLoadToPanel_ScreenUnderItSavesItsConfiguration()
+        {
+            UploadFilters udtFlagsBefore = Upload_Download_Conventional.udtUploadedFlags;
+            Upload_Download_Conventional.udtUploadedFlags = new UploadFilters();
+            Customer objCustomer = Open("0000");
+            Manager objManager = new Manager();
+            FACP objFacp = (FACP)typeof(ConventionalTests).GetMethod("LoadFactoryDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objManager, objCustomer.CustomerID });
+            objFacp.ConfigData.systemSetup.banner.bannerText.strFeatureValue = "R4 SOUTH DEPOT      400 MAPLE AVENUE    ";
+            objFacp.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue = "1";
+            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+            PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Saved" });
+            try
+            {
+                OnDialog<Upload_Download_Conventional>(f =>
+                {
+                    Ui.Click(f, "btnConnectOnUpDown_Click");
+                    Control<RadioButton>(f, "radDateTime").Checked = true;
+                    Answering(DialogResult.OK, () => Ui.Click(f, "btnUploadFromPanel_Click"));
+                    OnDialog<PanelConfigutaion>(v => v.Close(), () => Answering(DialogResult.OK, () => ((Button)Ui.Field(f, "btnViewUploadFiles")).PerformClick()));
+                    Ui.Click(f, "btnDisconnect_Click");
+                    Ui.Click(f, "btnCloase_Click");
+                }, () => ((Button)Ui.Field(objConfig, "btnDownLoadToPanel")).PerformClick());
+                Ui.Dialogs(() => ((Button)Ui.Field(objConfig, "btnSaveToDatabase")).PerformClick(), d => d.DialogResult = d.Text == "Save Configuration Data" ? DialogResult.OK : DialogResult.Yes);
+            }
+            finally
+            {
+                Answering(DialogResult.No, () => objConfig.Close());
+                CustomerDetail.intCustomerIdForConfigure = 0;
+                Upload_Download_Conventional.udtUploadedFlags = udtFlagsBefore;
+            }
+            FACP objSaved = (FACP)typeof(ConventionalTests).GetMethod("LoadSaved", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer.CustomerID, "Saved" });
+            Assert.Equal("R4 SOUTH DEPOT      400 MAPLE AVENUE    ", objSaved.ConfigData.systemSetup.banner.bannerText.strFeatureValue);
+            Assert.Equal("Pull Station", objSaved.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValueDesc);
+        }
+
         // Job: in a new start (nothing uploaded in this run) View Uploaded Files opens with the focus
         // in the first NFPA field; System Status shows its page, and closing the view, read only,
         // asks nothing (leaving a field unchanged is no edit, and the view holds no configuration).

@@ -459,8 +459,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void btnViewUploadFiles_Click(object sender, EventArgs e)
         {
             // The uploaded data is stored at the upload and only shown here, read only: the screen
-            // holds no configuration of the customer to save.
+            // holds no configuration of the customer to save. It fills the static model anew, so the
+            // model of a configuration screen open under it is put back when it closes.
             bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
+            FACP udtFACPBefore = PanelConfigutaion.udtFACPForDataPopulation;
             CustomerDetail.boolReadOnlyConfiguration = true;
             PanelConfigutaion.boolDisableUploaded = true;
             using (PanelConfigutaion objPanelConfiguration = new PanelConfigutaion())
@@ -469,6 +471,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 objPanelConfiguration.ShowDialog(this);
             }
             CustomerDetail.boolReadOnlyConfiguration = boolReadOnlyBefore;
+            PanelConfigutaion.udtFACPForDataPopulation = udtFACPBefore;
         }
 
         private void btnCloase_Click(object sender, EventArgs e)

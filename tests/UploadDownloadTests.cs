@@ -145,6 +145,26 @@ namespace Tests
             Assert.Null(objUploaded.deviceConfigData.detector[39].DeviceAddress.strFeatureValue);
         }
 
+        // Job: the whole configuration uploaded over IP for a customer with a saved configuration
+        // (zone 3's message 2; the panel holds none): answered No to the overwrite, the saved
+        // configuration stays as it was; answered Yes, the upload replaces it.
+        [Fact]
+        public void IP_UploadAll_DeclinedOverwriteKeepsTheSavedConfiguration()
+        {
+            int intCustomerId = OpenOverIP("1234", true);
+            Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
+            ((RadioButton)Ui.Field(frmScreen, "radAllConfiguration")).Checked = true;
+            FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            foreach (DialogResult result in new[] { DialogResult.No, DialogResult.Yes })
+            {
+                Ui.Answering(result, () => ((Button)Ui.Field(frmScreen, "btnUploadFromPanel")).PerformClick());
+                Assert.Contains("Zone data uploaded.", Messages());
+                Assert.Equal(0, new Manager().FillFACP(intCustomerId, "Saved", ref objSaved));
+                Assert.Equal(result == DialogResult.No ? "2" : "0", objSaved.systemConfigData.inputOutput.zone[3].zoneMessage.strFeatureValue);
+            }
+        }
+
         // Jobs: the secret code set at the panel (the dialog's new code), which the panel then
         // verifies; a code the panel does not hold is refused; the code cleared at the panel.
         [Fact]

@@ -735,9 +735,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
 
-                //If system programming was uploaded, then ask for the communicator selection
+                //If system programming was uploaded, then ask for the communicator selection (not when the user declined to overwrite the saved configuration)
                 if (Shared.isSystemProgrammingUploadSuccessfull == true && iReturnValue == 0)
                 {
+                    if (bIsOverwritten)
                     using (CommunicatorSelector objCommunicatorSelector = new CommunicatorSelector())
                     {
                         // ES1000 panels do not offer the Pathway communicator choice.

@@ -183,6 +183,43 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: Show All after a click on another customer, then Delete, deletes the customer shown;
+        // Delete again deletes the row the reload shows then, and the next reload shows the row above.
+        // The two customers, one of each kind, share the highest id of both databases (ids repeat
+        // across them): the last two rows, after two others.
+        [Fact]
+        public void ShowAllAfterAClick_Delete_DeletesTheCustomerShown()
+        {
+            string strAddr = NewName("Pair"), strConv = NewName("Pair");
+            AddAddressable(NewName("Fill"));
+            AddConventional(NewName("Fill"));
+            int intAddrId = AddAddressable(strAddr), intConvId = AddConventional(strConv);
+            while (intAddrId < intConvId)
+                intAddrId = AddAddressable(strAddr = NewName("Pair"));
+            while (intConvId < intAddrId)
+                intConvId = AddConventional(strConv = NewName("Pair"));
+            CustomerDetail form = Open();
+            try
+            {
+                string strLast = RowOf(form, strAddr) > RowOf(form, strConv) ? strAddr : strConv;
+                string strAbove = strLast == strAddr ? strConv : strAddr;
+                Control<ComboBox>(form, "cbxFindOnCustomer").SelectedIndex = 0;
+                Control<TextBox>(form, "tbxSearchOnCustomer").Text = strLast;
+                Ui.Click(form, "btnSearch_Click");
+                ClickRow(form, RowOf(form, strLast));
+                Ui.Click(form, "btnShowAll_Click");
+                Assert.Equal(strLast, Control<TextBox>(form, "tbxFirstName").Text);
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete_Click"));
+                Assert.Equal(-1, RowOf(form, strLast));
+                Assert.Equal(strAbove, Control<TextBox>(form, "tbxFirstName").Text);
+                int intRow = RowOf(form, strAbove);
+                Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete_Click"));
+                Assert.Equal(-1, RowOf(form, strAbove));
+                Assert.Equal(Grid(form)["ColFirstNameGridCustomer", intRow - 1].Value, Control<TextBox>(form, "tbxFirstName").Text);
+            }
+            finally { form.Close(); }
+        }
+
         // Job: Duplicate starts a new customer from the selected one's fields; Save stores the copy.
         // Delete (answered Yes) removes a customer from its own database: the addressable copy and
         // a conventional customer.

@@ -502,13 +502,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     this.gridCustomer.Rows.Add(intRowAdder1);
                 }
 
-                // The padding rows come after every customer row, so a customer matching
-                // strSelectedCustomer is found before any null ID is read.
+                // The padding rows come after every customer row, so the customer matching
+                // strSelectedCustomer and its kind (ids repeat across the two databases) is found
+                // before any null ID is read. It becomes the current cell: under Mono, Selected on
+                // the rebuilt grid leaves row 0 selected as well, which SelectedCells[0] then reads.
                 foreach (DataGridViewRow row in gridCustomer.Rows)
                 {
-                    if (row.Cells["ColCustomerId"].Value.ToString() == strSelectedCustomer)
+                    if (row.Cells["ColCustomerId"].Value.ToString() == strSelectedCustomer && objManagerAddressable.isAddressablePanel(Convert.ToString(row.Cells["colPanelTypes"].Value)) == bIsAddressable)
                     {
-                        this.gridCustomer.Rows[row.Index].Selected = true;
+                        gridCustomer.CurrentCell = row.Cells[1];
                         break;
                     }
                 }

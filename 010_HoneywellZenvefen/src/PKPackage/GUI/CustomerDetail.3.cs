@@ -450,8 +450,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (row.Cells["ColCustomerId"].Value.ToString() == intLastConfiguredCustId.ToString())
                                 {
                                     boolInLoading = true;
-                                    row.Selected = true;
-                                    row.Cells[1].Selected = true;
+                                    gridCustomer.CurrentCell = row.Cells[1];
                                     gridCustomerCellClickHelper();
                                     gridCustomer.FirstDisplayedScrollingRowIndex = row.Index;
 

@@ -803,12 +803,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 							//Select previous row
 							if (iIndex > 0)
 							{
-								gridCustomer.Rows[iIndex - 1].Selected = true;
+								gridCustomer.CurrentCell = gridCustomer.Rows[iIndex - 1].Cells[1];
 								gridCustomer.FirstDisplayedScrollingRowIndex = iIndex - 1;
 							}
 							else
 							{
-								gridCustomer.Rows[iIndex].Selected = true;
+								gridCustomer.CurrentCell = gridCustomer.Rows[iIndex].Cells[1];
 								gridCustomer.FirstDisplayedScrollingRowIndex = iIndex;
 							}
 							gridCustomerCellClickHelper();
@@ -879,7 +879,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			}
 			iCustomerCount--;
 			loadCustomerGridFromDatabase();
-			gridCustomer.Rows[Math.Max(iIndex - 1, 0)].Selected = true;
+			gridCustomer.CurrentCell = gridCustomer.Rows[Math.Max(iIndex - 1, 0)].Cells[1];
 			gridCustomerCellClickHelper();
 		}
 	}

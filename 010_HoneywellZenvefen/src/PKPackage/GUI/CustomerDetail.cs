@@ -356,6 +356,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                  * added for IP Support - 02/07/2017
                  * **********************************************/
                     GetPanelName(iSelectedRowIndex, ref strPanelName);
+                    // The row's kind too (bIsAddressable): Delete and the reports pick the database by it.
+                    checkPanelType(iSelectedRowIndex);
                     // The panel type comes from GetPanelName rather than from a grid cell, because
                     // it is returned through the ref parameter.
                     cmbPanelType.Text = strPanelName;

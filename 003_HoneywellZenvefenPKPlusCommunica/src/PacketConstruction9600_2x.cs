@@ -941,6 +941,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         byteRequest[packetSequence++] = array[i];
                     }
                 }
+                packetSequence++;	// the byte the upload skips after this field
 
                 // Formats above 14 are sent as 14. For example, a stored 16 is written as 14.
                 int intCommunicationFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
@@ -988,6 +989,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         byteRequest[packetSequence++] = array[i];
                     }
                 }
+                packetSequence++;	// the byte the upload skips after this field
                 int iCommunicationFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue);
                 if (iCommunicationFormat > 14)
                 {
@@ -1030,6 +1032,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         byteRequest[packetSequence++] = array[i];
                     }
                 }
+                packetSequence++;	// the byte the upload skips after this field
 
                 // The third station's format byte is always written as 0 here.
                 byteRequest[packetSequence++] = 0;
@@ -1067,6 +1070,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
 
                 byteRequest[packetSequence++] = Convert.ToByte(udtFACP.systemConfigData.communicatorSettings.centralStation.csBackupReporting.strFeatureValue);
+                packetSequence++;	// the byte the upload skips after this field
                 byteRequest[packetSequence++] = Convert.ToByte(udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValue);
                 byteRequest[packetSequence++] = Convert.ToByte(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValue);
 
@@ -1088,6 +1092,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         byteRequest[packetSequence++] = array[i];
                     }
                 }
+                packetSequence++;	// the byte the upload skips after this field
                 //no of rings
                 strInt = encoding.GetBytes(udtFACP.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue);
                 if (strInt.Length != 0)
@@ -1108,6 +1113,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         byteRequest[packetSequence++] = array[i];
                     }
                 }
+                packetSequence++;	// the byte the upload skips after this field
                 //no of rings
                 if (udtFACP.systemConfigData.communicatorSettings.centralStation.noOfRings.strFeatureValue.Length == 1)
                 {

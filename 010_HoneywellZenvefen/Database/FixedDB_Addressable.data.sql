@@ -50,10 +50,13 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 -- Point takes 0, the factory default and blank-panel value, and 'Zone' (not named by the code) the other value.
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 7, 'Reporting Style', 'Point:0;Zone:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 8, 'Central Station reporting enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 9, 'Panel Identification Number', '0' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 9, 'Panel Identification Number', '0000' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 9, 'Panel Identification Number', '0' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 10, 'Number of Rings To answer Online', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 11, 'Service Terminal 1 Number', '' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 12, 'Service Terminal 2 Number', '' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 11, 'Service Terminal 1 Number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 11, 'Service Terminal 1 Number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 12, 'Service Terminal 2 Number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 12, 'Service Terminal 2 Number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 13, 'Test Time Interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 14, 'Phone Line Prefix 1', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 15, 'Phone Line Prefix 2', '' FROM PanelRevisionInfo;
@@ -66,7 +69,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 22, 'PhoneLine2 Enable', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 23, 'Supervision1 Enable', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 24, 'Supervision2 Enable', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 25, 'Phone number', '' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 25, 'Phone number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 25, 'Phone number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 26, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
 -- ES series primary format, as the conversions (PanelConversion50/200: 2 ADEMCO CONTACT ID, 1 SIA 20, 0 SIA 8),
 -- insertConfigurationData (9 CCP_ALARMNET_G for a cellular path) and the ES packet builder (2, 8, 9 Contact ID
@@ -77,14 +81,16 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 28, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 29, 'Test start time', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 30, 'Phone Line 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 31, 'Beeper Number', '' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 31, 'Beeper Number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 31, 'Beeper Number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 32, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 33, 'Communication Path1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
 -- ES series primary path: 2 is IP and 3 CELLULAR (formats 8 and 9 follow them in CustomerDetail and the ES
 -- packet builder; insertConfigurationData names CELLULAR); the code names POTS (the CLSS report, Export) but
 -- gives it no number: it takes 1, the place before IP (as the central-station page's Phone Line, IP, Cellular).
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 33, 'Communication Path1', 'POTS:1;IP:2;CELLULAR:3' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 34, 'Phone number', '' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 34, 'Phone number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 34, 'Phone number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 35, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 5;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) VALUES (5, 3, 35, 'communication format', 'SIA:15;Contact ID:14;4+2 Standard:1');
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 36, 'Account code', '0000' FROM PanelRevisionInfo;
@@ -95,7 +101,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 41, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 42, 'Communication Path1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 243, 'Communication Path2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 43, 'Phone number', '' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 43, 'Phone number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 43, 'Phone number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 44, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 45, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 46, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;

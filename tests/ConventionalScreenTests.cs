@@ -263,7 +263,8 @@ namespace Tests
 
         // Job: download the saved configuration (its firmware the template's "01.01", none: the
         // blocks take the firmware the panel reported at Connect); a following upload reads the
-        // downloaded values back, and Disconnect then hangs the modem up.
+        // downloaded values back (the factory-default DACT section's phone numbers, account codes,
+        // test times, panel ID and service terminals among them), and Disconnect then hangs the modem up.
         [Fact]
         public void DownloadConfiguration_IsReadBackByUpload()
         {
@@ -285,6 +286,11 @@ namespace Tests
             FACP objUploaded = ((ProtocolManager)Ui.Field(objScreen, "protoMgr")).udtFACPUploadConfigData;
             Assert.Equal("1", objUploaded.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValue);
             Assert.Equal("6", objUploaded.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
+            Func<DACT, string[]> Dact = d => new[] { d.centralStation.primaryPhone, d.centralStation.secondaryPhone }
+                .SelectMany(p => new[] { p.phoneNumber, p.accountCode, p.hourTestTime, p.testTimeInterval, p.communicationformat })
+                .Concat(new[] { d.serviceTerminal.panelIDNumber, d.serviceTerminal.ringCount, d.serviceTerminal.phoneNumber1, d.serviceTerminal.phoneNumber2, d.centralStation.PhoneLineSupervision })
+                .Select(f => f.strFeatureValue).ToArray();
+            Assert.Equal(Dact(objFacp.ConfigData.optionModules.dact), Dact(objUploaded.ConfigData.optionModules.dact));
 
             Ui.Click(objScreen, "btnDisconnect_Click");
             Assert.Contains("Hung Up.", Messages());

@@ -23,8 +23,6 @@ namespace Tests
         private CustomerDetail frmMain;
         private Action<Unit_Test_Client_Addressable> onTestClient;
         private Action<SystemInformation> onUploadFiles;
-        private Action<Upload_Download_Conventional> onConventional;
-        private string strPortLink;
 
         static UploadDownloadSerialTests()
         {
@@ -35,16 +33,12 @@ namespace Tests
         {
             UploadDownload.comMgr.closePort();
             Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.objCom.Close();
-            Honeywell.Zenvefen.PKPackage.CommunicationConventional.ModemManager.objCom.Close();
-            if (strPortLink != null)
-                File.Delete(strPortLink);
             if (frmMain != null)
                 frmMain.Dispose();
             if (prcPanel != null && !prcPanel.HasExited)
                 prcPanel.Kill();
             Connectionsettings.iFlagForAddressableCommunication = 1;
             SystemInformation.boolUploadedFilesExist = false;
-            Upload_Download_Conventional.udtUploadedFlags = new Honeywell.Zenvefen.PKPackage.CommunicationConventional.UploadFilters();
         }
 
         private static string Root()
@@ -60,16 +54,11 @@ namespace Tests
         // upload reads it; zones, DACT and ANN bus as long as the screen reads them); its pty path.
         private string StartPanel(string strLink, string strProductId = "9600  40", string strProtocol = "9600_4.0.xml")
         {
-            return Launch("--link " + strLink + " --product-id \"" + strProductId.PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --protocol \""
-                + Path.Combine(Root(), "010_HoneywellZenvefen", "Protocol", strProtocol) + "\"");
-        }
-
-        // The panel stand-in started with strOptions; its pty path.
-        private string Launch(string strOptions)
-        {
+            string strRoot = Root();
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
-            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root(), "stubs", "PanelSimulator", "panelsim.py")
-                + "\" " + strOptions + " --link-file \"" + strLinkFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" --link " + strLink + " --product-id \"" + strProductId.PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", strProtocol) + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             return File.ReadAllText(strLinkFile).Trim();
@@ -132,12 +121,6 @@ namespace Tests
                     try { onTestClient((Unit_Test_Client_Addressable)f); }
                     finally { f.Close(); }
                 }
-                else if (f is Upload_Download_Conventional && onConventional != null)
-                {
-                    boolOpened = true;
-                    try { onConventional((Upload_Download_Conventional)f); }
-                    finally { f.Close(); }
-                }
                 else if (f is SystemInformation && onUploadFiles != null)
                 {
                     try { onUploadFiles((SystemInformation)f); }
@@ -149,17 +132,17 @@ namespace Tests
             Assert.True(boolOpened);
         }
 
-        private static T Get<T>(Form frm, string strName)
+        private static T Get<T>(UploadDownload frm, string strName)
         {
             return (T)Ui.Field(frm, strName);
         }
 
-        private static string[] Lines(Form frm)
+        private static string[] Lines(UploadDownload frm)
         {
             return Get<ListBox>(frm, "lstbx_OnUpDown").Items.Cast<object>().Select(o => o.ToString()).ToArray();
         }
 
-        private static void Press(Form frm, string strButton)
+        private static void Press(UploadDownload frm, string strButton)
         {
             Button btn = Get<Button>(frm, strButton);
             Assert.True(btn.Visible && btn.Enabled, strButton);
@@ -381,39 +364,6 @@ namespace Tests
                 Assert.Contains("DACT data uploaded.", Lines(frm));
                 Assert.Equal(strSent, Dact(Facp(frm).systemConfigData.communicatorSettings));
             });
-        }
-
-        // Job: the DACT section of a conventional customer's saved factory-default configuration
-        // downloaded over the modem and uploaded back: the panel returns the phone numbers, account
-        // codes, test times, panel ID and service terminals sent.
-        [Fact]
-        public void Conventional_FactoryDefaultDact_UploadedBackUnchanged()
-        {
-            var objCustomer = new Honeywell.Zenvefen.PKPackage.Panel.Customer { FirstName = "Dact", LastName = "Lee", PhoneNumber = "5550101", PanelType = "5/10 Zones Conv." };
-            Assert.Equal(0, objCustomer.SaveCustomer());
-            var objManager = new Honeywell.Zenvefen.PKPackage.Panel.Manager();
-            var objFacp = new Honeywell.Zenvefen.PKPackage.Panel.FACP { PanelRevisionText = "5/10 Zones Conv.", intRevisionID = 1 };
-            Assert.Equal(0, objManager.getData(objCustomer.CustomerID, Honeywell.Zenvefen.PKPackage.Panel.FACPType.TEST, "Factory Default", ref objFacp));
-            Assert.Equal(0, objManager.addConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
-            string strPty = Launch("--link modem --conventional --panel 5UD --revision 0310 --secret 0000");
-            strPortLink = "/dev/ttyS" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Process.Start("ln", "-s " + strPty + " " + strPortLink).WaitForExit();
-            Func<Honeywell.Zenvefen.PKPackage.Panel.DACT, string[]> Dact = d => new[] { d.centralStation.primaryPhone, d.centralStation.secondaryPhone }
-                .SelectMany(p => new[] { p.phoneNumber, p.accountCode, p.hourTestTime, p.testTimeInterval, p.communicationformat })
-                .Concat(new[] { d.serviceTerminal.panelIDNumber, d.serviceTerminal.ringCount, d.serviceTerminal.phoneNumber1, d.serviceTerminal.phoneNumber2, d.centralStation.PhoneLineSupervision })
-                .Select(f => f.strFeatureValue).ToArray();
-            onConventional = frm =>
-            {
-                Press(frm, "btnConnectOnUpDown");
-                Assert.Contains("Panel connected.", Lines(frm));
-                Get<RadioButton>(frm, "radDACTDownload").Checked = true;
-                Press(frm, "btnDownloadToPanel");
-                Get<RadioButton>(frm, "radAllConfiguration").Checked = true;
-                Press(frm, "btnUploadFromPanel");
-                var objUploaded = ((Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager)Ui.Field(frm, "protoMgr")).udtFACPUploadConfigData;
-                Assert.Equal(Dact(objFacp.ConfigData.optionModules.dact), Dact(objUploaded.ConfigData.optionModules.dact));
-            };
-            Run(objCustomer.CustomerID, strPortLink, false, null, "5/10 Zones Conv.");
         }
 
         // Job: Download Points: the saved configuration's point programming (both loops) and

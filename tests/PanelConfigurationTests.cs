@@ -149,6 +149,20 @@ namespace Tests
             Assert.Equal("2-Wire Det", objSaved.ConfigData.inputOutput.zone[0].zoneFunction.strFeatureValueDesc);
         }
 
+        // Job: closing the screen with Yes to "save the changes" saves the configuration; it opens
+        // again as "Saved" with its zone description (the load reads the 8 ANN-BUS descriptions).
+        [Fact]
+        public void EditZoneDescription_SavedByClosingWithYes_IsReadBack()
+        {
+            Customer objCustomer = NewCustomer();
+            PanelConfigutaion objScreen = Open(objCustomer, "Factory Default");
+            objScreen.gridZoneFirstFive["ColumnCustomlabel", 0].Value = "CLOSE SAVE";
+            Answering(DialogResult.Yes, () => objScreen.Close());
+            objScreen = Open(objCustomer, "Saved");
+            try { Assert.Equal("CLOSE SAVE", objScreen.gridZoneFirstFive["ColumnCustomlabel", 0].Value); }
+            finally { Answering(DialogResult.No, () => objScreen.Close()); }
+        }
+
         // Job: save the configuration on the screen as a named template; the template reads back.
         [Fact]
         public void SaveAsTemplate_StoresTheScreenConfiguration()

@@ -331,6 +331,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // descriptions, so the record passed to addConfigurationData holds
                             // both.
                             FillNFPACommonData();
+                            // The ANN-BUS descriptions are stored with it, as Save To Database stores them.
+                            fillAnnBusDescription();
+                            udtManagerForFillingFACP.setAnnBusDescription(CustomerDetail.intCustId, strANNBUSdescription);
 
                             // Return codes handled here are 0 for saved, -1 for an exception while
                             // saving, and 4 when a saved configuration already exists for the

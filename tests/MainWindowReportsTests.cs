@@ -202,8 +202,8 @@ namespace Tests
             return ((DataGridView)Ui.Field(form, strGrid)).Rows.Cast<DataGridViewRow>().Count(r => r.Visible);
         }
 
-        // Job: Tools > Compare Files on two addressable configurations: differences only, expand,
-        // collapse, print, show all.
+        // Job: Tools > Compare Files on two addressable configurations, opened on the screen:
+        // differences only, expand, collapse, print, show all.
         [Fact]
         public void CompareAddressable_ShowsAndPrintsTheDifferences()
         {
@@ -213,6 +213,7 @@ namespace Tests
             var lstShown = new List<int>();
             bool boolPanelIdShown = false, boolPanelIdCollapsed = true;
             string strStatus = null;
+            System.Drawing.Rectangle rectShown = System.Drawing.Rectangle.Empty;
             using (CustomerDetail form = MainWindowOn(objCustomer.FirstName))
             {
                 Ui.Dialogs(() => Ui.Click(form, "compareFilesToolStripMenuItem1_Click"), dialog =>
@@ -221,6 +222,7 @@ namespace Tests
                         Compare(dialog, strName, "Saved", "Changed");
                     else if (dialog is frmCompareResults)
                     {
+                        rectShown = dialog.Bounds;
                         DataGridView gridSystemConfig = (DataGridView)Ui.Field(dialog, "gridSystemConfig");
                         int intPanelId = (int)((System.Collections.ArrayList)Ui.Field(dialog, "arlSystemConfigDifferIndex"))[0];
                         lstShown.Add(Shown(dialog, "dataGridZones"));
@@ -240,6 +242,7 @@ namespace Tests
                         Accept(dialog);
                 });
             }
+            Assert.True(Screen.PrimaryScreen.Bounds.Contains(rectShown), rectShown.ToString());
             Assert.Equal(2, lstShown[1]);
             Assert.True(lstShown[0] > 2);
             Assert.Equal(lstShown[0], lstShown[2]);

@@ -113,7 +113,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // CompareAfterSelect sets this cursor back once it has loaded both configurations.
             this.Cursor = Cursors.WaitCursor;
             if (CustomerDetail.bIsAddressable)
-                new PKPlus.GUI.frmCompareResults().ShowDialog(this);
+                new PKPlus.GUI.frmCompareResults() { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
             else
                 new CompareAfterSelect().ShowDialog(this);
             this.Cursor = Cursors.Default;

@@ -286,6 +286,31 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: the main window laid out for a screen larger than its 1024x768 design (xvfb-run's
+        // 1280x1024): each button lies within the screen, all a maximized window can show, and is what
+        // a click at its centre reaches. (The maximizing is the window manager's: xvfb-run has none.)
+        [Fact]
+        public void Buttons_LieOnTheScreen_AClickAtTheirCentreReachesThem()
+        {
+            CustomerDetail form = Open();
+            try
+            {
+                System.Drawing.Rectangle rctScreen = new System.Drawing.Rectangle(System.Drawing.Point.Empty, Screen.PrimaryScreen.WorkingArea.Size);
+                foreach (string strName in new[] { "btnNewCustomer", "btnDuplicate", "btnDelete", "btnConfigureOnCustomer", "btnSearch", "btnShowAll", "btnPrevious10", "btnNext10" })
+                {
+                    Button btn = Control<Button>(form, strName);
+                    System.Drawing.Rectangle rct = form.RectangleToClient(btn.RectangleToScreen(btn.ClientRectangle));
+                    Assert.True(rctScreen.Contains(rct), strName + " at " + rct);
+                    System.Drawing.Point ptCentre = btn.PointToScreen(new System.Drawing.Point(btn.Width / 2, btn.Height / 2));
+                    Control ctlHit = form, ctlNext;
+                    while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptCentre))) != null)
+                        ctlHit = ctlNext;
+                    Assert.Equal(strName, ctlHit.Name);
+                }
+            }
+            finally { form.Close(); }
+        }
+
         // Runs Configure on the customer's row: SelectConfiguration is answered with the given
         // choice (an index or an item); the configuration screen that opens is read (label or
         // fields, or by read) and closed.

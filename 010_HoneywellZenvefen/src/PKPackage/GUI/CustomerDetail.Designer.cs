@@ -589,13 +589,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.PanCustomerList.Controls.Add(this.toolStrip2);
             this.PanCustomerList.Controls.Add(this.gbxSearch);
             this.PanCustomerList.Controls.Add(this.gridCustomer);
-            this.PanCustomerList.Controls.Add(this.btnPrevious10);
-            this.PanCustomerList.Controls.Add(this.btnNext10);
-            this.PanCustomerList.Controls.Add(this.txtNoCustomers);
             this.PanCustomerList.Controls.Add(this.lblTotalNumberOfCustomers);
             this.PanCustomerList.Location = new System.Drawing.Point(344, 50);
             this.PanCustomerList.Name = "PanCustomerList";
-            this.PanCustomerList.Size = new System.Drawing.Size(656, 600);
+            this.PanCustomerList.Size = new System.Drawing.Size(656, 560);
             this.PanCustomerList.TabIndex = 2;
             // 
             // toolStrip2
@@ -728,20 +725,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.colVersionTypes.ReadOnly = true;
             this.colVersionTypes.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
-            // btnPrevious10, btnNext10, txtNoCustomers, lblTotalNumberOfCustomers
+            // btnPrevious10, btnNext10, txtNoCustomers (on the form below PanCustomerList, in form coordinates like the
+            // panels, which ResolutionHelperForCustomer moves with them), lblTotalNumberOfCustomers
             // 
-            this.btnPrevious10.Location = new System.Drawing.Point(6, 534);
+            this.btnPrevious10.Location = new System.Drawing.Point(350, 614);
             this.btnPrevious10.Name = "btnPrevious10";
             this.btnPrevious10.Size = new System.Drawing.Size(100, 25);
             this.btnPrevious10.TabIndex = 2;
             this.btnPrevious10.Text = "Previous 10";
-            this.btnNext10.Location = new System.Drawing.Point(112, 534);
+            this.btnNext10.Location = new System.Drawing.Point(456, 614);
             this.btnNext10.Name = "btnNext10";
             this.btnNext10.Size = new System.Drawing.Size(100, 25);
             this.btnNext10.TabIndex = 3;
             this.btnNext10.Text = "Next 10";
             this.txtNoCustomers.AutoSize = true;
-            this.txtNoCustomers.Location = new System.Drawing.Point(230, 540);
+            this.txtNoCustomers.Location = new System.Drawing.Point(574, 620);
             this.txtNoCustomers.Name = "txtNoCustomers";
             this.lblTotalNumberOfCustomers.AutoSize = true;
             this.lblTotalNumberOfCustomers.Location = new System.Drawing.Point(450, 540);
@@ -768,15 +766,19 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.customerDetailsReslnSuprt1.Name = "customerDetailsReslnSuprt1";
             this.customerDetailsReslnSuprt1.Size = new System.Drawing.Size(1008, 650);
             // 
-            // CustomerDetail
+            // CustomerDetail: opens maximized; only ResolutionHelperForCustomer scales it (no font scaling, which
+            // under Mono makes it 7/6 x 14/13 on top)
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(1008, 680);
             this.Controls.Add(this.lbldaysRemaining);
             this.Controls.Add(this.lblaccess);
             this.Controls.Add(this.panCustomer);
             this.Controls.Add(this.PanCustomerList);
+            this.Controls.Add(this.btnPrevious10);
+            this.Controls.Add(this.btnNext10);
+            this.Controls.Add(this.txtNoCustomers);
             this.Controls.Add(progressBarOnCustomer);
             this.Controls.Add(this.progressBar2);
             this.Controls.Add(progressBarMS5);
@@ -785,6 +787,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "CustomerDetail";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Text = "FS-Tools";
             // 
             // Event handlers, grouped by the piece that holds them.

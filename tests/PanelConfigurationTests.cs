@@ -149,6 +149,25 @@ namespace Tests
             Assert.Equal("2-Wire Det", objSaved.ConfigData.inputOutput.zone[0].zoneFunction.strFeatureValueDesc);
         }
 
+        // Job: the delay rule: PAS chosen (the list's third entry) on a zone that is not 2-Wire Det is
+        // refused with a message and put back to Immediate (code 0).
+        [Fact]
+        public void PasDelay_OnAPullStation_IsPutBackToImmediate()
+        {
+            PanelConfigutaion objScreen = Open(NewCustomer(), "Factory Default");
+            try
+            {
+                objScreen.gridZoneFirstFive["ColumnType", 1].Value = "Pull Station";
+                string strCaption = null;
+                Ui.Dialogs(() => objScreen.gridZoneFirstFive["ColumnPassPreDelay", 1].Value = Get<DataGridViewComboBoxColumn>(objScreen, "ColumnPassPreDelay").Items[2],
+                    form => { strCaption = form.Text; form.DialogResult = DialogResult.OK; });
+                Assert.Equal("PAS/Presignal Delay", strCaption);
+                Assert.Equal("Immediate", objScreen.gridZoneFirstFive["ColumnPassPreDelay", 1].Value);
+                Assert.Equal("0", PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[1].zoneDelay.strFeatureValue);
+            }
+            finally { Answering(DialogResult.No, () => objScreen.Close()); }
+        }
+
         // Job: save the configuration on the screen as a named template; the template reads back.
         [Fact]
         public void SaveAsTemplate_StoresTheScreenConfiguration()

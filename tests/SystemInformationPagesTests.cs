@@ -325,6 +325,37 @@ namespace Tests
             Assert.Equal("1", Reload().systemConfigData.communicatorSettings.centralStation.ip_fault.strFeatureValue);
         }
 
+        // Rule: the pages whose layout this project wrote lie in the slot the screen gives them, above Save to
+        // Database, and each of their controls within its page or group (else it is covered or cut off).
+        [Fact]
+        public void WrittenPages_LieWithinTheirSlot()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                int intTop = ((Button)Ui.Field(frmConfiguration, "btnSaveToDatabase")).Top;
+                List<string> lstOutside = new List<string>();
+                foreach (string strPage in new[] { "uctrlSystemSettings1", "uctrlTroubleshootData1", "uctrlModules1", "uctrlDetectors1", "uctrlHistory1", "uctrlSimulationGraphical1", "uctrlPrimaryCentralStation1" })
+                {
+                    Control objPage = (Control)Ui.Field(frmConfiguration, strPage);
+                    if (objPage.Bottom > intTop)
+                        lstOutside.Add(strPage);
+                    Outside(objPage, lstOutside);
+                }
+                Assert.Empty(lstOutside);
+            }
+        }
+
+        static void Outside(Control objParent, List<string> lstOutside)
+        {
+            foreach (Control objChild in objParent.Controls)
+            {
+                if (!objParent.ClientRectangle.Contains(objChild.Bounds))
+                    lstOutside.Add(objParent.Name + "/" + objChild.Name);
+                if (objChild is GroupBox || objChild is Panel)
+                    Outside(objChild, lstOutside);
+            }
+        }
+
         // Rule: a 9050 has two NACs; its fire panel tree offers NAC 1 and NAC 2 only.
         [Fact]
         public void Open9050_TreeShowsTwoNacs()

@@ -166,8 +166,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gridDetectors.Name = "gridDetectors";
             this.gridDetectors.AllowUserToAddRows = false;
-            this.gridDetectors.Location = new System.Drawing.Point(10, 525);
-            this.gridDetectors.Size = new System.Drawing.Size(600, 200);
+            this.gridDetectors.Location = new System.Drawing.Point(350, 60);
+            this.gridDetectors.Size = new System.Drawing.Size(670, 575);
             this.gridDetectors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDetectors_CellDoubleClick);
             this.Controls.Add(this.gridDetectors);
             // 
@@ -192,7 +192,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // uctrlDetectors
             // 
             this.Name = "uctrlDetectors";
-            this.Size = new System.Drawing.Size(1250, 720);
+            this.Size = new System.Drawing.Size(1031, 645);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -208,8 +208,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModules.Name = "gridModules";
             this.gridModules.AllowUserToAddRows = false;
             this.gridModules.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColSelect});
-            this.gridModules.Location = new System.Drawing.Point(10, 550);
-            this.gridModules.Size = new System.Drawing.Size(600, 200);
+            this.gridModules.Location = new System.Drawing.Point(350, 10);
+            this.gridModules.Size = new System.Drawing.Size(670, 620);
             this.gridModules.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellClick);
             this.gridModules.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellContentClick);
             this.gridModules.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellDoubleClick);
@@ -231,8 +231,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop1.Name = "gridModulesGraphicalLoop1";
             this.gridModulesGraphicalLoop1.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop1.Visible = false;
-            this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(630, 10);
-            this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(600, 200);
+            this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(350, 10);
+            this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(670, 620);
             this.gridModulesGraphicalLoop1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellDoubleClick);
             this.gridModulesGraphicalLoop1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellEnter);
             this.gridModulesGraphicalLoop1.Enter += new System.EventHandler(this.gridModulesGraphicalLoop1_Enter);
@@ -246,8 +246,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop2.Name = "gridModulesGraphicalLoop2";
             this.gridModulesGraphicalLoop2.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop2.Visible = false;
-            this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(630, 214);
-            this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(600, 200);
+            this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(350, 10);
+            this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(670, 620);
             this.gridModulesGraphicalLoop2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellDoubleClick);
             this.gridModulesGraphicalLoop2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellEnter);
             this.gridModulesGraphicalLoop2.Enter += new System.EventHandler(this.gridModulesGraphicalLoop2_Enter);
@@ -261,8 +261,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop3.Name = "gridModulesGraphicalLoop3";
             this.gridModulesGraphicalLoop3.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop3.Visible = false;
-            this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(630, 418);
-            this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(600, 200);
+            this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(350, 10);
+            this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(670, 620);
             this.gridModulesGraphicalLoop3.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellDoubleClick);
             this.gridModulesGraphicalLoop3.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellEnter);
             this.gridModulesGraphicalLoop3.Enter += new System.EventHandler(this.gridModulesGraphicalLoop3_Enter);
@@ -274,7 +274,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnAddDevice
             // 
             this.btnAddDevice.Name = "btnAddDevice";
-            this.btnAddDevice.Location = new System.Drawing.Point(630, 622);
+            this.btnAddDevice.Location = new System.Drawing.Point(10, 550);
             this.btnAddDevice.Size = new System.Drawing.Size(150, 21);
             this.btnAddDevice.Text = "Add Device";
             this.btnAddDevice.Click += new System.EventHandler(this.btnAddDevice_Click);
@@ -283,7 +283,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnEdit
             // 
             this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Location = new System.Drawing.Point(630, 647);
+            this.btnEdit.Location = new System.Drawing.Point(10, 575);
             this.btnEdit.Size = new System.Drawing.Size(150, 21);
             this.btnEdit.Text = "Edit";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
@@ -292,7 +292,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Location = new System.Drawing.Point(630, 672);
+            this.btnDelete.Location = new System.Drawing.Point(10, 600);
             this.btnDelete.Size = new System.Drawing.Size(150, 21);
             this.btnDelete.Text = "Delete";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
@@ -302,7 +302,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // uctrlModules
             // 
             this.Name = "uctrlModules";
-            this.Size = new System.Drawing.Size(1250, 720);
+            this.Size = new System.Drawing.Size(1031, 645);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlModules_HelpRequested);
             this.ResumeLayout(false);
             this.PerformLayout();

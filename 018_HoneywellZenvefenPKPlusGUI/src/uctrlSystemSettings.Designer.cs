@@ -321,7 +321,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // gbxProtocolType
             // 
             this.gbxProtocolType.Name = "gbxProtocolType";
-            this.gbxProtocolType.Location = new System.Drawing.Point(10, 635);
+            this.gbxProtocolType.Location = new System.Drawing.Point(330, 10);
             this.gbxProtocolType.Size = new System.Drawing.Size(300, 100);
             this.gbxProtocolType.Text = "Protocol Type";
             this.Controls.Add(this.gbxProtocolType);
@@ -329,7 +329,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpAuxSettings
             // 
             this.grpAuxSettings.Name = "grpAuxSettings";
-            this.grpAuxSettings.Location = new System.Drawing.Point(630, 10);
+            this.grpAuxSettings.Location = new System.Drawing.Point(330, 114);
             this.grpAuxSettings.Size = new System.Drawing.Size(300, 100);
             this.grpAuxSettings.Text = "Aux Settings";
             this.grpAuxSettings.Enter += new System.EventHandler(this.grpAuxSettings_Enter);
@@ -338,7 +338,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpBanner
             // 
             this.grpBanner.Name = "grpBanner";
-            this.grpBanner.Location = new System.Drawing.Point(630, 114);
+            this.grpBanner.Location = new System.Drawing.Point(330, 218);
             this.grpBanner.Size = new System.Drawing.Size(300, 130);
             this.grpBanner.Text = "Banner";
             this.grpBanner.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpBanner_HelpRequested);
@@ -347,7 +347,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpClockFormat
             // 
             this.grpClockFormat.Name = "grpClockFormat";
-            this.grpClockFormat.Location = new System.Drawing.Point(630, 248);
+            this.grpClockFormat.Location = new System.Drawing.Point(330, 352);
             this.grpClockFormat.Size = new System.Drawing.Size(300, 100);
             this.grpClockFormat.Text = "Clock Format";
             this.grpClockFormat.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpClockFormat_HelpRequested);
@@ -356,7 +356,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpDayLightSavings
             // 
             this.grpDayLightSavings.Name = "grpDayLightSavings";
-            this.grpDayLightSavings.Location = new System.Drawing.Point(630, 352);
+            this.grpDayLightSavings.Location = new System.Drawing.Point(330, 456);
             this.grpDayLightSavings.Size = new System.Drawing.Size(300, 100);
             this.grpDayLightSavings.Text = "Day Light Savings";
             this.grpDayLightSavings.Enter += new System.EventHandler(this.grpDayLightSavings_Enter);
@@ -365,7 +365,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpPcPrinter
             // 
             this.grpPcPrinter.Name = "grpPcPrinter";
-            this.grpPcPrinter.Location = new System.Drawing.Point(630, 456);
+            this.grpPcPrinter.Location = new System.Drawing.Point(640, 10);
             this.grpPcPrinter.Size = new System.Drawing.Size(300, 105);
             this.grpPcPrinter.Text = "Pc Printer";
             this.Controls.Add(this.grpPcPrinter);
@@ -373,7 +373,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpPrinterBaud
             // 
             this.grpPrinterBaud.Name = "grpPrinterBaud";
-            this.grpPrinterBaud.Location = new System.Drawing.Point(630, 565);
+            this.grpPrinterBaud.Location = new System.Drawing.Point(640, 119);
             this.grpPrinterBaud.Size = new System.Drawing.Size(300, 100);
             this.grpPrinterBaud.Text = "Printer Baud";
             this.grpPrinterBaud.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpPrinterBaud_HelpRequested);
@@ -382,7 +382,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label1
             // 
             this.label1.Name = "label1";
-            this.label1.Location = new System.Drawing.Point(630, 669);
+            this.label1.Location = new System.Drawing.Point(170, 485);
             this.label1.Size = new System.Drawing.Size(150, 21);
             this.label1.Text = "1";
             this.label1.Click += new System.EventHandler(this.label1_Click);
@@ -391,7 +391,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblACLoss
             // 
             this.lblACLoss.Name = "lblACLoss";
-            this.lblACLoss.Location = new System.Drawing.Point(630, 694);
+            this.lblACLoss.Location = new System.Drawing.Point(170, 510);
             this.lblACLoss.Size = new System.Drawing.Size(150, 21);
             this.lblACLoss.Text = "ACLoss";
             this.Controls.Add(this.lblACLoss);
@@ -399,7 +399,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblEnd
             // 
             this.lblEnd.Name = "lblEnd";
-            this.lblEnd.Location = new System.Drawing.Point(1250, 10);
+            this.lblEnd.Location = new System.Drawing.Point(170, 10);
             this.lblEnd.Size = new System.Drawing.Size(150, 21);
             this.lblEnd.Text = "End";
             this.Controls.Add(this.lblEnd);
@@ -407,7 +407,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblLoop2Style
             // 
             this.lblLoop2Style.Name = "lblLoop2Style";
-            this.lblLoop2Style.Location = new System.Drawing.Point(1250, 35);
+            this.lblLoop2Style.Location = new System.Drawing.Point(170, 35);
             this.lblLoop2Style.Size = new System.Drawing.Size(150, 21);
             this.lblLoop2Style.Text = "Loop2 Style";
             this.Controls.Add(this.lblLoop2Style);
@@ -415,7 +415,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblOf11
             // 
             this.lblOf11.Name = "lblOf11";
-            this.lblOf11.Location = new System.Drawing.Point(1250, 60);
+            this.lblOf11.Location = new System.Drawing.Point(170, 60);
             this.lblOf11.Size = new System.Drawing.Size(150, 21);
             this.lblOf11.Text = "Of11";
             this.Controls.Add(this.lblOf11);
@@ -423,7 +423,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblOf2
             // 
             this.lblOf2.Name = "lblOf2";
-            this.lblOf2.Location = new System.Drawing.Point(1250, 85);
+            this.lblOf2.Location = new System.Drawing.Point(170, 85);
             this.lblOf2.Size = new System.Drawing.Size(150, 21);
             this.lblOf2.Text = "Of2";
             this.Controls.Add(this.lblOf2);
@@ -431,7 +431,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPAS
             // 
             this.lblPAS.Name = "lblPAS";
-            this.lblPAS.Location = new System.Drawing.Point(1250, 110);
+            this.lblPAS.Location = new System.Drawing.Point(170, 110);
             this.lblPAS.Size = new System.Drawing.Size(150, 21);
             this.lblPAS.Text = "PAS";
             this.Controls.Add(this.lblPAS);
@@ -439,7 +439,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPASDelay
             // 
             this.lblPASDelay.Name = "lblPASDelay";
-            this.lblPASDelay.Location = new System.Drawing.Point(1250, 135);
+            this.lblPASDelay.Location = new System.Drawing.Point(170, 135);
             this.lblPASDelay.Size = new System.Drawing.Size(150, 21);
             this.lblPASDelay.Text = "PASDelay";
             this.Controls.Add(this.lblPASDelay);
@@ -447,7 +447,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPreSignal
             // 
             this.lblPreSignal.Name = "lblPreSignal";
-            this.lblPreSignal.Location = new System.Drawing.Point(1250, 160);
+            this.lblPreSignal.Location = new System.Drawing.Point(170, 160);
             this.lblPreSignal.Size = new System.Drawing.Size(150, 21);
             this.lblPreSignal.Text = "Pre Signal";
             this.Controls.Add(this.lblPreSignal);
@@ -455,7 +455,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblStart
             // 
             this.lblStart.Name = "lblStart";
-            this.lblStart.Location = new System.Drawing.Point(1250, 185);
+            this.lblStart.Location = new System.Drawing.Point(170, 185);
             this.lblStart.Size = new System.Drawing.Size(150, 21);
             this.lblStart.Text = "Start";
             this.Controls.Add(this.lblStart);
@@ -463,7 +463,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblWaterFlow
             // 
             this.lblWaterFlow.Name = "lblWaterFlow";
-            this.lblWaterFlow.Location = new System.Drawing.Point(1250, 210);
+            this.lblWaterFlow.Location = new System.Drawing.Point(170, 210);
             this.lblWaterFlow.Size = new System.Drawing.Size(150, 21);
             this.lblWaterFlow.Text = "Water Flow";
             this.Controls.Add(this.lblWaterFlow);
@@ -471,7 +471,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lbldleaytimer
             // 
             this.lbldleaytimer.Name = "lbldleaytimer";
-            this.lbldleaytimer.Location = new System.Drawing.Point(1250, 235);
+            this.lbldleaytimer.Location = new System.Drawing.Point(170, 235);
             this.lbldleaytimer.Size = new System.Drawing.Size(150, 21);
             this.lbldleaytimer.Text = "dleaytimer";
             this.Controls.Add(this.lbldleaytimer);
@@ -479,7 +479,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lbldleaytimervalue
             // 
             this.lbldleaytimervalue.Name = "lbldleaytimervalue";
-            this.lbldleaytimervalue.Location = new System.Drawing.Point(1250, 260);
+            this.lbldleaytimervalue.Location = new System.Drawing.Point(170, 260);
             this.lbldleaytimervalue.Size = new System.Drawing.Size(150, 21);
             this.lbldleaytimervalue.Text = "dleaytimervalue";
             this.Controls.Add(this.lbldleaytimervalue);
@@ -558,7 +558,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtAcLossDelay
             // 
             this.txtAcLossDelay.Name = "txtAcLossDelay";
-            this.txtAcLossDelay.Location = new System.Drawing.Point(1250, 285);
+            this.txtAcLossDelay.Location = new System.Drawing.Point(170, 285);
             this.txtAcLossDelay.Size = new System.Drawing.Size(150, 21);
             this.txtAcLossDelay.Leave += new System.EventHandler(this.txtAcLossDelay_Leave);
             this.Controls.Add(this.txtAcLossDelay);
@@ -582,7 +582,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtDelayTimer
             // 
             this.txtDelayTimer.Name = "txtDelayTimer";
-            this.txtDelayTimer.Location = new System.Drawing.Point(1250, 310);
+            this.txtDelayTimer.Location = new System.Drawing.Point(170, 310);
             this.txtDelayTimer.Size = new System.Drawing.Size(150, 21);
             this.txtDelayTimer.Enter += new System.EventHandler(this.txtDelayTimer_Enter);
             this.txtDelayTimer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDelayTimer_KeyPress);
@@ -592,7 +592,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNodeAddress
             // 
             this.txtNodeAddress.Name = "txtNodeAddress";
-            this.txtNodeAddress.Location = new System.Drawing.Point(1250, 335);
+            this.txtNodeAddress.Location = new System.Drawing.Point(170, 335);
             this.txtNodeAddress.Size = new System.Drawing.Size(150, 21);
             this.txtNodeAddress.Click += new System.EventHandler(this.txtNodeAddress_Click);
             this.txtNodeAddress.Leave += new System.EventHandler(this.txtNodeAddress_Leave);
@@ -602,7 +602,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtPAS
             // 
             this.txtPAS.Name = "txtPAS";
-            this.txtPAS.Location = new System.Drawing.Point(1250, 360);
+            this.txtPAS.Location = new System.Drawing.Point(170, 360);
             this.txtPAS.Size = new System.Drawing.Size(150, 21);
             this.txtPAS.Leave += new System.EventHandler(this.txtPAS_Leave);
             this.txtPAS.TextChanged += new System.EventHandler(this.txtPAS_TextChanged);
@@ -611,7 +611,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtPreSignal
             // 
             this.txtPreSignal.Name = "txtPreSignal";
-            this.txtPreSignal.Location = new System.Drawing.Point(1250, 385);
+            this.txtPreSignal.Location = new System.Drawing.Point(170, 385);
             this.txtPreSignal.Size = new System.Drawing.Size(150, 21);
             this.txtPreSignal.Leave += new System.EventHandler(this.txtPreSignal_Leave);
             this.Controls.Add(this.txtPreSignal);
@@ -619,7 +619,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtSuiteResoundTimer
             // 
             this.txtSuiteResoundTimer.Name = "txtSuiteResoundTimer";
-            this.txtSuiteResoundTimer.Location = new System.Drawing.Point(1250, 410);
+            this.txtSuiteResoundTimer.Location = new System.Drawing.Point(170, 410);
             this.txtSuiteResoundTimer.Size = new System.Drawing.Size(150, 21);
             this.txtSuiteResoundTimer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSuiteResoundTimer_KeyPress);
             this.txtSuiteResoundTimer.Leave += new System.EventHandler(this.txtSuiteResoundTimer_Leave);
@@ -628,7 +628,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtSuiteSilenceTimer
             // 
             this.txtSuiteSilenceTimer.Name = "txtSuiteSilenceTimer";
-            this.txtSuiteSilenceTimer.Location = new System.Drawing.Point(1250, 435);
+            this.txtSuiteSilenceTimer.Location = new System.Drawing.Point(170, 435);
             this.txtSuiteSilenceTimer.Size = new System.Drawing.Size(150, 21);
             this.txtSuiteSilenceTimer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSuiteSilenceTimer_KeyPress);
             this.txtSuiteSilenceTimer.Leave += new System.EventHandler(this.txtSuiteSilenceTimer_Leave);
@@ -637,7 +637,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtWaterFlowRetardTimer
             // 
             this.txtWaterFlowRetardTimer.Name = "txtWaterFlowRetardTimer";
-            this.txtWaterFlowRetardTimer.Location = new System.Drawing.Point(1250, 460);
+            this.txtWaterFlowRetardTimer.Location = new System.Drawing.Point(170, 460);
             this.txtWaterFlowRetardTimer.Size = new System.Drawing.Size(150, 21);
             this.txtWaterFlowRetardTimer.Leave += new System.EventHandler(this.txtWaterFlowRetardTimer_Leave);
             this.Controls.Add(this.txtWaterFlowRetardTimer);
@@ -645,7 +645,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox1
             // 
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(1250, 485);
+            this.groupBox1.Location = new System.Drawing.Point(640, 223);
             this.groupBox1.Size = new System.Drawing.Size(300, 100);
             this.groupBox1.Text = "1";
             this.groupBox1.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.groupBox1_HelpRequested);
@@ -654,7 +654,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // gbxNodeMode
             // 
             this.gbxNodeMode.Name = "gbxNodeMode";
-            this.gbxNodeMode.Location = new System.Drawing.Point(1250, 589);
+            this.gbxNodeMode.Location = new System.Drawing.Point(640, 327);
             this.gbxNodeMode.Size = new System.Drawing.Size(300, 100);
             this.gbxNodeMode.Text = "Node Mode";
             this.gbxNodeMode.Enter += new System.EventHandler(this.gbxNodeMode_Enter);
@@ -664,7 +664,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grbLanguage
             // 
             this.grbLanguage.Name = "grbLanguage";
-            this.grbLanguage.Location = new System.Drawing.Point(1250, 693);
+            this.grbLanguage.Location = new System.Drawing.Point(640, 431);
             this.grbLanguage.Size = new System.Drawing.Size(300, 100);
             this.grbLanguage.Text = "grb Language";
             this.grbLanguage.Enter += new System.EventHandler(this.grbLanguage_Enter);
@@ -673,7 +673,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // uctrlSystemSettings
             // 
             this.Name = "uctrlSystemSettings";
-            this.Size = new System.Drawing.Size(2490, 720);
+            this.Size = new System.Drawing.Size(1043, 645);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlSystemSettings_HelpRequested);
             this.Load += new System.EventHandler(this.uctrlSystemSettings_Load);
             this.ResumeLayout(false);

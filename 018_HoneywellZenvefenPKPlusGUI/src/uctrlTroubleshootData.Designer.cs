@@ -85,13 +85,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.panel1.Name = "panel1";
             this.panel1.Location = new System.Drawing.Point(10, 10);
-            this.panel1.Size = new System.Drawing.Size(630, 2368);
+            this.panel1.Size = new System.Drawing.Size(850, 625);
             this.Controls.Add(this.panel1);
             // 
             // groupBox1
             // 
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(8, 20);
+            this.groupBox1.Location = new System.Drawing.Point(8, 8);
             this.groupBox1.Size = new System.Drawing.Size(300, 230);
             this.groupBox1.Text = "1";
             this.panel1.Controls.Add(this.groupBox1);
@@ -159,8 +159,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox2
             // 
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Location = new System.Drawing.Point(8, 354);
-            this.groupBox2.Size = new System.Drawing.Size(340, 330);
+            this.groupBox2.Location = new System.Drawing.Point(316, 8);
+            this.groupBox2.Size = new System.Drawing.Size(330, 230);
             this.groupBox2.Text = "2";
             this.panel1.Controls.Add(this.groupBox2);
             // 
@@ -227,7 +227,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label9
             // 
             this.label9.Name = "label9";
-            this.label9.Location = new System.Drawing.Point(8, 220);
+            this.label9.Location = new System.Drawing.Point(168, 20);
             this.label9.Size = new System.Drawing.Size(150, 21);
             this.label9.Text = "9";
             this.groupBox2.Controls.Add(this.label9);
@@ -235,14 +235,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNac1Status
             // 
             this.txtNac1Status.Name = "txtNac1Status";
-            this.txtNac1Status.Location = new System.Drawing.Point(8, 245);
+            this.txtNac1Status.Location = new System.Drawing.Point(168, 45);
             this.txtNac1Status.Size = new System.Drawing.Size(150, 21);
             this.groupBox2.Controls.Add(this.txtNac1Status);
             // 
             // label10
             // 
             this.label10.Name = "label10";
-            this.label10.Location = new System.Drawing.Point(8, 270);
+            this.label10.Location = new System.Drawing.Point(168, 70);
             this.label10.Size = new System.Drawing.Size(150, 21);
             this.label10.Text = "10";
             this.groupBox2.Controls.Add(this.label10);
@@ -250,14 +250,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNac2Status
             // 
             this.txtNac2Status.Name = "txtNac2Status";
-            this.txtNac2Status.Location = new System.Drawing.Point(8, 295);
+            this.txtNac2Status.Location = new System.Drawing.Point(168, 95);
             this.txtNac2Status.Size = new System.Drawing.Size(150, 21);
             this.groupBox2.Controls.Add(this.txtNac2Status);
             // 
             // label11
             // 
             this.label11.Name = "label11";
-            this.label11.Location = new System.Drawing.Point(168, 20);
+            this.label11.Location = new System.Drawing.Point(168, 120);
             this.label11.Size = new System.Drawing.Size(150, 21);
             this.label11.Text = "11";
             this.groupBox2.Controls.Add(this.label11);
@@ -265,14 +265,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNac3Status
             // 
             this.txtNac3Status.Name = "txtNac3Status";
-            this.txtNac3Status.Location = new System.Drawing.Point(168, 45);
+            this.txtNac3Status.Location = new System.Drawing.Point(168, 145);
             this.txtNac3Status.Size = new System.Drawing.Size(150, 21);
             this.groupBox2.Controls.Add(this.txtNac3Status);
             // 
             // label12
             // 
             this.label12.Name = "label12";
-            this.label12.Location = new System.Drawing.Point(168, 70);
+            this.label12.Location = new System.Drawing.Point(168, 170);
             this.label12.Size = new System.Drawing.Size(150, 21);
             this.label12.Text = "12";
             this.groupBox2.Controls.Add(this.label12);
@@ -280,15 +280,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNac4Status
             // 
             this.txtNac4Status.Name = "txtNac4Status";
-            this.txtNac4Status.Location = new System.Drawing.Point(168, 95);
+            this.txtNac4Status.Location = new System.Drawing.Point(168, 195);
             this.txtNac4Status.Size = new System.Drawing.Size(150, 21);
             this.groupBox2.Controls.Add(this.txtNac4Status);
             // 
             // groupBox3
             // 
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Location = new System.Drawing.Point(8, 688);
-            this.groupBox3.Size = new System.Drawing.Size(330, 134);
+            this.groupBox3.Location = new System.Drawing.Point(654, 8);
+            this.groupBox3.Size = new System.Drawing.Size(190, 134);
             this.groupBox3.Text = "3";
             this.panel1.Controls.Add(this.groupBox3);
             // 
@@ -296,14 +296,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.lstSystemTroubles.Name = "lstSystemTroubles";
             this.lstSystemTroubles.Location = new System.Drawing.Point(8, 20);
-            this.lstSystemTroubles.Size = new System.Drawing.Size(300, 100);
+            this.lstSystemTroubles.Size = new System.Drawing.Size(174, 100);
             this.groupBox3.Controls.Add(this.lstSystemTroubles);
             // 
             // groupBox4
             // 
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Location = new System.Drawing.Point(8, 1022);
-            this.groupBox4.Size = new System.Drawing.Size(300, 280);
+            this.groupBox4.Location = new System.Drawing.Point(8, 244);
+            this.groupBox4.Size = new System.Drawing.Size(320, 150);
             this.groupBox4.Text = "4";
             this.panel1.Controls.Add(this.groupBox4);
             // 
@@ -342,7 +342,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnBattery
             // 
             this.btnBattery.Name = "btnBattery";
-            this.btnBattery.Location = new System.Drawing.Point(8, 120);
+            this.btnBattery.Location = new System.Drawing.Point(160, 95);
             this.btnBattery.Size = new System.Drawing.Size(150, 21);
             this.btnBattery.Text = "Battery";
             this.groupBox4.Controls.Add(this.btnBattery);
@@ -350,7 +350,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnDisabled
             // 
             this.btnDisabled.Name = "btnDisabled";
-            this.btnDisabled.Location = new System.Drawing.Point(8, 145);
+            this.btnDisabled.Location = new System.Drawing.Point(160, 45);
             this.btnDisabled.Size = new System.Drawing.Size(150, 21);
             this.btnDisabled.Text = "Disabled";
             this.groupBox4.Controls.Add(this.btnDisabled);
@@ -358,7 +358,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnGround
             // 
             this.btnGround.Name = "btnGround";
-            this.btnGround.Location = new System.Drawing.Point(8, 170);
+            this.btnGround.Location = new System.Drawing.Point(160, 70);
             this.btnGround.Size = new System.Drawing.Size(150, 21);
             this.btnGround.Text = "Ground";
             this.groupBox4.Controls.Add(this.btnGround);
@@ -366,7 +366,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnMaintenance
             // 
             this.btnMaintenance.Name = "btnMaintenance";
-            this.btnMaintenance.Location = new System.Drawing.Point(8, 195);
+            this.btnMaintenance.Location = new System.Drawing.Point(160, 20);
             this.btnMaintenance.Size = new System.Drawing.Size(150, 21);
             this.btnMaintenance.Text = "Maintenance";
             this.groupBox4.Controls.Add(this.btnMaintenance);
@@ -374,7 +374,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label13
             // 
             this.label13.Name = "label13";
-            this.label13.Location = new System.Drawing.Point(630, 10);
+            this.label13.Location = new System.Drawing.Point(870, 10);
             this.label13.Size = new System.Drawing.Size(150, 21);
             this.label13.Text = "13";
             this.Controls.Add(this.label13);
@@ -382,7 +382,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label14
             // 
             this.label14.Name = "label14";
-            this.label14.Location = new System.Drawing.Point(630, 35);
+            this.label14.Location = new System.Drawing.Point(870, 35);
             this.label14.Size = new System.Drawing.Size(150, 21);
             this.label14.Text = "14";
             this.Controls.Add(this.label14);
@@ -390,7 +390,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label15
             // 
             this.label15.Name = "label15";
-            this.label15.Location = new System.Drawing.Point(630, 60);
+            this.label15.Location = new System.Drawing.Point(870, 60);
             this.label15.Size = new System.Drawing.Size(150, 21);
             this.label15.Text = "15";
             this.Controls.Add(this.label15);
@@ -398,7 +398,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label16
             // 
             this.label16.Name = "label16";
-            this.label16.Location = new System.Drawing.Point(630, 85);
+            this.label16.Location = new System.Drawing.Point(870, 85);
             this.label16.Size = new System.Drawing.Size(150, 21);
             this.label16.Text = "16";
             this.Controls.Add(this.label16);
@@ -406,7 +406,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label17
             // 
             this.label17.Name = "label17";
-            this.label17.Location = new System.Drawing.Point(630, 110);
+            this.label17.Location = new System.Drawing.Point(870, 110);
             this.label17.Size = new System.Drawing.Size(150, 21);
             this.label17.Text = "17";
             this.Controls.Add(this.label17);
@@ -414,7 +414,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label18
             // 
             this.label18.Name = "label18";
-            this.label18.Location = new System.Drawing.Point(630, 135);
+            this.label18.Location = new System.Drawing.Point(870, 135);
             this.label18.Size = new System.Drawing.Size(150, 21);
             this.label18.Text = "18";
             this.Controls.Add(this.label18);
@@ -422,7 +422,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label19
             // 
             this.label19.Name = "label19";
-            this.label19.Location = new System.Drawing.Point(630, 160);
+            this.label19.Location = new System.Drawing.Point(870, 160);
             this.label19.Size = new System.Drawing.Size(150, 21);
             this.label19.Text = "19";
             this.Controls.Add(this.label19);
@@ -430,7 +430,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label20
             // 
             this.label20.Name = "label20";
-            this.label20.Location = new System.Drawing.Point(630, 185);
+            this.label20.Location = new System.Drawing.Point(870, 185);
             this.label20.Size = new System.Drawing.Size(150, 21);
             this.label20.Text = "20";
             this.Controls.Add(this.label20);
@@ -438,7 +438,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label21
             // 
             this.label21.Name = "label21";
-            this.label21.Location = new System.Drawing.Point(630, 210);
+            this.label21.Location = new System.Drawing.Point(870, 210);
             this.label21.Size = new System.Drawing.Size(150, 21);
             this.label21.Text = "21";
             this.Controls.Add(this.label21);
@@ -446,7 +446,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label22
             // 
             this.label22.Name = "label22";
-            this.label22.Location = new System.Drawing.Point(630, 235);
+            this.label22.Location = new System.Drawing.Point(870, 235);
             this.label22.Size = new System.Drawing.Size(150, 21);
             this.label22.Text = "22";
             this.Controls.Add(this.label22);
@@ -454,7 +454,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label23
             // 
             this.label23.Name = "label23";
-            this.label23.Location = new System.Drawing.Point(630, 260);
+            this.label23.Location = new System.Drawing.Point(870, 260);
             this.label23.Size = new System.Drawing.Size(150, 21);
             this.label23.Text = "23";
             this.Controls.Add(this.label23);
@@ -462,7 +462,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label24
             // 
             this.label24.Name = "label24";
-            this.label24.Location = new System.Drawing.Point(630, 285);
+            this.label24.Location = new System.Drawing.Point(870, 285);
             this.label24.Size = new System.Drawing.Size(150, 21);
             this.label24.Text = "24";
             this.Controls.Add(this.label24);
@@ -470,7 +470,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label25
             // 
             this.label25.Name = "label25";
-            this.label25.Location = new System.Drawing.Point(630, 310);
+            this.label25.Location = new System.Drawing.Point(870, 310);
             this.label25.Size = new System.Drawing.Size(150, 21);
             this.label25.Text = "25";
             this.Controls.Add(this.label25);
@@ -478,7 +478,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPiezo
             // 
             this.lblPiezo.Name = "lblPiezo";
-            this.lblPiezo.Location = new System.Drawing.Point(8, 220);
+            this.lblPiezo.Location = new System.Drawing.Point(8, 120);
             this.lblPiezo.Size = new System.Drawing.Size(150, 21);
             this.lblPiezo.Text = "Piezo";
             this.groupBox4.Controls.Add(this.lblPiezo);
@@ -486,7 +486,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPiezoStatus
             // 
             this.lblPiezoStatus.Name = "lblPiezoStatus";
-            this.lblPiezoStatus.Location = new System.Drawing.Point(8, 245);
+            this.lblPiezoStatus.Location = new System.Drawing.Point(160, 120);
             this.lblPiezoStatus.Size = new System.Drawing.Size(150, 21);
             this.lblPiezoStatus.Text = "Piezo Status";
             this.groupBox4.Controls.Add(this.lblPiezoStatus);
@@ -494,8 +494,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox5
             // 
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Location = new System.Drawing.Point(8, 1356);
-            this.groupBox5.Size = new System.Drawing.Size(330, 238);
+            this.groupBox5.Location = new System.Drawing.Point(654, 148);
+            this.groupBox5.Size = new System.Drawing.Size(190, 152);
             this.groupBox5.Text = "5";
             this.panel1.Controls.Add(this.groupBox5);
             // 
@@ -503,7 +503,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.lstPointStatus.Name = "lstPointStatus";
             this.lstPointStatus.Location = new System.Drawing.Point(8, 20);
-            this.lstPointStatus.Size = new System.Drawing.Size(300, 100);
+            this.lstPointStatus.Size = new System.Drawing.Size(174, 100);
             this.groupBox5.Controls.Add(this.lstPointStatus);
             // 
             // cmbSort
@@ -519,8 +519,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.dataGridSensitivity.Name = "dataGridSensitivity";
             this.dataGridSensitivity.AllowUserToAddRows = false;
             this.dataGridSensitivity.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColLoopNumber, this.ColDetectorNumber, this.ColDetectorType, this.ColChamberReading, this.ColUpperLimit});
-            this.dataGridSensitivity.Location = new System.Drawing.Point(8, 1690);
-            this.dataGridSensitivity.Size = new System.Drawing.Size(600, 200);
+            this.dataGridSensitivity.Location = new System.Drawing.Point(336, 308);
+            this.dataGridSensitivity.Size = new System.Drawing.Size(500, 200);
             this.panel1.Controls.Add(this.dataGridSensitivity);
             // 
             // ColLoopNumber
@@ -551,7 +551,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnPrint
             // 
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Location = new System.Drawing.Point(8, 2024);
+            this.btnPrint.Location = new System.Drawing.Point(336, 516);
             this.btnPrint.Size = new System.Drawing.Size(150, 21);
             this.btnPrint.Text = "Print";
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
@@ -560,7 +560,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // button3
             // 
             this.button3.Name = "button3";
-            this.button3.Location = new System.Drawing.Point(630, 335);
+            this.button3.Location = new System.Drawing.Point(870, 335);
             this.button3.Size = new System.Drawing.Size(150, 21);
             this.button3.Text = "3";
             this.Controls.Add(this.button3);
@@ -568,7 +568,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // uctrlTroubleshootData
             // 
             this.Name = "uctrlTroubleshootData";
-            this.Size = new System.Drawing.Size(1250, 720);
+            this.Size = new System.Drawing.Size(1031, 645);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -167,7 +167,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridDetectors.Name = "gridDetectors";
             this.gridDetectors.AllowUserToAddRows = false;
             this.gridDetectors.Location = new System.Drawing.Point(350, 60);
-            this.gridDetectors.Size = new System.Drawing.Size(670, 575);
+            this.gridDetectors.Size = new System.Drawing.Size(470, 575);
             this.gridDetectors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDetectors_CellDoubleClick);
             this.Controls.Add(this.gridDetectors);
             // 

@@ -209,7 +209,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModules.AllowUserToAddRows = false;
             this.gridModules.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColSelect});
             this.gridModules.Location = new System.Drawing.Point(350, 10);
-            this.gridModules.Size = new System.Drawing.Size(670, 620);
+            this.gridModules.Size = new System.Drawing.Size(470, 620);
             this.gridModules.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellClick);
             this.gridModules.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellContentClick);
             this.gridModules.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellDoubleClick);
@@ -232,7 +232,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop1.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop1.Visible = false;
             this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(350, 10);
-            this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(670, 620);
+            this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(470, 620);
             this.gridModulesGraphicalLoop1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellDoubleClick);
             this.gridModulesGraphicalLoop1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellEnter);
             this.gridModulesGraphicalLoop1.Enter += new System.EventHandler(this.gridModulesGraphicalLoop1_Enter);
@@ -247,7 +247,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop2.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop2.Visible = false;
             this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(350, 10);
-            this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(670, 620);
+            this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(470, 620);
             this.gridModulesGraphicalLoop2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellDoubleClick);
             this.gridModulesGraphicalLoop2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellEnter);
             this.gridModulesGraphicalLoop2.Enter += new System.EventHandler(this.gridModulesGraphicalLoop2_Enter);
@@ -262,7 +262,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop3.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop3.Visible = false;
             this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(350, 10);
-            this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(670, 620);
+            this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(470, 620);
             this.gridModulesGraphicalLoop3.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellDoubleClick);
             this.gridModulesGraphicalLoop3.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellEnter);
             this.gridModulesGraphicalLoop3.Enter += new System.EventHandler(this.gridModulesGraphicalLoop3_Enter);

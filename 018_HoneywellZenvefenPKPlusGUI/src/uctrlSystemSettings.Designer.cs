@@ -322,7 +322,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gbxProtocolType.Name = "gbxProtocolType";
             this.gbxProtocolType.Location = new System.Drawing.Point(330, 10);
-            this.gbxProtocolType.Size = new System.Drawing.Size(300, 100);
+            this.gbxProtocolType.Size = new System.Drawing.Size(240, 100);
             this.gbxProtocolType.Text = "Protocol Type";
             this.Controls.Add(this.gbxProtocolType);
             // 
@@ -330,7 +330,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.grpAuxSettings.Name = "grpAuxSettings";
             this.grpAuxSettings.Location = new System.Drawing.Point(330, 114);
-            this.grpAuxSettings.Size = new System.Drawing.Size(300, 100);
+            this.grpAuxSettings.Size = new System.Drawing.Size(240, 100);
             this.grpAuxSettings.Text = "Aux Settings";
             this.grpAuxSettings.Enter += new System.EventHandler(this.grpAuxSettings_Enter);
             this.Controls.Add(this.grpAuxSettings);
@@ -339,7 +339,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.grpBanner.Name = "grpBanner";
             this.grpBanner.Location = new System.Drawing.Point(330, 218);
-            this.grpBanner.Size = new System.Drawing.Size(300, 130);
+            this.grpBanner.Size = new System.Drawing.Size(240, 130);
             this.grpBanner.Text = "Banner";
             this.grpBanner.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpBanner_HelpRequested);
             this.Controls.Add(this.grpBanner);
@@ -348,7 +348,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.grpClockFormat.Name = "grpClockFormat";
             this.grpClockFormat.Location = new System.Drawing.Point(330, 352);
-            this.grpClockFormat.Size = new System.Drawing.Size(300, 100);
+            this.grpClockFormat.Size = new System.Drawing.Size(240, 100);
             this.grpClockFormat.Text = "Clock Format";
             this.grpClockFormat.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpClockFormat_HelpRequested);
             this.Controls.Add(this.grpClockFormat);
@@ -357,7 +357,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.grpDayLightSavings.Name = "grpDayLightSavings";
             this.grpDayLightSavings.Location = new System.Drawing.Point(330, 456);
-            this.grpDayLightSavings.Size = new System.Drawing.Size(300, 100);
+            this.grpDayLightSavings.Size = new System.Drawing.Size(240, 100);
             this.grpDayLightSavings.Text = "Day Light Savings";
             this.grpDayLightSavings.Enter += new System.EventHandler(this.grpDayLightSavings_Enter);
             this.Controls.Add(this.grpDayLightSavings);
@@ -365,16 +365,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpPcPrinter
             // 
             this.grpPcPrinter.Name = "grpPcPrinter";
-            this.grpPcPrinter.Location = new System.Drawing.Point(640, 10);
-            this.grpPcPrinter.Size = new System.Drawing.Size(300, 105);
+            this.grpPcPrinter.Location = new System.Drawing.Point(580, 10);
+            this.grpPcPrinter.Size = new System.Drawing.Size(240, 105);
             this.grpPcPrinter.Text = "Pc Printer";
             this.Controls.Add(this.grpPcPrinter);
             // 
             // grpPrinterBaud
             // 
             this.grpPrinterBaud.Name = "grpPrinterBaud";
-            this.grpPrinterBaud.Location = new System.Drawing.Point(640, 119);
-            this.grpPrinterBaud.Size = new System.Drawing.Size(300, 100);
+            this.grpPrinterBaud.Location = new System.Drawing.Point(580, 119);
+            this.grpPrinterBaud.Size = new System.Drawing.Size(240, 100);
             this.grpPrinterBaud.Text = "Printer Baud";
             this.grpPrinterBaud.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpPrinterBaud_HelpRequested);
             this.Controls.Add(this.grpPrinterBaud);
@@ -645,8 +645,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox1
             // 
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(640, 223);
-            this.groupBox1.Size = new System.Drawing.Size(300, 100);
+            this.groupBox1.Location = new System.Drawing.Point(580, 223);
+            this.groupBox1.Size = new System.Drawing.Size(240, 100);
             this.groupBox1.Text = "1";
             this.groupBox1.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.groupBox1_HelpRequested);
             this.Controls.Add(this.groupBox1);
@@ -654,8 +654,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // gbxNodeMode
             // 
             this.gbxNodeMode.Name = "gbxNodeMode";
-            this.gbxNodeMode.Location = new System.Drawing.Point(640, 327);
-            this.gbxNodeMode.Size = new System.Drawing.Size(300, 100);
+            this.gbxNodeMode.Location = new System.Drawing.Point(580, 327);
+            this.gbxNodeMode.Size = new System.Drawing.Size(240, 100);
             this.gbxNodeMode.Text = "Node Mode";
             this.gbxNodeMode.Enter += new System.EventHandler(this.gbxNodeMode_Enter);
             this.gbxNodeMode.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxNodeMode_HelpRequested);
@@ -664,8 +664,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grbLanguage
             // 
             this.grbLanguage.Name = "grbLanguage";
-            this.grbLanguage.Location = new System.Drawing.Point(640, 431);
-            this.grbLanguage.Size = new System.Drawing.Size(300, 100);
+            this.grbLanguage.Location = new System.Drawing.Point(580, 431);
+            this.grbLanguage.Size = new System.Drawing.Size(240, 100);
             this.grbLanguage.Text = "grb Language";
             this.grbLanguage.Enter += new System.EventHandler(this.grbLanguage_Enter);
             this.Controls.Add(this.grbLanguage);

@@ -85,7 +85,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.panel1.Name = "panel1";
             this.panel1.Location = new System.Drawing.Point(10, 10);
-            this.panel1.Size = new System.Drawing.Size(850, 625);
+            this.panel1.Size = new System.Drawing.Size(650, 625);
             this.Controls.Add(this.panel1);
             // 
             // groupBox1
@@ -287,8 +287,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox3
             // 
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Location = new System.Drawing.Point(654, 8);
-            this.groupBox3.Size = new System.Drawing.Size(190, 134);
+            this.groupBox3.Location = new System.Drawing.Point(336, 244);
+            this.groupBox3.Size = new System.Drawing.Size(300, 134);
             this.groupBox3.Text = "3";
             this.panel1.Controls.Add(this.groupBox3);
             // 
@@ -296,7 +296,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.lstSystemTroubles.Name = "lstSystemTroubles";
             this.lstSystemTroubles.Location = new System.Drawing.Point(8, 20);
-            this.lstSystemTroubles.Size = new System.Drawing.Size(174, 100);
+            this.lstSystemTroubles.Size = new System.Drawing.Size(284, 100);
             this.groupBox3.Controls.Add(this.lstSystemTroubles);
             // 
             // groupBox4
@@ -374,7 +374,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label13
             // 
             this.label13.Name = "label13";
-            this.label13.Location = new System.Drawing.Point(870, 10);
+            this.label13.Location = new System.Drawing.Point(670, 10);
             this.label13.Size = new System.Drawing.Size(150, 21);
             this.label13.Text = "13";
             this.Controls.Add(this.label13);
@@ -382,7 +382,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label14
             // 
             this.label14.Name = "label14";
-            this.label14.Location = new System.Drawing.Point(870, 35);
+            this.label14.Location = new System.Drawing.Point(670, 35);
             this.label14.Size = new System.Drawing.Size(150, 21);
             this.label14.Text = "14";
             this.Controls.Add(this.label14);
@@ -390,7 +390,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label15
             // 
             this.label15.Name = "label15";
-            this.label15.Location = new System.Drawing.Point(870, 60);
+            this.label15.Location = new System.Drawing.Point(670, 60);
             this.label15.Size = new System.Drawing.Size(150, 21);
             this.label15.Text = "15";
             this.Controls.Add(this.label15);
@@ -398,7 +398,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label16
             // 
             this.label16.Name = "label16";
-            this.label16.Location = new System.Drawing.Point(870, 85);
+            this.label16.Location = new System.Drawing.Point(670, 85);
             this.label16.Size = new System.Drawing.Size(150, 21);
             this.label16.Text = "16";
             this.Controls.Add(this.label16);
@@ -406,7 +406,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label17
             // 
             this.label17.Name = "label17";
-            this.label17.Location = new System.Drawing.Point(870, 110);
+            this.label17.Location = new System.Drawing.Point(670, 110);
             this.label17.Size = new System.Drawing.Size(150, 21);
             this.label17.Text = "17";
             this.Controls.Add(this.label17);
@@ -414,7 +414,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label18
             // 
             this.label18.Name = "label18";
-            this.label18.Location = new System.Drawing.Point(870, 135);
+            this.label18.Location = new System.Drawing.Point(670, 135);
             this.label18.Size = new System.Drawing.Size(150, 21);
             this.label18.Text = "18";
             this.Controls.Add(this.label18);
@@ -422,7 +422,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label19
             // 
             this.label19.Name = "label19";
-            this.label19.Location = new System.Drawing.Point(870, 160);
+            this.label19.Location = new System.Drawing.Point(670, 160);
             this.label19.Size = new System.Drawing.Size(150, 21);
             this.label19.Text = "19";
             this.Controls.Add(this.label19);
@@ -430,7 +430,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label20
             // 
             this.label20.Name = "label20";
-            this.label20.Location = new System.Drawing.Point(870, 185);
+            this.label20.Location = new System.Drawing.Point(670, 185);
             this.label20.Size = new System.Drawing.Size(150, 21);
             this.label20.Text = "20";
             this.Controls.Add(this.label20);
@@ -438,7 +438,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label21
             // 
             this.label21.Name = "label21";
-            this.label21.Location = new System.Drawing.Point(870, 210);
+            this.label21.Location = new System.Drawing.Point(670, 210);
             this.label21.Size = new System.Drawing.Size(150, 21);
             this.label21.Text = "21";
             this.Controls.Add(this.label21);
@@ -446,7 +446,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label22
             // 
             this.label22.Name = "label22";
-            this.label22.Location = new System.Drawing.Point(870, 235);
+            this.label22.Location = new System.Drawing.Point(670, 235);
             this.label22.Size = new System.Drawing.Size(150, 21);
             this.label22.Text = "22";
             this.Controls.Add(this.label22);
@@ -454,7 +454,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label23
             // 
             this.label23.Name = "label23";
-            this.label23.Location = new System.Drawing.Point(870, 260);
+            this.label23.Location = new System.Drawing.Point(670, 260);
             this.label23.Size = new System.Drawing.Size(150, 21);
             this.label23.Text = "23";
             this.Controls.Add(this.label23);
@@ -462,7 +462,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label24
             // 
             this.label24.Name = "label24";
-            this.label24.Location = new System.Drawing.Point(870, 285);
+            this.label24.Location = new System.Drawing.Point(670, 285);
             this.label24.Size = new System.Drawing.Size(150, 21);
             this.label24.Text = "24";
             this.Controls.Add(this.label24);
@@ -470,7 +470,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label25
             // 
             this.label25.Name = "label25";
-            this.label25.Location = new System.Drawing.Point(870, 310);
+            this.label25.Location = new System.Drawing.Point(670, 310);
             this.label25.Size = new System.Drawing.Size(150, 21);
             this.label25.Text = "25";
             this.Controls.Add(this.label25);
@@ -494,8 +494,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox5
             // 
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Location = new System.Drawing.Point(654, 148);
-            this.groupBox5.Size = new System.Drawing.Size(190, 152);
+            this.groupBox5.Location = new System.Drawing.Point(8, 400);
+            this.groupBox5.Size = new System.Drawing.Size(320, 152);
             this.groupBox5.Text = "5";
             this.panel1.Controls.Add(this.groupBox5);
             // 
@@ -503,7 +503,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.lstPointStatus.Name = "lstPointStatus";
             this.lstPointStatus.Location = new System.Drawing.Point(8, 20);
-            this.lstPointStatus.Size = new System.Drawing.Size(174, 100);
+            this.lstPointStatus.Size = new System.Drawing.Size(300, 100);
             this.groupBox5.Controls.Add(this.lstPointStatus);
             // 
             // cmbSort
@@ -519,8 +519,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.dataGridSensitivity.Name = "dataGridSensitivity";
             this.dataGridSensitivity.AllowUserToAddRows = false;
             this.dataGridSensitivity.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColLoopNumber, this.ColDetectorNumber, this.ColDetectorType, this.ColChamberReading, this.ColUpperLimit});
-            this.dataGridSensitivity.Location = new System.Drawing.Point(336, 308);
-            this.dataGridSensitivity.Size = new System.Drawing.Size(500, 200);
+            this.dataGridSensitivity.Location = new System.Drawing.Point(336, 384);
+            this.dataGridSensitivity.Size = new System.Drawing.Size(300, 200);
             this.panel1.Controls.Add(this.dataGridSensitivity);
             // 
             // ColLoopNumber
@@ -551,7 +551,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnPrint
             // 
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Location = new System.Drawing.Point(336, 516);
+            this.btnPrint.Location = new System.Drawing.Point(336, 592);
             this.btnPrint.Size = new System.Drawing.Size(150, 21);
             this.btnPrint.Text = "Print";
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
@@ -560,7 +560,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // button3
             // 
             this.button3.Name = "button3";
-            this.button3.Location = new System.Drawing.Point(870, 335);
+            this.button3.Location = new System.Drawing.Point(670, 335);
             this.button3.Size = new System.Drawing.Size(150, 21);
             this.button3.Text = "3";
             this.Controls.Add(this.button3);

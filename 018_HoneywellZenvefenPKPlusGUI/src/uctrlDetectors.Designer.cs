@@ -39,77 +39,77 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpView
             // 
             this.grpView.Name = "grpView";
-            this.grpView.Location = new System.Drawing.Point(10, 10);
-            this.grpView.Size = new System.Drawing.Size(300, 100);
+            this.grpView.Location = new System.Drawing.Point(6, 41);
+            this.grpView.Size = new System.Drawing.Size(230, 100);
             this.grpView.Text = "View";
             this.Controls.Add(this.grpView);
             // 
             // pnlSearch
             // 
             this.pnlSearch.Name = "pnlSearch";
-            this.pnlSearch.Location = new System.Drawing.Point(10, 114);
-            this.pnlSearch.Size = new System.Drawing.Size(330, 264);
+            this.pnlSearch.Location = new System.Drawing.Point(250, 44);
+            this.pnlSearch.Size = new System.Drawing.Size(535, 122);
             this.Controls.Add(this.pnlSearch);
             // 
             // grpSearch
             // 
             this.grpSearch.Name = "grpSearch";
-            this.grpSearch.Location = new System.Drawing.Point(8, 20);
-            this.grpSearch.Size = new System.Drawing.Size(300, 230);
+            this.grpSearch.Location = new System.Drawing.Point(1, 1);
+            this.grpSearch.Size = new System.Drawing.Size(527, 115);
             this.grpSearch.Text = "Search";
             this.pnlSearch.Controls.Add(this.grpSearch);
             // 
             // lDeviceAddress
             // 
             this.lDeviceAddress.Name = "lDeviceAddress";
-            this.lDeviceAddress.Location = new System.Drawing.Point(8, 20);
-            this.lDeviceAddress.Size = new System.Drawing.Size(150, 21);
+            this.lDeviceAddress.Location = new System.Drawing.Point(4, 49);
+            this.lDeviceAddress.Size = new System.Drawing.Size(64, 21);
             this.lDeviceAddress.Text = "l Device Address";
             this.grpSearch.Controls.Add(this.lDeviceAddress);
             // 
             // cmbFieldType
             // 
             this.cmbFieldType.Name = "cmbFieldType";
-            this.cmbFieldType.Location = new System.Drawing.Point(8, 45);
-            this.cmbFieldType.Size = new System.Drawing.Size(150, 21);
+            this.cmbFieldType.Location = new System.Drawing.Point(74, 48);
+            this.cmbFieldType.Size = new System.Drawing.Size(196, 21);
             this.cmbFieldType.SelectedIndexChanged += new System.EventHandler(this.cmbFieldType_SelectedIndexChanged);
             this.grpSearch.Controls.Add(this.cmbFieldType);
             // 
             // label2
             // 
             this.label2.Name = "label2";
-            this.label2.Location = new System.Drawing.Point(8, 70);
-            this.label2.Size = new System.Drawing.Size(150, 21);
+            this.label2.Location = new System.Drawing.Point(4, 20);
+            this.label2.Size = new System.Drawing.Size(64, 21);
             this.label2.Text = "2";
             this.grpSearch.Controls.Add(this.label2);
             // 
             // cmbLoop
             // 
             this.cmbLoop.Name = "cmbLoop";
-            this.cmbLoop.Location = new System.Drawing.Point(8, 95);
-            this.cmbLoop.Size = new System.Drawing.Size(150, 21);
+            this.cmbLoop.Location = new System.Drawing.Point(74, 18);
+            this.cmbLoop.Size = new System.Drawing.Size(196, 21);
             this.grpSearch.Controls.Add(this.cmbLoop);
             // 
             // label5
             // 
             this.label5.Name = "label5";
-            this.label5.Location = new System.Drawing.Point(8, 120);
-            this.label5.Size = new System.Drawing.Size(150, 21);
+            this.label5.Location = new System.Drawing.Point(281, 52);
+            this.label5.Size = new System.Drawing.Size(40, 21);
             this.label5.Text = "5";
             this.grpSearch.Controls.Add(this.label5);
             // 
             // cmbValue
             // 
             this.cmbValue.Name = "cmbValue";
-            this.cmbValue.Location = new System.Drawing.Point(8, 145);
-            this.cmbValue.Size = new System.Drawing.Size(150, 21);
+            this.cmbValue.Location = new System.Drawing.Point(321, 49);
+            this.cmbValue.Size = new System.Drawing.Size(196, 21);
             this.grpSearch.Controls.Add(this.cmbValue);
             // 
             // btnSearch
             // 
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Location = new System.Drawing.Point(8, 170);
-            this.btnSearch.Size = new System.Drawing.Size(150, 21);
+            this.btnSearch.Location = new System.Drawing.Point(368, 81);
+            this.btnSearch.Size = new System.Drawing.Size(70, 21);
             this.btnSearch.Text = "Search";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             this.grpSearch.Controls.Add(this.btnSearch);
@@ -117,8 +117,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnShowAll
             // 
             this.btnShowAll.Name = "btnShowAll";
-            this.btnShowAll.Location = new System.Drawing.Point(8, 195);
-            this.btnShowAll.Size = new System.Drawing.Size(150, 21);
+            this.btnShowAll.Location = new System.Drawing.Point(442, 81);
+            this.btnShowAll.Size = new System.Drawing.Size(70, 21);
             this.btnShowAll.Text = "Show All";
             this.btnShowAll.Click += new System.EventHandler(this.btnShowAll_Click);
             this.grpSearch.Controls.Add(this.btnShowAll);
@@ -126,39 +126,39 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // pnlLoops
             // 
             this.pnlLoops.Name = "pnlLoops";
-            this.pnlLoops.Location = new System.Drawing.Point(10, 382);
-            this.pnlLoops.Size = new System.Drawing.Size(330, 139);
+            this.pnlLoops.Location = new System.Drawing.Point(6, 170);
+            this.pnlLoops.Size = new System.Drawing.Size(535, 122);
             this.Controls.Add(this.pnlLoops);
             // 
             // groupBox1
             // 
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(8, 20);
-            this.groupBox1.Size = new System.Drawing.Size(300, 105);
+            this.groupBox1.Location = new System.Drawing.Point(1, 1);
+            this.groupBox1.Size = new System.Drawing.Size(527, 115);
             this.groupBox1.Text = "1";
             this.pnlLoops.Controls.Add(this.groupBox1);
             // 
             // rdbLoop1
             // 
             this.rdbLoop1.Name = "rdbLoop1";
-            this.rdbLoop1.Location = new System.Drawing.Point(8, 20);
-            this.rdbLoop1.Size = new System.Drawing.Size(150, 21);
+            this.rdbLoop1.Location = new System.Drawing.Point(33, 48);
+            this.rdbLoop1.Size = new System.Drawing.Size(120, 21);
             this.rdbLoop1.Text = "Loop1";
             this.groupBox1.Controls.Add(this.rdbLoop1);
             // 
             // rdbLoop2
             // 
             this.rdbLoop2.Name = "rdbLoop2";
-            this.rdbLoop2.Location = new System.Drawing.Point(8, 45);
-            this.rdbLoop2.Size = new System.Drawing.Size(150, 21);
+            this.rdbLoop2.Location = new System.Drawing.Point(183, 48);
+            this.rdbLoop2.Size = new System.Drawing.Size(120, 21);
             this.rdbLoop2.Text = "Loop2";
             this.groupBox1.Controls.Add(this.rdbLoop2);
             // 
             // rdbLoop3
             // 
             this.rdbLoop3.Name = "rdbLoop3";
-            this.rdbLoop3.Location = new System.Drawing.Point(8, 70);
-            this.rdbLoop3.Size = new System.Drawing.Size(150, 21);
+            this.rdbLoop3.Location = new System.Drawing.Point(333, 48);
+            this.rdbLoop3.Size = new System.Drawing.Size(120, 21);
             this.rdbLoop3.Text = "Loop3";
             this.groupBox1.Controls.Add(this.rdbLoop3);
             // 
@@ -166,15 +166,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gridDetectors.Name = "gridDetectors";
             this.gridDetectors.AllowUserToAddRows = false;
-            this.gridDetectors.Location = new System.Drawing.Point(350, 60);
-            this.gridDetectors.Size = new System.Drawing.Size(470, 575);
+            this.gridDetectors.Location = new System.Drawing.Point(6, 296);
+            this.gridDetectors.Size = new System.Drawing.Size(800, 250);
             this.gridDetectors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDetectors_CellDoubleClick);
             this.Controls.Add(this.gridDetectors);
             // 
             // btnAddDevice
             // 
             this.btnAddDevice.Name = "btnAddDevice";
-            this.btnAddDevice.Location = new System.Drawing.Point(630, 10);
+            this.btnAddDevice.Location = new System.Drawing.Point(6, 552);
             this.btnAddDevice.Size = new System.Drawing.Size(150, 21);
             this.btnAddDevice.Text = "Add Device";
             this.btnAddDevice.Click += new System.EventHandler(this.btnAddDevice_Click);
@@ -183,7 +183,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Location = new System.Drawing.Point(630, 35);
+            this.btnDelete.Location = new System.Drawing.Point(160, 552);
             this.btnDelete.Size = new System.Drawing.Size(150, 21);
             this.btnDelete.Text = "Delete";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);

@@ -38,8 +38,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpView
             // 
             this.grpView.Name = "grpView";
-            this.grpView.Location = new System.Drawing.Point(10, 10);
-            this.grpView.Size = new System.Drawing.Size(300, 100);
+            this.grpView.Location = new System.Drawing.Point(6, 41);
+            this.grpView.Size = new System.Drawing.Size(230, 100);
             this.grpView.Text = "View";
             this.grpView.Enter += new System.EventHandler(this.grpView_Enter);
             this.grpView.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpView_HelpRequested);
@@ -67,15 +67,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // pnlSearch
             // 
             this.pnlSearch.Name = "pnlSearch";
-            this.pnlSearch.Location = new System.Drawing.Point(10, 114);
-            this.pnlSearch.Size = new System.Drawing.Size(330, 264);
+            this.pnlSearch.Location = new System.Drawing.Point(250, 41);
+            this.pnlSearch.Size = new System.Drawing.Size(535, 122);
             this.Controls.Add(this.pnlSearch);
             // 
             // grpSearch
             // 
             this.grpSearch.Name = "grpSearch";
-            this.grpSearch.Location = new System.Drawing.Point(8, 20);
-            this.grpSearch.Size = new System.Drawing.Size(300, 230);
+            this.grpSearch.Location = new System.Drawing.Point(1, 1);
+            this.grpSearch.Size = new System.Drawing.Size(527, 115);
             this.grpSearch.Text = "Search";
             this.grpSearch.Enter += new System.EventHandler(this.grpSearch_Enter);
             this.grpSearch.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpSearch_HelpRequested);
@@ -84,16 +84,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lDeviceAddress
             // 
             this.lDeviceAddress.Name = "lDeviceAddress";
-            this.lDeviceAddress.Location = new System.Drawing.Point(8, 20);
-            this.lDeviceAddress.Size = new System.Drawing.Size(150, 21);
+            this.lDeviceAddress.Location = new System.Drawing.Point(4, 49);
+            this.lDeviceAddress.Size = new System.Drawing.Size(64, 21);
             this.lDeviceAddress.Text = "l Device Address";
             this.grpSearch.Controls.Add(this.lDeviceAddress);
             // 
             // cmbFieldType
             // 
             this.cmbFieldType.Name = "cmbFieldType";
-            this.cmbFieldType.Location = new System.Drawing.Point(8, 45);
-            this.cmbFieldType.Size = new System.Drawing.Size(150, 21);
+            this.cmbFieldType.Location = new System.Drawing.Point(74, 48);
+            this.cmbFieldType.Size = new System.Drawing.Size(196, 21);
             this.cmbFieldType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbFieldType.Items.AddRange(new object[] { "-Select-", "Custom Label", "Status", "Address", "Type", "Silenceable", "WalkTest", "Presignal", "PAS", "Wireless", "Device Installed", "Control Module DelayTimer Enable", "MNS Override" });
             this.cmbFieldType.SelectedIndexChanged += new System.EventHandler(this.cmbFieldType_SelectedIndexChanged);
@@ -102,16 +102,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label2
             // 
             this.label2.Name = "label2";
-            this.label2.Location = new System.Drawing.Point(8, 70);
-            this.label2.Size = new System.Drawing.Size(150, 21);
+            this.label2.Location = new System.Drawing.Point(4, 20);
+            this.label2.Size = new System.Drawing.Size(64, 21);
             this.label2.Text = "2";
             this.grpSearch.Controls.Add(this.label2);
             // 
             // cmbLoop
             // 
             this.cmbLoop.Name = "cmbLoop";
-            this.cmbLoop.Location = new System.Drawing.Point(8, 95);
-            this.cmbLoop.Size = new System.Drawing.Size(150, 21);
+            this.cmbLoop.Location = new System.Drawing.Point(74, 18);
+            this.cmbLoop.Size = new System.Drawing.Size(196, 21);
             this.cmbLoop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoop.Items.AddRange(new object[] { "-Select-", "Loop1", "Loop2", "Loop3" });
             this.grpSearch.Controls.Add(this.cmbLoop);
@@ -119,15 +119,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label4
             // 
             this.label4.Name = "label4";
-            this.label4.Location = new System.Drawing.Point(8, 120);
-            this.label4.Size = new System.Drawing.Size(150, 21);
+            this.label4.Location = new System.Drawing.Point(296, 52);
+            this.label4.Size = new System.Drawing.Size(40, 21);
             this.label4.Text = "4";
             this.grpSearch.Controls.Add(this.label4);
             // 
             // cmbValue
             // 
             this.cmbValue.Name = "cmbValue";
-            this.cmbValue.Location = new System.Drawing.Point(8, 145);
+            this.cmbValue.Location = new System.Drawing.Point(336, 49);
             this.cmbValue.Size = new System.Drawing.Size(150, 21);
             this.cmbValue.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.grpSearch.Controls.Add(this.cmbValue);
@@ -135,8 +135,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnSearch
             // 
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Location = new System.Drawing.Point(8, 170);
-            this.btnSearch.Size = new System.Drawing.Size(150, 21);
+            this.btnSearch.Location = new System.Drawing.Point(368, 81);
+            this.btnSearch.Size = new System.Drawing.Size(70, 21);
             this.btnSearch.Text = "Search";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             this.grpSearch.Controls.Add(this.btnSearch);
@@ -144,8 +144,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnClear
             // 
             this.btnClear.Name = "btnClear";
-            this.btnClear.Location = new System.Drawing.Point(8, 195);
-            this.btnClear.Size = new System.Drawing.Size(150, 21);
+            this.btnClear.Location = new System.Drawing.Point(442, 81);
+            this.btnClear.Size = new System.Drawing.Size(70, 21);
             this.btnClear.Text = "Clear";
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             this.grpSearch.Controls.Add(this.btnClear);
@@ -154,23 +154,23 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.pnlLoops.Name = "pnlLoops";
             this.pnlLoops.Visible = false;
-            this.pnlLoops.Location = new System.Drawing.Point(10, 382);
-            this.pnlLoops.Size = new System.Drawing.Size(330, 139);
+            this.pnlLoops.Location = new System.Drawing.Point(250, 41);
+            this.pnlLoops.Size = new System.Drawing.Size(527, 122);
             this.Controls.Add(this.pnlLoops);
             // 
             // groupBox3
             // 
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Location = new System.Drawing.Point(8, 20);
-            this.groupBox3.Size = new System.Drawing.Size(300, 105);
+            this.groupBox3.Location = new System.Drawing.Point(1, 1);
+            this.groupBox3.Size = new System.Drawing.Size(520, 115);
             this.groupBox3.Text = "3";
             this.pnlLoops.Controls.Add(this.groupBox3);
             // 
             // rdbLoop1
             // 
             this.rdbLoop1.Name = "rdbLoop1";
-            this.rdbLoop1.Location = new System.Drawing.Point(8, 20);
-            this.rdbLoop1.Size = new System.Drawing.Size(150, 21);
+            this.rdbLoop1.Location = new System.Drawing.Point(33, 48);
+            this.rdbLoop1.Size = new System.Drawing.Size(120, 21);
             this.rdbLoop1.Text = "Loop1";
             this.rdbLoop1.CheckedChanged += new System.EventHandler(this.rdbLoop1_CheckedChanged);
             this.groupBox3.Controls.Add(this.rdbLoop1);
@@ -178,8 +178,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // rdbLoop2
             // 
             this.rdbLoop2.Name = "rdbLoop2";
-            this.rdbLoop2.Location = new System.Drawing.Point(8, 45);
-            this.rdbLoop2.Size = new System.Drawing.Size(150, 21);
+            this.rdbLoop2.Location = new System.Drawing.Point(183, 48);
+            this.rdbLoop2.Size = new System.Drawing.Size(120, 21);
             this.rdbLoop2.Text = "Loop2";
             this.rdbLoop2.CheckedChanged += new System.EventHandler(this.rdbLoop2_CheckedChanged);
             this.groupBox3.Controls.Add(this.rdbLoop2);
@@ -187,8 +187,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // rdbLoop3
             // 
             this.rdbLoop3.Name = "rdbLoop3";
-            this.rdbLoop3.Location = new System.Drawing.Point(8, 70);
-            this.rdbLoop3.Size = new System.Drawing.Size(150, 21);
+            this.rdbLoop3.Location = new System.Drawing.Point(333, 48);
+            this.rdbLoop3.Size = new System.Drawing.Size(120, 21);
             this.rdbLoop3.Text = "Loop3";
             this.rdbLoop3.CheckedChanged += new System.EventHandler(this.rdbLoop3_CheckedChanged);
             this.rdbLoop3.VisibleChanged += new System.EventHandler(this.rdbLoop3_VisibleChanged);
@@ -197,7 +197,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkSelectAll
             // 
             this.chkSelectAll.Name = "chkSelectAll";
-            this.chkSelectAll.Location = new System.Drawing.Point(10, 525);
+            this.chkSelectAll.Location = new System.Drawing.Point(6, 170);
             this.chkSelectAll.Size = new System.Drawing.Size(150, 21);
             this.chkSelectAll.Text = "Select All";
             this.chkSelectAll.CheckedChanged += new System.EventHandler(this.chkSelectAll_CheckedChanged);
@@ -208,8 +208,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModules.Name = "gridModules";
             this.gridModules.AllowUserToAddRows = false;
             this.gridModules.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColSelect});
-            this.gridModules.Location = new System.Drawing.Point(350, 10);
-            this.gridModules.Size = new System.Drawing.Size(470, 620);
+            this.gridModules.Location = new System.Drawing.Point(6, 195);
+            this.gridModules.Size = new System.Drawing.Size(800, 350);
             this.gridModules.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellClick);
             this.gridModules.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellContentClick);
             this.gridModules.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModules_CellDoubleClick);
@@ -231,8 +231,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop1.Name = "gridModulesGraphicalLoop1";
             this.gridModulesGraphicalLoop1.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop1.Visible = false;
-            this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(350, 10);
-            this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(470, 620);
+            this.gridModulesGraphicalLoop1.Location = new System.Drawing.Point(6, 195);
+            this.gridModulesGraphicalLoop1.Size = new System.Drawing.Size(800, 350);
             this.gridModulesGraphicalLoop1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellDoubleClick);
             this.gridModulesGraphicalLoop1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop1_CellEnter);
             this.gridModulesGraphicalLoop1.Enter += new System.EventHandler(this.gridModulesGraphicalLoop1_Enter);
@@ -246,8 +246,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop2.Name = "gridModulesGraphicalLoop2";
             this.gridModulesGraphicalLoop2.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop2.Visible = false;
-            this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(350, 10);
-            this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(470, 620);
+            this.gridModulesGraphicalLoop2.Location = new System.Drawing.Point(6, 195);
+            this.gridModulesGraphicalLoop2.Size = new System.Drawing.Size(800, 350);
             this.gridModulesGraphicalLoop2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellDoubleClick);
             this.gridModulesGraphicalLoop2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop2_CellEnter);
             this.gridModulesGraphicalLoop2.Enter += new System.EventHandler(this.gridModulesGraphicalLoop2_Enter);
@@ -261,8 +261,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.gridModulesGraphicalLoop3.Name = "gridModulesGraphicalLoop3";
             this.gridModulesGraphicalLoop3.AllowUserToAddRows = false;
             this.gridModulesGraphicalLoop3.Visible = false;
-            this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(350, 10);
-            this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(470, 620);
+            this.gridModulesGraphicalLoop3.Location = new System.Drawing.Point(6, 195);
+            this.gridModulesGraphicalLoop3.Size = new System.Drawing.Size(800, 350);
             this.gridModulesGraphicalLoop3.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellDoubleClick);
             this.gridModulesGraphicalLoop3.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridModulesGraphicalLoop3_CellEnter);
             this.gridModulesGraphicalLoop3.Enter += new System.EventHandler(this.gridModulesGraphicalLoop3_Enter);
@@ -274,7 +274,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnAddDevice
             // 
             this.btnAddDevice.Name = "btnAddDevice";
-            this.btnAddDevice.Location = new System.Drawing.Point(10, 550);
+            this.btnAddDevice.Location = new System.Drawing.Point(6, 552);
             this.btnAddDevice.Size = new System.Drawing.Size(150, 21);
             this.btnAddDevice.Text = "Add Device";
             this.btnAddDevice.Click += new System.EventHandler(this.btnAddDevice_Click);
@@ -283,7 +283,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnEdit
             // 
             this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Location = new System.Drawing.Point(10, 575);
+            this.btnEdit.Location = new System.Drawing.Point(160, 552);
             this.btnEdit.Size = new System.Drawing.Size(150, 21);
             this.btnEdit.Text = "Edit";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
@@ -292,7 +292,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Location = new System.Drawing.Point(10, 600);
+            this.btnDelete.Location = new System.Drawing.Point(314, 552);
             this.btnDelete.Size = new System.Drawing.Size(150, 21);
             this.btnDelete.Text = "Delete";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);

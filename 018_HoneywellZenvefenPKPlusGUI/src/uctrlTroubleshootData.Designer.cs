@@ -85,7 +85,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.panel1.Name = "panel1";
             this.panel1.Location = new System.Drawing.Point(10, 10);
-            this.panel1.Size = new System.Drawing.Size(650, 625);
+            this.panel1.Size = new System.Drawing.Size(650, 588);
+            this.panel1.AutoScroll = true;
             this.Controls.Add(this.panel1);
             // 
             // groupBox1
@@ -108,7 +109,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtCharger.Name = "txtCharger";
             this.txtCharger.Location = new System.Drawing.Point(8, 45);
-            this.txtCharger.Size = new System.Drawing.Size(150, 21);
+            this.txtCharger.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtCharger);
             // 
             // label2
@@ -123,7 +124,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtResettablePower.Name = "txtResettablePower";
             this.txtResettablePower.Location = new System.Drawing.Point(8, 95);
-            this.txtResettablePower.Size = new System.Drawing.Size(150, 21);
+            this.txtResettablePower.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtResettablePower);
             // 
             // label3
@@ -138,7 +139,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNonResettablePower.Name = "txtNonResettablePower";
             this.txtNonResettablePower.Location = new System.Drawing.Point(8, 145);
-            this.txtNonResettablePower.Size = new System.Drawing.Size(150, 21);
+            this.txtNonResettablePower.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtNonResettablePower);
             // 
             // label4
@@ -153,14 +154,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtBattery.Name = "txtBattery";
             this.txtBattery.Location = new System.Drawing.Point(8, 195);
-            this.txtBattery.Size = new System.Drawing.Size(150, 21);
+            this.txtBattery.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtBattery);
             // 
             // groupBox2
             // 
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Location = new System.Drawing.Point(316, 8);
-            this.groupBox2.Size = new System.Drawing.Size(330, 230);
+            this.groupBox2.Size = new System.Drawing.Size(330, 250);
             this.groupBox2.Text = "2";
             this.panel1.Controls.Add(this.groupBox2);
             // 
@@ -176,7 +177,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC1.Name = "txtNAC1";
             this.txtNAC1.Location = new System.Drawing.Point(8, 45);
-            this.txtNAC1.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC1.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC1);
             // 
             // label6
@@ -191,7 +192,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC2.Name = "txtNAC2";
             this.txtNAC2.Location = new System.Drawing.Point(8, 95);
-            this.txtNAC2.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC2.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC2);
             // 
             // label7
@@ -206,7 +207,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC3.Name = "txtNAC3";
             this.txtNAC3.Location = new System.Drawing.Point(8, 145);
-            this.txtNAC3.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC3.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC3);
             // 
             // label8
@@ -221,14 +222,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC4.Name = "txtNAC4";
             this.txtNAC4.Location = new System.Drawing.Point(8, 195);
-            this.txtNAC4.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC4.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC4);
             // 
             // label9
             // 
             this.label9.Name = "label9";
             this.label9.Location = new System.Drawing.Point(168, 20);
-            this.label9.Size = new System.Drawing.Size(150, 21);
+            this.label9.Size = new System.Drawing.Size(100, 21);
             this.label9.Text = "9";
             this.groupBox2.Controls.Add(this.label9);
             // 
@@ -236,14 +237,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNac1Status.Name = "txtNac1Status";
             this.txtNac1Status.Location = new System.Drawing.Point(168, 45);
-            this.txtNac1Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac1Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac1Status);
             // 
             // label10
             // 
             this.label10.Name = "label10";
             this.label10.Location = new System.Drawing.Point(168, 70);
-            this.label10.Size = new System.Drawing.Size(150, 21);
+            this.label10.Size = new System.Drawing.Size(100, 21);
             this.label10.Text = "10";
             this.groupBox2.Controls.Add(this.label10);
             // 
@@ -251,14 +252,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNac2Status.Name = "txtNac2Status";
             this.txtNac2Status.Location = new System.Drawing.Point(168, 95);
-            this.txtNac2Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac2Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac2Status);
             // 
             // label11
             // 
             this.label11.Name = "label11";
             this.label11.Location = new System.Drawing.Point(168, 120);
-            this.label11.Size = new System.Drawing.Size(150, 21);
+            this.label11.Size = new System.Drawing.Size(100, 21);
             this.label11.Text = "11";
             this.groupBox2.Controls.Add(this.label11);
             // 
@@ -266,14 +267,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNac3Status.Name = "txtNac3Status";
             this.txtNac3Status.Location = new System.Drawing.Point(168, 145);
-            this.txtNac3Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac3Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac3Status);
             // 
             // label12
             // 
             this.label12.Name = "label12";
             this.label12.Location = new System.Drawing.Point(168, 170);
-            this.label12.Size = new System.Drawing.Size(150, 21);
+            this.label12.Size = new System.Drawing.Size(100, 21);
             this.label12.Text = "12";
             this.groupBox2.Controls.Add(this.label12);
             // 
@@ -281,13 +282,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNac4Status.Name = "txtNac4Status";
             this.txtNac4Status.Location = new System.Drawing.Point(168, 195);
-            this.txtNac4Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac4Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac4Status);
             // 
             // groupBox3
             // 
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Location = new System.Drawing.Point(336, 244);
+            this.groupBox3.Location = new System.Drawing.Point(344, 264);
             this.groupBox3.Size = new System.Drawing.Size(300, 134);
             this.groupBox3.Text = "3";
             this.panel1.Controls.Add(this.groupBox3);
@@ -302,8 +303,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox4
             // 
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Location = new System.Drawing.Point(8, 244);
-            this.groupBox4.Size = new System.Drawing.Size(320, 150);
+            this.groupBox4.Location = new System.Drawing.Point(8, 264);
+            this.groupBox4.Size = new System.Drawing.Size(330, 180);
             this.groupBox4.Text = "4";
             this.panel1.Controls.Add(this.groupBox4);
             // 
@@ -311,7 +312,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnFireAlarm.Name = "btnFireAlarm";
             this.btnFireAlarm.Location = new System.Drawing.Point(8, 20);
-            this.btnFireAlarm.Size = new System.Drawing.Size(150, 21);
+            this.btnFireAlarm.Size = new System.Drawing.Size(140, 21);
             this.btnFireAlarm.Text = "Fire Alarm";
             this.groupBox4.Controls.Add(this.btnFireAlarm);
             // 
@@ -319,7 +320,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnTrouble.Name = "btnTrouble";
             this.btnTrouble.Location = new System.Drawing.Point(8, 45);
-            this.btnTrouble.Size = new System.Drawing.Size(150, 21);
+            this.btnTrouble.Size = new System.Drawing.Size(140, 21);
             this.btnTrouble.Text = "Trouble";
             this.groupBox4.Controls.Add(this.btnTrouble);
             // 
@@ -327,7 +328,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnSupervisory.Name = "btnSupervisory";
             this.btnSupervisory.Location = new System.Drawing.Point(8, 70);
-            this.btnSupervisory.Size = new System.Drawing.Size(150, 21);
+            this.btnSupervisory.Size = new System.Drawing.Size(140, 21);
             this.btnSupervisory.Text = "Supervisory";
             this.groupBox4.Controls.Add(this.btnSupervisory);
             // 
@@ -335,7 +336,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnCommunication.Name = "btnCommunication";
             this.btnCommunication.Location = new System.Drawing.Point(8, 95);
-            this.btnCommunication.Size = new System.Drawing.Size(150, 21);
+            this.btnCommunication.Size = new System.Drawing.Size(140, 21);
             this.btnCommunication.Text = "Communication";
             this.groupBox4.Controls.Add(this.btnCommunication);
             // 
@@ -343,7 +344,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnBattery.Name = "btnBattery";
             this.btnBattery.Location = new System.Drawing.Point(160, 95);
-            this.btnBattery.Size = new System.Drawing.Size(150, 21);
+            this.btnBattery.Size = new System.Drawing.Size(140, 21);
             this.btnBattery.Text = "Battery";
             this.groupBox4.Controls.Add(this.btnBattery);
             // 
@@ -351,7 +352,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnDisabled.Name = "btnDisabled";
             this.btnDisabled.Location = new System.Drawing.Point(160, 45);
-            this.btnDisabled.Size = new System.Drawing.Size(150, 21);
+            this.btnDisabled.Size = new System.Drawing.Size(140, 21);
             this.btnDisabled.Text = "Disabled";
             this.groupBox4.Controls.Add(this.btnDisabled);
             // 
@@ -359,7 +360,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnGround.Name = "btnGround";
             this.btnGround.Location = new System.Drawing.Point(160, 70);
-            this.btnGround.Size = new System.Drawing.Size(150, 21);
+            this.btnGround.Size = new System.Drawing.Size(140, 21);
             this.btnGround.Text = "Ground";
             this.groupBox4.Controls.Add(this.btnGround);
             // 
@@ -367,7 +368,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnMaintenance.Name = "btnMaintenance";
             this.btnMaintenance.Location = new System.Drawing.Point(160, 20);
-            this.btnMaintenance.Size = new System.Drawing.Size(150, 21);
+            this.btnMaintenance.Size = new System.Drawing.Size(140, 21);
             this.btnMaintenance.Text = "Maintenance";
             this.groupBox4.Controls.Add(this.btnMaintenance);
             // 
@@ -494,22 +495,22 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox5
             // 
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Location = new System.Drawing.Point(8, 400);
-            this.groupBox5.Size = new System.Drawing.Size(320, 152);
+            this.groupBox5.Location = new System.Drawing.Point(8, 450);
+            this.groupBox5.Size = new System.Drawing.Size(320, 135);
             this.groupBox5.Text = "5";
             this.panel1.Controls.Add(this.groupBox5);
             // 
             // lstPointStatus
             // 
             this.lstPointStatus.Name = "lstPointStatus";
-            this.lstPointStatus.Location = new System.Drawing.Point(8, 20);
-            this.lstPointStatus.Size = new System.Drawing.Size(300, 100);
+            this.lstPointStatus.Location = new System.Drawing.Point(8, 50);
+            this.lstPointStatus.Size = new System.Drawing.Size(300, 75);
             this.groupBox5.Controls.Add(this.lstPointStatus);
             // 
             // cmbSort
             // 
             this.cmbSort.Name = "cmbSort";
-            this.cmbSort.Location = new System.Drawing.Point(8, 124);
+            this.cmbSort.Location = new System.Drawing.Point(8, 22);
             this.cmbSort.Size = new System.Drawing.Size(150, 21);
             this.cmbSort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupBox5.Controls.Add(this.cmbSort);
@@ -519,8 +520,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.dataGridSensitivity.Name = "dataGridSensitivity";
             this.dataGridSensitivity.AllowUserToAddRows = false;
             this.dataGridSensitivity.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColLoopNumber, this.ColDetectorNumber, this.ColDetectorType, this.ColChamberReading, this.ColUpperLimit});
-            this.dataGridSensitivity.Location = new System.Drawing.Point(336, 384);
-            this.dataGridSensitivity.Size = new System.Drawing.Size(300, 200);
+            this.dataGridSensitivity.Location = new System.Drawing.Point(344, 404);
+            this.dataGridSensitivity.Size = new System.Drawing.Size(300, 150);
             this.panel1.Controls.Add(this.dataGridSensitivity);
             // 
             // ColLoopNumber
@@ -551,7 +552,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnPrint
             // 
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Location = new System.Drawing.Point(336, 592);
+            this.btnPrint.Location = new System.Drawing.Point(344, 560);
             this.btnPrint.Size = new System.Drawing.Size(150, 21);
             this.btnPrint.Text = "Print";
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);

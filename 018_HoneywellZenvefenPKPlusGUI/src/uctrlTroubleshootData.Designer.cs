@@ -85,13 +85,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.panel1.Name = "panel1";
             this.panel1.Location = new System.Drawing.Point(10, 10);
-            this.panel1.Size = new System.Drawing.Size(630, 2368);
+            this.panel1.Size = new System.Drawing.Size(650, 588);
+            this.panel1.AutoScroll = true;
             this.Controls.Add(this.panel1);
             // 
             // groupBox1
             // 
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(8, 20);
+            this.groupBox1.Location = new System.Drawing.Point(8, 8);
             this.groupBox1.Size = new System.Drawing.Size(300, 230);
             this.groupBox1.Text = "1";
             this.panel1.Controls.Add(this.groupBox1);
@@ -108,7 +109,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtCharger.Name = "txtCharger";
             this.txtCharger.Location = new System.Drawing.Point(8, 45);
-            this.txtCharger.Size = new System.Drawing.Size(150, 21);
+            this.txtCharger.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtCharger);
             // 
             // label2
@@ -123,7 +124,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtResettablePower.Name = "txtResettablePower";
             this.txtResettablePower.Location = new System.Drawing.Point(8, 95);
-            this.txtResettablePower.Size = new System.Drawing.Size(150, 21);
+            this.txtResettablePower.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtResettablePower);
             // 
             // label3
@@ -138,7 +139,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNonResettablePower.Name = "txtNonResettablePower";
             this.txtNonResettablePower.Location = new System.Drawing.Point(8, 145);
-            this.txtNonResettablePower.Size = new System.Drawing.Size(150, 21);
+            this.txtNonResettablePower.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtNonResettablePower);
             // 
             // label4
@@ -153,14 +154,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtBattery.Name = "txtBattery";
             this.txtBattery.Location = new System.Drawing.Point(8, 195);
-            this.txtBattery.Size = new System.Drawing.Size(150, 21);
+            this.txtBattery.Size = new System.Drawing.Size(100, 21);
             this.groupBox1.Controls.Add(this.txtBattery);
             // 
             // groupBox2
             // 
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Location = new System.Drawing.Point(8, 354);
-            this.groupBox2.Size = new System.Drawing.Size(340, 330);
+            this.groupBox2.Location = new System.Drawing.Point(316, 8);
+            this.groupBox2.Size = new System.Drawing.Size(330, 250);
             this.groupBox2.Text = "2";
             this.panel1.Controls.Add(this.groupBox2);
             // 
@@ -176,7 +177,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC1.Name = "txtNAC1";
             this.txtNAC1.Location = new System.Drawing.Point(8, 45);
-            this.txtNAC1.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC1.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC1);
             // 
             // label6
@@ -191,7 +192,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC2.Name = "txtNAC2";
             this.txtNAC2.Location = new System.Drawing.Point(8, 95);
-            this.txtNAC2.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC2.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC2);
             // 
             // label7
@@ -206,7 +207,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC3.Name = "txtNAC3";
             this.txtNAC3.Location = new System.Drawing.Point(8, 145);
-            this.txtNAC3.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC3.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC3);
             // 
             // label8
@@ -221,74 +222,74 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.txtNAC4.Name = "txtNAC4";
             this.txtNAC4.Location = new System.Drawing.Point(8, 195);
-            this.txtNAC4.Size = new System.Drawing.Size(150, 21);
+            this.txtNAC4.Size = new System.Drawing.Size(100, 21);
             this.groupBox2.Controls.Add(this.txtNAC4);
             // 
             // label9
             // 
             this.label9.Name = "label9";
-            this.label9.Location = new System.Drawing.Point(8, 220);
-            this.label9.Size = new System.Drawing.Size(150, 21);
+            this.label9.Location = new System.Drawing.Point(168, 20);
+            this.label9.Size = new System.Drawing.Size(100, 21);
             this.label9.Text = "9";
             this.groupBox2.Controls.Add(this.label9);
             // 
             // txtNac1Status
             // 
             this.txtNac1Status.Name = "txtNac1Status";
-            this.txtNac1Status.Location = new System.Drawing.Point(8, 245);
-            this.txtNac1Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac1Status.Location = new System.Drawing.Point(168, 45);
+            this.txtNac1Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac1Status);
             // 
             // label10
             // 
             this.label10.Name = "label10";
-            this.label10.Location = new System.Drawing.Point(8, 270);
-            this.label10.Size = new System.Drawing.Size(150, 21);
+            this.label10.Location = new System.Drawing.Point(168, 70);
+            this.label10.Size = new System.Drawing.Size(100, 21);
             this.label10.Text = "10";
             this.groupBox2.Controls.Add(this.label10);
             // 
             // txtNac2Status
             // 
             this.txtNac2Status.Name = "txtNac2Status";
-            this.txtNac2Status.Location = new System.Drawing.Point(8, 295);
-            this.txtNac2Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac2Status.Location = new System.Drawing.Point(168, 95);
+            this.txtNac2Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac2Status);
             // 
             // label11
             // 
             this.label11.Name = "label11";
-            this.label11.Location = new System.Drawing.Point(168, 20);
-            this.label11.Size = new System.Drawing.Size(150, 21);
+            this.label11.Location = new System.Drawing.Point(168, 120);
+            this.label11.Size = new System.Drawing.Size(100, 21);
             this.label11.Text = "11";
             this.groupBox2.Controls.Add(this.label11);
             // 
             // txtNac3Status
             // 
             this.txtNac3Status.Name = "txtNac3Status";
-            this.txtNac3Status.Location = new System.Drawing.Point(168, 45);
-            this.txtNac3Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac3Status.Location = new System.Drawing.Point(168, 145);
+            this.txtNac3Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac3Status);
             // 
             // label12
             // 
             this.label12.Name = "label12";
-            this.label12.Location = new System.Drawing.Point(168, 70);
-            this.label12.Size = new System.Drawing.Size(150, 21);
+            this.label12.Location = new System.Drawing.Point(168, 170);
+            this.label12.Size = new System.Drawing.Size(100, 21);
             this.label12.Text = "12";
             this.groupBox2.Controls.Add(this.label12);
             // 
             // txtNac4Status
             // 
             this.txtNac4Status.Name = "txtNac4Status";
-            this.txtNac4Status.Location = new System.Drawing.Point(168, 95);
-            this.txtNac4Status.Size = new System.Drawing.Size(150, 21);
+            this.txtNac4Status.Location = new System.Drawing.Point(168, 195);
+            this.txtNac4Status.Size = new System.Drawing.Size(75, 21);
             this.groupBox2.Controls.Add(this.txtNac4Status);
             // 
             // groupBox3
             // 
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Location = new System.Drawing.Point(8, 688);
-            this.groupBox3.Size = new System.Drawing.Size(330, 134);
+            this.groupBox3.Location = new System.Drawing.Point(344, 264);
+            this.groupBox3.Size = new System.Drawing.Size(300, 134);
             this.groupBox3.Text = "3";
             this.panel1.Controls.Add(this.groupBox3);
             // 
@@ -296,14 +297,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.lstSystemTroubles.Name = "lstSystemTroubles";
             this.lstSystemTroubles.Location = new System.Drawing.Point(8, 20);
-            this.lstSystemTroubles.Size = new System.Drawing.Size(300, 100);
+            this.lstSystemTroubles.Size = new System.Drawing.Size(284, 100);
             this.groupBox3.Controls.Add(this.lstSystemTroubles);
             // 
             // groupBox4
             // 
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Location = new System.Drawing.Point(8, 1022);
-            this.groupBox4.Size = new System.Drawing.Size(300, 280);
+            this.groupBox4.Location = new System.Drawing.Point(8, 264);
+            this.groupBox4.Size = new System.Drawing.Size(330, 180);
             this.groupBox4.Text = "4";
             this.panel1.Controls.Add(this.groupBox4);
             // 
@@ -311,7 +312,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnFireAlarm.Name = "btnFireAlarm";
             this.btnFireAlarm.Location = new System.Drawing.Point(8, 20);
-            this.btnFireAlarm.Size = new System.Drawing.Size(150, 21);
+            this.btnFireAlarm.Size = new System.Drawing.Size(140, 21);
             this.btnFireAlarm.Text = "Fire Alarm";
             this.groupBox4.Controls.Add(this.btnFireAlarm);
             // 
@@ -319,7 +320,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnTrouble.Name = "btnTrouble";
             this.btnTrouble.Location = new System.Drawing.Point(8, 45);
-            this.btnTrouble.Size = new System.Drawing.Size(150, 21);
+            this.btnTrouble.Size = new System.Drawing.Size(140, 21);
             this.btnTrouble.Text = "Trouble";
             this.groupBox4.Controls.Add(this.btnTrouble);
             // 
@@ -327,7 +328,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnSupervisory.Name = "btnSupervisory";
             this.btnSupervisory.Location = new System.Drawing.Point(8, 70);
-            this.btnSupervisory.Size = new System.Drawing.Size(150, 21);
+            this.btnSupervisory.Size = new System.Drawing.Size(140, 21);
             this.btnSupervisory.Text = "Supervisory";
             this.groupBox4.Controls.Add(this.btnSupervisory);
             // 
@@ -335,46 +336,46 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnCommunication.Name = "btnCommunication";
             this.btnCommunication.Location = new System.Drawing.Point(8, 95);
-            this.btnCommunication.Size = new System.Drawing.Size(150, 21);
+            this.btnCommunication.Size = new System.Drawing.Size(140, 21);
             this.btnCommunication.Text = "Communication";
             this.groupBox4.Controls.Add(this.btnCommunication);
             // 
             // btnBattery
             // 
             this.btnBattery.Name = "btnBattery";
-            this.btnBattery.Location = new System.Drawing.Point(8, 120);
-            this.btnBattery.Size = new System.Drawing.Size(150, 21);
+            this.btnBattery.Location = new System.Drawing.Point(160, 95);
+            this.btnBattery.Size = new System.Drawing.Size(140, 21);
             this.btnBattery.Text = "Battery";
             this.groupBox4.Controls.Add(this.btnBattery);
             // 
             // btnDisabled
             // 
             this.btnDisabled.Name = "btnDisabled";
-            this.btnDisabled.Location = new System.Drawing.Point(8, 145);
-            this.btnDisabled.Size = new System.Drawing.Size(150, 21);
+            this.btnDisabled.Location = new System.Drawing.Point(160, 45);
+            this.btnDisabled.Size = new System.Drawing.Size(140, 21);
             this.btnDisabled.Text = "Disabled";
             this.groupBox4.Controls.Add(this.btnDisabled);
             // 
             // btnGround
             // 
             this.btnGround.Name = "btnGround";
-            this.btnGround.Location = new System.Drawing.Point(8, 170);
-            this.btnGround.Size = new System.Drawing.Size(150, 21);
+            this.btnGround.Location = new System.Drawing.Point(160, 70);
+            this.btnGround.Size = new System.Drawing.Size(140, 21);
             this.btnGround.Text = "Ground";
             this.groupBox4.Controls.Add(this.btnGround);
             // 
             // btnMaintenance
             // 
             this.btnMaintenance.Name = "btnMaintenance";
-            this.btnMaintenance.Location = new System.Drawing.Point(8, 195);
-            this.btnMaintenance.Size = new System.Drawing.Size(150, 21);
+            this.btnMaintenance.Location = new System.Drawing.Point(160, 20);
+            this.btnMaintenance.Size = new System.Drawing.Size(140, 21);
             this.btnMaintenance.Text = "Maintenance";
             this.groupBox4.Controls.Add(this.btnMaintenance);
             // 
             // label13
             // 
             this.label13.Name = "label13";
-            this.label13.Location = new System.Drawing.Point(630, 10);
+            this.label13.Location = new System.Drawing.Point(670, 10);
             this.label13.Size = new System.Drawing.Size(150, 21);
             this.label13.Text = "13";
             this.Controls.Add(this.label13);
@@ -382,7 +383,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label14
             // 
             this.label14.Name = "label14";
-            this.label14.Location = new System.Drawing.Point(630, 35);
+            this.label14.Location = new System.Drawing.Point(670, 35);
             this.label14.Size = new System.Drawing.Size(150, 21);
             this.label14.Text = "14";
             this.Controls.Add(this.label14);
@@ -390,7 +391,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label15
             // 
             this.label15.Name = "label15";
-            this.label15.Location = new System.Drawing.Point(630, 60);
+            this.label15.Location = new System.Drawing.Point(670, 60);
             this.label15.Size = new System.Drawing.Size(150, 21);
             this.label15.Text = "15";
             this.Controls.Add(this.label15);
@@ -398,7 +399,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label16
             // 
             this.label16.Name = "label16";
-            this.label16.Location = new System.Drawing.Point(630, 85);
+            this.label16.Location = new System.Drawing.Point(670, 85);
             this.label16.Size = new System.Drawing.Size(150, 21);
             this.label16.Text = "16";
             this.Controls.Add(this.label16);
@@ -406,7 +407,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label17
             // 
             this.label17.Name = "label17";
-            this.label17.Location = new System.Drawing.Point(630, 110);
+            this.label17.Location = new System.Drawing.Point(670, 110);
             this.label17.Size = new System.Drawing.Size(150, 21);
             this.label17.Text = "17";
             this.Controls.Add(this.label17);
@@ -414,7 +415,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label18
             // 
             this.label18.Name = "label18";
-            this.label18.Location = new System.Drawing.Point(630, 135);
+            this.label18.Location = new System.Drawing.Point(670, 135);
             this.label18.Size = new System.Drawing.Size(150, 21);
             this.label18.Text = "18";
             this.Controls.Add(this.label18);
@@ -422,7 +423,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label19
             // 
             this.label19.Name = "label19";
-            this.label19.Location = new System.Drawing.Point(630, 160);
+            this.label19.Location = new System.Drawing.Point(670, 160);
             this.label19.Size = new System.Drawing.Size(150, 21);
             this.label19.Text = "19";
             this.Controls.Add(this.label19);
@@ -430,7 +431,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label20
             // 
             this.label20.Name = "label20";
-            this.label20.Location = new System.Drawing.Point(630, 185);
+            this.label20.Location = new System.Drawing.Point(670, 185);
             this.label20.Size = new System.Drawing.Size(150, 21);
             this.label20.Text = "20";
             this.Controls.Add(this.label20);
@@ -438,7 +439,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label21
             // 
             this.label21.Name = "label21";
-            this.label21.Location = new System.Drawing.Point(630, 210);
+            this.label21.Location = new System.Drawing.Point(670, 210);
             this.label21.Size = new System.Drawing.Size(150, 21);
             this.label21.Text = "21";
             this.Controls.Add(this.label21);
@@ -446,7 +447,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label22
             // 
             this.label22.Name = "label22";
-            this.label22.Location = new System.Drawing.Point(630, 235);
+            this.label22.Location = new System.Drawing.Point(670, 235);
             this.label22.Size = new System.Drawing.Size(150, 21);
             this.label22.Text = "22";
             this.Controls.Add(this.label22);
@@ -454,7 +455,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label23
             // 
             this.label23.Name = "label23";
-            this.label23.Location = new System.Drawing.Point(630, 260);
+            this.label23.Location = new System.Drawing.Point(670, 260);
             this.label23.Size = new System.Drawing.Size(150, 21);
             this.label23.Text = "23";
             this.Controls.Add(this.label23);
@@ -462,7 +463,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label24
             // 
             this.label24.Name = "label24";
-            this.label24.Location = new System.Drawing.Point(630, 285);
+            this.label24.Location = new System.Drawing.Point(670, 285);
             this.label24.Size = new System.Drawing.Size(150, 21);
             this.label24.Text = "24";
             this.Controls.Add(this.label24);
@@ -470,7 +471,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label25
             // 
             this.label25.Name = "label25";
-            this.label25.Location = new System.Drawing.Point(630, 310);
+            this.label25.Location = new System.Drawing.Point(670, 310);
             this.label25.Size = new System.Drawing.Size(150, 21);
             this.label25.Text = "25";
             this.Controls.Add(this.label25);
@@ -478,7 +479,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPiezo
             // 
             this.lblPiezo.Name = "lblPiezo";
-            this.lblPiezo.Location = new System.Drawing.Point(8, 220);
+            this.lblPiezo.Location = new System.Drawing.Point(8, 120);
             this.lblPiezo.Size = new System.Drawing.Size(150, 21);
             this.lblPiezo.Text = "Piezo";
             this.groupBox4.Controls.Add(this.lblPiezo);
@@ -486,7 +487,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblPiezoStatus
             // 
             this.lblPiezoStatus.Name = "lblPiezoStatus";
-            this.lblPiezoStatus.Location = new System.Drawing.Point(8, 245);
+            this.lblPiezoStatus.Location = new System.Drawing.Point(160, 120);
             this.lblPiezoStatus.Size = new System.Drawing.Size(150, 21);
             this.lblPiezoStatus.Text = "Piezo Status";
             this.groupBox4.Controls.Add(this.lblPiezoStatus);
@@ -494,22 +495,22 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // groupBox5
             // 
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Location = new System.Drawing.Point(8, 1356);
-            this.groupBox5.Size = new System.Drawing.Size(330, 238);
+            this.groupBox5.Location = new System.Drawing.Point(8, 450);
+            this.groupBox5.Size = new System.Drawing.Size(320, 135);
             this.groupBox5.Text = "5";
             this.panel1.Controls.Add(this.groupBox5);
             // 
             // lstPointStatus
             // 
             this.lstPointStatus.Name = "lstPointStatus";
-            this.lstPointStatus.Location = new System.Drawing.Point(8, 20);
-            this.lstPointStatus.Size = new System.Drawing.Size(300, 100);
+            this.lstPointStatus.Location = new System.Drawing.Point(8, 50);
+            this.lstPointStatus.Size = new System.Drawing.Size(300, 75);
             this.groupBox5.Controls.Add(this.lstPointStatus);
             // 
             // cmbSort
             // 
             this.cmbSort.Name = "cmbSort";
-            this.cmbSort.Location = new System.Drawing.Point(8, 124);
+            this.cmbSort.Location = new System.Drawing.Point(8, 22);
             this.cmbSort.Size = new System.Drawing.Size(150, 21);
             this.cmbSort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupBox5.Controls.Add(this.cmbSort);
@@ -519,8 +520,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.dataGridSensitivity.Name = "dataGridSensitivity";
             this.dataGridSensitivity.AllowUserToAddRows = false;
             this.dataGridSensitivity.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColLoopNumber, this.ColDetectorNumber, this.ColDetectorType, this.ColChamberReading, this.ColUpperLimit});
-            this.dataGridSensitivity.Location = new System.Drawing.Point(8, 1690);
-            this.dataGridSensitivity.Size = new System.Drawing.Size(600, 200);
+            this.dataGridSensitivity.Location = new System.Drawing.Point(344, 404);
+            this.dataGridSensitivity.Size = new System.Drawing.Size(300, 150);
             this.panel1.Controls.Add(this.dataGridSensitivity);
             // 
             // ColLoopNumber
@@ -551,7 +552,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnPrint
             // 
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Location = new System.Drawing.Point(8, 2024);
+            this.btnPrint.Location = new System.Drawing.Point(344, 560);
             this.btnPrint.Size = new System.Drawing.Size(150, 21);
             this.btnPrint.Text = "Print";
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
@@ -560,7 +561,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // button3
             // 
             this.button3.Name = "button3";
-            this.button3.Location = new System.Drawing.Point(630, 335);
+            this.button3.Location = new System.Drawing.Point(670, 335);
             this.button3.Size = new System.Drawing.Size(150, 21);
             this.button3.Text = "3";
             this.Controls.Add(this.button3);
@@ -568,7 +569,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // uctrlTroubleshootData
             // 
             this.Name = "uctrlTroubleshootData";
-            this.Size = new System.Drawing.Size(1250, 720);
+            this.Size = new System.Drawing.Size(1031, 645);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

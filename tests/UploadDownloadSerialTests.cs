@@ -342,7 +342,9 @@ namespace Tests
         }
 
         // Job: the DACT section of a saved factory-default configuration downloaded and uploaded
-        // back: the panel returns the central stations, panel ID and service terminals sent.
+        // back: the panel returns the central stations, panel ID and service terminals sent; the
+        // uploaded configuration (the secondary's SIA codes, its format read back from the DACT
+        // section as 14) downloads again.
         [Fact]
         public void Serial_FactoryDefaultDact_UploadedBackUnchanged()
         {
@@ -363,6 +365,9 @@ namespace Tests
                 Upload(frm, "chkbxConfig");
                 Assert.Contains("DACT data uploaded.", Lines(frm));
                 Assert.Equal(strSent, Dact(Facp(frm).systemConfigData.communicatorSettings));
+                Get<ListBox>(frm, "lstbx_OnUpDown").Items.Clear();
+                Press(frm, "btnDownloadToPanel");
+                Assert.Contains("System configuration download completed successfully.", Lines(frm));
             });
         }
 

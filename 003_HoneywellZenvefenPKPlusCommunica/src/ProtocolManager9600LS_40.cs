@@ -510,6 +510,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else
                 {
+                    // The DACT upload reads formats above 14 as 14: this packet names the format.
+                    udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue = intNoUse.ToString();
                     string[] sEventCodes = GetEventCodesStringArrayNoContact(byteResponse, 1);
                     int intCount = 0;
                     for (int i = 0; i < intEventCodeInputFromProtocol[1] * 2; i++)
@@ -590,6 +592,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else
                 {
+                    // The DACT upload reads formats above 14 as 14: this packet names the format.
+                    udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue = intNoUse.ToString();
                     string[] sEventCodes = GetEventCodesStringArrayNoContact(byteResponse, 2);
                     int intCount = 0;
                     for (int i = 0; i < intEventCodeInputFromProtocol[1] * 2; i++)

@@ -76,6 +76,40 @@ namespace Tests
             }
         }
 
+        // Rule: as the configuration screen opens, a click at a navigation button's centre reaches that
+        // button (not an NFPA tree), and every page the screen scales lies within the screen.
+        [Fact]
+        public void ConfigurationScreen_NavigationButtonsAndPages_LieOnScreen()
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            MethodInfo mthAnswering = typeof(PanelConfigurationTests).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            try
+            {
+                Control panNavigation = objScreen.Controls.Find("PanCustConfig", true)[0];
+                foreach (Button btnPage in panNavigation.Controls.OfType<Button>())
+                {
+                    Control ctlHit = objScreen;
+                    System.Drawing.Point ptHit = objScreen.PointToClient(btnPage.PointToScreen(new System.Drawing.Point(btnPage.Width / 2, btnPage.Height / 2)));
+                    for (Control ctlChild; (ctlChild = ctlHit.GetChildAtPoint(ptHit, GetChildAtPointSkip.Invisible)) != null; ctlHit = ctlChild)
+                        ptHit = ctlChild.PointToClient(ctlHit.PointToScreen(ptHit));
+                    Assert.True(ctlHit == btnPage, btnPage.Name + " lies under " + ctlHit.Name);
+                }
+                System.Drawing.Rectangle rectScreen = new System.Drawing.Rectangle(System.Drawing.Point.Empty, Screen.PrimaryScreen.Bounds.Size);
+                foreach (Control ctlPage in objScreen.uctrlReslnsupport1.Controls.Cast<Control>().Concat(objScreen.Controls.Find("panRecordOfCompletion", true)))
+                {
+                    System.Drawing.Rectangle rectPage = objScreen.RectangleToClient(ctlPage.RectangleToScreen(ctlPage.ClientRectangle));
+                    Assert.True(rectScreen.Contains(rectPage), ctlPage.Name + " lies at " + rectPage);
+                }
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

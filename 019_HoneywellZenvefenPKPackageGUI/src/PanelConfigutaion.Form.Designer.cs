@@ -3298,13 +3298,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // PanelConfigutaion
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1020, 700);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] {this.PanCustConfig, this.panHelp, this.PanSaveForConfiguration, this.panCustomerInformation, this.panel1, this.panel2, this.panel3, this.panel4, this.panInputOutput, this.panServiceTerminal, this.panSystemSetup, this.panSystemStatus, this.panSecondaryCentralStation, this.panSecondaryEventRemaining, this.panCentralStationPrimary, this.panAnn_Bus, this.panANNBUSOption, this.panDACT, this.panDACTCentralStation, this.panPrimaryEventRemaining, this.panHistory, this.panWalkTestData, this.panTroubleShoot, this.panTimeDateInformation, this.panRecordOfCompletion, this.treeViewRecordofCompletion, this.treeViewInspectionAndTesting, this.uctrlReslnsupport1});
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {this.PanCustConfig, this.panHelp, this.PanSaveForConfiguration, this.panCustomerInformation, this.panel1, this.panel2, this.panel3, this.panel4, this.panInputOutput, this.panServiceTerminal, this.panSystemSetup, this.panSystemStatus, this.panSecondaryCentralStation, this.panSecondaryEventRemaining, this.panCentralStationPrimary, this.panAnn_Bus, this.panANNBUSOption, this.panDACT, this.panDACTCentralStation, this.panPrimaryEventRemaining, this.panHistory, this.panWalkTestData, this.panTroubleShoot, this.panTimeDateInformation, this.panRecordOfCompletion, this.uctrlReslnsupport1, this.treeViewRecordofCompletion, this.treeViewInspectionAndTesting});
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "PanelConfigutaion";
             this.Text = "Panel Configuration";

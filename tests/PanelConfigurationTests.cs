@@ -182,6 +182,25 @@ namespace Tests
             finally { Answering(DialogResult.No, () => objScreen.Close()); }
         }
 
+        // Job: a 2-Wire Det zone with PAS changed to Fire: the delay goes back to Immediate and the
+        // zone takes Fire's type code.
+        [Fact]
+        public void PasDelay_TypeChangedToFire_StoresFiresCode()
+        {
+            PanelConfigutaion objScreen = Open(NewCustomer(), "Factory Default");
+            try
+            {
+                objScreen.gridZoneFirstFive["ColumnType", 1].Value = "2-Wire Det";
+                objScreen.gridZoneFirstFive["ColumnPassPreDelay", 1].Value = Get<DataGridViewComboBoxColumn>(objScreen, "ColumnPassPreDelay").Items[2];
+                Assert.Equal("2", PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[1].zoneDelay.strFeatureValue);
+                objScreen.gridZoneFirstFive["ColumnType", 1].Value = "Fire";
+                Assert.Equal("Immediate", objScreen.gridZoneFirstFive["ColumnPassPreDelay", 1].Value);
+                Assert.Equal("0", PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[1].zoneDelay.strFeatureValue);
+                Assert.Equal("8", PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[1].zoneFunction.strFeatureValue);
+            }
+            finally { Answering(DialogResult.No, () => objScreen.Close()); }
+        }
+
         // Job: save the configuration on the screen as a named template; the template reads back.
         [Fact]
         public void SaveAsTemplate_StoresTheScreenConfiguration()

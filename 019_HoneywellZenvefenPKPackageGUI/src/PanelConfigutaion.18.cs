@@ -403,12 +403,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             // A PAS delay is kept only for 2-Wire Det. Writing
                                             // "Immediate" raises this handler for column 6, and
                                             // that nested call stores the Immediate delay code.
-                                            // The return then ends this call early. The type code
-                                            // lookup, changeAlarmEventCodes and the switch-type
-                                            // message default below are all skipped for this
-                                            // change. zoneFunction.strFeatureValue therefore keeps
-                                            // its earlier code even though strFeatureValueDesc
-                                            // already holds the new type text.
+                                            // The type code lookup below then runs as for any
+                                            // other type change.
                                             if (strZoneType != "2-Wire Det")
                                             {
                                                 if (gridZoneFirstFive["ColumnPassPreDelay",
@@ -417,7 +413,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 {
                                                     gridZoneFirstFive["ColumnPassPreDelay", e.RowIndex].Value =
                                                         "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -844,9 +839,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                     Style.ForeColor = System.Drawing.Color.Gray;
                                             }
                                             // Same PAS reset as in zone 1. The nested column 6
-                                            // call stores Immediate, and the return skips the type
-                                            // code, changeAlarmEventCodes and the message default
-                                            // for this change.
+                                            // call stores Immediate.
                                             if (strZoneType != "2-Wire Det")
                                             {
                                                 if (gridZoneFirstFive["ColumnPassPreDelay",
@@ -855,7 +848,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 {
                                                     gridZoneFirstFive["ColumnPassPreDelay",
                                                         e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -1235,9 +1227,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 gridZoneFirstFive.Rows[e.RowIndex].Cells["ColumnPassPreDelay"].Style.
                                                     ForeColor = System.Drawing.Color.Gray;
                                             }
-                                            // PAS reset for non-2-Wire Det types. The return skips
-                                            // the type code lookup and changeAlarmEventCodes for
-                                            // this change.
+                                            // PAS reset for non-2-Wire Det types.
                                             if (strZoneType != "2-Wire Det")
                                             {
                                                 if (gridZoneFirstFive["ColumnPassPreDelay",
@@ -1245,7 +1235,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 {
                                                     gridZoneFirstFive["ColumnPassPreDelay",
                                                         e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -1614,9 +1603,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 gridZoneFirstFive.Rows[e.RowIndex].Cells["ColumnPassPreDelay"].Style.
                                                     ForeColor = System.Drawing.Color.Gray;
                                             }
-                                            // PAS reset for non-2-Wire Det types. The return skips
-                                            // the type code lookup and changeAlarmEventCodes for
-                                            // this change.
+                                            // PAS reset for non-2-Wire Det types.
                                             if (strZoneType != "2-Wire Det")
                                             {
                                                 if (gridZoneFirstFive["ColumnPassPreDelay",
@@ -1625,7 +1612,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 {
                                                     gridZoneFirstFive["ColumnPassPreDelay",
                                                         e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -1991,9 +1977,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 gridZoneFirstFive.Rows[e.RowIndex].Cells["ColumnPassPreDelay"].Style.
                                                     ForeColor = System.Drawing.Color.Gray;
                                             }
-                                            // PAS reset for non-2-Wire Det types. The return skips
-                                            // the type code lookup and changeAlarmEventCodes for
-                                            // this change.
+                                            // PAS reset for non-2-Wire Det types.
                                             if (strZoneType != "2-Wire Det")
                                             {
                                                 if (gridZoneFirstFive["ColumnPassPreDelay",
@@ -2002,7 +1986,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                                 {
                                                     gridZoneFirstFive["ColumnPassPreDelay",
                                                         e.RowIndex].Value = "Immediate";
-                                                    return;
                                                 }
                                             }
                                         }
@@ -2261,8 +2244,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                             {
                                 // Reads the code the switch just stored. If the type text matched
-                                // no udtDefault entry, or the PAS reset returned early, this is
-                                // still the zone's earlier code.
+                                // no udtDefault entry, this is still the zone's earlier code.
                                 string strGenericCode = udtFACPForDataPopulation.
                                         ConfigData.inputOutput.zone[intRow].zoneFunction.strFeatureValue;
 

@@ -337,14 +337,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             // stores Immediate in zoneDelay.
                                             if (s1 != "2-Wire Det" && gridZoneLastFive["PassPreSignalLastFive", n1].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
-                                                // The return ends the whole handler. The message
-                                                // reset, the code lookup with changeAlarmEventCodes,
-                                                // and the remap and reload after the switch are not
-                                                // reached for this edit.
-                                                // zoneFunction.strFeatureValueDesc has already been
-                                                // written above.
+                                                // The message reset, the code lookup with
+                                                // changeAlarmEventCodes and the remap after the
+                                                // switch then run as for any other type change.
                                                 gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
 
                                         }
@@ -664,7 +660,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (s1 != "2-Wire Det" && gridZoneLastFive["PassPreSignalLastFive", n1].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
 
                                         }
@@ -935,7 +930,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (s1 != "2-Wire Det" && gridZoneLastFive["PassPreSignalLastFive", n1].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
 
                                         }
@@ -1200,9 +1194,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (s1 != "2-Wire Det" && gridZoneLastFive["PassPreSignalLastFive", n1].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                // Same early return as in case 0. The code lookup
-                                                // further down is skipped for this edit.
-                                                return;
                                             }
 
                                         }
@@ -1467,7 +1458,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             if (s1 != "2-Wire Det" && gridZoneLastFive["PassPreSignalLastFive", n1].Value.ToString().Trim().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
                                                 gridZoneLastFive["PassPreSignalLastFive", e.RowIndex].Value = "Immediate";
-                                                return;
                                             }
 
                                         }
@@ -1646,7 +1636,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // Runs after the switch, so it reads the function code the lookup just
                         // stored. It then rewrites the Type cell. Each rewrite re-enters this
                         // handler for column 2, which stores the new type description and looks up
-                        // its code again. If the switch returned early, this block is not reached.
+                        // its code again.
                         if (e.ColumnIndex == 2 && bool_ULC_Required)
                         {
                             string s2 = udtFACPForDataPopulation.ConfigData.inputOutput.zone[n1 + 5].zoneFunction.strFeatureValue;

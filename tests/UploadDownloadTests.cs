@@ -69,6 +69,10 @@ namespace Tests
                 objSaved.deviceConfigData.detector[40].DeviceAddress.strFeatureValue = "41";
                 objSaved.deviceConfigData.detector[40].DeviceTypeDescription.strFeatureValue = "2";
                 objSaved.deviceConfigData.detector[40].CustomLabel.strFeatureValue = "LOBBY";
+                // PAS 45 s; custom names of the first user-defined detector and module types.
+                objSaved.systemConfigData.generalSystemSettings.positiveAlarmSequence.strFeatureValue = "45";
+                objSaved.deviceConfigData.udtDetectorTypes.First(t => t != null && t.strVal == "5").strDesc = "R5 SMOKE";
+                objSaved.deviceConfigData.udtModuleTypes.First(t => t != null && t.strVal == "1").strDesc = "R5 MONITOR";
                 Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objSaved));
             }
             CustomerDetail.intCustId = intCustomerId;
@@ -118,11 +122,11 @@ namespace Tests
         // Jobs: download the saved configuration (factory defaults) over IP once connected, by
         // section (zones) and all of it (every section, points included); the panel acknowledges
         // each packet. Then the whole configuration uploaded and saved: the panel gives back the
-        // zones and points it was sent.
+        // zones, points, PAS and custom names it was sent.
         [Fact]
         public void IP_DownloadZonesAndAll_ThenUploadAll()
         {
-            OpenOverIP("1234", true);
+            int intCustomerId = OpenOverIP("1234", true);
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnIP_Click"));
             ((RadioButton)Ui.Field(frmScreen, "radZoneDownload")).Checked = true;
             Ui.Answering(DialogResult.No, () => Ui.Click(frmScreen, "btnDownloadToPanel_Click"));
@@ -143,6 +147,12 @@ namespace Tests
             Assert.Equal("41", objUploaded.deviceConfigData.detector[40].DeviceAddress.strFeatureValue);
             Assert.Equal("LOBBY", objUploaded.deviceConfigData.detector[40].CustomLabel.strFeatureValue);
             Assert.Null(objUploaded.deviceConfigData.detector[39].DeviceAddress.strFeatureValue);
+            FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, 1);
+            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, new Manager().FillFACP(intCustomerId, "Saved", ref objSaved));
+            Assert.Equal("45", objSaved.systemConfigData.generalSystemSettings.positiveAlarmSequence.strFeatureValue);
+            Assert.Equal("R5 SMOKE", objSaved.deviceConfigData.udtDetectorTypes.First(t => t != null && t.strVal == "5").strDesc.TrimEnd());
+            Assert.Equal("R5 MONITOR", objSaved.deviceConfigData.udtModuleTypes.First(t => t != null && t.strVal == "1").strDesc.TrimEnd());
         }
 
         // Job: the whole configuration uploaded over IP for a customer with a saved configuration

@@ -21,7 +21,8 @@ The pty slave path (or the TCP port) is written to --link-file.
 The panel holds a secret code, the product ID of the type/revision it is started with, what
 downloads write (returned on the matching upload), a clock, and the history / walk-test events
 it records (commands add events).  Codes are in the tables below, so they are easy to align.
-An ES DACT download comes back on the ES DACT upload in the upload reader's layout; with
+An ES DACT download comes back on the ES DACT upload, and an ES system programming download on
+its upload, in the upload readers' layouts, the ES custom names on their request (13); with
 --communicator ACCOUNT the ES panel holds an IPOTS-COM before any download.
 With --point-record N an addressable point request (packet, first, last) is answered with that
 range's N-byte records; with --sensitivity N the ES detector sensitivity upload with readings of
@@ -82,6 +83,12 @@ POINT_UPLOAD = 0x2020
 # The ES series uploads the DACT section it downloads with 0x3030 (kept under 0x2030) with
 # 0x2142, in the upload reader's layout (es_dact_upload).
 DACT_UPLOAD, ES_DACT_UPLOAD = 0x2030, 0x2142
+# The ES system programming download (0x3010, 3100 bytes, longer than any other panel's) comes
+# back on 0x2010 in the upload reader's layout (es_system_upload).
+SYSTEM_UPLOAD, ES_SYSTEM_LENGTH = 0x2010, 3100
+# The ES series asks its custom names with point upload request 13; it downloads them as 0x3020
+# packet 9 of 423 bytes (a point packet 9, of loop 3, is longer).
+ES_CUSTOM_REQUEST, ES_CUSTOM_PACKET, ES_CUSTOM_LENGTH = 13, 9, 423
 
 
 def crc16(frame):
@@ -113,6 +120,31 @@ def es_dact_upload(download):
     reply[1:21], reply[22], reply[23], reply[24:28] = d[2:22], d[42], d[105], d[43:47]
     reply[33:53], reply[54], reply[56:60] = d[54:74], d[94], d[95:99]
     reply[119], reply[120], reply[174], reply[175] = d[210], d[211], d[106], d[0]
+    return bytes(reply)
+
+
+def es_system_upload(download, dact):
+    """An ES system programming download (the program's ES packet builder: aux settings (6 bytes),
+    loops installed (3) at 6, loop protocols (3) at 9, AC loss delay at 12, four NACs of 22 bytes
+    from 13 (enable, silenceable, one-minute inhibit, inhibit time (2), auto silence, walk test,
+    coding, type, sync, MNS override and activate, zones 1-5 (2 each)), relays at 101, 256 zones
+    of 3 bytes from 105, zones 94-99 at 873, PAS and presignal (2 each) at 881 and 883, waterflow
+    retard 887, trouble reminder 890, waterflow silenceable and MNS override 891, clock format and
+    daylight saving (6) 893, banner type and first line 908, second line 930, loop styles 951) in
+    the layout the upload reader takes: the loop protocols at 0, the AC loss delay at 10, NACs of
+    15 bytes from 11 (zones one byte each), the relays at 71, zones 97-99 at 75, PAS and presignal
+    (one byte each) at 592, waterflow retard 595, trouble reminder 597, the trouble call limit
+    (sent with the DACT download) 598, waterflow silenceable 599, clock format 602, banner 613 and
+    635, loop styles 706; the rest zero."""
+    reply = bytearray(708)
+    for at, start, length in ((0, 9, 2), (10, 12, 1), (71, 101, 3), (75, 876, 3), (592, 882, 1), (593, 884, 1),
+                              (595, 887, 1), (597, 890, 1), (599, 891, 2), (602, 893, 6), (613, 908, 21),
+                              (635, 930, 20), (706, 951, 2)):
+        reply[at:at + length] = download[start:start + length]
+    for i in range(4):
+        nac, at = download[13 + 22 * i:35 + 22 * i], 11 + 15 * i
+        reply[at:at + 4], reply[at + 5:at + 15] = nac[0:3] + nac[5:6], nac[7:12] + nac[13:22:2]
+    reply[598] = dact[106] if len(dact) > 106 else 0
     return bytes(reply)
 
 
@@ -224,6 +256,12 @@ class Panel:
         elif 0x2000 <= code < 0x3000:
             # An upload request's data (loop, packet...) picks the latest download starting with it.
             stored = next((d for d in reversed(self.stored.get(code, [])) if d.startswith(data)), b'')
+            if code == POINT_UPLOAD and data[:1] == bytes([ES_CUSTOM_REQUEST]):
+                # The names follow the request's three bytes, as the custom data reader takes them.
+                stored = next((data[:3] + d[3:] for d in reversed(self.stored.get(code, []))
+                               if d[:1] == bytes([ES_CUSTOM_PACKET]) and len(d) == ES_CUSTOM_LENGTH), b'')
+            elif code == SYSTEM_UPLOAD and len(stored) == ES_SYSTEM_LENGTH:
+                stored = es_system_upload(stored, self.stored.get(DACT_UPLOAD, [b''])[-1])
             length = UPLOAD_LENGTHS[self.family].get(code, DEFAULT_UPLOAD_LENGTH[self.family])
             if code == POINT_UPLOAD and self.point_record and len(data) >= 3 and 0 < data[1] <= data[2]:
                 # A point request names its range (first, last): that many records follow the

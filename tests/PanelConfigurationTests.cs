@@ -75,16 +75,23 @@ namespace Tests
             return boolHandled;
         }
 
-        // Answers the modal forms the action raises, in turn, with the given results.
+        // Answers the modal forms the action raises, in turn, with the given results: each shown form
+        // takes the next result once and is given it again on each tick until it closes (a form still
+        // closing, or one hidden by an earlier test, takes no other form's result).
         static void AnsweringInTurn(Action action, params DialogResult[] results)
         {
             Queue<DialogResult> queResults = new Queue<DialogResult>(results);
+            Dictionary<Form, DialogResult> dicAnswered = new Dictionary<Form, DialogResult>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                    if (form.Modal && queResults.Count > 0)
-                        form.DialogResult = queResults.Dequeue();
+                    if (form.Modal && form.Visible && (dicAnswered.ContainsKey(form) || queResults.Count > 0))
+                    {
+                        if (!dicAnswered.ContainsKey(form))
+                            dicAnswered[form] = queResults.Dequeue();
+                        form.DialogResult = dicAnswered[form];
+                    }
             };
             timer.Start();
             try { action(); }

@@ -89,10 +89,7 @@ namespace Tests
                 Control panNavigation = objScreen.Controls.Find("PanCustConfig", true)[0];
                 foreach (Button btnPage in panNavigation.Controls.OfType<Button>())
                 {
-                    Control ctlHit = objScreen;
-                    System.Drawing.Point ptHit = objScreen.PointToClient(btnPage.PointToScreen(new System.Drawing.Point(btnPage.Width / 2, btnPage.Height / 2)));
-                    for (Control ctlChild; (ctlChild = ctlHit.GetChildAtPoint(ptHit, GetChildAtPointSkip.Invisible)) != null; ctlHit = ctlChild)
-                        ptHit = ctlChild.PointToClient(ctlHit.PointToScreen(ptHit));
+                    Control ctlHit = Ui.ControlAtCentre(objScreen, btnPage, GetChildAtPointSkip.Invisible);
                     Assert.True(ctlHit == btnPage, btnPage.Name + " lies under " + ctlHit.Name);
                 }
                 System.Drawing.Rectangle rectScreen = new System.Drawing.Rectangle(System.Drawing.Point.Empty, Screen.PrimaryScreen.Bounds.Size);

@@ -301,11 +301,7 @@ namespace Tests
                     Button btn = Control<Button>(form, strName);
                     System.Drawing.Rectangle rct = form.RectangleToClient(btn.RectangleToScreen(btn.ClientRectangle));
                     Assert.True(rctScreen.Contains(rct), strName + " at " + rct);
-                    System.Drawing.Point ptCentre = btn.PointToScreen(new System.Drawing.Point(btn.Width / 2, btn.Height / 2));
-                    Control ctlHit = form, ctlNext;
-                    while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptCentre))) != null)
-                        ctlHit = ctlNext;
-                    Assert.Equal(strName, ctlHit.Name);
+                    Assert.Equal(strName, Ui.ControlAtCentre(form, btn, GetChildAtPointSkip.None).Name);
                 }
             }
             finally { form.Close(); }

@@ -64,6 +64,16 @@ namespace Tests
                 throw error;
         }
 
+        // The control a click at the centre of the given control reaches: GetChildAtPoint from the form down.
+        public static Control ControlAtCentre(Form form, Control target, GetChildAtPointSkip skip)
+        {
+            System.Drawing.Point ptCentre = target.PointToScreen(new System.Drawing.Point(target.Width / 2, target.Height / 2));
+            Control ctlHit = form, ctlNext;
+            while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptCentre), skip)) != null)
+                ctlHit = ctlNext;
+            return ctlHit;
+        }
+
         // Reads the messages the main window reads at its start into its static list (its load appends them).
         public static int LoadMessages()
         {

@@ -255,7 +255,8 @@ namespace Tests
         }
 
         // Job: Search shows only the rows whose chosen field contains the text; Show All lists
-        // every customer again. Next 10 / Previous 10 scroll the list by ten rows.
+        // every customer again. Next 10 / Previous 10 scroll the list by ten rows (the row a click at
+        // the top of the list reaches) and keep the customer the fields and Delete act on.
         [Fact]
         public void Search_ShowAll_Next10_Previous10()
         {
@@ -277,11 +278,12 @@ namespace Tests
                 Assert.All(Grid(form).Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Visible));
                 Assert.Equal(AddressableCustomers().Length + ConventionalCount(), Grid(form).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColCustomerId"].Value != null));
 
-                Grid(form).FirstDisplayedScrollingRowIndex = 0;
+                ClickRow(form, 0);
                 Ui.Click(form, "btnNext10_Click");
-                Assert.Equal(10, Grid(form).FirstDisplayedScrollingRowIndex);
+                Assert.Equal(10, Grid(form).HitTest(1, Grid(form).ColumnHeadersHeight + 2).RowIndex);
+                Assert.Equal(0, Grid(form).SelectedCells[0].RowIndex);
                 Ui.Click(form, "btnPrevious10_Click");
-                Assert.Equal(0, Grid(form).FirstDisplayedScrollingRowIndex);
+                Assert.Equal(0, Grid(form).HitTest(1, Grid(form).ColumnHeadersHeight + 2).RowIndex);
             }
             finally { form.Close(); }
         }

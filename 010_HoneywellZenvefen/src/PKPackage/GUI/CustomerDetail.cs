@@ -976,12 +976,29 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         private void btnNext10_Click(object sender, EventArgs e)
         {
-            gridCustomer.FirstDisplayedScrollingRowIndex = Math.Min(gridCustomer.FirstDisplayedScrollingRowIndex + 10, gridCustomer.Rows.Count - 1);
+            scrollGridCustomer(10);
         }
 
         private void btnPrevious10_Click(object sender, EventArgs e)
         {
-            gridCustomer.FirstDisplayedScrollingRowIndex = Math.Max(gridCustomer.FirstDisplayedScrollingRowIndex - 10, 0);
+            scrollGridCustomer(-10);
+        }
+
+        /// <summary>
+        /// Scrolls the customer list by intRows rows; the selected customer (the one the fields and
+        /// Delete act on) stays selected. Under Mono the FirstDisplayedScrollingRowIndex setter only
+        /// stores the value its getter returns, so the first row shown is found by a hit test and the
+        /// current cell scrolls the grid: to the top, then down until the row wanted is the first.
+        /// </summary>
+        private void scrollGridCustomer(int intRows)
+        {
+            int intSelected = gridCustomer.SelectedCells.Count > 0 ? gridCustomer.SelectedCells[0].RowIndex : -1;
+            int intRow = gridCustomer.HitTest(1, gridCustomer.ColumnHeadersHeight + 2).RowIndex + intRows;
+            gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", 0];
+            gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", Math.Max(Math.Min(intRow + gridCustomer.DisplayedRowCount(false) - 1, gridCustomer.Rows.Count - 1), 0)];
+            gridCustomer.ClearSelection();
+            if (intSelected >= 0)
+                gridCustomer.Rows[intSelected].Selected = true;
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -288,6 +288,39 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: a start with no customers (fresh databases), New, Save: Search is offered once a
+        // customer exists.
+        [Fact]
+        public void FirstCustomerSaved_IntoAnEmptyDatabase_EnablesSearch()
+        {
+            string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewName("empty"));
+            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_HoneywellZenvefen", "Database", "make-databases.sh");
+            System.Diagnostics.Process.Start("sh", "\"" + strScript + "\" \"" + strDir + "\"").WaitForExit();
+            string strConv = System.Configuration.ConfigurationManager.AppSettings["DownloadDBPathConventional"];
+            string strAddr = System.Configuration.ConfigurationManager.AppSettings["DownloadDBPathAddressable"];
+            AddressableDbFixture.SetSettings("DownloadDBPathConventional", "Data Source=" + strDir + "/Database/ConfigureDB_Conventional.mdb;",
+                "DownloadDBPathAddressable", "Data Source=" + strDir + "/Database/ConfigureDB_Addressable.mdb;");
+            CustomerDetail form = null;
+            try
+            {
+                form = Open();
+                Assert.False(Control<Button>(form, "btnSearch").Enabled);
+                Ui.Click(form, "btnNewCustomer_Click");
+                Control<TextBox>(form, "tbxFirstName").Focus();
+                Control<TextBox>(form, "tbxFirstName").Text = "Anna";
+                Assert.True(Control<Button>(form, "btnSaveOnCustomer").Enabled);
+                Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSaveOnCustomer_Click"));
+                Assert.Equal("Anna", Control<TextBox>(form, "tbxFirstName").Text);
+                Assert.True(Control<Button>(form, "btnSearch").Enabled);
+            }
+            finally
+            {
+                if (form != null) form.Close();
+                AddressableDbFixture.SetSettings("DownloadDBPathConventional", strConv, "DownloadDBPathAddressable", strAddr);
+                System.IO.Directory.Delete(strDir, true);
+            }
+        }
+
         // Job: the main window laid out for a screen larger than its 1024x768 design (xvfb-run's
         // 1280x1024): each button lies within the screen, all a maximized window can show, and is what
         // a click at its centre reaches. (The maximizing is the window manager's: xvfb-run has none.)

@@ -565,6 +565,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Enables the grid and the single-record actions (duplicate, delete,
                     // configure), since exactly one customer exists.
                     tbxSearchOnCustomer.Enabled = true;
+                    btnSearch.Enabled = true;
                     cbxFindOnCustomer.Enabled = true;
                     gridCustomer.Enabled = true;
                     btnDuplicate.Enabled = true;
@@ -599,6 +600,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // and the report menus keep whatever state they were given earlier, so this
                     // case assumes an earlier call has already enabled them.
                     tbxSearchOnCustomer.Enabled = true;
+                    btnSearch.Enabled = true;
                     cbxFindOnCustomer.Enabled = true;
                     compareFilesToolStripMenuItem1.Enabled = true;
                     // 2 to 10 customers fit on one page, so paging stays off.
@@ -614,6 +616,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // More than 10 customers need paging, so Next 10 and Previous 10 are enabled.
                     // Other controls are left unchanged.
                     tbxSearchOnCustomer.Enabled = true;
+                    btnSearch.Enabled = true;
                     cbxFindOnCustomer.Enabled = true;
                     btnNext10.Enabled = true;
                     btnPrevious10.Enabled = true;

@@ -321,6 +321,25 @@ namespace Tests
             }
         }
 
+        // Job: Duplicate, then Cancel: Panel Type and Version are locked again, as for the customer shown.
+        [Fact]
+        public void DuplicateThenCancel_LocksPanelTypeAndVersion()
+        {
+            string strName = NewName("Cncl");
+            AddAddressable(strName, "FacpES200");
+            CustomerDetail form = Open();
+            try
+            {
+                ClickRow(form, RowOf(form, strName));
+                Ui.Click(form, "btnDuplicate_Click");
+                Assert.True(Control<ComboBox>(form, "cmbPanelType").Enabled && Control<Button>(form, "btnCancelOnCustomer").Enabled);
+                Ui.Click(form, "btnCancelOnCustomer_Click");
+                Assert.False(Control<ComboBox>(form, "cmbPanelType").Enabled);
+                Assert.False(Control<ComboBox>(form, "cmbVersions").Enabled);
+            }
+            finally { form.Close(); }
+        }
+
         // Job: the main window laid out for a screen larger than its 1024x768 design (xvfb-run's
         // 1280x1024): each button lies within the screen, all a maximized window can show, and is what
         // a click at its centre reaches. (The maximizing is the window manager's: xvfb-run has none.)

@@ -915,6 +915,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             boolCanceled = true;
             boolIsNewCustomer = false;
             IsUpdating = false;
+            // As for the customer shown (New and Duplicate enabled them); with no customer New stays.
+            cmbPanelType.Enabled = iCustomerCount == 0;
+            cmbVersions.Enabled = iCustomerCount == 0;
             gridCustomerCellClickHelper();
         }
 

@@ -291,6 +291,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Location = new System.Drawing.Point(630, 110);
             this.toolStrip1.Size = new System.Drawing.Size(150, 21);
+            this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Controls.Add(this.toolStrip1);
             // 
             // txtAdditionalInfo
@@ -510,7 +511,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkDelayTimerEnabled
             // 
             this.chkDelayTimerEnabled.Name = "chkDelayTimerEnabled";
-            this.chkDelayTimerEnabled.Location = new System.Drawing.Point(1250, 10);
+            this.chkDelayTimerEnabled.Location = new System.Drawing.Point(320, 10);
             this.chkDelayTimerEnabled.Size = new System.Drawing.Size(150, 21);
             this.chkDelayTimerEnabled.Text = "Delay Timer Enabled";
             this.Controls.Add(this.chkDelayTimerEnabled);
@@ -518,7 +519,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkDayOnOff
             // 
             this.chkDayOnOff.Name = "chkDayOnOff";
-            this.chkDayOnOff.Location = new System.Drawing.Point(1250, 35);
+            this.chkDayOnOff.Location = new System.Drawing.Point(320, 35);
             this.chkDayOnOff.Size = new System.Drawing.Size(150, 21);
             this.chkDayOnOff.Text = "Day On Off";
             this.chkDayOnOff.CheckedChanged += new System.EventHandler(this.chkDayOnOff_CheckedChanged);
@@ -527,7 +528,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkDeviceInstalled
             // 
             this.chkDeviceInstalled.Name = "chkDeviceInstalled";
-            this.chkDeviceInstalled.Location = new System.Drawing.Point(1250, 60);
+            this.chkDeviceInstalled.Location = new System.Drawing.Point(320, 60);
             this.chkDeviceInstalled.Size = new System.Drawing.Size(150, 21);
             this.chkDeviceInstalled.Text = "Device Installed";
             this.chkDeviceInstalled.CheckedChanged += new System.EventHandler(this.chkDeviceInstalled_CheckedChanged);
@@ -536,7 +537,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbSensitivity
             // 
             this.cmbSensitivity.Name = "cmbSensitivity";
-            this.cmbSensitivity.Location = new System.Drawing.Point(1250, 85);
+            this.cmbSensitivity.Location = new System.Drawing.Point(320, 85);
             this.cmbSensitivity.Size = new System.Drawing.Size(150, 21);
             this.cmbSensitivity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Controls.Add(this.cmbSensitivity);
@@ -544,7 +545,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblSensitivity
             // 
             this.lblSensitivity.Name = "lblSensitivity";
-            this.lblSensitivity.Location = new System.Drawing.Point(1250, 110);
+            this.lblSensitivity.Location = new System.Drawing.Point(320, 110);
             this.lblSensitivity.Size = new System.Drawing.Size(150, 21);
             this.lblSensitivity.Text = "Sensitivity";
             this.lblSensitivity.Click += new System.EventHandler(this.lblSensitivity_Click);
@@ -553,7 +554,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpMultiCriteriaDet
             // 
             this.grpMultiCriteriaDet.Name = "grpMultiCriteriaDet";
-            this.grpMultiCriteriaDet.Location = new System.Drawing.Point(1250, 135);
+            this.grpMultiCriteriaDet.Location = new System.Drawing.Point(320, 135);
             this.grpMultiCriteriaDet.Size = new System.Drawing.Size(300, 180);
             this.grpMultiCriteriaDet.Text = "Multi Criteria Det";
             this.Controls.Add(this.grpMultiCriteriaDet);
@@ -588,7 +589,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // photoZone
             // 
             this.photoZone.Name = "photoZone";
-            this.photoZone.Location = new System.Drawing.Point(1250, 319);
+            this.photoZone.Location = new System.Drawing.Point(320, 319);
             this.photoZone.Size = new System.Drawing.Size(150, 21);
             this.photoZone.Text = "photo Zone";
             this.photoZone.Click += new System.EventHandler(this.photoZone_Click);
@@ -597,7 +598,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // heatZone
             // 
             this.heatZone.Name = "heatZone";
-            this.heatZone.Location = new System.Drawing.Point(1250, 344);
+            this.heatZone.Location = new System.Drawing.Point(320, 344);
             this.heatZone.Size = new System.Drawing.Size(150, 21);
             this.heatZone.Text = "heat Zone";
             this.heatZone.Click += new System.EventHandler(this.heatZone_Click);
@@ -606,7 +607,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // coZone
             // 
             this.coZone.Name = "coZone";
-            this.coZone.Location = new System.Drawing.Point(1250, 369);
+            this.coZone.Location = new System.Drawing.Point(320, 369);
             this.coZone.Size = new System.Drawing.Size(150, 21);
             this.coZone.Text = "co Zone";
             this.coZone.Click += new System.EventHandler(this.coZone_Click);
@@ -642,7 +643,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label16
             // 
             this.label16.Name = "label16";
-            this.label16.Location = new System.Drawing.Point(1250, 394);
+            this.label16.Location = new System.Drawing.Point(320, 394);
             this.label16.Size = new System.Drawing.Size(150, 21);
             this.label16.Text = "16";
             this.Controls.Add(this.label16);
@@ -650,7 +651,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label15
             // 
             this.label15.Name = "label15";
-            this.label15.Location = new System.Drawing.Point(1250, 419);
+            this.label15.Location = new System.Drawing.Point(320, 419);
             this.label15.Size = new System.Drawing.Size(150, 21);
             this.label15.Text = "15";
             this.Controls.Add(this.label15);
@@ -658,7 +659,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label14
             // 
             this.label14.Name = "label14";
-            this.label14.Location = new System.Drawing.Point(1250, 444);
+            this.label14.Location = new System.Drawing.Point(320, 444);
             this.label14.Size = new System.Drawing.Size(150, 21);
             this.label14.Text = "14";
             this.label14.Click += new System.EventHandler(this.label14_Click);
@@ -667,7 +668,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // btnSounderBaseZone
             // 
             this.btnSounderBaseZone.Name = "btnSounderBaseZone";
-            this.btnSounderBaseZone.Location = new System.Drawing.Point(1250, 469);
+            this.btnSounderBaseZone.Location = new System.Drawing.Point(320, 469);
             this.btnSounderBaseZone.Size = new System.Drawing.Size(150, 21);
             this.btnSounderBaseZone.Text = "Sounder Base Zone";
             this.Controls.Add(this.btnSounderBaseZone);
@@ -675,7 +676,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkSBInstalled
             // 
             this.chkSBInstalled.Name = "chkSBInstalled";
-            this.chkSBInstalled.Location = new System.Drawing.Point(1250, 494);
+            this.chkSBInstalled.Location = new System.Drawing.Point(320, 494);
             this.chkSBInstalled.Size = new System.Drawing.Size(150, 21);
             this.chkSBInstalled.Text = "SBInstalled";
             this.Controls.Add(this.chkSBInstalled);
@@ -683,7 +684,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // CmbVolume
             // 
             this.CmbVolume.Name = "CmbVolume";
-            this.CmbVolume.Location = new System.Drawing.Point(1250, 519);
+            this.CmbVolume.Location = new System.Drawing.Point(320, 519);
             this.CmbVolume.Size = new System.Drawing.Size(150, 21);
             this.CmbVolume.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CmbVolume.SelectedIndexChanged += new System.EventHandler(this.CmbVolume_SelectedIndexChanged);
@@ -692,7 +693,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label1
             // 
             this.label1.Name = "label1";
-            this.label1.Location = new System.Drawing.Point(1250, 544);
+            this.label1.Location = new System.Drawing.Point(320, 544);
             this.label1.Size = new System.Drawing.Size(150, 21);
             this.label1.Text = "1";
             this.label1.Click += new System.EventHandler(this.label1_Click);
@@ -701,7 +702,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbSBDeviceSilenceable
             // 
             this.cmbSBDeviceSilenceable.Name = "cmbSBDeviceSilenceable";
-            this.cmbSBDeviceSilenceable.Location = new System.Drawing.Point(1250, 569);
+            this.cmbSBDeviceSilenceable.Location = new System.Drawing.Point(320, 569);
             this.cmbSBDeviceSilenceable.Size = new System.Drawing.Size(150, 21);
             this.cmbSBDeviceSilenceable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Controls.Add(this.cmbSBDeviceSilenceable);
@@ -709,7 +710,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label12
             // 
             this.label12.Name = "label12";
-            this.label12.Location = new System.Drawing.Point(1250, 594);
+            this.label12.Location = new System.Drawing.Point(320, 594);
             this.label12.Size = new System.Drawing.Size(150, 21);
             this.label12.Text = "12";
             this.label12.Click += new System.EventHandler(this.label12_Click);
@@ -718,7 +719,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDeviceSilenceable
             // 
             this.cmbDeviceSilenceable.Name = "cmbDeviceSilenceable";
-            this.cmbDeviceSilenceable.Location = new System.Drawing.Point(1250, 619);
+            this.cmbDeviceSilenceable.Location = new System.Drawing.Point(320, 619);
             this.cmbDeviceSilenceable.Size = new System.Drawing.Size(150, 21);
             this.cmbDeviceSilenceable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Controls.Add(this.cmbDeviceSilenceable);
@@ -726,7 +727,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label17
             // 
             this.label17.Name = "label17";
-            this.label17.Location = new System.Drawing.Point(1250, 644);
+            this.label17.Location = new System.Drawing.Point(320, 644);
             this.label17.Size = new System.Drawing.Size(150, 21);
             this.label17.Text = "17";
             this.Controls.Add(this.label17);
@@ -734,7 +735,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbNoun
             // 
             cmbNoun.Name = "cmbNoun";
-            cmbNoun.Location = new System.Drawing.Point(1250, 669);
+            cmbNoun.Location = new System.Drawing.Point(320, 669);
             cmbNoun.Size = new System.Drawing.Size(150, 21);
             cmbNoun.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbNoun.Leave += new System.EventHandler(this.cmbNoun_Leave);
@@ -744,7 +745,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbAdjective
             // 
             cmbAdjective.Name = "cmbAdjective";
-            cmbAdjective.Location = new System.Drawing.Point(1250, 694);
+            cmbAdjective.Location = new System.Drawing.Point(320, 694);
             cmbAdjective.Size = new System.Drawing.Size(150, 21);
             cmbAdjective.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbAdjective.Leave += new System.EventHandler(this.cmbAdjective_Leave);
@@ -754,7 +755,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // DeviceSettings
             // 
             this.Name = "DeviceSettings";
-            this.Size = new System.Drawing.Size(2490, 720);
+            this.Size = new System.Drawing.Size(960, 840);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceSettings_FormClosed);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.DeviceSettings_HelpRequested);
             this.Load += new System.EventHandler(this.DeviceSettings_Load);

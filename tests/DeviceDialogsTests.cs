@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
+using Honeywell.Zenvefen.PKPlus.GUI;
+using Honeywell.Zenvefen.PKPlus.Panel;
+using Xunit;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
+
+namespace Tests
+{
+    // The addressable device dialogs as the Detectors and Modules pages open them, under Mono's mouse
+    // handling: the mouse messages go to the grid's own WndProc with the pointer over the cell.
+    public class DeviceDialogsTests : IClassFixture<AddressableDbFixture>
+    {
+        public DeviceDialogsTests(AddressableDbFixture db)
+        {
+        }
+
+        // The configuration screen of an ES200 customer opened as the main window opens it, on the
+        // given page: a photo detector "LOBBY" at loop 1 address 1, a pull station "DOOR" at address 2.
+        static SystemInformation Open(string strPage)
+        {
+            Manager objManager = new Manager();
+            objManager.fetchMessages(ref CustomerDetail.arlMessages);
+            Customer objCustomer = new Customer();
+            objCustomer.FirstName = "Dev";
+            objCustomer.PanelType = "FacpES200";
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            PanelRevisionAddr objRevision = new PanelRevisionAddr();
+            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref objRevision));
+            CustomerDetail.objPanelRevision = objRevision;
+            FACP objFacp = FacpObject.CreatePanelObject(objRevision.intPanelType, Convert.ToInt32(objRevision.strFirmwareVersionID));
+            objFacp.intRevisionID = objRevision.lngPanelRevisionID;
+            Assert.Equal(0, objManager.getFeatureValueMap(objFacp.intRevisionID));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            foreach (Device udtDevice in new[] { objFacp.deviceConfigData.detector[0], objFacp.deviceConfigData.module[1] })
+            {
+                udtDevice.LoopId.strFeatureValue = "1";
+                udtDevice.DeviceAddress.strFeatureValue = udtDevice.DeviceAddress.strFeatureValueDesc = udtDevice == objFacp.deviceConfigData.detector[0] ? "1" : "2";
+                udtDevice.CustomLabel.strFeatureValue = udtDevice == objFacp.deviceConfigData.detector[0] ? "LOBBY" : "DOOR";
+            }
+            objFacp.deviceConfigData.detector[0].DeviceTypeDescription.strFeatureValue = "4";
+            objFacp.deviceConfigData.detector[0].DeviceTypeDescription.strFeatureValueDesc = "Photo";
+            objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValue = "0";
+            objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValueDesc = "Pull Station";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            SystemInformation frmConfiguration = new SystemInformation();
+            frmConfiguration.writeMessage("Dev", "5550100", "Saved", objCustomer.CustomerID, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
+            SystemInformation.boolUploadedFilesExist = false;
+            frmConfiguration.Show();
+            Application.DoEvents();
+            TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+            treeView1.SelectedNode = treeView1.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == strPage);
+            Application.DoEvents();
+            return frmConfiguration;
+        }
+
+        // Layout: Add Device on the Detectors page opens Device Settings within the screen, and a click
+        // at the centre of each control it shows reaches that control within its client.
+        [Fact]
+        public void AddDevice_DeviceSettingsControls_LieWithinItsClient()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                Ui.Dialogs(() => ((Button)Ui.Field(Ui.Field(frmConfiguration, "uctrlDetectors1"), "btnAddDevice")).PerformClick(), frm =>
+                {
+                    Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(frm.Bounds), "Device Settings lies at " + frm.Bounds);
+                    foreach (Control ctl in frm.Controls.Cast<Control>().Where(c => c.Visible))
+                    {
+                        Control ctlHit = Ui.ControlAtCentre(frm, ctl, GetChildAtPointSkip.Invisible);
+                        Assert.True(frm.ClientRectangle.Contains(ctl.Bounds) && (ctlHit == ctl || ctl.Contains(ctlHit)), ctl.Name + " at " + ctl.Bounds + " lies under " + ctlHit.Name + " in " + frm.ClientSize);
+                    }
+                    ((Button)Ui.Field(frm, "button2")).PerformClick();
+                });
+            }
+        }
+    }
+}

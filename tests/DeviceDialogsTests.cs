@@ -56,6 +56,19 @@ namespace Tests
             return frmConfiguration;
         }
 
+        // A left click (two for a double click) at the centre of the grid's cell, as the display sends it.
+        static void Click(DataGridView grid, int intColumn, int intRow, int intClicks)
+        {
+            System.Drawing.Rectangle rect = grid.GetCellDisplayRectangle(intColumn, intRow, false);
+            Cursor.Position = grid.PointToScreen(new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2));
+            IntPtr ptrAt = (IntPtr)(((rect.Y + rect.Height / 2) << 16) | (rect.X + rect.Width / 2));
+            for (int i = 0; i < intClicks; i++)
+            {
+                Ui.Call(grid, "WndProc", Message.Create(grid.Handle, i == 0 ? 0x201 : 0x203, (IntPtr)1, ptrAt));
+                Ui.Call(grid, "WndProc", Message.Create(grid.Handle, 0x202, IntPtr.Zero, ptrAt));
+            }
+        }
+
         // Layout: Add Device on the Detectors page opens Device Settings within the screen, and a click
         // at the centre of each control it shows reaches that control within its client.
         [Fact]
@@ -73,6 +86,23 @@ namespace Tests
                     }
                     ((Button)Ui.Field(frm, "button2")).PerformClick();
                 });
+            }
+        }
+
+        // Job: a detector's row double-clicked, its label changed in Device Settings and Ok: the grid shows the new label.
+        [Fact]
+        public void Detectors_EditedLabel_ShownInTheGrid()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                DataGridView gridDetectors = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlDetectors1"), "gridDetectors");
+                Ui.Dialogs(() => Click(gridDetectors, gridDetectors.Columns["Custom Label"].Index, 0, 2), frm =>
+                {
+                    ((TextBox)Ui.Field(frm, "txtCustomLabel")).Text = "HALL";
+                    ((Button)Ui.Field(frm, "btnOk")).PerformClick();
+                });
+                Assert.Equal("HALL", SystemInformation.objFacp.deviceConfigData.detector[0].CustomLabel.strFeatureValue);
+                Assert.Equal("HALL", gridDetectors[gridDetectors.Columns["Custom Label"].Index, 0].FormattedValue);
             }
         }
     }

@@ -151,6 +151,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             idetector = 1;
             DeviceSettings.bIsCanadian = bIsCanadianOption;
             DeviceSettings frm = ((SystemInformation.objFacp is Facp9200) || (SystemInformation.objFacp is Facp9050)) ? new DeviceSettings9200(ref dtDetectors, iIndex) : new DeviceSettings(ref dtDetectors, iIndex);
+            gridDetectors.EndEdit();
             frm.ShowDialog();
             dtDetectors.AcceptChanges();
             gridDetectors.Refresh();

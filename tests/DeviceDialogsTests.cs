@@ -105,5 +105,20 @@ namespace Tests
                 Assert.Equal("HALL", gridDetectors[gridDetectors.Columns["Custom Label"].Index, 0].FormattedValue);
             }
         }
+
+        // Job: ticking one module's check box lets the user edit or delete it.
+        [Fact]
+        public void Modules_OneTicked_EditAndDeleteEnabled()
+        {
+            using (SystemInformation frmConfiguration = Open("Modules"))
+            {
+                object objModules = Ui.Field(frmConfiguration, "uctrlModules1");
+                DataGridView gridModules = (DataGridView)Ui.Field(objModules, "gridModules");
+                Click(gridModules, 0, 0, 1);
+                Assert.Equal(true, gridModules[0, 0].Value);
+                Assert.True(((Button)Ui.Field(objModules, "btnEdit")).Enabled);
+                Assert.True(((Button)Ui.Field(objModules, "btnDelete")).Enabled);
+            }
+        }
     }
 }

@@ -513,6 +513,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         if (e.ColumnIndex == 0)
         {
           DataGridViewCheckBoxCell checkBoxCell = (DataGridViewCheckBoxCell)gridModules.Rows[e.RowIndex].Cells[e.ColumnIndex];
+          bool bTicked = Convert.ToString(checkBoxCell.Value).ToUpper() != "TRUE";
           if (gridModules[(int)Cols.Address, e.RowIndex].Value.ToString().Length == 0)
           {
             checkBoxCell.Value = false;
@@ -621,6 +622,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
           }
           bEnable = IsAllCheckBoxesChecked(ref iNoOfChecks);
+          // Under Mono CellClick comes before the grid ticks the clicked box, and the EndEdit above
+          // puts back the value it had; the click's own tick comes after: count the box as it will be.
+          if (Convert.ToString(checkBoxCell.Value).ToUpper() != (bTicked ? "TRUE" : "FALSE"))
+            iNoOfChecks += bTicked ? 1 : -1;
           if (iNoOfChecks == 0)
           {
             btnAddDevice.Enabled = true;

@@ -208,8 +208,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (frmTemplateName.ShowDialog(this) != DialogResult.OK || txtTemplateName.Text.Trim() == "")
                 return;
 
-            uctrlCentralStation1.updateFacpWithEventCodes(ref objFacp);
-            uctrlCentralStation1.updateFacpWithEventCodesSecondary(ref objFacp);
+            try
+            {
+                uctrlCentralStation1.updateFacpWithEventCodes(ref objFacp);
+                uctrlCentralStation1.updateFacpWithEventCodesSecondary(ref objFacp);
+            }
+            catch (Exception) { }
             FillNFPACommonData();
             int iRetVal = objFacpManager.addTemplateData(iCustomerId, objFacp.intRevisionID, txtTemplateName.Text.Trim(), ref objFacp);
             if (iRetVal == 0)

@@ -437,9 +437,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // Cell values are read with ToString(), so a null cell Value throws here.
             foreach (DataGridViewRow row in gridSecondaryEventCodes.Rows)
             {
-                // intColumnIndex is reset to 0 for every row. The switch below and IsOneCharFormat
-                // therefore always see 0 here.
+                // intColumnIndex is the secondary station's format, as FillDataGridsSecondary reads it.
                 int intColumnIndex = 0;
+                if (!((objFacp is Facp9900) || (objFacp is FacpES200) || (objFacp is FacpES50)))
+                    int.TryParse(objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue, out intColumnIndex);
                 if (intCounter < intDataGridEventCount)
                 {
                     bool blnPadValueCode;

@@ -498,9 +498,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (SystemInformation.objFacp != null)
                 {
                     string e711 = "";
-                    // The format is fixed at 2 here, so only the three-character cases are taken.
-                    // For example, a typed "5" is right-padded to "500".
+                    // The primary station's format picks the length: under Contact ID (14) a typed
+                    // "5" is right-padded to "500", an SIA code (15) is left as it is.
                     int strCommFmt = 2;
+                    int.TryParse(SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue, out strCommFmt);
                     if (SystemInformation.objFacp is Facp9900 || SystemInformation.objFacp is FacpES200 || SystemInformation.objFacp is FacpES50)
                     {
                         // An emptied cell gets a zero code of the format's length: "0", "00" or

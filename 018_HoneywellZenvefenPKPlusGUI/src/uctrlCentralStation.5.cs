@@ -25,6 +25,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int iNoOfEventCode = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes.Length;
                 int count = 0;
                 int iPanelType = 0;
+                // The station's format; 9900, ES200 and ES50 keep reading their SIA codes as format 0.
+                if (!((objFacp is Facp9900) || (objFacp is FacpES200) || (objFacp is FacpES50)))
+                    int.TryParse(objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue, out iPanelType);
                 bool bReadOnlyCodes;
                 switch (iPanelType)
                 {
@@ -123,7 +126,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     {
                                         try
                                         {
-                                            if (arrSavedEventCodes[count].Active.strFeatureValue.Length == 2)
+                                            if (arrSavedEventCodesSecondary[count].Active.strFeatureValue.Length == 2)
                                             {
                                                 // Remove(1) keeps only the first character, so "A5"
                                                 // shows as "A".
@@ -149,11 +152,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     {
                                         try
                                         {
-                                            // Rows 147 through 151 show the codes swapped. For
+                                            // Rows 146 through 151 show the codes swapped. For
                                             // example, row 148 shows its Restoral code in
                                             // ActiveSec and its Active code in RestoralSec, while
-                                            // rows 146 and 152 show them unswapped.
-                                            if (count <= 146 || count >= 152)
+                                            // rows 145 and 152 show them unswapped.
+                                            if (count <= 145 || count >= 152)
                                             {
                                                 row.Cells["ActiveSec"].Value = arrSavedEventCodesSecondary[count].Active.strFeatureValue.ToUpper();
                                                 row.Cells["RestoralSec"].Value = arrSavedEventCodesSecondary[count].Restoral.strFeatureValue.ToUpper();
@@ -191,9 +194,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                         arrSavedEventCodesSecondary[count].Restoral.strFeatureValue = "00";
                                     }
 
-                                    // This uses the same 147 to 151 swap as the two-character
+                                    // This uses the same 146 to 151 swap as the two-character
                                     // branch, applied after any reset to "00" above.
-                                    if (count <= 146 || count >= 152)
+                                    if (count <= 145 || count >= 152)
                                     {
                                         row.Cells["ActiveSec"].Value = arrSavedEventCodesSecondary[count].Active.strFeatureValue.ToUpper();
                                         row.Cells["RestoralSec"].Value = arrSavedEventCodesSecondary[count].Restoral.strFeatureValue.ToUpper();

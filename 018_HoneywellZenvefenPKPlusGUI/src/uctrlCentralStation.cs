@@ -371,6 +371,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // so "01A" is shown as "1A". Upper case keeps the grid consistent with
                             // the upper-cased saved copy.
                             strActive = arrSavedEventCodes[iCounter].Active.strFeatureValue.Substring(1);
+                            // It prepends one only to Contact ID codes (14) but on 9900, ES200 and ES50:
+                            // any other code is shown as stored, so an SIA "FA" as "FA".
+                            if (iRowIndex != 14 && !((objFacp is Facp9900) || (objFacp is FacpES200) || (objFacp is FacpES50)))
+                                strActive = arrSavedEventCodes[iCounter].Active.strFeatureValue;
                             row.Cells["Value"].Value = strActive.ToUpper();
                         }
                     }

@@ -36,9 +36,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (objEventCode != null && !string.IsNullOrEmpty(objEventCode.EventDescription.strFeatureValueDesc))
                 {
                     // A primary code is shown as the central station grid shows and takes it: without
-                    // the first character that saving prepends.
+                    // the first character that saving prepends (Contact ID, or any on 9900, ES200, ES50).
                     string strCode = objEventCode.Active.strFeatureValue;
-                    if (objStation == objFacp.systemConfigData.communicatorSettings.primaryCentralStation && !string.IsNullOrEmpty(strCode))
+                    if (objStation == objFacp.systemConfigData.communicatorSettings.primaryCentralStation && !string.IsNullOrEmpty(strCode)
+                        && (objStation.communictaionFormat.strFeatureValue == "14" || objFacp is Facp9900 || objFacp is FacpES200 || objFacp is FacpES50))
                         strCode = strCode.Substring(1);
                     gridEventCodes.Rows.Add(objEventCode.EventDescription.strFeatureValueDesc, strCode);
                 }

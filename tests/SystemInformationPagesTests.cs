@@ -356,6 +356,22 @@ namespace Tests
             }
         }
 
+        // Rule: a page change keeps the screen's size (under Mono the AutoSize form grew at each layout a page
+        // change brought, until the File menu and the tree left the screen).
+        [Fact]
+        public void PageChange_KeepsTheScreenSize()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                System.Drawing.Size objSize = frmConfiguration.Size;
+                TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+                treeView1.SelectedNode = treeView1.Nodes["System Info"].Nodes[0].Nodes[0];
+                treeView1.SelectedNode = treeView1.Nodes["NodeUploadInformation"].Nodes["NodeTroubleShootdata"];
+                Application.DoEvents();
+                Assert.Equal(objSize, frmConfiguration.Size);
+            }
+        }
+
         // Rule: a 9050 has two NACs; its fire panel tree offers NAC 1 and NAC 2 only.
         [Fact]
         public void Open9050_TreeShowsTwoNacs()

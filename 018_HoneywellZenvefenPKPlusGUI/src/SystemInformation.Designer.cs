@@ -376,9 +376,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			// 
 			// panel1
 			// 
-			this.panel1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
-            | AnchorStyles.Left) 
-            | AnchorStyles.Right)));
 			this.panel1.Controls.Add(this.btnSaveasTemplate);
 			this.panel1.Controls.Add(this.ReturntoMainScreen);
 			this.panel1.Controls.Add(this.btnSaveToDatabase);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.GUI;
@@ -369,6 +370,29 @@ namespace Tests
                 treeView1.SelectedNode = treeView1.Nodes["NodeUploadInformation"].Nodes["NodeTroubleShootdata"];
                 Application.DoEvents();
                 Assert.Equal(objSize, frmConfiguration.Size);
+            }
+        }
+
+        // Job: Delete on the Modules page of a new ES200 configuration, no module in the grid, returns
+        // (a watchdog stops the test's thread after 10 s if it does not).
+        [Fact]
+        public void FactoryDefaultEs200_ModulesDeleteWithNoModule_Returns()
+        {
+            using (SystemInformation frmConfiguration = OpenFactoryDefault())
+            {
+                TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+                treeView1.SelectedNode = treeView1.Nodes[1].Nodes[1];
+                Button btnDelete = (Button)Ui.Field(Ui.Field(frmConfiguration, "uctrlModules1"), "btnDelete");
+                Assert.Same(btnDelete, Ui.ControlAtCentre(frmConfiguration, btnDelete, GetChildAtPointSkip.Invisible));
+                bool boolStopped = false;
+                Thread thrTest = Thread.CurrentThread;
+                using (new System.Threading.Timer(o => { boolStopped = true; thrTest.Abort(); }, null, 10000, Timeout.Infinite))
+                {
+                    // The program's catch may swallow the abort and leave it pending: reset it either way.
+                    try { Ui.Answering(DialogResult.Yes, btnDelete.PerformClick); if (boolStopped) Thread.ResetAbort(); }
+                    catch (ThreadAbortException) { Thread.ResetAbort(); }
+                }
+                Assert.False(boolStopped);
             }
         }
 

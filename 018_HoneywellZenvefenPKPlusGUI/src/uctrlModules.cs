@@ -705,7 +705,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             int iNoOfDevices = SystemInformation.objFacp.deviceConfigData.module.Length;
 
             int counter = 0;
-            while (iNoOfDevices - 1 > counter)
+            while (iNoOfDevices - 1 > counter && dtModules.Rows.Count > 0)
             {
                 foreach (DataRow row in dtModules.Rows)
                 {

@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Xunit;
 
@@ -63,6 +65,30 @@ namespace Tests
             ClickOK(objImport);
             Assert.Equal(System.Windows.Forms.DialogResult.OK, objImport.DialogResult);
             Assert.Equal(byteFile, objImport.byteAllResponse);
+        }
+
+        // Job: the Commands window of the serial Upload/Download screen (9600) opens with its Close
+        // button within its client, where a click reaches it.
+        [Fact]
+        public void Commands_CloseLiesWithinTheWindow()
+        {
+            PanelRevisionAddr objRevisionBefore = CustomerDetail.objPanelRevision;
+            CustomerDetail.objPanelRevision = new PanelRevisionAddr { lngPanelRevisionID = 5 };
+            string strClose = "not opened";
+            bool boolWithin = false;
+            using (Honeywell.Zenvefen.PKPlus.GUI.UploadDownload frmUpload = new Honeywell.Zenvefen.PKPlus.GUI.UploadDownload())
+            {
+                frmUpload.Show();
+                Ui.Dialogs(() => ((Button)Ui.Field(frmUpload, "btnCommand")).PerformClick(), f =>
+                {
+                    Button btnClose = (Button)Ui.Field(f, "btnClose");
+                    boolWithin = f.ClientRectangle.Contains(btnClose.Bounds);
+                    strClose = btnClose.Bounds + " in client " + f.ClientSize;
+                    f.Close();
+                });
+            }
+            CustomerDetail.objPanelRevision = objRevisionBefore;
+            Assert.True(boolWithin, strClose);
         }
 
         static void ClickOK(PS_Tools.ThumbDrive objForm)

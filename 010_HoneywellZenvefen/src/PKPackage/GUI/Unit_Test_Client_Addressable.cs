@@ -2774,9 +2774,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			// 
 			// Unit_Test_Client_Addressable
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(838, 692);
 			this.Controls.Add(this.txtPointUploadHelper);
 			this.Controls.Add(this.gbxSecurity);
 			this.Name = "Unit_Test_Client_Addressable";

@@ -190,7 +190,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // The window is centred first. The LED branches later replace the position with
                 // fixed coordinates, so for those types the centring has no lasting effect.
-                CenterToParent();
+                CenterToScreen();
 
                //Added for different default resolution support
                 ResolutionHelper();

@@ -91,6 +91,32 @@ namespace Tests
             Assert.True(boolWithin, strClose);
         }
 
+        // Job: a relay option chosen in the ANN relay dialog's drop-down (a click on the option cell opens
+        // it for editing) is saved with Save And Exit and the configuration, and read back.
+        [Fact]
+        public void AnnRelayOption_ChosenInTheDropDown_SavedAndReadBack()
+        {
+            object objPages = new SystemInformationPagesTests(_db);
+            using (Form frmConfiguration = (Form)Ui.Call(objPages, "Open", "FacpES200"))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
+                ((DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView"))[1, 0].Value = "Ann-RLY";
+                string strOption = null;
+                Ui.Dialogs(() => Ui.Call(objPage, "PrimaryANNdataGridView_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0)), frmRelay =>
+                {
+                    DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
+                    gridRelay.CurrentCell = gridRelay[1, 0];
+                    gridRelay.BeginEdit(true);
+                    ComboBox cmbOption = (ComboBox)gridRelay.EditingControl;
+                    cmbOption.SelectedIndex = cmbOption.Items.Count - 1;
+                    strOption = cmbOption.Text;
+                    ((Button)Ui.Field(frmRelay, "btnSaveAndExit")).PerformClick();
+                });
+                FACP objBack = (FACP)Ui.Call(objPages, "SaveAndReload", frmConfiguration);
+                Assert.Equal(strOption, objBack.systemConfigData.annBus.annAddress[0].annRelay[0].annStatus.strFeatureValueDesc);
+            }
+        }
+
         static void ClickOK(PS_Tools.ThumbDrive objForm)
         {
             typeof(PS_Tools.ThumbDrive).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -139,6 +139,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.GridAnnRelay.Name = "GridAnnRelay";
             this.GridAnnRelay.AllowUserToAddRows = false;
+            this.GridAnnRelay.BindingContext = new System.Windows.Forms.BindingContext();
             this.GridAnnRelay.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColAnnRelay, this.ColAnnRelayOption});
             this.GridAnnRelay.Location = new System.Drawing.Point(8, 20);
             this.GridAnnRelay.Size = new System.Drawing.Size(600, 200);

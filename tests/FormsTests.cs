@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
+using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Xunit;
 
@@ -63,6 +65,56 @@ namespace Tests
             ClickOK(objImport);
             Assert.Equal(System.Windows.Forms.DialogResult.OK, objImport.DialogResult);
             Assert.Equal(byteFile, objImport.byteAllResponse);
+        }
+
+        // Job: the Commands window of the serial Upload/Download screen (9600) opens with its Close
+        // button within its client, where a click reaches it.
+        [Fact]
+        public void Commands_CloseLiesWithinTheWindow()
+        {
+            PanelRevisionAddr objRevisionBefore = CustomerDetail.objPanelRevision;
+            CustomerDetail.objPanelRevision = new PanelRevisionAddr { lngPanelRevisionID = 5 };
+            string strClose = "not opened";
+            bool boolWithin = false;
+            using (Honeywell.Zenvefen.PKPlus.GUI.UploadDownload frmUpload = new Honeywell.Zenvefen.PKPlus.GUI.UploadDownload())
+            {
+                frmUpload.Show();
+                Ui.Dialogs(() => ((Button)Ui.Field(frmUpload, "btnCommand")).PerformClick(), f =>
+                {
+                    Button btnClose = (Button)Ui.Field(f, "btnClose");
+                    boolWithin = f.ClientRectangle.Contains(btnClose.Bounds);
+                    strClose = btnClose.Bounds + " in client " + f.ClientSize;
+                    f.Close();
+                });
+            }
+            CustomerDetail.objPanelRevision = objRevisionBefore;
+            Assert.True(boolWithin, strClose);
+        }
+
+        // Job: a relay option chosen in the ANN relay dialog's drop-down (a click on the option cell opens
+        // it for editing) is saved with Save And Exit and the configuration, and read back.
+        [Fact]
+        public void AnnRelayOption_ChosenInTheDropDown_SavedAndReadBack()
+        {
+            object objPages = new SystemInformationPagesTests(_db);
+            using (Form frmConfiguration = (Form)Ui.Call(objPages, "Open", "FacpES200"))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
+                ((DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView"))[1, 0].Value = "Ann-RLY";
+                string strOption = null;
+                Ui.Dialogs(() => Ui.Call(objPage, "PrimaryANNdataGridView_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0)), frmRelay =>
+                {
+                    DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
+                    gridRelay.CurrentCell = gridRelay[1, 0];
+                    gridRelay.BeginEdit(true);
+                    ComboBox cmbOption = (ComboBox)gridRelay.EditingControl;
+                    cmbOption.SelectedIndex = cmbOption.Items.Count - 1;
+                    strOption = cmbOption.Text;
+                    ((Button)Ui.Field(frmRelay, "btnSaveAndExit")).PerformClick();
+                });
+                FACP objBack = (FACP)Ui.Call(objPages, "SaveAndReload", frmConfiguration);
+                Assert.Equal(strOption, objBack.systemConfigData.annBus.annAddress[0].annRelay[0].annStatus.strFeatureValueDesc);
+            }
         }
 
         static void ClickOK(PS_Tools.ThumbDrive objForm)

@@ -1,11 +1,16 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.XPath;
+using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.Communication;
+using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
 using Xunit;
+using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace Tests
 {
@@ -278,6 +283,67 @@ namespace Tests
             Assert.True(bytReply.Length > 79);
             Assert.True(pack.checkCRC(bytReply));
             ds.Close();
+        }
+
+        // Job (#57): ES200 over Ethernet on the upload/download screen as CustomerDetail opens it:
+        // custom type names R6SMOKE/R6MONITOR saved and downloaded (Point Programming sends them),
+        // renamed in the saved configuration, then All Configuration uploaded (Yes to overwrite):
+        // the configuration screen's device rows carry the names the panel sent.
+        [Fact]
+        public void Tcp_EsSeries_UploadAll_DevicesTakeTheUploadedTypeNames()
+        {
+            // The later --product-id and --protocol stand for StartPanel's, as the screen reads the ES200.
+            AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", StartPanel("--link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --protocol \""
+                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116"));
+            Customer objCustomer = new Customer { FirstName = "Ren" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Lee", PanelType = "FacpES200", PhoneNumber = "5550100" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Security.updateSecreteCode(objCustomer.CustomerID, "1234");
+            Security.SetDownloadPasswordState(true);
+            Manager objManager = new Manager();
+            objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
+            FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, objManager.getFeatureValueMap(objSaved.intRevisionID));
+            objManager.fillFacpWithFactoryDefaults(ref objSaved);
+            objSaved.deviceConfigData.detector[0].DeviceAddress.strFeatureValue = objSaved.deviceConfigData.module[0].DeviceAddress.strFeatureValue = "1";
+            objSaved.deviceConfigData.detector[0].DeviceTypeDescription.strFeatureValue = "5";
+            objSaved.deviceConfigData.module[0].DeviceTypeDescription.strFeatureValue = "1";
+            Action<string, string> Name = (strDetector, strModule) =>
+            {
+                objSaved.deviceConfigData.udtDetectorTypes.First(t => t != null && t.strVal == "5").strDesc = strDetector;
+                objSaved.deviceConfigData.udtModuleTypes.First(t => t != null && t.strVal == "1").strDesc = strModule;
+            };
+            Name("R6SMOKE", "R6MONITOR");
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objSaved));
+            CustomerDetail.intCustId = objCustomer.CustomerID;
+            CustomerDetail.strPanelTypeForCommunication = "FacpES200";
+            // IP Connect on a new screen (No to its upload), then the job's radio button and button.
+            Action<string, string, DialogResult> Job = (strRadio, strButton, result) =>
+            {
+                using (Upload_Download frmScreen = new Upload_Download())
+                {
+                    frmScreen.Show(new Form());
+                    ((ComboBox)Ui.Field(frmScreen, "cmbCommunication")).SelectedIndex = 1;
+                    Ui.Answering(DialogResult.No, () => ((Button)Ui.Field(frmScreen, "btnIP")).PerformClick());
+                    ((RadioButton)Ui.Field(frmScreen, strRadio)).Checked = true;
+                    Ui.Answering(result, () => ((Button)Ui.Field(frmScreen, strButton)).PerformClick());
+                    Assert.Contains(result == DialogResult.Yes ? "Uploaded data saved." : "Custom data downloaded.", ((ListBox)Ui.Field(frmScreen, "lstbx_OnUpDown")).Items.Cast<string>());
+                }
+            };
+            Job("radPointProgramming", "btnDownloadToPanel", DialogResult.No);
+            Name("R6EDSMOKE", "R6EDMON");
+            Assert.Equal(0, objManager.updateConfigurationData(objCustomer.CustomerID, "Saved", ref objSaved));
+            Job("radAllConfiguration", "btnUploadFromPanel", DialogResult.Yes);
+
+            using (SystemInformation frmConfiguration = new SystemInformation())
+            {
+                frmConfiguration.writeMessage("Ren", "5550100", "Saved", objCustomer.CustomerID, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                SystemInformation.boolUploadedFilesExist = false; // as the main window's Configure does
+                frmConfiguration.Show();
+                Application.DoEvents();
+                Assert.Equal("R6SMOKE", uctrlDetectors.dtDetectors.Rows[0]["Type"].ToString().TrimEnd());
+                Assert.Equal("R6MONITOR", uctrlModules.dtModules.Rows[0]["Type"].ToString().TrimEnd());
+            }
         }
     }
 }

@@ -349,11 +349,6 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 //if it is uploaded config, fill description for groups and values currently containing only values.
                 if (objPanelObject.systemConfigData.boolUploadedConfig)
                 {
-                    iResult = FillUploadedFacpWithDescription(ref objPanelObject);
-                    if (iResult < 0)
-                    {
-                        return -5;
-                    }
                     // Retrieve PrimaryCentralStation Event Codes
                     iResult = getEventCodesDescription(objPanelObject.intRevisionID, "PrimaryCentralStation", ref objPanelObject);
                     if (iResult < 0)
@@ -378,6 +373,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     if (iResult < 0)
                     {
                         return -7;
+                    }
+                    iResult = FillUploadedFacpWithDescription(ref objPanelObject);
+                    if (iResult < 0)
+                    {
+                        return -5;
                     }
                 }
 

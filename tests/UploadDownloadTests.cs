@@ -354,6 +354,49 @@ namespace Tests
                 udtMember.strDetectorType, udtMember.strChamberReading, udtMember.strTemparature, udtMember.strPercentAlarm, udtMember.strPPM, udtMember.strDriftPercentage, udtMember.strDeviceStatus });
         }
 
+        // Job: on the configuration screen of an ES200 customer (factory defaults saved), a user
+        // banner of two full lines (the builder takes 20 characters of each) and the CLIP loop
+        // protocol chosen and saved: the system programming packet the ES download sends from the
+        // saved configuration holds banner type 1, both lines, and CLIP (stored 2, sent as 1).
+        [Fact]
+        public void SystemSettings_UserBannerAndClip_ReachTheSystemPacket()
+        {
+            Manager objManager = new Manager();
+            objManager.fetchMessages(ref CustomerDetail.arlMessages);
+            int intCustomerId = NewCustomer();
+            objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision);
+            FACP objFacp = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, 1);
+            objFacp.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, objManager.getFeatureValueMap(objFacp.intRevisionID));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objFacp));
+            CustomerDetail.intCustomerIdForConfigure = intCustomerId;
+            using (Honeywell.Zenvefen.PKPlus.GUI.SystemInformation frmConfiguration = new Honeywell.Zenvefen.PKPlus.GUI.SystemInformation())
+            {
+                frmConfiguration.writeMessage("Ud", "5550100", "Saved", intCustomerId, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolUploadedFilesExist = false;
+                frmConfiguration.Show();
+                Application.DoEvents();
+                object objSettings = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                ((RadioButton)Ui.Field(objSettings, "rdbUser")).Checked = true;
+                ((TextBox)Ui.Field(objSettings, "txtBannerDisplay1")).Text = "LEE HALL FIRE ALARMS";
+                Ui.Click(objSettings, "txtBannerDisplay1_Leave");
+                ((TextBox)Ui.Field(objSettings, "txtBannerDisplay2")).Text = "CALL 555-0100 IN USE";
+                Ui.Click(objSettings, "txtBannerDisplay2_Leave");
+                ((ComboBox)Ui.Field(objSettings, "cmbLoopProtocol")).SelectedItem = "CLIP ";
+                Ui.Dialogs(() => ((Button)Ui.Field(frmConfiguration, "btnSaveToDatabase")).PerformClick(), frm => frm.DialogResult = frm.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK);
+            }
+            uctrlSystemSettings.cmbIndex = 0;
+            FACP objSaved = FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, 1);
+            objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(0, objManager.getConfigurationDataFromDB(intCustomerId, FACPType.Configuration, "Saved", ref objSaved));
+            byte[] bytPacket = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManagerES_Series { udtFACP = objSaved }.FormSystemProgrammingPacket();
+            Assert.Equal(new byte[] { 1, 1 }, bytPacket.Skip(9).Take(2));
+            Assert.Equal(1, bytPacket[908]);
+            Assert.Equal("LEE HALL FIRE ALARMS", System.Text.Encoding.ASCII.GetString(bytPacket, 909, 20));
+            Assert.Equal("CALL 555-0100 IN USE", System.Text.Encoding.ASCII.GetString(bytPacket, 930, 20));
+        }
+
         static int NewCustomer()
         {
             Customer objCustomer = new Customer();

@@ -267,6 +267,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbLanguague.Size = new System.Drawing.Size(150, 21);
             this.cmbLanguague.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLanguague.Enter += new System.EventHandler(this.cmbLanguague_Enter);
+            this.cmbLanguague.SelectedIndexChanged += new System.EventHandler(this.cmbLanguague_SelectedIndexChanged);
             this.Controls.Add(this.cmbLanguague);
             // 
             // cmbLoop1Style

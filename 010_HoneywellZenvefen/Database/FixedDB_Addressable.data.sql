@@ -49,7 +49,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 -- the code names only the style 'Point' (CustomerDetail CLSS_CSRvalidation), no number and no other style;
 -- Point takes 0, the factory default and blank-panel value, and 'Zone' (not named by the code) the other value.
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 7, 'Reporting Style', 'Point:0;Zone:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 8, 'Central Station reporting enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 8, 'Central Station reporting enabled', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 9, 'Panel Identification Number', '0000' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 9, 'Panel Identification Number', '0' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 1, 10, 'Number of Rings To answer Online', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -80,7 +80,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 27, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 28, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 29, 'Test start time', '0000' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 30, 'Phone Line 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+-- Phone line dialing as the central station page compares it, numbered in its order (the code names no number).
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 30, 'Phone Line 1', 'Touch Tone:0;Rotary 67/33:1;Rotary 60/40:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 31, 'Beeper Number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 31, 'Beeper Number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 2, 32, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -96,7 +97,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 36, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 37, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 38, 'Test start time', '0000' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 39, 'Phone Line 2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 39, 'Phone Line 2', 'Touch Tone:0;Rotary 67/33:1;Rotary 60/40:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 40, 'Beeper Number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 41, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 42, 'Communication Path1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -107,7 +108,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 45, 'Account code', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 46, 'Test time interval', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 47, 'Test start time', '0000' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 48, 'Phone Line 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 48, 'Phone Line 1', 'Touch Tone:0;Rotary 67/33:1;Rotary 60/40:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 49, 'Beeper Number', '' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 50, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 10, 51, 'Relay 1 Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -125,7 +126,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 63, 'NAC1Zone3', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 64, 'NAC1Zone4', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 65, 'NAC1Zone5', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 66, 'NAC1SyncType', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+-- NAC sync types as the NAC pages compare them, numbered in their order (the code names no number).
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 66, 'NAC1SyncType', 'System Sensor:0;Wheelock:1;Gentex:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 67, 'NAC1WalkTest', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 68, 'NAC1MNSOverride', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 69, 'NAC1MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo;
@@ -141,7 +143,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 79, 'NAC2Zone3', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 80, 'NAC2Zone4', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 81, 'NAC2Zone5', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 82, 'NAC2SyncType', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 82, 'NAC2SyncType', 'System Sensor:0;Wheelock:1;Gentex:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 83, 'NAC2WalkTest', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 84, 'NAC2MNSOverride', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 85, 'NAC2MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo;
@@ -157,7 +159,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 95, 'NAC3Zone3', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 96, 'NAC3Zone4', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 97, 'NAC3Zone5', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 98, 'NAC3SyncType', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 98, 'NAC3SyncType', 'System Sensor:0;Wheelock:1;Gentex:2' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 99, 'NAC3WalkTest', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 100, 'NAC3MNSOverride', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 101, 'NAC3MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
@@ -173,7 +175,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 111, 'NAC4Zone3', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 112, 'NAC4Zone4', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 113, 'NAC4Zone5', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 114, 'NAC4SyncType', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 114, 'NAC4SyncType', 'System Sensor:0;Wheelock:1;Gentex:2' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 115, 'NAC4WalkTest', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 116, 'NAC4MNSOverride', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 117, 'NAC4MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;

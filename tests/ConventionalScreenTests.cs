@@ -116,6 +116,28 @@ namespace Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
+        // Runs the action: each message box it raises is noted and answered OK, and the view (a
+        // configuration screen) it shows is closed once no box lies over it.
+        static void Viewing(Action action, System.Collections.Generic.ISet<Form> setBoxes)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form[] arrShown = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Upload_Download_Conventional)).ToArray();
+                foreach (Form form in arrShown.Where(f => !(f is PanelConfigutaion)))
+                {
+                    setBoxes.Add(form);
+                    form.DialogResult = DialogResult.OK;
+                }
+                if (arrShown.All(f => f is PanelConfigutaion))
+                    foreach (Form form in arrShown)
+                        form.Close();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         private string[] Messages()
         {
             return Control<ListBox>(objScreen, "lstbx_OnUpDown").Items.Cast<string>().ToArray();
@@ -537,6 +559,39 @@ namespace Tests
             FACP objSaved = (FACP)typeof(ConventionalTests).GetMethod("LoadSaved", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer.CustomerID, "Saved" });
             Assert.Equal("R4 SOUTH DEPOT      400 MAPLE AVENUE    ", objSaved.ConfigData.systemSetup.banner.bannerText.strFeatureValue);
             Assert.Equal("Pull Station", objSaved.ConfigData.inputOutput.zone[2].zoneFunction.strFeatureValueDesc);
+        }
+
+        // Rule: the views opened from the upload screen over a configuration screen (Down Load To Panel)
+        // after Upload All raise no message box, and the screen under them still marks an edit.
+        [Fact]
+        public void Views_OverTheConfigurationScreen_NoMessageBox_EditStillMarked()
+        {
+            UploadFilters udtFlagsBefore = Upload_Download_Conventional.udtUploadedFlags;
+            Customer objCustomer = Open("0000");
+            PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            var setBoxes = new System.Collections.Generic.HashSet<Form>();
+            try
+            {
+                OnDialog<Upload_Download_Conventional>(f =>
+                {
+                    Ui.Click(f, "btnConnectOnUpDown_Click");
+                    Control<RadioButton>(f, "radAllConfiguration").Checked = true;
+                    Answering(DialogResult.No, () => Ui.Click(f, "btnUploadFromPanel_Click"));
+                    foreach (string strView in new[] { "btnViewConfigFiles", "btnViewUploadFiles" })
+                        Viewing(() => ((Button)Ui.Field(f, strView)).PerformClick(), setBoxes);
+                    Ui.Click(f, "btnDisconnect_Click");
+                    Ui.Click(f, "btnCloase_Click");
+                }, () => ((Button)Ui.Field(objConfig, "btnDownLoadToPanel")).PerformClick());
+                Assert.Empty(setBoxes);
+                objConfig.gridZoneFirstFive["ColumnCustomlabel", 0].Value = "LOBBY";
+                Assert.True(PanelConfigutaion.boolValueUpdated);
+            }
+            finally
+            {
+                Answering(DialogResult.No, () => objConfig.Close());
+                CustomerDetail.intCustomerIdForConfigure = 0;
+                Upload_Download_Conventional.udtUploadedFlags = udtFlagsBefore;
+            }
         }
 
         // Job: in a new start (nothing uploaded in this run) View Uploaded Files opens with the focus

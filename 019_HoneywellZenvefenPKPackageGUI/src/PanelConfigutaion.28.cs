@@ -32,7 +32,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// This flag is static, so its value carries across every PanelConfigutaion instance in the
         /// process.
         /// </summary>
-        private static bool boolForFirstTimeLoading;
+        internal static bool boolForFirstTimeLoading;
         private DataGridViewTextBoxColumn ColEventDescriptionSystemEventsOnSecondaryEventCodes;
         private DataGridViewTextBoxColumn ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes;
         private DataGridViewTextBoxColumn ColEventDescriptionOnUploadDownLoadOnSecondaryEventCodes;

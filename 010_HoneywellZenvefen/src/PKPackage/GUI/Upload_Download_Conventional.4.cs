@@ -460,9 +460,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             // The uploaded data is stored at the upload and only shown here, read only: the screen
             // holds no configuration of the customer to save. It fills the static model anew, so the
-            // model of a configuration screen open under it is put back when it closes.
+            // model of a configuration screen open under it is put back when it closes, and so is
+            // its loaded flag (static): the view loads with the rules off and its close clears it.
             bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
             FACP udtFACPBefore = PanelConfigutaion.udtFACPForDataPopulation;
+            bool boolLoadedBefore = PanelConfigutaion.boolForFirstTimeLoading;
+            PanelConfigutaion.boolForFirstTimeLoading = false;
             CustomerDetail.boolReadOnlyConfiguration = true;
             PanelConfigutaion.boolDisableUploaded = true;
             using (PanelConfigutaion objPanelConfiguration = new PanelConfigutaion())
@@ -472,6 +475,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             CustomerDetail.boolReadOnlyConfiguration = boolReadOnlyBefore;
             PanelConfigutaion.udtFACPForDataPopulation = udtFACPBefore;
+            PanelConfigutaion.boolForFirstTimeLoading = boolLoadedBefore;
         }
 
         private void btnCloase_Click(object sender, EventArgs e)
@@ -661,10 +665,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             // The configuration screen loads the selection SelectConfiguration holds of the
             // customer Configure chose; they are given back for a configuration screen this one
-            // was opened from.
+            // was opened from, with its loaded flag (static): the view loads with the rules off and
+            // its close clears it.
             bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
             string strSelectedBefore = SelectConfiguration.strSelectedPanelObject;
             int intCustomerBefore = CustomerDetail.intCustomerIdForConfigure;
+            bool boolLoadedBefore = PanelConfigutaion.boolForFirstTimeLoading;
+            PanelConfigutaion.boolForFirstTimeLoading = false;
             CustomerDetail.boolReadOnlyConfiguration = true;
             SelectConfiguration.strSelectedPanelObject = strSavedDiisplay;
             CustomerDetail.intCustomerIdForConfigure = CustomerDetail.intCustId;
@@ -676,6 +683,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             CustomerDetail.boolReadOnlyConfiguration = boolReadOnlyBefore;
             SelectConfiguration.strSelectedPanelObject = strSelectedBefore;
             CustomerDetail.intCustomerIdForConfigure = intCustomerBefore;
+            PanelConfigutaion.boolForFirstTimeLoading = boolLoadedBefore;
         }
 
         private void btnClearHistory_Click(object sender, EventArgs e)

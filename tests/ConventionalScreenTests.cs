@@ -562,7 +562,8 @@ namespace Tests
         }
 
         // Rule: the views opened from the upload screen over a configuration screen (Down Load To Panel)
-        // after Upload All raise no message box, and the screen under them still marks an edit.
+        // after Upload All raise no message box, and the screen under them keeps its configuration
+        // (the uploaded one has its zones disabled) and still marks an edit.
         [Fact]
         public void Views_OverTheConfigurationScreen_NoMessageBox_EditStillMarked()
         {
@@ -570,6 +571,7 @@ namespace Tests
             Customer objCustomer = Open("0000");
             PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
             var setBoxes = new System.Collections.Generic.HashSet<Form>();
+            string strZoneBefore = PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneEnabled.strFeatureValueDesc;
             try
             {
                 OnDialog<Upload_Download_Conventional>(f =>
@@ -583,6 +585,7 @@ namespace Tests
                     Ui.Click(f, "btnCloase_Click");
                 }, () => ((Button)Ui.Field(objConfig, "btnDownLoadToPanel")).PerformClick());
                 Assert.Empty(setBoxes);
+                Assert.Equal(strZoneBefore, PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneEnabled.strFeatureValueDesc);
                 objConfig.gridZoneFirstFive["ColumnCustomlabel", 0].Value = "LOBBY";
                 Assert.True(PanelConfigutaion.boolValueUpdated);
             }

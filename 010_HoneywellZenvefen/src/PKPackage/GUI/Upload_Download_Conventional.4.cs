@@ -666,8 +666,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // The configuration screen loads the selection SelectConfiguration holds of the
             // customer Configure chose; they are given back for a configuration screen this one
             // was opened from, with its loaded flag (static): the view loads with the rules off and
-            // its close clears it.
+            // its close clears it. The view fills a new static model, and the screen's is put back.
             bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
+            FACP udtFACPBefore = PanelConfigutaion.udtFACPForDataPopulation;
+            PanelConfigutaion.udtFACPForDataPopulation = new FACP();
             string strSelectedBefore = SelectConfiguration.strSelectedPanelObject;
             int intCustomerBefore = CustomerDetail.intCustomerIdForConfigure;
             bool boolLoadedBefore = PanelConfigutaion.boolForFirstTimeLoading;
@@ -684,6 +686,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             SelectConfiguration.strSelectedPanelObject = strSelectedBefore;
             CustomerDetail.intCustomerIdForConfigure = intCustomerBefore;
             PanelConfigutaion.boolForFirstTimeLoading = boolLoadedBefore;
+            PanelConfigutaion.udtFACPForDataPopulation = udtFACPBefore;
         }
 
         private void btnClearHistory_Click(object sender, EventArgs e)

@@ -2933,7 +2933,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // button8
             // 
-            this.button8.Text = "button8";
+            this.button8.Text = "Previous On Ann Bus";
             this.button8.Name = "button8";
             this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
@@ -2945,7 +2945,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // button5
             // 
-            this.button5.Text = "button5";
+            this.button5.Text = "Next On Ann Bus Option";
             this.button5.Name = "button5";
             this.button5.Click += new System.EventHandler(this.button5_Click);
             // 
@@ -3068,7 +3068,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // button6
             // 
-            this.button6.Text = "button6";
+            this.button6.Text = "Return To Main Screen";
             this.button6.Name = "button6";
             this.button6.Click += new System.EventHandler(this.button6_Click);
             // 

@@ -69,8 +69,9 @@ namespace Tests
                 objSaved.deviceConfigData.detector[40].DeviceAddress.strFeatureValue = "41";
                 objSaved.deviceConfigData.detector[40].DeviceTypeDescription.strFeatureValue = "2";
                 objSaved.deviceConfigData.detector[40].CustomLabel.strFeatureValue = "LOBBY";
-                // PAS 45 s; custom names of the first user-defined detector and module types.
+                // PAS 45 s, loop 1 CLIP; custom names of the first user-defined detector and module types.
                 objSaved.systemConfigData.generalSystemSettings.positiveAlarmSequence.strFeatureValue = "45";
+                objSaved.systemConfigData.generalSystemSettings.loop1Protocol.strFeatureValue = "2"; // CLIP
                 objSaved.deviceConfigData.udtDetectorTypes.First(t => t != null && t.strVal == "5").strDesc = "R5 SMOKE";
                 objSaved.deviceConfigData.udtModuleTypes.First(t => t != null && t.strVal == "1").strDesc = "R5 MONITOR";
                 Assert.Equal(0, objManager.insertConfigurationData(intCustomerId, "Saved", FACPType.Configuration, null, ref objSaved));
@@ -151,6 +152,7 @@ namespace Tests
             objSaved.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
             Assert.Equal(0, new Manager().FillFACP(intCustomerId, "Saved", ref objSaved));
             Assert.Equal("45", objSaved.systemConfigData.generalSystemSettings.positiveAlarmSequence.strFeatureValue);
+            Assert.Equal("2", objSaved.systemConfigData.generalSystemSettings.loop1Protocol.strFeatureValue);
             Assert.Equal("R5 SMOKE", objSaved.deviceConfigData.udtDetectorTypes.First(t => t != null && t.strVal == "5").strDesc.TrimEnd());
             Assert.Equal("R5 MONITOR", objSaved.deviceConfigData.udtModuleTypes.First(t => t != null && t.strVal == "1").strDesc.TrimEnd());
         }
@@ -381,7 +383,7 @@ namespace Tests
                 ((RadioButton)Ui.Field(objSettings, "rdbUser")).Checked = true;
                 ((TextBox)Ui.Field(objSettings, "txtBannerDisplay1")).Text = "LEE HALL FIRE ALARMS";
                 Ui.Click(objSettings, "txtBannerDisplay1_Leave");
-                ((TextBox)Ui.Field(objSettings, "txtBannerDisplay2")).Text = "CALL 555-0100 IN USE";
+                ((TextBox)Ui.Field(objSettings, "txtBannerDisplay2")).Text = "CALL 555-0100";
                 Ui.Click(objSettings, "txtBannerDisplay2_Leave");
                 ((ComboBox)Ui.Field(objSettings, "cmbLoopProtocol")).SelectedItem = "CLIP ";
                 Ui.Dialogs(() => ((Button)Ui.Field(frmConfiguration, "btnSaveToDatabase")).PerformClick(), frm => frm.DialogResult = frm.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK);
@@ -394,7 +396,7 @@ namespace Tests
             Assert.Equal(new byte[] { 1, 1 }, bytPacket.Skip(9).Take(2));
             Assert.Equal(1, bytPacket[908]);
             Assert.Equal("LEE HALL FIRE ALARMS", System.Text.Encoding.ASCII.GetString(bytPacket, 909, 20));
-            Assert.Equal("CALL 555-0100 IN USE", System.Text.Encoding.ASCII.GetString(bytPacket, 930, 20));
+            Assert.Equal("CALL 555-0100       ", System.Text.Encoding.ASCII.GetString(bytPacket, 930, 20));
         }
 
         static int NewCustomer()

@@ -2078,9 +2078,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 if (byteResponse == null)
                     return -2;
 
-                // Loop protocol
-                udtFACP.systemConfigData.generalSystemSettings.loop1Protocol.strFeatureValue = byteResponse[index++].ToString();
-                udtFACP.systemConfigData.generalSystemSettings.loop2Protocol.strFeatureValue = byteResponse[index++].ToString();
+                // Loop protocol: sent 0-based, stored 1-based (as the ES system programming download sends it)
+                udtFACP.systemConfigData.generalSystemSettings.loop1Protocol.strFeatureValue = (byteResponse[index++] + 1).ToString();
+                udtFACP.systemConfigData.generalSystemSettings.loop2Protocol.strFeatureValue = (byteResponse[index++] + 1).ToString();
 
                 // The loop runs four times (0 to 3 inclusive) and skips two bytes each time. The
                 // values only go into locals.

@@ -210,12 +210,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private void txtBannerDisplay1_Leave(object sender, EventArgs e)
         {
-            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerText1, txtBannerDisplay1.Text);
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerText1, txtBannerDisplay1.Text.PadRight(20));
         }
 
         private void txtBannerDisplay2_Leave(object sender, EventArgs e)
         {
-            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerText2, txtBannerDisplay2.Text);
+            storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.bannerText2, txtBannerDisplay2.Text.PadRight(20));
         }
 
         private void chkWaterFlowSilenceable_CheckedChanged(object sender, EventArgs e)

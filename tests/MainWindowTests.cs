@@ -24,6 +24,15 @@ namespace Tests
             return strPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        // Fresh databases (make-databases.sh) in a new folder of the given prefix; the folder.
+        static string FreshDatabases(string strPrefix)
+        {
+            string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewName(strPrefix));
+            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_HoneywellZenvefen", "Database", "make-databases.sh");
+            System.Diagnostics.Process.Start("sh", "\"" + strScript + "\" \"" + strDir + "\"").WaitForExit();
+            return strDir;
+        }
+
         static CustomerDetail Open()
         {
             CustomerDetail form = new CustomerDetail();
@@ -293,9 +302,7 @@ namespace Tests
         [Fact]
         public void FirstCustomerSaved_IntoAnEmptyDatabase_EnablesSearch()
         {
-            string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewName("empty"));
-            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_HoneywellZenvefen", "Database", "make-databases.sh");
-            System.Diagnostics.Process.Start("sh", "\"" + strScript + "\" \"" + strDir + "\"").WaitForExit();
+            string strDir = FreshDatabases("empty");
             string strConv = System.Configuration.ConfigurationManager.AppSettings["DownloadDBPathConventional"];
             string strAddr = System.Configuration.ConfigurationManager.AppSettings["DownloadDBPathAddressable"];
             AddressableDbFixture.SetSettings("DownloadDBPathConventional", "Data Source=" + strDir + "/Database/ConfigureDB_Conventional.mdb;",
@@ -572,9 +579,7 @@ namespace Tests
         [Fact]
         public void HeaderClick_SortsByTheColumn()
         {
-            string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewName("sort"));
-            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_HoneywellZenvefen", "Database", "make-databases.sh");
-            System.Diagnostics.Process.Start("sh", "\"" + strScript + "\" \"" + strDir + "\"").WaitForExit();
+            string strDir = FreshDatabases("sort");
             string strOld = System.Configuration.ConfigurationManager.AppSettings["DownloadDBPathConventional"];
             AddressableDbFixture.SetSettings("DownloadDBPathConventional", "Data Source=" + strDir + "/Database/ConfigureDB_Conventional.mdb;");
             try

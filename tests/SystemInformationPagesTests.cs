@@ -97,6 +97,29 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200, NAC 1 enabled and silenceable, type Synced Strobe and 20 Minute Auto Silence chosen on
+        // its page, saved: the ES system programming packet sends them as the builder expects (NAC 1 from 13:
+        // auto silence at 18, type at 21).
+        [Fact]
+        public void Es200Nac1TypeAndAutoSilence_ReachTheSystemPacket()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objNac1 = Ui.Field(frmConfiguration, "uctrlNAC11");
+                ((CheckBox)Ui.Field(objNac1, "chkNACEnabled")).Checked = true;
+                ((CheckBox)Ui.Field(objNac1, "chkNACSilenceable")).Checked = true;
+                ComboBox cmbType = (ComboBox)Ui.Field(objNac1, "cmbNACTypeCode");
+                ComboBox cmbAutoSilence = (ComboBox)Ui.Field(objNac1, "cmbNACAutoSilence");
+                Assert.True(cmbType.Enabled && cmbAutoSilence.Enabled);
+                cmbType.SelectedItem = "Synced Strobe";
+                cmbAutoSilence.SelectedItem = "20 Minute Auto Silence";
+                FACP objBack = SaveAndReload(frmConfiguration);
+                byte[] bytPacket = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManagerES_Series { udtFACP = objBack }.FormSystemProgrammingPacket();
+                Assert.Equal(4, bytPacket[18]);
+                Assert.Equal(3, bytPacket[21]);
+            }
+        }
+
         // Branch: saving again finds the saved configuration, asks to overwrite it (Yes) and updates it.
         [Fact]
         public void SaveAgain_OverwritesTheSavedConfiguration()

@@ -114,12 +114,17 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 10, 51, 'Relay 1 Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 10, 52, 'Relay 2 Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 10, 53, 'Relay 3 Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+-- NAC types and auto silence as the NAC pages compare them: 'Synced Strobe' 3 and 'Strobe Sil Sync' 4 (the sync
+-- group; the 9050/9200 conversions give them these codes and 8 'Blank'), 0-2 as FillFACPITROCCommonFields names them
+-- (alternate evac, non-alternate evac, auxiliary); 'No Auto Silence' index 0 and '20 Minute Auto Silence' index 4
+-- (the Canadian 9050 rule), the steps between named in their order. The inhibit time is a number (the boxes show and
+-- convert it, the builders send it; 0 while inhibit is off).
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 54, 'NAC1Enable', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 55, 'NAC1SilenceInhibit', 'False:0;True:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 56, 'NAC1SilenceInhibitTime', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 56, 'NAC1SilenceInhibitTime', '0' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 57, 'NAC1Silenceable', 'False:0;True:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 58, 'NAC1Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 59, 'NAC1AutoSilence', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 58, 'NAC1Type', 'Alternate Evac:0;Non-Alternate Evac:1;Auxiliary:2;Synced Strobe:3;Strobe Sil Sync:4;Blank:8' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 59, 'NAC1AutoSilence', 'No Auto Silence:0;5 Minute Auto Silence:1;10 Minute Auto Silence:2;15 Minute Auto Silence:3;20 Minute Auto Silence:4' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 60, 'NAC1Coding', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 61, 'NAC1Zone1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 62, 'NAC1Zone2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -133,10 +138,10 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 6, 69, 'NAC1MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 70, 'NAC2Enable', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 71, 'NAC2SilenceInhibit', 'False:0;True:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 72, 'NAC2SilenceInhibitTime', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 72, 'NAC2SilenceInhibitTime', '0' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 73, 'NAC2Silenceable', 'False:0;True:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 74, 'NAC2Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 75, 'NAC2AutoSilence', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 74, 'NAC2Type', 'Alternate Evac:0;Non-Alternate Evac:1;Auxiliary:2;Synced Strobe:3;Strobe Sil Sync:4;Blank:8' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 75, 'NAC2AutoSilence', 'No Auto Silence:0;5 Minute Auto Silence:1;10 Minute Auto Silence:2;15 Minute Auto Silence:3;20 Minute Auto Silence:4' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 76, 'NAC2Coding', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 77, 'NAC2Zone1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 78, 'NAC2Zone2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -149,10 +154,10 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 7, 85, 'NAC2MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 86, 'NAC3Enable', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 87, 'NAC3SilenceInhibit', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 88, 'NAC3SilenceInhibitTime', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 88, 'NAC3SilenceInhibitTime', '0' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 89, 'NAC3Silenceable', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 90, 'NAC3Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 91, 'NAC3AutoSilence', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 90, 'NAC3Type', 'Alternate Evac:0;Non-Alternate Evac:1;Auxiliary:2;Synced Strobe:3;Strobe Sil Sync:4;Blank:8' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 91, 'NAC3AutoSilence', 'No Auto Silence:0;5 Minute Auto Silence:1;10 Minute Auto Silence:2;15 Minute Auto Silence:3;20 Minute Auto Silence:4' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 92, 'NAC3Coding', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 93, 'NAC3Zone1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 94, 'NAC3Zone2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
@@ -165,10 +170,10 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 8, 101, 'NAC3MNSActivate', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 102, 'NAC4Enable', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 103, 'NAC4SilenceInhibit', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 104, 'NAC4SilenceInhibitTime', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 104, 'NAC4SilenceInhibitTime', '0' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 105, 'NAC4Silenceable', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 106, 'NAC4Type', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 107, 'NAC4AutoSilence', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 106, 'NAC4Type', 'Alternate Evac:0;Non-Alternate Evac:1;Auxiliary:2;Synced Strobe:3;Strobe Sil Sync:4;Blank:8' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 107, 'NAC4AutoSilence', 'No Auto Silence:0;5 Minute Auto Silence:1;10 Minute Auto Silence:2;15 Minute Auto Silence:3;20 Minute Auto Silence:4' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 108, 'NAC4Coding', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 109, 'NAC4Zone1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 9, 110, 'NAC4Zone2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId <> 4;
@@ -233,7 +238,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 13, 165, 'Adjectives', 'NORTH;SOUTH;EAST;WEST;FLOOR' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 13, 166, 'Nouns', 'HALL;ROOM;LOBBY;STAIRWELL;OFFICE' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 19, 167, 'Coding', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 19, 168, 'SounderBase Volume', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+-- Sounder base volume: the comparison screen names 0 LOW and 1 HIGH.
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 19, 168, 'SounderBase Volume', 'Low:0;High:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 11, 169, 'UDACT Installed', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 11, 170, 'ACS Mode', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 11, 171, 'Terminal Mode', 'False:0;True:1' FROM PanelRevisionInfo;

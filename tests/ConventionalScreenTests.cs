@@ -597,6 +597,32 @@ namespace Tests
             }
         }
 
+        // Job: an edit made on the configuration screen before Down Load To Panel still counts once
+        // View Configuration Files, opened from the upload screen over it, has closed.
+        [Fact]
+        public void ViewConfigurationFiles_OverTheConfigurationScreen_KeepsItsEdit()
+        {
+            Customer objCustomer = Open("0000");
+            PanelConfigutaion objConfig = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            try
+            {
+                objConfig.gridZoneFirstFive["ColumnCustomlabel", 0].Value = "LOBBY";
+                OnDialog<Upload_Download_Conventional>(f =>
+                {
+                    Ui.Click(f, "btnConnectOnUpDown_Click");
+                    Viewing(() => ((Button)Ui.Field(f, "btnViewConfigFiles")).PerformClick(), new System.Collections.Generic.HashSet<Form>());
+                    Ui.Click(f, "btnDisconnect_Click");
+                    Ui.Click(f, "btnCloase_Click");
+                }, () => ((Button)Ui.Field(objConfig, "btnDownLoadToPanel")).PerformClick());
+                Assert.True(PanelConfigutaion.boolValueUpdated);
+            }
+            finally
+            {
+                Answering(DialogResult.No, () => objConfig.Close());
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: in a new start (nothing uploaded in this run) View Uploaded Files opens with the focus
         // in the first NFPA field; System Status shows its page, and closing the view, read only,
         // asks nothing (leaving a field unchanged is no edit, and the view holds no configuration).

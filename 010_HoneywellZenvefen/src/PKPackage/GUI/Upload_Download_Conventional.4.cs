@@ -460,11 +460,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             // The uploaded data is stored at the upload and only shown here, read only: the screen
             // holds no configuration of the customer to save. It fills the static model anew, so the
-            // model of a configuration screen open under it is put back when it closes, and so is
-            // its loaded flag (static): the view loads with the rules off and its close clears it.
+            // model of a configuration screen open under it is put back when it closes, and so are
+            // its loaded and edited flags (static): the view loads with the rules off and its close
+            // clears both.
             bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
             FACP udtFACPBefore = PanelConfigutaion.udtFACPForDataPopulation;
             bool boolLoadedBefore = PanelConfigutaion.boolForFirstTimeLoading;
+            bool boolUpdatedBefore = PanelConfigutaion.boolValueUpdated;
             PanelConfigutaion.boolForFirstTimeLoading = false;
             CustomerDetail.boolReadOnlyConfiguration = true;
             PanelConfigutaion.boolDisableUploaded = true;
@@ -476,6 +478,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             CustomerDetail.boolReadOnlyConfiguration = boolReadOnlyBefore;
             PanelConfigutaion.udtFACPForDataPopulation = udtFACPBefore;
             PanelConfigutaion.boolForFirstTimeLoading = boolLoadedBefore;
+            PanelConfigutaion.boolValueUpdated = boolUpdatedBefore;
         }
 
         private void btnCloase_Click(object sender, EventArgs e)
@@ -665,14 +668,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             // The configuration screen loads the selection SelectConfiguration holds of the
             // customer Configure chose; they are given back for a configuration screen this one
-            // was opened from, with its loaded flag (static): the view loads with the rules off and
-            // its close clears it. The view fills a new static model, and the screen's is put back.
+            // was opened from, with its loaded and edited flags (static): the view loads with the
+            // rules off and its close clears both. The view fills a new static model, and the
+            // screen's is put back.
             bool boolReadOnlyBefore = CustomerDetail.boolReadOnlyConfiguration;
             FACP udtFACPBefore = PanelConfigutaion.udtFACPForDataPopulation;
             PanelConfigutaion.udtFACPForDataPopulation = new FACP();
             string strSelectedBefore = SelectConfiguration.strSelectedPanelObject;
             int intCustomerBefore = CustomerDetail.intCustomerIdForConfigure;
             bool boolLoadedBefore = PanelConfigutaion.boolForFirstTimeLoading;
+            bool boolUpdatedBefore = PanelConfigutaion.boolValueUpdated;
             PanelConfigutaion.boolForFirstTimeLoading = false;
             CustomerDetail.boolReadOnlyConfiguration = true;
             SelectConfiguration.strSelectedPanelObject = strSavedDiisplay;
@@ -686,6 +691,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             SelectConfiguration.strSelectedPanelObject = strSelectedBefore;
             CustomerDetail.intCustomerIdForConfigure = intCustomerBefore;
             PanelConfigutaion.boolForFirstTimeLoading = boolLoadedBefore;
+            PanelConfigutaion.boolValueUpdated = boolUpdatedBefore;
             PanelConfigutaion.udtFACPForDataPopulation = udtFACPBefore;
         }
 

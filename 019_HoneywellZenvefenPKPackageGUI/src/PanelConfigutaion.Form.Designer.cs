@@ -1784,17 +1784,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // label2
             // 
-            this.label2.Text = "label2";
+            this.label2.Text = "Seconds";
             this.label2.Name = "label2";
             // 
             // label3
             // 
-            this.label3.Text = "label3";
+            this.label3.Text = "Seconds";
             this.label3.Name = "label3";
             // 
             // label4
             // 
-            this.label4.Text = "label4";
+            this.label4.Text = "Hours";
             this.label4.Name = "label4";
             // 
             // lblPreSignalSysSettings

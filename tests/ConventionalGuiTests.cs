@@ -107,6 +107,35 @@ namespace Tests
             }
         }
 
+        // Rule: Next On Ip Op and Print Walktest, below the grids of their pages, are reached by a click
+        // at their centre once their page, shown by its button, is scrolled to its end.
+        [Fact]
+        public void ConfigurationScreen_NextOnIpOpAndPrintWalktest_ReachedOnceScrolled()
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            MethodInfo mthAnswering = typeof(PanelConfigurationTests).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            try
+            {
+                foreach (string[] arrPage in new[] { new[] { "btnInputOutput", "panInputOutput", "btnNextOnIpOp" }, new[] { "btnWalkTestData", "panWalkTestData", "btnPrint_Walktest" } })
+                {
+                    ((Button)objScreen.Controls.Find(arrPage[0], true)[0]).PerformClick();
+                    Panel panPage = (Panel)objScreen.Controls.Find(arrPage[1], true)[0];
+                    panPage.VerticalScroll.Value = panPage.VerticalScroll.Maximum - panPage.VerticalScroll.LargeChange + 1;
+                    Application.DoEvents();
+                    Control btnTarget = objScreen.Controls.Find(arrPage[2], true)[0];
+                    Control ctlHit = Ui.ControlAtCentre(objScreen, btnTarget, GetChildAtPointSkip.Invisible);
+                    Assert.True(ctlHit == btnTarget, btnTarget.Name + " lies under " + ctlHit.Name);
+                }
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

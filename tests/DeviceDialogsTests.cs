@@ -69,6 +69,46 @@ namespace Tests
             }
         }
 
+        // Shows a page of the screen as a click on its node in the tree does (nodes at any depth).
+        static void ShowPage(SystemInformation frmConfiguration, string strPage)
+        {
+            TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+            Func<TreeNodeCollection, TreeNode[]> all = null;
+            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))).ToArray();
+            treeView1.SelectedNode = all(treeView1.Nodes).First(n => n.Text == strPage);
+            Application.DoEvents();
+        }
+
+        // Job: Ann Bus Enable = Yes on the Global Options page enables the Primary ANN Bus grid at once;
+        // Ann-RLY chosen there for address 1 and a double-click on its Status open the relay dialog with
+        // its relays named and an option each.
+        [Fact]
+        public void AnnBusEnabled_AnnRlyChosen_OpensTheRelayDialog()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                ShowPage(frmConfiguration, "Global Options");
+                ((RadioButton)Ui.Field(Ui.Field(frmConfiguration, "uctrlAnnBusCap1"), "radYesAnn")).PerformClick();
+                ShowPage(frmConfiguration, "Primary ANN Bus");
+                object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
+                Assert.True(((GroupBox)Ui.Field(objPage, "gbxPrimaryAnnAddress")).Enabled, "Primary ANN grid disabled after Ann Bus Enable = Yes");
+                DataGridView gridAnn = (DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView");
+                Click(gridAnn, 1, 0, 1);
+                ((ComboBox)gridAnn.EditingControl).SelectedItem = "Ann-RLY";
+                Click(gridAnn, 2, 0, 1);
+                Assert.Equal("Ann-RLY", SystemInformation.objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValueDesc);
+                string[] arrRows = null;
+                Ui.Dialogs(() => Click(gridAnn, 2, 0, 2), frmRelay =>
+                {
+                    DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
+                    DataGridViewComboBoxColumn colOption = (DataGridViewComboBoxColumn)gridRelay.Columns[1];
+                    arrRows = gridRelay.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + colOption.Items.IndexOf(r.Cells[1].Value)).ToArray();
+                    ((Button)Ui.Field(frmRelay, "btnClose")).PerformClick();
+                });
+                Assert.Equal(Enumerable.Range(1, 10).Select(i => "Relay " + i + "=0").ToArray(), arrRows);
+            }
+        }
+
         // Layout: Add Device on the Detectors page opens Device Settings within the screen, and a click
         // at the centre of each control it shows reaches that control within its client.
         [Fact]

@@ -237,13 +237,13 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 11, 169, 'UDACT Installed', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 11, 170, 'ACS Mode', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 11, 171, 'Terminal Mode', 'False:0;True:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 172, 'Installed', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 172, 'Installed', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 173, 'Ann Bus Enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 174, 'Secondary Ann Bus Enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 175, 'Ann Serial Baud', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 174, 'Secondary Ann Bus Enabled', 'False:0;True:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 175, 'Ann Serial Baud', '2400:0;9600:1;19200:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 176, 'Ann Serial Bits', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 177, 'Ann Parity Bits', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 178, 'Ann Stop Bits', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 178, 'Ann Stop Bits', '0.5:0;1:1;2:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 179, 'Ann SPG Timer', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 180, 'Ann Printer Supervision', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 14, 181, 'Ann Printer Options', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -296,7 +296,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 20, 226, 'HubModeCentralStation1AccountNumber', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 20, 227, 'HubModeCentralStation2AccountNumber', '0000' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 20, 228, 'HubModeAddressEnable', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 229, 'Ann Bus ClassA Enabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 12, 229, 'Ann Bus ClassA Enabled', 'False:0;True:1' FROM PanelRevisionInfo;
 -- Function keys (9900, ES200, ES50, ES1000): the names fillFacpWithFactoryDefaults maps in the 'Function Keys' group;
 -- it builds the key operations and key zones itself.
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 21, 230, 'Function Key', 'False:0;True:1' FROM PanelRevisionInfo WHERE PanelRevisionId IN (7, 8, 9, 10);

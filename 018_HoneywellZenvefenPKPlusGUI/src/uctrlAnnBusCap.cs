@@ -11,7 +11,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         #region Constants
 
         private const String strHeader = "System Info -> ANN BUS";
-        private const String strAnnRelay = "Ann-Relay";
+        private const String strAnnRelay = "Ann-RLY";
         private const string strAnnIO = "Ann-I/O";
 
         private const string strAnnLED = "Ann-LED";
@@ -694,6 +694,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         enableDisableForPrinterPort(false);
                     }
                 }
+                foreach (Control objPage in Parent.Controls)
+                    if (objPage is uctrlprimaryANNBUSCap) ((uctrlprimaryANNBUSCap)objPage).IsANNBusEnabled(SystemInformation.objFacp);
                 SystemInformation.boolDataChange = true;
             }
         }

@@ -102,7 +102,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 41, 'Line Shared', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 42, 'Communication Path1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 42, 'Communication Path1', 'POTS:1;IP:2;CELLULAR:3' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 243, 'Communication Path2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 243, 'Communication Path2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 3, 243, 'Communication Path2', 'POTS:1;IP:2;CELLULAR:3' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 43, 'Phone number', 'FFFFFFFFFFFFFFFFFFFF' FROM PanelRevisionInfo WHERE PanelRevisionId NOT IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 43, 'Phone number', '' FROM PanelRevisionInfo WHERE PanelRevisionId IN (8, 9, 10);
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 18, 44, 'communication format', 'Contact ID:14;SIA:15;4+2 Standard:1' FROM PanelRevisionInfo;

@@ -359,7 +359,9 @@ namespace Tests
         // Job: on the configuration screen of an ES200 customer (factory defaults saved), a user
         // banner of two full lines (the builder takes 20 characters of each) and the CLIP loop
         // protocol chosen and saved: the system programming packet the ES download sends from the
-        // saved configuration holds banner type 1, both lines, and CLIP (stored 2, sent as 1).
+        // saved configuration holds banner type 1, both lines, and CLIP (stored 2, sent as 1);
+        // also loop 1 style CLASS A (1), the battery charger (1), the page's language English
+        // ('E') and the security packet the default passwords 00000.
         [Fact]
         public void SystemSettings_UserBannerAndClip_ReachTheSystemPacket()
         {
@@ -386,6 +388,9 @@ namespace Tests
                 ((TextBox)Ui.Field(objSettings, "txtBannerDisplay2")).Text = "CALL 555-0100";
                 Ui.Click(objSettings, "txtBannerDisplay2_Leave");
                 ((ComboBox)Ui.Field(objSettings, "cmbLoopProtocol")).SelectedItem = "CLIP ";
+                ((ComboBox)Ui.Field(objSettings, "cmbLoop1Style")).SelectedItem = "CLASS A";
+                ((CheckBox)Ui.Field(objSettings, "chkBattCharger")).Checked = true;
+                Assert.Equal("English", ((ComboBox)Ui.Field(objSettings, "cmbLanguague")).Text);
                 Ui.Dialogs(() => ((Button)Ui.Field(frmConfiguration, "btnSaveToDatabase")).PerformClick(), frm => frm.DialogResult = frm.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK);
             }
             uctrlSystemSettings.cmbIndex = 0;
@@ -397,6 +402,8 @@ namespace Tests
             Assert.Equal(1, bytPacket[908]);
             Assert.Equal("LEE HALL FIRE ALARMS", System.Text.Encoding.ASCII.GetString(bytPacket, 909, 20));
             Assert.Equal("CALL 555-0100       ", System.Text.Encoding.ASCII.GetString(bytPacket, 930, 20));
+            Assert.Equal(new byte[] { (byte)'E', 1, 1 }, new[] { bytPacket[899], bytPacket[905], bytPacket[951] });
+            Assert.Equal("0000000000", System.Text.Encoding.ASCII.GetString(new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManagerES_Series { udtFACP = objSaved }.FormSecurityPacket(), 0, 10));
         }
 
         static int NewCustomer()

@@ -155,6 +155,18 @@ namespace Tests
             Assert.Equal("2", objSaved.systemConfigData.generalSystemSettings.loop1Protocol.strFeatureValue);
             Assert.Equal("R5 SMOKE", objSaved.deviceConfigData.udtDetectorTypes.First(t => t != null && t.strVal == "5").strDesc.TrimEnd());
             Assert.Equal("R5 MONITOR", objSaved.deviceConfigData.udtModuleTypes.First(t => t != null && t.strVal == "1").strDesc.TrimEnd());
+
+            // The saved configuration opens as the main window's Configure > Saved Configuration opens it.
+            new Manager().fetchMessages(ref CustomerDetail.arlMessages);
+            var lstBoxes = new System.Collections.Generic.List<string>();
+            using (var frmConfiguration = new Honeywell.Zenvefen.PKPlus.GUI.SystemInformation())
+            {
+                frmConfiguration.writeMessage("Ud Lee", "", "Saved", intCustomerId, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolUploadedFilesExist = false;
+                Ui.Dialogs(() => { frmConfiguration.Show(); Application.DoEvents(); }, frmBox => { lstBoxes.Add(frmBox.Text); frmBox.Close(); });
+                Assert.Empty(lstBoxes);
+                Assert.Equal("45", ((TextBox)Ui.Field(Ui.Field(frmConfiguration, "uctrlSystemSettings1"), "txtPAS")).Text);
+            }
         }
 
         // Job: the whole configuration uploaded over IP for a customer with a saved configuration

@@ -756,6 +756,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.Name = "DeviceSettings";
             this.Size = new System.Drawing.Size(960, 840);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceSettings_FormClosed);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.DeviceSettings_HelpRequested);
             this.Load += new System.EventHandler(this.DeviceSettings_Load);

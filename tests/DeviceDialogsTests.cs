@@ -50,9 +50,7 @@ namespace Tests
             SystemInformation.boolUploadedFilesExist = false;
             frmConfiguration.Show();
             Application.DoEvents();
-            TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
-            treeView1.SelectedNode = treeView1.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == strPage);
-            Application.DoEvents();
+            ShowPage(frmConfiguration, strPage);
             return frmConfiguration;
         }
 

@@ -368,13 +368,14 @@ namespace Tests
             finally { form.Close(); }
         }
 
-        // Runs Configure on the customer's row: SelectConfiguration is answered with the given
-        // choice (an index or an item); the configuration screen that opens is read (label or
-        // fields, or by read) and closed.
+        // Runs Configure on the customer's row (null: on the selected one): SelectConfiguration is
+        // answered with the given choice (an index or an item); the configuration screen that opens
+        // is read (label or fields, or by read) and closed.
         static string Configure(CustomerDetail form, string strName, object objChoice, Func<Form, string> read = null)
         {
             string strOpened = null;
-            ClickRow(form, RowOf(form, strName));
+            if (strName != null)
+                ClickRow(form, RowOf(form, strName));
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -417,6 +418,27 @@ namespace Tests
             {
                 Assert.Equal(intAddrId + " Factory Default", Configure(form, strAddr, 0));
                 Assert.Equal("Customer :" + strConv + " |Configuration :Factory Default", Configure(form, strConv, 0));
+            }
+            finally { form.Close(); }
+        }
+
+        // Job: a customer selected, Next 10, Configure: that customer is configured and recorded as
+        // the last configured one (File > Exit keeps it for the next start).
+        [Fact]
+        public void Next10_ThenConfigure_RecordsTheSelectedCustomer()
+        {
+            string strName = NewName("Page");
+            int intId = AddAddressable(strName);
+            AddAddressable(NewName("Fill"));
+            do AddConventional(NewName("Fill"));
+            while (ConventionalCount() < 40);
+            CustomerDetail form = Open();
+            try
+            {
+                ClickRow(form, RowOf(form, strName));
+                Ui.Click(form, "btnNext10_Click");
+                Assert.Equal(intId + " Factory Default", Configure(form, null, 0));
+                Assert.Equal(intId, Ui.Field(form, "intLastConfiguredCustId"));
             }
             finally { form.Close(); }
         }

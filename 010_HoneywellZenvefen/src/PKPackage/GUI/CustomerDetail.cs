@@ -880,6 +880,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             strSelectedCustomer = intCustomerId.ToString();
             boolIsNewCustomer = false;
             IsUpdating = false;
+            // Panel type and version are locked for the saved customer, as a row click and Cancel lock them.
+            cmbPanelType.Enabled = false;
+            cmbVersions.Enabled = false;
             loadCustomerGridFromDatabase();
             foreach (DataGridViewRow row in gridCustomer.Rows)
             {
@@ -915,10 +918,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             boolCanceled = true;
             boolIsNewCustomer = false;
             IsUpdating = false;
-            // As for the customer shown (New and Duplicate enabled them); with no customer New stays.
+            // As for the customer shown (New and Duplicate enabled them); with no customer the screen
+            // is made ready for a new one, as New makes it.
             cmbPanelType.Enabled = iCustomerCount == 0;
             cmbVersions.Enabled = iCustomerCount == 0;
             gridCustomerCellClickHelper();
+            if (iCustomerCount == 0)
+                helperForEnteringNewCustomer();
         }
 
         /// <summary>
@@ -991,10 +997,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         }
 
         /// <summary>
-        /// Scrolls the customer list by intRows rows; the selected customer (the one the fields and
-        /// Delete act on) stays selected. Under Mono the FirstDisplayedScrollingRowIndex setter only
-        /// stores the value its getter returns, so the first row shown is found by a hit test and the
-        /// current cell scrolls the grid: to the top, then down until the row wanted is the first.
+        /// Scrolls the customer list by intRows rows; the selected customer (the one the fields,
+        /// Delete, Configure and the arrow keys act on) stays selected and current. Under Mono the
+        /// FirstDisplayedScrollingRowIndex setter only stores the value its getter returns, so the first
+        /// row shown is found by a hit test and the current cell scrolls the grid: to the top, then down
+        /// until the row wanted is the first. The current cell then goes back to the selected row, which
+        /// scrolls that row into view, so the scroll bar is set back and a resize (the grid redraws from
+        /// its scroll bar then) shows the rows wanted again.
         /// </summary>
         private void scrollGridCustomer(int intRows)
         {
@@ -1004,7 +1013,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", Math.Max(Math.Min(intRow + gridCustomer.DisplayedRowCount(false) - 1, gridCustomer.Rows.Count - 1), 0)];
             gridCustomer.ClearSelection();
             if (intSelected >= 0)
-                gridCustomer.Rows[intSelected].Selected = true;
+            {
+                ScrollBar vsbGrid = gridCustomer.Controls.OfType<VScrollBar>().First();
+                int intScrolled = vsbGrid.Value;
+                gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", intSelected];
+                vsbGrid.Value = intScrolled;
+                gridCustomer.Height++;
+                gridCustomer.Height--;
+            }
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -120,6 +120,26 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200, daylight savings enabled on the General System Settings page, MARCH / WEEK 2 to NOVEMBER /
+        // LAST WEEK chosen and saved: the ES system programming packet sends them counted from 0 (start month, end
+        // month, start week, end week at 894-897).
+        [Fact]
+        public void Es200DaylightMonthsAndWeeks_ReachTheSystemPacket()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objSettings = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                ((CheckBox)Ui.Field(objSettings, "chkEnableDaylightSavings")).Checked = true;
+                ((ComboBox)Ui.Field(objSettings, "cmbDaylightStartMonth")).SelectedItem = "MARCH";
+                ((ComboBox)Ui.Field(objSettings, "cmbDaylightStartWeek")).SelectedItem = "WEEK 2";
+                ((ComboBox)Ui.Field(objSettings, "cmbDaylightEndMonth")).SelectedItem = "NOVEMBER";
+                ((ComboBox)Ui.Field(objSettings, "cmbDaylightEndWeek")).SelectedItem = "LAST WEEK";
+                FACP objBack = SaveAndReload(frmConfiguration);
+                byte[] bytPacket = new Honeywell.Zenvefen.PKPlus.Communication.ProtocolManagerES_Series { udtFACP = objBack }.FormSystemProgrammingPacket();
+                Assert.Equal(new byte[] { 2, 10, 1, 4, 1 }, bytPacket.Skip(894).Take(5));
+            }
+        }
+
         // Branch: saving again finds the saved configuration, asks to overwrite it (Yes) and updates it.
         [Fact]
         public void SaveAgain_OverwritesTheSavedConfiguration()

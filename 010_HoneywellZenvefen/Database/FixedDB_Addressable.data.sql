@@ -207,10 +207,10 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 133, 'SuiteResoundTimer', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 134, 'Clock Format', '12:0;24:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 135, 'Day Light EnableDisable', 'False:0;True:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 136, 'Day Light Saving Start Month', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 137, 'Day Light Savings Start Week', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 138, 'Day Light Savings End Month', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 139, 'Day Light Savings End Week', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 136, 'Day Light Saving Start Month', 'JANUARY:0;FEBRUARY:1;MARCH:2;APRIL:3;MAY:4;JUNE:5;JULY:6;AUGUST:7;SEPTEMBER:8;OCTOBER:9;NOVEMBER:10;DECEMBER:11' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 137, 'Day Light Savings Start Week', 'WEEK 1:0;WEEK 2:1;WEEK 3:2;WEEK 4:3;LAST WEEK:4' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 138, 'Day Light Savings End Month', 'JANUARY:0;FEBRUARY:1;MARCH:2;APRIL:3;MAY:4;JUNE:5;JULY:6;AUGUST:7;SEPTEMBER:8;OCTOBER:9;NOVEMBER:10;DECEMBER:11' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 139, 'Day Light Savings End Week', 'WEEK 1:0;WEEK 2:1;WEEK 3:2;WEEK 4:3;LAST WEEK:4' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 140, 'Panel Language', 'English:E' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 141, 'Loop Protocol', 'LITE SPEED :1;CLIP :2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 142, 'Loop1Style', 'CLASS B:0;CLASS A:1' FROM PanelRevisionInfo;

@@ -77,6 +77,23 @@ namespace Tests
             Application.DoEvents();
         }
 
+        // Ann Bus Enable = Yes on the Global Options page, Ann-RLY chosen on the Primary ANN Bus page for
+        // address 1 and a double-click on its Status: the relay dialog is handed to onDialog.
+        static void OpenRelayDialog(SystemInformation frmConfiguration, Action<Form> onDialog)
+        {
+            ShowPage(frmConfiguration, "Global Options");
+            ((RadioButton)Ui.Field(Ui.Field(frmConfiguration, "uctrlAnnBusCap1"), "radYesAnn")).PerformClick();
+            ShowPage(frmConfiguration, "Primary ANN Bus");
+            object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
+            Assert.True(((GroupBox)Ui.Field(objPage, "gbxPrimaryAnnAddress")).Enabled, "Primary ANN grid disabled after Ann Bus Enable = Yes");
+            DataGridView gridAnn = (DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView");
+            Click(gridAnn, 1, 0, 1);
+            ((ComboBox)gridAnn.EditingControl).SelectedItem = "Ann-RLY";
+            Click(gridAnn, 2, 0, 1);
+            Assert.Equal("Ann-RLY", SystemInformation.objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValueDesc);
+            Ui.Dialogs(() => Click(gridAnn, 2, 0, 2), onDialog);
+        }
+
         // Job: Ann Bus Enable = Yes on the Global Options page enables the Primary ANN Bus grid at once;
         // Ann-RLY chosen there for address 1 and a double-click on its Status open the relay dialog with
         // its relays named and an option each.
@@ -85,18 +102,8 @@ namespace Tests
         {
             using (SystemInformation frmConfiguration = Open("Detectors"))
             {
-                ShowPage(frmConfiguration, "Global Options");
-                ((RadioButton)Ui.Field(Ui.Field(frmConfiguration, "uctrlAnnBusCap1"), "radYesAnn")).PerformClick();
-                ShowPage(frmConfiguration, "Primary ANN Bus");
-                object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
-                Assert.True(((GroupBox)Ui.Field(objPage, "gbxPrimaryAnnAddress")).Enabled, "Primary ANN grid disabled after Ann Bus Enable = Yes");
-                DataGridView gridAnn = (DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView");
-                Click(gridAnn, 1, 0, 1);
-                ((ComboBox)gridAnn.EditingControl).SelectedItem = "Ann-RLY";
-                Click(gridAnn, 2, 0, 1);
-                Assert.Equal("Ann-RLY", SystemInformation.objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValueDesc);
                 string[] arrRows = null;
-                Ui.Dialogs(() => Click(gridAnn, 2, 0, 2), frmRelay =>
+                OpenRelayDialog(frmConfiguration, frmRelay =>
                 {
                     DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
                     DataGridViewComboBoxColumn colOption = (DataGridViewComboBoxColumn)gridRelay.Columns[1];
@@ -104,6 +111,41 @@ namespace Tests
                     ((Button)Ui.Field(frmRelay, "btnClose")).PerformClick();
                 });
                 Assert.Equal(Enumerable.Range(1, 10).Select(i => "Relay " + i + "=0").ToArray(), arrRows);
+            }
+        }
+
+        // Layout: the relay dialog shows every relay's name and option whole within its client, and a
+        // click at the centre of Save And Exit and of Close reaches that button.
+        [Fact]
+        public void RelayDialog_RelaysAndButtons_LieWithinItsClient()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                int intRows = 0;
+                OpenRelayDialog(frmConfiguration, frmRelay =>
+                {
+                    DataGridView gridRelay = (DataGridView)Ui.Field(frmRelay, "GridAnnRelay");
+                    foreach (DataGridViewCell cell in gridRelay.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()))
+                    {
+                        System.Drawing.Rectangle rect = gridRelay.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                        System.Drawing.Rectangle rectInForm = frmRelay.RectangleToClient(gridRelay.RectangleToScreen(rect));
+                        System.Drawing.Point ptCentre = gridRelay.PointToScreen(new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2));
+                        Control ctlHit = frmRelay, ctlNext;
+                        while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptCentre), GetChildAtPointSkip.Invisible)) != null)
+                            ctlHit = ctlNext;
+                        Assert.True(gridRelay.ClientRectangle.Contains(rect) && frmRelay.ClientRectangle.Contains(rectInForm) && ctlHit == gridRelay,
+                            gridRelay[0, cell.RowIndex].Value + " column " + cell.ColumnIndex + " at " + rect + " in " + gridRelay.ClientSize + " lies under " + ctlHit.Name + " at " + rectInForm + " in " + frmRelay.ClientSize);
+                    }
+                    intRows = gridRelay.Rows.Count;
+                    foreach (string strButton in new[] { "btnSaveAndExit", "btnClose" })
+                    {
+                        Button btn = (Button)Ui.Field(frmRelay, strButton);
+                        Control ctlHit = Ui.ControlAtCentre(frmRelay, btn, GetChildAtPointSkip.Invisible);
+                        Assert.True(btn.Visible && frmRelay.ClientRectangle.Contains(btn.Bounds) && ctlHit == btn, strButton + " at " + btn.Bounds + " lies under " + ctlHit.Name + " in " + frmRelay.ClientSize);
+                    }
+                    ((Button)Ui.Field(frmRelay, "btnClose")).PerformClick();
+                });
+                Assert.Equal(10, intRows);
             }
         }
 

@@ -130,9 +130,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // gbxAnnRelayGrid
             // 
             this.gbxAnnRelayGrid.Name = "gbxAnnRelayGrid";
-            this.gbxAnnRelayGrid.Location = new System.Drawing.Point(8, 20);
-            this.gbxAnnRelayGrid.Size = new System.Drawing.Size(630, 234);
-            this.gbxAnnRelayGrid.Text = "Ann Relay Grid";
+            this.gbxAnnRelayGrid.Location = new System.Drawing.Point(8, 0);
+            this.gbxAnnRelayGrid.Size = new System.Drawing.Size(288, 284);
+            this.gbxAnnRelayGrid.Text = "";
             this.panAnnRelay.Controls.Add(this.gbxAnnRelayGrid);
             // 
             // GridAnnRelay
@@ -141,8 +141,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.GridAnnRelay.AllowUserToAddRows = false;
             this.GridAnnRelay.BindingContext = new System.Windows.Forms.BindingContext();
             this.GridAnnRelay.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColAnnRelay, this.ColAnnRelayOption});
-            this.GridAnnRelay.Location = new System.Drawing.Point(8, 20);
-            this.GridAnnRelay.Size = new System.Drawing.Size(600, 200);
+            this.GridAnnRelay.Location = new System.Drawing.Point(8, 18);
+            this.GridAnnRelay.Size = new System.Drawing.Size(272, 256);
             this.GridAnnRelay.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.GridAnnRelay_DataError);
             this.gbxAnnRelayGrid.Controls.Add(this.GridAnnRelay);
             // 
@@ -150,7 +150,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnClose.Name = "btnClose";
             this.btnClose.Location = new System.Drawing.Point(10, 10);
-            this.btnClose.Size = new System.Drawing.Size(150, 21);
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.Text = "Close";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.Controls.Add(this.btnClose);
@@ -168,8 +168,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // panAnnRelay
             // 
             this.panAnnRelay.Name = "panAnnRelay";
-            this.panAnnRelay.Location = new System.Drawing.Point(10, 35);
-            this.panAnnRelay.Size = new System.Drawing.Size(660, 268);
+            this.panAnnRelay.Location = new System.Drawing.Point(0, 0);
+            this.panAnnRelay.Size = new System.Drawing.Size(304, 286);
             this.Controls.Add(this.panAnnRelay);
             // 
             // panLED
@@ -1047,7 +1047,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.btnSaveAndExit.Name = "btnSaveAndExit";
             this.btnSaveAndExit.Location = new System.Drawing.Point(1870, 148);
-            this.btnSaveAndExit.Size = new System.Drawing.Size(150, 21);
+            this.btnSaveAndExit.Size = new System.Drawing.Size(100, 23);
             this.btnSaveAndExit.Text = "Save And Exit";
             this.btnSaveAndExit.Click += new System.EventHandler(this.button1_Click);
             this.Controls.Add(this.btnSaveAndExit);

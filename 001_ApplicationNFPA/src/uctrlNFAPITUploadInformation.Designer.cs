@@ -76,7 +76,7 @@ namespace ApplicationNFPA
 			this.btnPrevUploadInfn.Name = "btnPrevUploadInfn";
 			this.btnPrevUploadInfn.Text = "<< Previous";
 			this.btnPrevUploadInfn.Location = new System.Drawing.Point(10, 296);
-			this.btnPrevUploadInfn.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevUploadInfn.Size = new System.Drawing.Size(90, 23);
 			this.ColumnLoop.HeaderText = "Loop";
 			this.ColumnLoop.Name = "ColumnLoop";
 			this.ColumnAddress.HeaderText = "Address";

@@ -519,12 +519,12 @@ namespace ApplicationNFPA
 			this.btnPrevAlarmNotificationDevicesandCircuits.Name = "btnPrevAlarmNotificationDevicesandCircuits";
 			this.btnPrevAlarmNotificationDevicesandCircuits.Text = "<< Previous";
 			this.btnPrevAlarmNotificationDevicesandCircuits.Location = new System.Drawing.Point(10, 1286);
-			this.btnPrevAlarmNotificationDevicesandCircuits.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevAlarmNotificationDevicesandCircuits.Size = new System.Drawing.Size(90, 23);
 			// btnNextAlarmNotificationDevicesandCircuits
 			this.btnNextAlarmNotificationDevicesandCircuits.Name = "btnNextAlarmNotificationDevicesandCircuits";
 			this.btnNextAlarmNotificationDevicesandCircuits.Text = "Next >>";
 			this.btnNextAlarmNotificationDevicesandCircuits.Location = new System.Drawing.Point(108, 1286);
-			this.btnNextAlarmNotificationDevicesandCircuits.Size = new System.Drawing.Size(90, 21);
+			this.btnNextAlarmNotificationDevicesandCircuits.Size = new System.Drawing.Size(90, 23);
 			this.txtStyleNACLoop1.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtClassNACLoop1.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtStyleNACLoop2.TextChanged += new System.EventHandler(this.control_Changed);

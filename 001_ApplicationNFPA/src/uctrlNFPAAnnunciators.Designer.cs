@@ -39,12 +39,12 @@ namespace ApplicationNFPA
 			this.btnPrevAnnunciators.Name = "btnPrevAnnunciators";
 			this.btnPrevAnnunciators.Text = "<< Previous";
 			this.btnPrevAnnunciators.Location = new System.Drawing.Point(10, 296);
-			this.btnPrevAnnunciators.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevAnnunciators.Size = new System.Drawing.Size(90, 23);
 			// btnNextAnnunciators
 			this.btnNextAnnunciators.Name = "btnNextAnnunciators";
 			this.btnNextAnnunciators.Text = "Next >>";
 			this.btnNextAnnunciators.Location = new System.Drawing.Point(108, 296);
-			this.btnNextAnnunciators.Size = new System.Drawing.Size(90, 21);
+			this.btnNextAnnunciators.Size = new System.Drawing.Size(90, 23);
 			this.gridAnnunciators.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridAnnunciators_CellValueChanged);
 			this.ColumnAnnDescription.HeaderText = "Location / Description";
 			this.ColumnAnnDescription.Name = "ColumnAnnDescription";

@@ -486,7 +486,7 @@ namespace ApplicationNFPA
 			this.btnPrevCertificationApprovals.Name = "btnPrevCertificationApprovals";
 			this.btnPrevCertificationApprovals.Text = "<< Previous";
 			this.btnPrevCertificationApprovals.Location = new System.Drawing.Point(10, 1264);
-			this.btnPrevCertificationApprovals.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevCertificationApprovals.Size = new System.Drawing.Size(90, 23);
 			this.txtPrintedNameCertApprovalsSysInstllnContractor.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtSignedCertApprovalsSysInstllnContractor.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtOrganizationCertApprovalsSysInstllnContractor.TextChanged += new System.EventHandler(this.control_Changed);

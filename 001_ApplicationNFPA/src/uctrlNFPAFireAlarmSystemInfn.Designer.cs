@@ -354,12 +354,12 @@ namespace ApplicationNFPA
 			this.btnPrevFireAlarm.Name = "btnPrevFireAlarm";
 			this.btnPrevFireAlarm.Text = "<< Previous";
 			this.btnPrevFireAlarm.Location = new System.Drawing.Point(10, 886);
-			this.btnPrevFireAlarm.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevFireAlarm.Size = new System.Drawing.Size(90, 23);
 			// btnFireAlarmSystemInfn
 			this.btnFireAlarmSystemInfn.Name = "btnFireAlarmSystemInfn";
 			this.btnFireAlarmSystemInfn.Text = "Fire Alarm System Infn";
 			this.btnFireAlarmSystemInfn.Location = new System.Drawing.Point(108, 886);
-			this.btnFireAlarmSystemInfn.Size = new System.Drawing.Size(90, 21);
+			this.btnFireAlarmSystemInfn.Size = new System.Drawing.Size(90, 23);
 			this.txtNameInstallationContractor.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtAddressInstallationContractor.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtPhoneInstallationContractor.TextChanged += new System.EventHandler(this.control_Changed);

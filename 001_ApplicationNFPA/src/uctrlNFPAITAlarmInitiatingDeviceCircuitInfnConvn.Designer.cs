@@ -329,12 +329,12 @@ namespace ApplicationNFPA
 			this.btnPrevAlarmInitiatingDevicesAndCircuits.Name = "btnPrevAlarmInitiatingDevicesAndCircuits";
 			this.btnPrevAlarmInitiatingDevicesAndCircuits.Text = "<< Previous";
 			this.btnPrevAlarmInitiatingDevicesAndCircuits.Location = new System.Drawing.Point(10, 735);
-			this.btnPrevAlarmInitiatingDevicesAndCircuits.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevAlarmInitiatingDevicesAndCircuits.Size = new System.Drawing.Size(90, 23);
 			// btnNextAlarmInitiatingDevicesAndCircuits
 			this.btnNextAlarmInitiatingDevicesAndCircuits.Name = "btnNextAlarmInitiatingDevicesAndCircuits";
 			this.btnNextAlarmInitiatingDevicesAndCircuits.Text = "Next >>";
 			this.btnNextAlarmInitiatingDevicesAndCircuits.Location = new System.Drawing.Point(108, 735);
-			this.btnNextAlarmInitiatingDevicesAndCircuits.Size = new System.Drawing.Size(90, 21);
+			this.btnNextAlarmInitiatingDevicesAndCircuits.Size = new System.Drawing.Size(90, 23);
 			this.chkAlarmVerificationEnabled.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkAlarmVerificationDisabled.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.txtCircuitStyleManualFireAlarmBoxes.TextChanged += new System.EventHandler(this.control_Changed);

@@ -268,12 +268,12 @@ namespace ApplicationNFPA
 			this.btnPrevITAlarmNotificationDevices.Name = "btnPrevITAlarmNotificationDevices";
 			this.btnPrevITAlarmNotificationDevices.Text = "<< Previous";
 			this.btnPrevITAlarmNotificationDevices.Location = new System.Drawing.Point(10, 433);
-			this.btnPrevITAlarmNotificationDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevITAlarmNotificationDevices.Size = new System.Drawing.Size(90, 23);
 			// btnNextITAlarmNotificationDevices
 			this.btnNextITAlarmNotificationDevices.Name = "btnNextITAlarmNotificationDevices";
 			this.btnNextITAlarmNotificationDevices.Text = "Next >>";
 			this.btnNextITAlarmNotificationDevices.Location = new System.Drawing.Point(108, 433);
-			this.btnNextITAlarmNotificationDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnNextITAlarmNotificationDevices.Size = new System.Drawing.Size(90, 23);
 			this.chkCircuitsMonitoredYes.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkCircuitsMonitoredNo.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.txtCircuitStyleBells.TextChanged += new System.EventHandler(this.control_Changed);

@@ -46,12 +46,12 @@ namespace ApplicationNFPA
 			this.btnPrevCombinationSystems.Name = "btnPrevCombinationSystems";
 			this.btnPrevCombinationSystems.Text = "<< Previous";
 			this.btnPrevCombinationSystems.Location = new System.Drawing.Point(10, 100);
-			this.btnPrevCombinationSystems.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevCombinationSystems.Size = new System.Drawing.Size(90, 23);
 			// btnNextCombinationSystems
 			this.btnNextCombinationSystems.Name = "btnNextCombinationSystems";
 			this.btnNextCombinationSystems.Text = "Next >>";
 			this.btnNextCombinationSystems.Location = new System.Drawing.Point(108, 100);
-			this.btnNextCombinationSystems.Size = new System.Drawing.Size(90, 21);
+			this.btnNextCombinationSystems.Size = new System.Drawing.Size(90, 23);
 			this.txtSpecialProcedure.TextChanged += new System.EventHandler(this.control_Changed);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPAITCombinationSystems_HelpRequested);
 			this.gbxCombinationSystems.Controls.Add(this.lblSpecialProcedure);

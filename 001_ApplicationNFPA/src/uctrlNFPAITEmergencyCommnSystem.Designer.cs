@@ -32,12 +32,12 @@ namespace ApplicationNFPA
 			this.btnPrevEmergencyCommunicationEquipment.Name = "btnPrevEmergencyCommunicationEquipment";
 			this.btnPrevEmergencyCommunicationEquipment.Text = "<< Previous";
 			this.btnPrevEmergencyCommunicationEquipment.Location = new System.Drawing.Point(10, 66);
-			this.btnPrevEmergencyCommunicationEquipment.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevEmergencyCommunicationEquipment.Size = new System.Drawing.Size(90, 23);
 			// btnNextEmergencyCommunicationEquipment
 			this.btnNextEmergencyCommunicationEquipment.Name = "btnNextEmergencyCommunicationEquipment";
 			this.btnNextEmergencyCommunicationEquipment.Text = "Next >>";
 			this.btnNextEmergencyCommunicationEquipment.Location = new System.Drawing.Point(108, 66);
-			this.btnNextEmergencyCommunicationEquipment.Size = new System.Drawing.Size(90, 21);
+			this.btnNextEmergencyCommunicationEquipment.Size = new System.Drawing.Size(90, 23);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPAITEmergencyCommnSystem_HelpRequested);
 			this.Controls.Add(this.gbxEmergencyCommnEquipment);
 			this.Controls.Add(this.btnPrevEmergencyCommunicationEquipment);

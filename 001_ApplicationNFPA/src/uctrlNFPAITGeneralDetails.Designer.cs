@@ -331,7 +331,7 @@ namespace ApplicationNFPA
 			this.btnNextITGeneralInformation.Name = "btnNextITGeneralInformation";
 			this.btnNextITGeneralInformation.Text = "Next >>";
 			this.btnNextITGeneralInformation.Location = new System.Drawing.Point(10, 815);
-			this.btnNextITGeneralInformation.Size = new System.Drawing.Size(90, 21);
+			this.btnNextITGeneralInformation.Size = new System.Drawing.Size(90, 23);
 			this.dtDateInspectionTestingGeneralInformation.ValueChanged += new System.EventHandler(this.dtDateInspectionTestingGeneralInformation_ValueChanged);
 			this.dtTimeInpectionTestingGeneralInfn.ValueChanged += new System.EventHandler(this.dtTimeInpectionTestingGeneralInfn_ValueChanged);
 			this.txtNamePropertyNameUser.TextChanged += new System.EventHandler(this.control_Changed);

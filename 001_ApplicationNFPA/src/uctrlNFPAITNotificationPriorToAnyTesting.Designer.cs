@@ -312,12 +312,12 @@ namespace ApplicationNFPA
 			this.btnPrevNotificationPriorToTesting.Name = "btnPrevNotificationPriorToTesting";
 			this.btnPrevNotificationPriorToTesting.Text = "<< Previous";
 			this.btnPrevNotificationPriorToTesting.Location = new System.Drawing.Point(10, 711);
-			this.btnPrevNotificationPriorToTesting.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevNotificationPriorToTesting.Size = new System.Drawing.Size(90, 23);
 			// btnNextNotificationPriorToTesting
 			this.btnNextNotificationPriorToTesting.Name = "btnNextNotificationPriorToTesting";
 			this.btnNextNotificationPriorToTesting.Text = "Next >>";
 			this.btnNextNotificationPriorToTesting.Location = new System.Drawing.Point(108, 711);
-			this.btnNextNotificationPriorToTesting.Size = new System.Drawing.Size(90, 21);
+			this.btnNextNotificationPriorToTesting.Size = new System.Drawing.Size(90, 23);
 			this.txtEntityMonitoringEntity.TextChanged += new System.EventHandler(this.control_Changed);
 			this.chkYesMonitoringEntity.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkNoMonitoringEntity.CheckedChanged += new System.EventHandler(this.control_Changed);

@@ -193,12 +193,12 @@ namespace ApplicationNFPA
 			this.btnPrevNotificationApprovals.Name = "btnPrevNotificationApprovals";
 			this.btnPrevNotificationApprovals.Text = "<< Previous";
 			this.btnPrevNotificationApprovals.Location = new System.Drawing.Point(10, 505);
-			this.btnPrevNotificationApprovals.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevNotificationApprovals.Size = new System.Drawing.Size(90, 23);
 			// btnNexNotificationApprovals
 			this.btnNexNotificationApprovals.Name = "btnNexNotificationApprovals";
 			this.btnNexNotificationApprovals.Text = "Next >>";
 			this.btnNexNotificationApprovals.Location = new System.Drawing.Point(108, 505);
-			this.btnNexNotificationApprovals.Size = new System.Drawing.Size(90, 21);
+			this.btnNexNotificationApprovals.Size = new System.Drawing.Size(90, 23);
 			this.chkSystemRestored.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.dtDate.ValueChanged += new System.EventHandler(this.dtDate_ValueChanged);
 			this.txtTimeRestored.TextChanged += new System.EventHandler(this.control_Changed);

@@ -410,12 +410,12 @@ namespace ApplicationNFPA
 			this.btnPrevSecondaryPower.Name = "btnPrevSecondaryPower";
 			this.btnPrevSecondaryPower.Text = "<< Previous";
 			this.btnPrevSecondaryPower.Location = new System.Drawing.Point(10, 921);
-			this.btnPrevSecondaryPower.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSecondaryPower.Size = new System.Drawing.Size(90, 23);
 			// btnNextSecondaryPower
 			this.btnNextSecondaryPower.Name = "btnNextSecondaryPower";
 			this.btnNextSecondaryPower.Text = "Next >>";
 			this.btnNextSecondaryPower.Location = new System.Drawing.Point(108, 921);
-			this.btnNextSecondaryPower.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSecondaryPower.Size = new System.Drawing.Size(90, 23);
 			this.chkVisualBatteryCondition.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkFunctionalBatteryCondition.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.txtCommentsBatteryCondition.TextChanged += new System.EventHandler(this.control_Changed);

@@ -40,12 +40,12 @@ namespace ApplicationNFPA
 			this.btnPrevSupervisingStationMonitoring.Name = "btnPrevSupervisingStationMonitoring";
 			this.btnPrevSupervisingStationMonitoring.Text = "<< Previous";
 			this.btnPrevSupervisingStationMonitoring.Location = new System.Drawing.Point(10, 100);
-			this.btnPrevSupervisingStationMonitoring.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSupervisingStationMonitoring.Size = new System.Drawing.Size(90, 23);
 			// btnNextSupervisingStationMonitoring
 			this.btnNextSupervisingStationMonitoring.Name = "btnNextSupervisingStationMonitoring";
 			this.btnNextSupervisingStationMonitoring.Text = "Next >>";
 			this.btnNextSupervisingStationMonitoring.Location = new System.Drawing.Point(108, 100);
-			this.btnNextSupervisingStationMonitoring.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSupervisingStationMonitoring.Size = new System.Drawing.Size(90, 23);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.uctrlNFPAITSupervisingStstionMonitoring_HelpRequested);
 			this.gbxSupervisingMonitoringStation.Controls.Add(this.lblTroubleSignalRestoration);
 			this.Controls.Add(this.gbxSupervisingMonitoringStation);

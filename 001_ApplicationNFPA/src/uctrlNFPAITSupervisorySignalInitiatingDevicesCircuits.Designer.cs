@@ -312,13 +312,13 @@ namespace ApplicationNFPA
 			this.btnPrevSupervisorySignalInitiatingDevices.Name = "btnPrevSupervisorySignalInitiatingDevices";
 			this.btnPrevSupervisorySignalInitiatingDevices.Text = "<< Previous";
 			this.btnPrevSupervisorySignalInitiatingDevices.Location = new System.Drawing.Point(10, 542);
-			this.btnPrevSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			this.btnPrevSupervisorySignalInitiatingDevices.Click += new System.EventHandler(this.btnPrevSupervisorySignalInitiatingDevices_Click);
 			// btnNextSupervisorySignalInitiatingDevices
 			this.btnNextSupervisorySignalInitiatingDevices.Name = "btnNextSupervisorySignalInitiatingDevices";
 			this.btnNextSupervisorySignalInitiatingDevices.Text = "Next >>";
 			this.btnNextSupervisorySignalInitiatingDevices.Location = new System.Drawing.Point(108, 542);
-			this.btnNextSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			this.btnNextSupervisorySignalInitiatingDevices.Click += new System.EventHandler(this.btnNextSupervisorySignalInitiatingDevices_Click);
 			// gbxSupervisorySignalInitatingDevice
 			this.gbxSupervisorySignalInitatingDevice.Name = "gbxSupervisorySignalInitatingDevice";

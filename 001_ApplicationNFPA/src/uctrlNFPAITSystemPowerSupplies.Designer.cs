@@ -284,12 +284,12 @@ namespace ApplicationNFPA
 			this.btnPrevSystemPowerSupplies.Name = "btnPrevSystemPowerSupplies";
 			this.btnPrevSystemPowerSupplies.Text = "<< Previous";
 			this.btnPrevSystemPowerSupplies.Location = new System.Drawing.Point(10, 675);
-			this.btnPrevSystemPowerSupplies.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSystemPowerSupplies.Size = new System.Drawing.Size(90, 23);
 			// btnNextSystemPowerSupplies
 			this.btnNextSystemPowerSupplies.Name = "btnNextSystemPowerSupplies";
 			this.btnNextSystemPowerSupplies.Text = "Next >>";
 			this.btnNextSystemPowerSupplies.Location = new System.Drawing.Point(108, 675);
-			this.btnNextSystemPowerSupplies.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSystemPowerSupplies.Size = new System.Drawing.Size(90, 23);
 			this.txtNominalVoltagePriPwr.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtAmpsPriPwr.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtOvercurrentProtectionPriPwr.TextChanged += new System.EventHandler(this.control_Changed);

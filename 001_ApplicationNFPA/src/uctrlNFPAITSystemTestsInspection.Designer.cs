@@ -368,12 +368,12 @@ namespace ApplicationNFPA
 			this.btnPrevSystemTestsInspections.Name = "btnPrevSystemTestsInspections";
 			this.btnPrevSystemTestsInspections.Text = "<< Previous";
 			this.btnPrevSystemTestsInspections.Location = new System.Drawing.Point(10, 826);
-			this.btnPrevSystemTestsInspections.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSystemTestsInspections.Size = new System.Drawing.Size(90, 23);
 			// btnNextSystemTestsInspections
 			this.btnNextSystemTestsInspections.Name = "btnNextSystemTestsInspections";
 			this.btnNextSystemTestsInspections.Text = "Next >>";
 			this.btnNextSystemTestsInspections.Location = new System.Drawing.Point(108, 826);
-			this.btnNextSystemTestsInspections.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSystemTestsInspections.Size = new System.Drawing.Size(90, 23);
 			this.chkVisualControlUnit.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkFunctionalControlUnit.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.txtCommentsControlUnit.TextChanged += new System.EventHandler(this.control_Changed);

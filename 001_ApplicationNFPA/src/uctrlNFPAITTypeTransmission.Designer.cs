@@ -179,12 +179,12 @@ namespace ApplicationNFPA
 			this.btnPrevTypeTransmission.Name = "btnPrevTypeTransmission";
 			this.btnPrevTypeTransmission.Text = "<< Previous";
 			this.btnPrevTypeTransmission.Location = new System.Drawing.Point(10, 365);
-			this.btnPrevTypeTransmission.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevTypeTransmission.Size = new System.Drawing.Size(90, 23);
 			// btnNextTypeTransmission
 			this.btnNextTypeTransmission.Name = "btnNextTypeTransmission";
 			this.btnNextTypeTransmission.Text = "Next >>";
 			this.btnNextTypeTransmission.Location = new System.Drawing.Point(108, 365);
-			this.btnNextTypeTransmission.Size = new System.Drawing.Size(90, 21);
+			this.btnNextTypeTransmission.Size = new System.Drawing.Size(90, 23);
 			this.chkMcCulloh.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkMultiplex.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkDigital.CheckedChanged += new System.EventHandler(this.control_Changed);

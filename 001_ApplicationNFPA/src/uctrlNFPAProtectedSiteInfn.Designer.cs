@@ -233,7 +233,7 @@ namespace ApplicationNFPA
 			this.btnNextProtectedSiteInfn.Name = "btnNextProtectedSiteInfn";
 			this.btnNextProtectedSiteInfn.Text = "Next >>";
 			this.btnNextProtectedSiteInfn.Location = new System.Drawing.Point(10, 578);
-			this.btnNextProtectedSiteInfn.Size = new System.Drawing.Size(90, 21);
+			this.btnNextProtectedSiteInfn.Size = new System.Drawing.Size(90, 23);
 			this.txtNameOfProperty.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtAddressOfProperty.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtDescriptionOfProperty.TextChanged += new System.EventHandler(this.control_Changed);

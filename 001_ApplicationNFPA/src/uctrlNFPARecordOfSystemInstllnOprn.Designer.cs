@@ -328,12 +328,12 @@ namespace ApplicationNFPA
 			this.btnPrevRecordOfSystemInstllnOprn.Name = "btnPrevRecordOfSystemInstllnOprn";
 			this.btnPrevRecordOfSystemInstllnOprn.Text = "<< Previous";
 			this.btnPrevRecordOfSystemInstllnOprn.Location = new System.Drawing.Point(10, 761);
-			this.btnPrevRecordOfSystemInstllnOprn.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevRecordOfSystemInstllnOprn.Size = new System.Drawing.Size(90, 23);
 			// btnNextRecordOfSystemInstllnOprn
 			this.btnNextRecordOfSystemInstllnOprn.Name = "btnNextRecordOfSystemInstllnOprn";
 			this.btnNextRecordOfSystemInstllnOprn.Text = "Next >>";
 			this.btnNextRecordOfSystemInstllnOprn.Location = new System.Drawing.Point(108, 761);
-			this.btnNextRecordOfSystemInstllnOprn.Size = new System.Drawing.Size(90, 21);
+			this.btnNextRecordOfSystemInstllnOprn.Size = new System.Drawing.Size(90, 23);
 			this.chkNFPA72RecordSysInstlln.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkNFPA70RecordSysInstlln.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkManufacturersRecordSysInstlln.CheckedChanged += new System.EventHandler(this.control_Changed);

@@ -614,12 +614,12 @@ namespace ApplicationNFPA
 			this.btnPrevNFPASLCAutomaticInitiatingDevices.Name = "btnPrevNFPASLCAutomaticInitiatingDevices";
 			this.btnPrevNFPASLCAutomaticInitiatingDevices.Text = "<< Previous";
 			this.btnPrevNFPASLCAutomaticInitiatingDevices.Location = new System.Drawing.Point(318, 1620);
-			this.btnPrevNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			// btnNextNFPASLCAutomaticInitiatingDevices
 			this.btnNextNFPASLCAutomaticInitiatingDevices.Name = "btnNextNFPASLCAutomaticInitiatingDevices";
 			this.btnNextNFPASLCAutomaticInitiatingDevices.Text = "Next >>";
 			this.btnNextNFPASLCAutomaticInitiatingDevices.Location = new System.Drawing.Point(416, 1620);
-			this.btnNextNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnNextNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			// lblLoop1
 			this.lblLoop1.Name = "lblLoop1";
 			this.lblLoop1.Text = "Loop 1";

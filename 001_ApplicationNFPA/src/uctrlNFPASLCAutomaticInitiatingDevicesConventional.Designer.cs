@@ -637,12 +637,12 @@ namespace ApplicationNFPA
 			this.btnPrevNFPASLCAutomaticInitiatingDevices.Name = "btnPrevNFPASLCAutomaticInitiatingDevices";
 			this.btnPrevNFPASLCAutomaticInitiatingDevices.Text = "<< Previous";
 			this.btnPrevNFPASLCAutomaticInitiatingDevices.Location = new System.Drawing.Point(10, 1484);
-			this.btnPrevNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			// btnNextNFPASLCAutomaticInitiatingDevices
 			this.btnNextNFPASLCAutomaticInitiatingDevices.Name = "btnNextNFPASLCAutomaticInitiatingDevices";
 			this.btnNextNFPASLCAutomaticInitiatingDevices.Text = "Next >>";
 			this.btnNextNFPASLCAutomaticInitiatingDevices.Location = new System.Drawing.Point(108, 1484);
-			this.btnNextNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnNextNFPASLCAutomaticInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			// ColumnZoneNumber
 			this.ColumnZoneNumber.Name = "ColumnZoneNumber";
 			// ColumnZoneType

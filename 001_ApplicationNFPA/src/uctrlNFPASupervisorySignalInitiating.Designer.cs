@@ -277,12 +277,12 @@ namespace ApplicationNFPA
 			this.btnPrevSupervisorySignalInitiatingDevices.Name = "btnPrevSupervisorySignalInitiatingDevices";
 			this.btnPrevSupervisorySignalInitiatingDevices.Text = "<< Previous";
 			this.btnPrevSupervisorySignalInitiatingDevices.Location = new System.Drawing.Point(10, 402);
-			this.btnPrevSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			// btnNextSupervisorySignalInitiatingDevices
 			this.btnNextSupervisorySignalInitiatingDevices.Name = "btnNextSupervisorySignalInitiatingDevices";
 			this.btnNextSupervisorySignalInitiatingDevices.Text = "Next >>";
 			this.btnNextSupervisorySignalInitiatingDevices.Location = new System.Drawing.Point(108, 402);
-			this.btnNextSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSupervisorySignalInitiatingDevices.Size = new System.Drawing.Size(90, 23);
 			this.chkAddrSprinklerSystem.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkConvSprinklerSystem.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkCodedSprinklerSystem.CheckedChanged += new System.EventHandler(this.control_Changed);

@@ -263,12 +263,12 @@ namespace ApplicationNFPA
 			this.btnPrevSystemPowerSupply.Name = "btnPrevSystemPowerSupply";
 			this.btnPrevSystemPowerSupply.Text = "<< Previous";
 			this.btnPrevSystemPowerSupply.Location = new System.Drawing.Point(10, 646);
-			this.btnPrevSystemPowerSupply.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSystemPowerSupply.Size = new System.Drawing.Size(90, 23);
 			// btnNextSystemPowerSupply
 			this.btnNextSystemPowerSupply.Name = "btnNextSystemPowerSupply";
 			this.btnNextSystemPowerSupply.Text = "Next >>";
 			this.btnNextSystemPowerSupply.Location = new System.Drawing.Point(108, 646);
-			this.btnNextSystemPowerSupply.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSystemPowerSupply.Size = new System.Drawing.Size(90, 23);
 			this.txtNominalVoltagePriPwr.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtCurrentRatingPriPwr.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtOvercurrentProtectionPriPwr.TextChanged += new System.EventHandler(this.control_Changed);

@@ -67,12 +67,12 @@ namespace ApplicationNFPA
 			this.btnPrevSystemSoftware.Name = "btnPrevSystemSoftware";
 			this.btnPrevSystemSoftware.Text = "<< Previous";
 			this.btnPrevSystemSoftware.Location = new System.Drawing.Point(10, 132);
-			this.btnPrevSystemSoftware.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevSystemSoftware.Size = new System.Drawing.Size(90, 23);
 			// btnNextSystemSoftware
 			this.btnNextSystemSoftware.Name = "btnNextSystemSoftware";
 			this.btnNextSystemSoftware.Text = "Next >>";
 			this.btnNextSystemSoftware.Location = new System.Drawing.Point(108, 132);
-			this.btnNextSystemSoftware.Size = new System.Drawing.Size(90, 21);
+			this.btnNextSystemSoftware.Size = new System.Drawing.Size(90, 23);
 			this.txtOSRevisionLevel.TextChanged += new System.EventHandler(this.control_Changed);
 			this.txtTimeRevisionCompletedBy.TextChanged += new System.EventHandler(this.control_Changed);
 			this.dtTimeSiteSpecificSoftwareRevDate.ValueChanged += new System.EventHandler(this.dtTimeSiteSpecificSoftwareRevDate_ValueChanged);

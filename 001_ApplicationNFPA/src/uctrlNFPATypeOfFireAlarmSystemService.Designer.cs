@@ -256,12 +256,12 @@ namespace ApplicationNFPA
 			this.btnPrevTypeOfFireAlarmSystem.Name = "btnPrevTypeOfFireAlarmSystem";
 			this.btnPrevTypeOfFireAlarmSystem.Text = "<< Previous";
 			this.btnPrevTypeOfFireAlarmSystem.Location = new System.Drawing.Point(10, 496);
-			this.btnPrevTypeOfFireAlarmSystem.Size = new System.Drawing.Size(90, 21);
+			this.btnPrevTypeOfFireAlarmSystem.Size = new System.Drawing.Size(90, 23);
 			// btnNextTypeOfFireAlarmSystem
 			this.btnNextTypeOfFireAlarmSystem.Name = "btnNextTypeOfFireAlarmSystem";
 			this.btnNextTypeOfFireAlarmSystem.Text = "Next >>";
 			this.btnNextTypeOfFireAlarmSystem.Location = new System.Drawing.Point(108, 496);
-			this.btnNextTypeOfFireAlarmSystem.Size = new System.Drawing.Size(90, 21);
+			this.btnNextTypeOfFireAlarmSystem.Size = new System.Drawing.Size(90, 23);
 			this.txtSystemType.TextChanged += new System.EventHandler(this.control_Changed);
 			this.chkLocalEnergy.CheckedChanged += new System.EventHandler(this.control_Changed);
 			this.chkShunt.CheckedChanged += new System.EventHandler(this.control_Changed);

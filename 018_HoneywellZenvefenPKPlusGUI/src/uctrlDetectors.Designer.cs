@@ -64,7 +64,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.lDeviceAddress.Name = "lDeviceAddress";
             this.lDeviceAddress.Location = new System.Drawing.Point(4, 49);
             this.lDeviceAddress.Size = new System.Drawing.Size(64, 21);
-            this.lDeviceAddress.Text = "l Device Address";
+            this.lDeviceAddress.Text = "Field";
             this.grpSearch.Controls.Add(this.lDeviceAddress);
             // 
             // cmbFieldType
@@ -80,7 +80,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label2.Name = "label2";
             this.label2.Location = new System.Drawing.Point(4, 20);
             this.label2.Size = new System.Drawing.Size(64, 21);
-            this.label2.Text = "2";
+            this.label2.Text = "Loop";
             this.grpSearch.Controls.Add(this.label2);
             // 
             // cmbLoop
@@ -95,7 +95,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label5.Name = "label5";
             this.label5.Location = new System.Drawing.Point(281, 52);
             this.label5.Size = new System.Drawing.Size(40, 21);
-            this.label5.Text = "5";
+            this.label5.Text = "Value";
             this.grpSearch.Controls.Add(this.label5);
             // 
             // cmbValue
@@ -135,7 +135,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Location = new System.Drawing.Point(1, 1);
             this.groupBox1.Size = new System.Drawing.Size(527, 115);
-            this.groupBox1.Text = "1";
+            this.groupBox1.Text = "Loops";
             this.pnlLoops.Controls.Add(this.groupBox1);
             // 
             // rdbLoop1

@@ -86,7 +86,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.lDeviceAddress.Name = "lDeviceAddress";
             this.lDeviceAddress.Location = new System.Drawing.Point(4, 49);
             this.lDeviceAddress.Size = new System.Drawing.Size(64, 21);
-            this.lDeviceAddress.Text = "l Device Address";
+            this.lDeviceAddress.Text = "Field";
             this.grpSearch.Controls.Add(this.lDeviceAddress);
             // 
             // cmbFieldType
@@ -104,7 +104,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label2.Name = "label2";
             this.label2.Location = new System.Drawing.Point(4, 20);
             this.label2.Size = new System.Drawing.Size(64, 21);
-            this.label2.Text = "2";
+            this.label2.Text = "Loop";
             this.grpSearch.Controls.Add(this.label2);
             // 
             // cmbLoop
@@ -121,7 +121,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label4.Name = "label4";
             this.label4.Location = new System.Drawing.Point(296, 52);
             this.label4.Size = new System.Drawing.Size(40, 21);
-            this.label4.Text = "4";
+            this.label4.Text = "Value";
             this.grpSearch.Controls.Add(this.label4);
             // 
             // cmbValue
@@ -163,7 +163,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Location = new System.Drawing.Point(1, 1);
             this.groupBox3.Size = new System.Drawing.Size(520, 115);
-            this.groupBox3.Text = "3";
+            this.groupBox3.Text = "Loops";
             this.pnlLoops.Controls.Add(this.groupBox3);
             // 
             // rdbLoop1

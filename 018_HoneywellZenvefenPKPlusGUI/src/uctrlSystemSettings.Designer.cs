@@ -77,7 +77,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chk4XTM
             // 
             this.chk4XTM.Name = "chk4XTM";
-            this.chk4XTM.Location = new System.Drawing.Point(10, 10);
+            this.chk4XTM.Location = new System.Drawing.Point(10, 245);
             this.chk4XTM.Size = new System.Drawing.Size(150, 21);
             this.chk4XTM.Text = "4 XTM";
             this.chk4XTM.CheckedChanged += new System.EventHandler(this.chk4XTM_CheckedChanged);
@@ -87,7 +87,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkBattCharger
             // 
             this.chkBattCharger.Name = "chkBattCharger";
-            this.chkBattCharger.Location = new System.Drawing.Point(10, 35);
+            this.chkBattCharger.Location = new System.Drawing.Point(10, 320);
             this.chkBattCharger.Size = new System.Drawing.Size(150, 21);
             this.chkBattCharger.Text = "Batt Charger";
             this.chkBattCharger.CheckedChanged += new System.EventHandler(this.chkBattCharger_CheckedChanged);
@@ -97,7 +97,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkCanadianOption
             // 
             this.chkCanadianOption.Name = "chkCanadianOption";
-            this.chkCanadianOption.Location = new System.Drawing.Point(10, 60);
+            this.chkCanadianOption.Location = new System.Drawing.Point(10, 270);
             this.chkCanadianOption.Size = new System.Drawing.Size(150, 21);
             this.chkCanadianOption.Text = "Canadian Option";
             this.chkCanadianOption.CheckedChanged += new System.EventHandler(this.chkCanadianOption_CheckedChanged);
@@ -107,37 +107,37 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkClassA1
             // 
             this.chkClassA1.Name = "chkClassA1";
-            this.chkClassA1.Location = new System.Drawing.Point(10, 85);
-            this.chkClassA1.Size = new System.Drawing.Size(150, 21);
+            this.chkClassA1.Location = new System.Drawing.Point(8, 20);
+            this.chkClassA1.Size = new System.Drawing.Size(110, 21);
             this.chkClassA1.Text = "Class A1";
             this.chkClassA1.CheckedChanged += new System.EventHandler(this.chkClassA1_CheckedChanged);
             this.chkClassA1.Enter += new System.EventHandler(this.chkClassA1_Enter);
-            this.Controls.Add(this.chkClassA1);
+            this.grpAuxSettings.Controls.Add(this.chkClassA1);
             // 
             // chkClassA2
             // 
             this.chkClassA2.Name = "chkClassA2";
-            this.chkClassA2.Location = new System.Drawing.Point(10, 110);
-            this.chkClassA2.Size = new System.Drawing.Size(150, 21);
+            this.chkClassA2.Location = new System.Drawing.Point(8, 45);
+            this.chkClassA2.Size = new System.Drawing.Size(110, 21);
             this.chkClassA2.Text = "Class A2";
             this.chkClassA2.CheckedChanged += new System.EventHandler(this.chkClassA2_CheckedChanged);
             this.chkClassA2.Enter += new System.EventHandler(this.chkClassA2_Enter);
-            this.Controls.Add(this.chkClassA2);
+            this.grpAuxSettings.Controls.Add(this.chkClassA2);
             // 
             // chkClassA3
             // 
             this.chkClassA3.Name = "chkClassA3";
-            this.chkClassA3.Location = new System.Drawing.Point(10, 135);
-            this.chkClassA3.Size = new System.Drawing.Size(150, 21);
+            this.chkClassA3.Location = new System.Drawing.Point(8, 70);
+            this.chkClassA3.Size = new System.Drawing.Size(110, 21);
             this.chkClassA3.Text = "Class A3";
             this.chkClassA3.CheckedChanged += new System.EventHandler(this.chkClassA3_CheckedChanged);
             this.chkClassA3.Enter += new System.EventHandler(this.chkClassA3_Enter);
-            this.Controls.Add(this.chkClassA3);
+            this.grpAuxSettings.Controls.Add(this.chkClassA3);
             // 
             // chkEnableDaylightSavings
             // 
             this.chkEnableDaylightSavings.Name = "chkEnableDaylightSavings";
-            this.chkEnableDaylightSavings.Location = new System.Drawing.Point(10, 160);
+            this.chkEnableDaylightSavings.Location = new System.Drawing.Point(10, 395);
             this.chkEnableDaylightSavings.Size = new System.Drawing.Size(150, 21);
             this.chkEnableDaylightSavings.Text = "Enable Daylight Savings";
             this.chkEnableDaylightSavings.CheckedChanged += new System.EventHandler(this.chkEnableDaylightSavings_CheckedChanged);
@@ -146,9 +146,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkMNSOverride
             // 
             this.chkMNSOverride.Name = "chkMNSOverride";
-            this.chkMNSOverride.Location = new System.Drawing.Point(10, 185);
+            this.chkMNSOverride.Location = new System.Drawing.Point(10, 345);
             this.chkMNSOverride.Size = new System.Drawing.Size(150, 21);
-            this.chkMNSOverride.Text = "MNSOverride";
+            this.chkMNSOverride.Text = "MNS Override";
             this.chkMNSOverride.CheckedChanged += new System.EventHandler(this.chkMNSOverride_CheckedChanged);
             this.chkMNSOverride.Enter += new System.EventHandler(this.chkMNSOverride_Enter);
             this.Controls.Add(this.chkMNSOverride);
@@ -156,16 +156,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkNodeModeEnabled
             // 
             this.chkNodeModeEnabled.Name = "chkNodeModeEnabled";
-            this.chkNodeModeEnabled.Location = new System.Drawing.Point(10, 210);
+            this.chkNodeModeEnabled.Location = new System.Drawing.Point(8, 20);
             this.chkNodeModeEnabled.Size = new System.Drawing.Size(150, 21);
             this.chkNodeModeEnabled.Text = "Node Mode Enabled";
             this.chkNodeModeEnabled.CheckedChanged += new System.EventHandler(this.chkNodeModeEnabled_CheckedChanged);
-            this.Controls.Add(this.chkNodeModeEnabled);
+            this.gbxNodeMode.Controls.Add(this.chkNodeModeEnabled);
             // 
             // chkRemoteSync
             // 
             this.chkRemoteSync.Name = "chkRemoteSync";
-            this.chkRemoteSync.Location = new System.Drawing.Point(10, 235);
+            this.chkRemoteSync.Location = new System.Drawing.Point(10, 370);
             this.chkRemoteSync.Size = new System.Drawing.Size(150, 21);
             this.chkRemoteSync.Text = "Remote Sync";
             this.chkRemoteSync.CheckedChanged += new System.EventHandler(this.chkRemoteSync_CheckedChanged);
@@ -175,37 +175,37 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkResettable1
             // 
             this.chkResettable1.Name = "chkResettable1";
-            this.chkResettable1.Location = new System.Drawing.Point(10, 260);
-            this.chkResettable1.Size = new System.Drawing.Size(150, 21);
+            this.chkResettable1.Location = new System.Drawing.Point(122, 20);
+            this.chkResettable1.Size = new System.Drawing.Size(110, 21);
             this.chkResettable1.Text = "Resettable1";
             this.chkResettable1.CheckedChanged += new System.EventHandler(this.chkResettable1_CheckedChanged);
             this.chkResettable1.Enter += new System.EventHandler(this.chkResettable1_Enter);
-            this.Controls.Add(this.chkResettable1);
+            this.grpAuxSettings.Controls.Add(this.chkResettable1);
             // 
             // chkResettable2
             // 
             this.chkResettable2.Name = "chkResettable2";
-            this.chkResettable2.Location = new System.Drawing.Point(10, 285);
-            this.chkResettable2.Size = new System.Drawing.Size(150, 21);
+            this.chkResettable2.Location = new System.Drawing.Point(122, 45);
+            this.chkResettable2.Size = new System.Drawing.Size(110, 21);
             this.chkResettable2.Text = "Resettable2";
             this.chkResettable2.CheckedChanged += new System.EventHandler(this.chkResettable2_CheckedChanged);
             this.chkResettable2.Enter += new System.EventHandler(this.chkResettable2_Enter);
-            this.Controls.Add(this.chkResettable2);
+            this.grpAuxSettings.Controls.Add(this.chkResettable2);
             // 
             // chkResettable3
             // 
             this.chkResettable3.Name = "chkResettable3";
-            this.chkResettable3.Location = new System.Drawing.Point(10, 310);
-            this.chkResettable3.Size = new System.Drawing.Size(150, 21);
+            this.chkResettable3.Location = new System.Drawing.Point(122, 70);
+            this.chkResettable3.Size = new System.Drawing.Size(110, 21);
             this.chkResettable3.Text = "Resettable3";
             this.chkResettable3.CheckedChanged += new System.EventHandler(this.chkResettable3_CheckedChanged);
             this.chkResettable3.Enter += new System.EventHandler(this.chkResettable3_Enter);
-            this.Controls.Add(this.chkResettable3);
+            this.grpAuxSettings.Controls.Add(this.chkResettable3);
             // 
             // chkWaterFlowSilenceable
             // 
             this.chkWaterFlowSilenceable.Name = "chkWaterFlowSilenceable";
-            this.chkWaterFlowSilenceable.Location = new System.Drawing.Point(10, 335);
+            this.chkWaterFlowSilenceable.Location = new System.Drawing.Point(10, 295);
             this.chkWaterFlowSilenceable.Size = new System.Drawing.Size(150, 21);
             this.chkWaterFlowSilenceable.Text = "Water Flow Silenceable";
             this.chkWaterFlowSilenceable.CheckedChanged += new System.EventHandler(this.chkWaterFlowSilenceable_CheckedChanged);
@@ -214,7 +214,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbControlModuleAutoSilence
             // 
             this.cmbControlModuleAutoSilence.Name = "cmbControlModuleAutoSilence";
-            this.cmbControlModuleAutoSilence.Location = new System.Drawing.Point(10, 360);
+            this.cmbControlModuleAutoSilence.Location = new System.Drawing.Point(170, 160);
             this.cmbControlModuleAutoSilence.Size = new System.Drawing.Size(150, 21);
             this.cmbControlModuleAutoSilence.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbControlModuleAutoSilence.SelectedIndexChanged += new System.EventHandler(this.cmbControlModuleAutoSilence_SelectedIndexChanged);
@@ -223,96 +223,96 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightEndMonth
             // 
             this.cmbDaylightEndMonth.Name = "cmbDaylightEndMonth";
-            this.cmbDaylightEndMonth.Location = new System.Drawing.Point(10, 385);
-            this.cmbDaylightEndMonth.Size = new System.Drawing.Size(150, 21);
+            this.cmbDaylightEndMonth.Location = new System.Drawing.Point(140, 45);
+            this.cmbDaylightEndMonth.Size = new System.Drawing.Size(92, 21);
             this.cmbDaylightEndMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndMonth.Enter += new System.EventHandler(this.cmbDaylightEndMonth_Enter);
             this.cmbDaylightEndMonth.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightEndMonth_SelectedIndexChanged);
-            this.Controls.Add(this.cmbDaylightEndMonth);
+            this.grpDayLightSavings.Controls.Add(this.cmbDaylightEndMonth);
             // 
             // cmbDaylightEndWeek
             // 
             this.cmbDaylightEndWeek.Name = "cmbDaylightEndWeek";
-            this.cmbDaylightEndWeek.Location = new System.Drawing.Point(10, 410);
-            this.cmbDaylightEndWeek.Size = new System.Drawing.Size(150, 21);
+            this.cmbDaylightEndWeek.Location = new System.Drawing.Point(48, 45);
+            this.cmbDaylightEndWeek.Size = new System.Drawing.Size(70, 21);
             this.cmbDaylightEndWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndWeek.Enter += new System.EventHandler(this.cmbDaylightEndWeek_Enter);
             this.cmbDaylightEndWeek.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightEndWeek_SelectedIndexChanged);
-            this.Controls.Add(this.cmbDaylightEndWeek);
+            this.grpDayLightSavings.Controls.Add(this.cmbDaylightEndWeek);
             // 
             // cmbDaylightStartMonth
             // 
             this.cmbDaylightStartMonth.Name = "cmbDaylightStartMonth";
-            this.cmbDaylightStartMonth.Location = new System.Drawing.Point(10, 435);
-            this.cmbDaylightStartMonth.Size = new System.Drawing.Size(150, 21);
+            this.cmbDaylightStartMonth.Location = new System.Drawing.Point(140, 20);
+            this.cmbDaylightStartMonth.Size = new System.Drawing.Size(92, 21);
             this.cmbDaylightStartMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartMonth.Enter += new System.EventHandler(this.cmbDaylightStartMonth_Enter);
             this.cmbDaylightStartMonth.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightStartMonth_SelectedIndexChanged);
-            this.Controls.Add(this.cmbDaylightStartMonth);
+            this.grpDayLightSavings.Controls.Add(this.cmbDaylightStartMonth);
             // 
             // cmbDaylightStartWeek
             // 
             this.cmbDaylightStartWeek.Name = "cmbDaylightStartWeek";
-            this.cmbDaylightStartWeek.Location = new System.Drawing.Point(10, 460);
-            this.cmbDaylightStartWeek.Size = new System.Drawing.Size(150, 21);
+            this.cmbDaylightStartWeek.Location = new System.Drawing.Point(48, 20);
+            this.cmbDaylightStartWeek.Size = new System.Drawing.Size(70, 21);
             this.cmbDaylightStartWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartWeek.Enter += new System.EventHandler(this.cmbDaylightStartWeek_Enter);
             this.cmbDaylightStartWeek.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightStartWeek_SelectedIndexChanged);
-            this.Controls.Add(this.cmbDaylightStartWeek);
+            this.grpDayLightSavings.Controls.Add(this.cmbDaylightStartWeek);
             // 
             // cmbLanguague
             // 
             this.cmbLanguague.Name = "cmbLanguague";
-            this.cmbLanguague.Location = new System.Drawing.Point(10, 485);
+            this.cmbLanguague.Location = new System.Drawing.Point(8, 20);
             this.cmbLanguague.Size = new System.Drawing.Size(150, 21);
             this.cmbLanguague.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLanguague.Enter += new System.EventHandler(this.cmbLanguague_Enter);
             this.cmbLanguague.SelectedIndexChanged += new System.EventHandler(this.cmbLanguague_SelectedIndexChanged);
-            this.Controls.Add(this.cmbLanguague);
+            this.grbLanguage.Controls.Add(this.cmbLanguague);
             // 
             // cmbLoop1Style
             // 
             this.cmbLoop1Style.Name = "cmbLoop1Style";
-            this.cmbLoop1Style.Location = new System.Drawing.Point(10, 510);
-            this.cmbLoop1Style.Size = new System.Drawing.Size(150, 21);
+            this.cmbLoop1Style.Location = new System.Drawing.Point(90, 20);
+            this.cmbLoop1Style.Size = new System.Drawing.Size(130, 21);
             this.cmbLoop1Style.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoop1Style.Enter += new System.EventHandler(this.cmbLoop1Style_Enter);
             this.cmbLoop1Style.SelectedIndexChanged += new System.EventHandler(this.cmbLoop1Style_SelectedIndexChanged);
-            this.Controls.Add(this.cmbLoop1Style);
+            this.groupBox1.Controls.Add(this.cmbLoop1Style);
             // 
             // cmbLoop2Style
             // 
             this.cmbLoop2Style.Name = "cmbLoop2Style";
-            this.cmbLoop2Style.Location = new System.Drawing.Point(10, 535);
-            this.cmbLoop2Style.Size = new System.Drawing.Size(150, 21);
+            this.cmbLoop2Style.Location = new System.Drawing.Point(90, 45);
+            this.cmbLoop2Style.Size = new System.Drawing.Size(130, 21);
             this.cmbLoop2Style.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoop2Style.Enter += new System.EventHandler(this.cmbLoop2Style_Enter);
             this.cmbLoop2Style.SelectedIndexChanged += new System.EventHandler(this.cmbLoop2Style_SelectedIndexChanged);
-            this.Controls.Add(this.cmbLoop2Style);
+            this.groupBox1.Controls.Add(this.cmbLoop2Style);
             // 
             // cmbLoop3Style
             // 
             this.cmbLoop3Style.Name = "cmbLoop3Style";
-            this.cmbLoop3Style.Location = new System.Drawing.Point(10, 560);
-            this.cmbLoop3Style.Size = new System.Drawing.Size(150, 21);
+            this.cmbLoop3Style.Location = new System.Drawing.Point(90, 70);
+            this.cmbLoop3Style.Size = new System.Drawing.Size(130, 21);
             this.cmbLoop3Style.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoop3Style.SelectedIndexChanged += new System.EventHandler(this.cmbLoop3Style_SelectedIndexChanged);
-            this.Controls.Add(this.cmbLoop3Style);
+            this.groupBox1.Controls.Add(this.cmbLoop3Style);
             // 
             // cmbLoopProtocol
             // 
             this.cmbLoopProtocol.Name = "cmbLoopProtocol";
-            this.cmbLoopProtocol.Location = new System.Drawing.Point(10, 585);
+            this.cmbLoopProtocol.Location = new System.Drawing.Point(8, 20);
             this.cmbLoopProtocol.Size = new System.Drawing.Size(150, 21);
             this.cmbLoopProtocol.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLoopProtocol.Enter += new System.EventHandler(this.cmbLoopProtocol_Enter);
             this.cmbLoopProtocol.SelectedIndexChanged += new System.EventHandler(this.cmbLoopProtocol_SelectedIndexChanged);
-            this.Controls.Add(this.cmbLoopProtocol);
+            this.gbxProtocolType.Controls.Add(this.cmbLoopProtocol);
             // 
             // cmbTroubleR
             // 
             this.cmbTroubleR.Name = "cmbTroubleR";
-            this.cmbTroubleR.Location = new System.Drawing.Point(10, 610);
+            this.cmbTroubleR.Location = new System.Drawing.Point(170, 10);
             this.cmbTroubleR.Size = new System.Drawing.Size(150, 21);
             this.cmbTroubleR.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTroubleR.Enter += new System.EventHandler(this.cmbTroubleR_Enter);
@@ -323,14 +323,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gbxProtocolType.Name = "gbxProtocolType";
             this.gbxProtocolType.Location = new System.Drawing.Point(330, 10);
-            this.gbxProtocolType.Size = new System.Drawing.Size(240, 100);
+            this.gbxProtocolType.Size = new System.Drawing.Size(240, 50);
             this.gbxProtocolType.Text = "Protocol Type";
             this.Controls.Add(this.gbxProtocolType);
             // 
             // grpAuxSettings
             // 
             this.grpAuxSettings.Name = "grpAuxSettings";
-            this.grpAuxSettings.Location = new System.Drawing.Point(330, 114);
+            this.grpAuxSettings.Location = new System.Drawing.Point(330, 64);
             this.grpAuxSettings.Size = new System.Drawing.Size(240, 100);
             this.grpAuxSettings.Text = "Aux Settings";
             this.grpAuxSettings.Enter += new System.EventHandler(this.grpAuxSettings_Enter);
@@ -339,7 +339,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpBanner
             // 
             this.grpBanner.Name = "grpBanner";
-            this.grpBanner.Location = new System.Drawing.Point(330, 218);
+            this.grpBanner.Location = new System.Drawing.Point(330, 351);
             this.grpBanner.Size = new System.Drawing.Size(240, 130);
             this.grpBanner.Text = "Banner";
             this.grpBanner.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpBanner_HelpRequested);
@@ -348,8 +348,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpClockFormat
             // 
             this.grpClockFormat.Name = "grpClockFormat";
-            this.grpClockFormat.Location = new System.Drawing.Point(330, 352);
-            this.grpClockFormat.Size = new System.Drawing.Size(240, 100);
+            this.grpClockFormat.Location = new System.Drawing.Point(580, 306);
+            this.grpClockFormat.Size = new System.Drawing.Size(240, 75);
             this.grpClockFormat.Text = "Clock Format";
             this.grpClockFormat.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpClockFormat_HelpRequested);
             this.Controls.Add(this.grpClockFormat);
@@ -357,8 +357,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpDayLightSavings
             // 
             this.grpDayLightSavings.Name = "grpDayLightSavings";
-            this.grpDayLightSavings.Location = new System.Drawing.Point(330, 456);
-            this.grpDayLightSavings.Size = new System.Drawing.Size(240, 100);
+            this.grpDayLightSavings.Location = new System.Drawing.Point(330, 272);
+            this.grpDayLightSavings.Size = new System.Drawing.Size(240, 75);
             this.grpDayLightSavings.Text = "Day Light Savings";
             this.grpDayLightSavings.Enter += new System.EventHandler(this.grpDayLightSavings_Enter);
             this.Controls.Add(this.grpDayLightSavings);
@@ -375,7 +375,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.grpPrinterBaud.Name = "grpPrinterBaud";
             this.grpPrinterBaud.Location = new System.Drawing.Point(580, 119);
-            this.grpPrinterBaud.Size = new System.Drawing.Size(240, 100);
+            this.grpPrinterBaud.Size = new System.Drawing.Size(240, 50);
             this.grpPrinterBaud.Text = "Printer Baud";
             this.grpPrinterBaud.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpPrinterBaud_HelpRequested);
             this.Controls.Add(this.grpPrinterBaud);
@@ -383,72 +383,72 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // label1
             // 
             this.label1.Name = "label1";
-            this.label1.Location = new System.Drawing.Point(170, 485);
+            this.label1.Location = new System.Drawing.Point(10, 10);
             this.label1.Size = new System.Drawing.Size(150, 21);
-            this.label1.Text = "1";
+            this.label1.Text = "Trouble Reminder";
             this.label1.Click += new System.EventHandler(this.label1_Click);
             this.Controls.Add(this.label1);
             // 
             // lblACLoss
             // 
             this.lblACLoss.Name = "lblACLoss";
-            this.lblACLoss.Location = new System.Drawing.Point(170, 510);
+            this.lblACLoss.Location = new System.Drawing.Point(10, 110);
             this.lblACLoss.Size = new System.Drawing.Size(150, 21);
-            this.lblACLoss.Text = "ACLoss";
+            this.lblACLoss.Text = "AC Loss";
             this.Controls.Add(this.lblACLoss);
             // 
             // lblEnd
             // 
             this.lblEnd.Name = "lblEnd";
-            this.lblEnd.Location = new System.Drawing.Point(170, 10);
-            this.lblEnd.Size = new System.Drawing.Size(150, 21);
+            this.lblEnd.Location = new System.Drawing.Point(6, 45);
+            this.lblEnd.Size = new System.Drawing.Size(40, 21);
             this.lblEnd.Text = "End";
-            this.Controls.Add(this.lblEnd);
+            this.grpDayLightSavings.Controls.Add(this.lblEnd);
             // 
             // lblLoop2Style
             // 
             this.lblLoop2Style.Name = "lblLoop2Style";
-            this.lblLoop2Style.Location = new System.Drawing.Point(170, 35);
-            this.lblLoop2Style.Size = new System.Drawing.Size(150, 21);
+            this.lblLoop2Style.Location = new System.Drawing.Point(8, 45);
+            this.lblLoop2Style.Size = new System.Drawing.Size(80, 21);
             this.lblLoop2Style.Text = "Loop2 Style";
-            this.Controls.Add(this.lblLoop2Style);
+            this.groupBox1.Controls.Add(this.lblLoop2Style);
             // 
             // lblOf11
             // 
             this.lblOf11.Name = "lblOf11";
-            this.lblOf11.Location = new System.Drawing.Point(170, 60);
-            this.lblOf11.Size = new System.Drawing.Size(150, 21);
-            this.lblOf11.Text = "Of11";
-            this.Controls.Add(this.lblOf11);
+            this.lblOf11.Location = new System.Drawing.Point(120, 20);
+            this.lblOf11.Size = new System.Drawing.Size(18, 21);
+            this.lblOf11.Text = "of";
+            this.grpDayLightSavings.Controls.Add(this.lblOf11);
             // 
             // lblOf2
             // 
             this.lblOf2.Name = "lblOf2";
-            this.lblOf2.Location = new System.Drawing.Point(170, 85);
-            this.lblOf2.Size = new System.Drawing.Size(150, 21);
-            this.lblOf2.Text = "Of2";
-            this.Controls.Add(this.lblOf2);
+            this.lblOf2.Location = new System.Drawing.Point(120, 45);
+            this.lblOf2.Size = new System.Drawing.Size(18, 21);
+            this.lblOf2.Text = "of";
+            this.grpDayLightSavings.Controls.Add(this.lblOf2);
             // 
             // lblPAS
             // 
             this.lblPAS.Name = "lblPAS";
-            this.lblPAS.Location = new System.Drawing.Point(170, 110);
-            this.lblPAS.Size = new System.Drawing.Size(150, 21);
-            this.lblPAS.Text = "PAS";
+            this.lblPAS.Location = new System.Drawing.Point(275, 35);
+            this.lblPAS.Size = new System.Drawing.Size(30, 21);
+            this.lblPAS.Text = "";
             this.Controls.Add(this.lblPAS);
             // 
             // lblPASDelay
             // 
             this.lblPASDelay.Name = "lblPASDelay";
-            this.lblPASDelay.Location = new System.Drawing.Point(170, 135);
+            this.lblPASDelay.Location = new System.Drawing.Point(10, 35);
             this.lblPASDelay.Size = new System.Drawing.Size(150, 21);
-            this.lblPASDelay.Text = "PASDelay";
+            this.lblPASDelay.Text = "PAS Delay";
             this.Controls.Add(this.lblPASDelay);
             // 
             // lblPreSignal
             // 
             this.lblPreSignal.Name = "lblPreSignal";
-            this.lblPreSignal.Location = new System.Drawing.Point(170, 160);
+            this.lblPreSignal.Location = new System.Drawing.Point(10, 60);
             this.lblPreSignal.Size = new System.Drawing.Size(150, 21);
             this.lblPreSignal.Text = "Pre Signal";
             this.Controls.Add(this.lblPreSignal);
@@ -456,15 +456,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblStart
             // 
             this.lblStart.Name = "lblStart";
-            this.lblStart.Location = new System.Drawing.Point(170, 185);
-            this.lblStart.Size = new System.Drawing.Size(150, 21);
+            this.lblStart.Location = new System.Drawing.Point(6, 20);
+            this.lblStart.Size = new System.Drawing.Size(40, 21);
             this.lblStart.Text = "Start";
-            this.Controls.Add(this.lblStart);
+            this.grpDayLightSavings.Controls.Add(this.lblStart);
             // 
             // lblWaterFlow
             // 
             this.lblWaterFlow.Name = "lblWaterFlow";
-            this.lblWaterFlow.Location = new System.Drawing.Point(170, 210);
+            this.lblWaterFlow.Location = new System.Drawing.Point(10, 85);
             this.lblWaterFlow.Size = new System.Drawing.Size(150, 21);
             this.lblWaterFlow.Text = "Water Flow";
             this.Controls.Add(this.lblWaterFlow);
@@ -472,17 +472,17 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lbldleaytimer
             // 
             this.lbldleaytimer.Name = "lbldleaytimer";
-            this.lbldleaytimer.Location = new System.Drawing.Point(170, 235);
+            this.lbldleaytimer.Location = new System.Drawing.Point(10, 135);
             this.lbldleaytimer.Size = new System.Drawing.Size(150, 21);
-            this.lbldleaytimer.Text = "dleaytimer";
+            this.lbldleaytimer.Text = "Delay Timer";
             this.Controls.Add(this.lbldleaytimer);
             // 
             // lbldleaytimervalue
             // 
             this.lbldleaytimervalue.Name = "lbldleaytimervalue";
-            this.lbldleaytimervalue.Location = new System.Drawing.Point(170, 260);
-            this.lbldleaytimervalue.Size = new System.Drawing.Size(150, 21);
-            this.lbldleaytimervalue.Text = "dleaytimervalue";
+            this.lbldleaytimervalue.Location = new System.Drawing.Point(275, 135);
+            this.lbldleaytimervalue.Size = new System.Drawing.Size(50, 21);
+            this.lbldleaytimervalue.Text = "(0-180)";
             this.Controls.Add(this.lbldleaytimervalue);
             // 
             // rdb12Hour
@@ -559,8 +559,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtAcLossDelay
             // 
             this.txtAcLossDelay.Name = "txtAcLossDelay";
-            this.txtAcLossDelay.Location = new System.Drawing.Point(170, 285);
-            this.txtAcLossDelay.Size = new System.Drawing.Size(150, 21);
+            this.txtAcLossDelay.Location = new System.Drawing.Point(170, 110);
+            this.txtAcLossDelay.Size = new System.Drawing.Size(100, 21);
             this.txtAcLossDelay.Leave += new System.EventHandler(this.txtAcLossDelay_Leave);
             this.Controls.Add(this.txtAcLossDelay);
             // 
@@ -583,8 +583,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtDelayTimer
             // 
             this.txtDelayTimer.Name = "txtDelayTimer";
-            this.txtDelayTimer.Location = new System.Drawing.Point(170, 310);
-            this.txtDelayTimer.Size = new System.Drawing.Size(150, 21);
+            this.txtDelayTimer.Location = new System.Drawing.Point(170, 135);
+            this.txtDelayTimer.Size = new System.Drawing.Size(100, 21);
             this.txtDelayTimer.Enter += new System.EventHandler(this.txtDelayTimer_Enter);
             this.txtDelayTimer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDelayTimer_KeyPress);
             this.txtDelayTimer.Leave += new System.EventHandler(this.txtDelayTimer_Leave);
@@ -593,18 +593,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNodeAddress
             // 
             this.txtNodeAddress.Name = "txtNodeAddress";
-            this.txtNodeAddress.Location = new System.Drawing.Point(170, 335);
-            this.txtNodeAddress.Size = new System.Drawing.Size(150, 21);
+            this.txtNodeAddress.Location = new System.Drawing.Point(8, 45);
+            this.txtNodeAddress.Size = new System.Drawing.Size(100, 21);
             this.txtNodeAddress.Click += new System.EventHandler(this.txtNodeAddress_Click);
             this.txtNodeAddress.Leave += new System.EventHandler(this.txtNodeAddress_Leave);
             this.txtNodeAddress.TextChanged += new System.EventHandler(this.txtNodeAddress_TextChanged);
-            this.Controls.Add(this.txtNodeAddress);
+            this.gbxNodeMode.Controls.Add(this.txtNodeAddress);
             // 
             // txtPAS
             // 
             this.txtPAS.Name = "txtPAS";
-            this.txtPAS.Location = new System.Drawing.Point(170, 360);
-            this.txtPAS.Size = new System.Drawing.Size(150, 21);
+            this.txtPAS.Location = new System.Drawing.Point(170, 35);
+            this.txtPAS.Size = new System.Drawing.Size(100, 21);
             this.txtPAS.Leave += new System.EventHandler(this.txtPAS_Leave);
             this.txtPAS.TextChanged += new System.EventHandler(this.txtPAS_TextChanged);
             this.Controls.Add(this.txtPAS);
@@ -612,16 +612,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtPreSignal
             // 
             this.txtPreSignal.Name = "txtPreSignal";
-            this.txtPreSignal.Location = new System.Drawing.Point(170, 385);
-            this.txtPreSignal.Size = new System.Drawing.Size(150, 21);
+            this.txtPreSignal.Location = new System.Drawing.Point(170, 60);
+            this.txtPreSignal.Size = new System.Drawing.Size(100, 21);
             this.txtPreSignal.Leave += new System.EventHandler(this.txtPreSignal_Leave);
             this.Controls.Add(this.txtPreSignal);
             // 
             // txtSuiteResoundTimer
             // 
             this.txtSuiteResoundTimer.Name = "txtSuiteResoundTimer";
-            this.txtSuiteResoundTimer.Location = new System.Drawing.Point(170, 410);
-            this.txtSuiteResoundTimer.Size = new System.Drawing.Size(150, 21);
+            this.txtSuiteResoundTimer.Location = new System.Drawing.Point(170, 210);
+            this.txtSuiteResoundTimer.Size = new System.Drawing.Size(100, 21);
             this.txtSuiteResoundTimer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSuiteResoundTimer_KeyPress);
             this.txtSuiteResoundTimer.Leave += new System.EventHandler(this.txtSuiteResoundTimer_Leave);
             this.Controls.Add(this.txtSuiteResoundTimer);
@@ -629,8 +629,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtSuiteSilenceTimer
             // 
             this.txtSuiteSilenceTimer.Name = "txtSuiteSilenceTimer";
-            this.txtSuiteSilenceTimer.Location = new System.Drawing.Point(170, 435);
-            this.txtSuiteSilenceTimer.Size = new System.Drawing.Size(150, 21);
+            this.txtSuiteSilenceTimer.Location = new System.Drawing.Point(170, 185);
+            this.txtSuiteSilenceTimer.Size = new System.Drawing.Size(100, 21);
             this.txtSuiteSilenceTimer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSuiteSilenceTimer_KeyPress);
             this.txtSuiteSilenceTimer.Leave += new System.EventHandler(this.txtSuiteSilenceTimer_Leave);
             this.Controls.Add(this.txtSuiteSilenceTimer);
@@ -638,25 +638,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtWaterFlowRetardTimer
             // 
             this.txtWaterFlowRetardTimer.Name = "txtWaterFlowRetardTimer";
-            this.txtWaterFlowRetardTimer.Location = new System.Drawing.Point(170, 460);
-            this.txtWaterFlowRetardTimer.Size = new System.Drawing.Size(150, 21);
+            this.txtWaterFlowRetardTimer.Location = new System.Drawing.Point(170, 85);
+            this.txtWaterFlowRetardTimer.Size = new System.Drawing.Size(100, 21);
             this.txtWaterFlowRetardTimer.Leave += new System.EventHandler(this.txtWaterFlowRetardTimer_Leave);
             this.Controls.Add(this.txtWaterFlowRetardTimer);
             // 
             // groupBox1
             // 
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Location = new System.Drawing.Point(580, 223);
+            this.groupBox1.Location = new System.Drawing.Point(330, 168);
             this.groupBox1.Size = new System.Drawing.Size(240, 100);
-            this.groupBox1.Text = "1";
+            this.groupBox1.Text = "Loop Style";
             this.groupBox1.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.groupBox1_HelpRequested);
             this.Controls.Add(this.groupBox1);
             // 
             // gbxNodeMode
             // 
             this.gbxNodeMode.Name = "gbxNodeMode";
-            this.gbxNodeMode.Location = new System.Drawing.Point(580, 327);
-            this.gbxNodeMode.Size = new System.Drawing.Size(240, 100);
+            this.gbxNodeMode.Location = new System.Drawing.Point(580, 173);
+            this.gbxNodeMode.Size = new System.Drawing.Size(240, 75);
             this.gbxNodeMode.Text = "Node Mode";
             this.gbxNodeMode.Enter += new System.EventHandler(this.gbxNodeMode_Enter);
             this.gbxNodeMode.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxNodeMode_HelpRequested);
@@ -665,9 +665,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grbLanguage
             // 
             this.grbLanguage.Name = "grbLanguage";
-            this.grbLanguage.Location = new System.Drawing.Point(580, 431);
-            this.grbLanguage.Size = new System.Drawing.Size(240, 100);
-            this.grbLanguage.Text = "grb Language";
+            this.grbLanguage.Location = new System.Drawing.Point(580, 252);
+            this.grbLanguage.Size = new System.Drawing.Size(240, 50);
+            this.grbLanguage.Text = "Language";
             this.grbLanguage.Enter += new System.EventHandler(this.grbLanguage_Enter);
             this.Controls.Add(this.grbLanguage);
             // 

@@ -94,7 +94,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Location = new System.Drawing.Point(8, 8);
             this.groupBox1.Size = new System.Drawing.Size(300, 230);
-            this.groupBox1.Text = "1";
+            this.groupBox1.Text = "Power Supplies";
             this.panel1.Controls.Add(this.groupBox1);
             // 
             // label1
@@ -102,7 +102,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label1.Name = "label1";
             this.label1.Location = new System.Drawing.Point(8, 20);
             this.label1.Size = new System.Drawing.Size(150, 21);
-            this.label1.Text = "1";
+            this.label1.Text = "Charger";
             this.groupBox1.Controls.Add(this.label1);
             // 
             // txtCharger
@@ -117,7 +117,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label2.Name = "label2";
             this.label2.Location = new System.Drawing.Point(8, 70);
             this.label2.Size = new System.Drawing.Size(150, 21);
-            this.label2.Text = "2";
+            this.label2.Text = "Resettable Power";
             this.groupBox1.Controls.Add(this.label2);
             // 
             // txtResettablePower
@@ -132,7 +132,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label3.Name = "label3";
             this.label3.Location = new System.Drawing.Point(8, 120);
             this.label3.Size = new System.Drawing.Size(150, 21);
-            this.label3.Text = "3";
+            this.label3.Text = "Non Resettable Power";
             this.groupBox1.Controls.Add(this.label3);
             // 
             // txtNonResettablePower
@@ -147,7 +147,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label4.Name = "label4";
             this.label4.Location = new System.Drawing.Point(8, 170);
             this.label4.Size = new System.Drawing.Size(150, 21);
-            this.label4.Text = "4";
+            this.label4.Text = "Battery";
             this.groupBox1.Controls.Add(this.label4);
             // 
             // txtBattery
@@ -162,7 +162,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Location = new System.Drawing.Point(316, 8);
             this.groupBox2.Size = new System.Drawing.Size(330, 250);
-            this.groupBox2.Text = "2";
+            this.groupBox2.Text = "NAC Outputs";
             this.panel1.Controls.Add(this.groupBox2);
             // 
             // label5
@@ -170,7 +170,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label5.Name = "label5";
             this.label5.Location = new System.Drawing.Point(8, 20);
             this.label5.Size = new System.Drawing.Size(150, 21);
-            this.label5.Text = "5";
+            this.label5.Text = "NAC 1";
             this.groupBox2.Controls.Add(this.label5);
             // 
             // txtNAC1
@@ -185,7 +185,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label6.Name = "label6";
             this.label6.Location = new System.Drawing.Point(8, 70);
             this.label6.Size = new System.Drawing.Size(150, 21);
-            this.label6.Text = "6";
+            this.label6.Text = "NAC 2";
             this.groupBox2.Controls.Add(this.label6);
             // 
             // txtNAC2
@@ -200,7 +200,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label7.Name = "label7";
             this.label7.Location = new System.Drawing.Point(8, 120);
             this.label7.Size = new System.Drawing.Size(150, 21);
-            this.label7.Text = "7";
+            this.label7.Text = "NAC 3";
             this.groupBox2.Controls.Add(this.label7);
             // 
             // txtNAC3
@@ -215,7 +215,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label8.Name = "label8";
             this.label8.Location = new System.Drawing.Point(8, 170);
             this.label8.Size = new System.Drawing.Size(150, 21);
-            this.label8.Text = "8";
+            this.label8.Text = "NAC 4";
             this.groupBox2.Controls.Add(this.label8);
             // 
             // txtNAC4
@@ -230,7 +230,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label9.Name = "label9";
             this.label9.Location = new System.Drawing.Point(168, 20);
             this.label9.Size = new System.Drawing.Size(100, 21);
-            this.label9.Text = "9";
+            this.label9.Text = "NAC 1 Status";
             this.groupBox2.Controls.Add(this.label9);
             // 
             // txtNac1Status
@@ -245,7 +245,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label10.Name = "label10";
             this.label10.Location = new System.Drawing.Point(168, 70);
             this.label10.Size = new System.Drawing.Size(100, 21);
-            this.label10.Text = "10";
+            this.label10.Text = "NAC 2 Status";
             this.groupBox2.Controls.Add(this.label10);
             // 
             // txtNac2Status
@@ -260,7 +260,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label11.Name = "label11";
             this.label11.Location = new System.Drawing.Point(168, 120);
             this.label11.Size = new System.Drawing.Size(100, 21);
-            this.label11.Text = "11";
+            this.label11.Text = "NAC 3 Status";
             this.groupBox2.Controls.Add(this.label11);
             // 
             // txtNac3Status
@@ -275,7 +275,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label12.Name = "label12";
             this.label12.Location = new System.Drawing.Point(168, 170);
             this.label12.Size = new System.Drawing.Size(100, 21);
-            this.label12.Text = "12";
+            this.label12.Text = "NAC 4 Status";
             this.groupBox2.Controls.Add(this.label12);
             // 
             // txtNac4Status
@@ -290,7 +290,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Location = new System.Drawing.Point(344, 264);
             this.groupBox3.Size = new System.Drawing.Size(300, 134);
-            this.groupBox3.Text = "3";
+            this.groupBox3.Text = "System Troubles";
             this.panel1.Controls.Add(this.groupBox3);
             // 
             // lstSystemTroubles
@@ -305,7 +305,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Location = new System.Drawing.Point(8, 264);
             this.groupBox4.Size = new System.Drawing.Size(330, 180);
-            this.groupBox4.Text = "4";
+            this.groupBox4.Text = "Panel LEDs";
             this.panel1.Controls.Add(this.groupBox4);
             // 
             // btnFireAlarm
@@ -337,7 +337,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.btnCommunication.Name = "btnCommunication";
             this.btnCommunication.Location = new System.Drawing.Point(8, 95);
             this.btnCommunication.Size = new System.Drawing.Size(140, 21);
-            this.btnCommunication.Text = "Communication";
+            this.btnCommunication.Text = "Alarm Silenced";
             this.groupBox4.Controls.Add(this.btnCommunication);
             // 
             // btnBattery
@@ -377,7 +377,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label13.Name = "label13";
             this.label13.Location = new System.Drawing.Point(670, 10);
             this.label13.Size = new System.Drawing.Size(150, 21);
-            this.label13.Text = "13";
+            this.label13.Text = "";
             this.Controls.Add(this.label13);
             // 
             // label14
@@ -385,7 +385,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label14.Name = "label14";
             this.label14.Location = new System.Drawing.Point(670, 35);
             this.label14.Size = new System.Drawing.Size(150, 21);
-            this.label14.Text = "14";
+            this.label14.Text = "";
             this.Controls.Add(this.label14);
             // 
             // label15
@@ -393,7 +393,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label15.Name = "label15";
             this.label15.Location = new System.Drawing.Point(670, 60);
             this.label15.Size = new System.Drawing.Size(150, 21);
-            this.label15.Text = "15";
+            this.label15.Text = "";
             this.Controls.Add(this.label15);
             // 
             // label16
@@ -401,7 +401,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label16.Name = "label16";
             this.label16.Location = new System.Drawing.Point(670, 85);
             this.label16.Size = new System.Drawing.Size(150, 21);
-            this.label16.Text = "16";
+            this.label16.Text = "";
             this.Controls.Add(this.label16);
             // 
             // label17
@@ -409,7 +409,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label17.Name = "label17";
             this.label17.Location = new System.Drawing.Point(670, 110);
             this.label17.Size = new System.Drawing.Size(150, 21);
-            this.label17.Text = "17";
+            this.label17.Text = "";
             this.Controls.Add(this.label17);
             // 
             // label18
@@ -417,7 +417,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label18.Name = "label18";
             this.label18.Location = new System.Drawing.Point(670, 135);
             this.label18.Size = new System.Drawing.Size(150, 21);
-            this.label18.Text = "18";
+            this.label18.Text = "";
             this.Controls.Add(this.label18);
             // 
             // label19
@@ -425,7 +425,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label19.Name = "label19";
             this.label19.Location = new System.Drawing.Point(670, 160);
             this.label19.Size = new System.Drawing.Size(150, 21);
-            this.label19.Text = "19";
+            this.label19.Text = "";
             this.Controls.Add(this.label19);
             // 
             // label20
@@ -433,7 +433,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label20.Name = "label20";
             this.label20.Location = new System.Drawing.Point(670, 185);
             this.label20.Size = new System.Drawing.Size(150, 21);
-            this.label20.Text = "20";
+            this.label20.Text = "";
             this.Controls.Add(this.label20);
             // 
             // label21
@@ -441,7 +441,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label21.Name = "label21";
             this.label21.Location = new System.Drawing.Point(670, 210);
             this.label21.Size = new System.Drawing.Size(150, 21);
-            this.label21.Text = "21";
+            this.label21.Text = "";
             this.Controls.Add(this.label21);
             // 
             // label22
@@ -449,7 +449,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label22.Name = "label22";
             this.label22.Location = new System.Drawing.Point(670, 235);
             this.label22.Size = new System.Drawing.Size(150, 21);
-            this.label22.Text = "22";
+            this.label22.Text = "";
             this.Controls.Add(this.label22);
             // 
             // label23
@@ -457,7 +457,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label23.Name = "label23";
             this.label23.Location = new System.Drawing.Point(670, 260);
             this.label23.Size = new System.Drawing.Size(150, 21);
-            this.label23.Text = "23";
+            this.label23.Text = "";
             this.Controls.Add(this.label23);
             // 
             // label24
@@ -465,7 +465,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label24.Name = "label24";
             this.label24.Location = new System.Drawing.Point(670, 285);
             this.label24.Size = new System.Drawing.Size(150, 21);
-            this.label24.Text = "24";
+            this.label24.Text = "";
             this.Controls.Add(this.label24);
             // 
             // label25
@@ -473,7 +473,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.label25.Name = "label25";
             this.label25.Location = new System.Drawing.Point(670, 310);
             this.label25.Size = new System.Drawing.Size(150, 21);
-            this.label25.Text = "25";
+            this.label25.Text = "";
             this.Controls.Add(this.label25);
             // 
             // lblPiezo
@@ -497,7 +497,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Location = new System.Drawing.Point(8, 450);
             this.groupBox5.Size = new System.Drawing.Size(320, 135);
-            this.groupBox5.Text = "5";
+            this.groupBox5.Text = "Point Status";
             this.panel1.Controls.Add(this.groupBox5);
             // 
             // lstPointStatus
@@ -563,7 +563,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.button3.Name = "button3";
             this.button3.Location = new System.Drawing.Point(670, 335);
             this.button3.Size = new System.Drawing.Size(150, 21);
-            this.button3.Text = "3";
+            this.button3.Text = "";
             this.Controls.Add(this.button3);
             // 
             // uctrlTroubleshootData

@@ -136,6 +136,43 @@ namespace Tests
             }
         }
 
+        // Rule: the ANN printer's boxes lie on the ANN-BUS Option page, and each page button on the page it
+        // leads from: shown by its page's button (scrolled to the end), a click at its centre reaches it.
+        [Fact]
+        public void ConfigurationScreen_AnnPrinterBoxesAndPageButtons_ReachedOnTheirPages()
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            MethodInfo mthAnswering = typeof(PanelConfigurationTests).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typeof(PanelConfigurationTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            try
+            {
+                // The central station pages open once DACT is enabled.
+                ((ComboBox)objScreen.Controls.Find("cbxDACTEnable", true)[0]).SelectedItem = "Enable";
+                foreach (string[] arrPage in new[] { new[] { "btnANNBUSOption", "panANNBUSOption", "cbxPortType", "cbxDatabits", "cbxBaudRate", "cbxParaity", "cbxStopBits", "tbxOfflineTimer" },
+                    new[] { "btnDACT", "panDACT", "button3" }, new[] { "btnSecondary", "panSecondaryCentralStation", "button7", "button4" },
+                    new[] { "btnSecondaryEvent", "panSecondaryEventRemaining", "button1" } })
+                {
+                    ((Button)objScreen.Controls.Find(arrPage[0], true)[0]).PerformClick();
+                    Panel panPage = (Panel)objScreen.Controls.Find(arrPage[1], true)[0];
+                    if (panPage.VerticalScroll.Visible)
+                        panPage.VerticalScroll.Value = panPage.VerticalScroll.Maximum - panPage.VerticalScroll.LargeChange + 1;
+                    Application.DoEvents();
+                    foreach (string strTarget in arrPage.Skip(2))
+                    {
+                        Control ctlTarget = objScreen.Controls.Find(strTarget, true)[0];
+                        Control ctlHit = Ui.ControlAtCentre(objScreen, ctlTarget, GetChildAtPointSkip.Invisible);
+                        Assert.True(ctlHit == ctlTarget, strTarget + " on " + arrPage[1] + " lies under " + ctlHit.Name);
+                    }
+                }
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

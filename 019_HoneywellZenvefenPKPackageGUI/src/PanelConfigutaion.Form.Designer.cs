@@ -618,30 +618,18 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnNextOnIpOp.Size = new System.Drawing.Size(150, 23);
             this.panInputOutput.Location = new System.Drawing.Point(230, 85);
             this.panInputOutput.Size = new System.Drawing.Size(780, 500);
-            this.cbxPortType.Location = new System.Drawing.Point(5, 5);
-            this.cbxPortType.Size = new System.Drawing.Size(150, 21);
-            this.cbxDatabits.Location = new System.Drawing.Point(161, 5);
-            this.cbxDatabits.Size = new System.Drawing.Size(150, 21);
-            this.cbxBaudRate.Location = new System.Drawing.Point(317, 5);
-            this.cbxBaudRate.Size = new System.Drawing.Size(150, 21);
-            this.cbxParaity.Location = new System.Drawing.Point(473, 5);
-            this.cbxParaity.Size = new System.Drawing.Size(150, 21);
-            this.cbxStopBits.Location = new System.Drawing.Point(5, 30);
-            this.cbxStopBits.Size = new System.Drawing.Size(150, 21);
-            this.tbxNoOfRingsOnService.Location = new System.Drawing.Point(161, 30);
+            this.tbxNoOfRingsOnService.Location = new System.Drawing.Point(5, 5);
             this.tbxNoOfRingsOnService.Size = new System.Drawing.Size(150, 20);
             this.radLockYec.Location = new System.Drawing.Point(5, 18);
             this.radLockYec.Size = new System.Drawing.Size(150, 20);
             this.radLockNo.Location = new System.Drawing.Point(161, 18);
             this.radLockNo.Size = new System.Drawing.Size(150, 20);
-            this.gbxLockEnable.Location = new System.Drawing.Point(5, 55);
+            this.gbxLockEnable.Location = new System.Drawing.Point(5, 30);
             this.gbxLockEnable.Size = new System.Drawing.Size(770, 47);
-            this.btnPreviousOnServiceTerminal.Location = new System.Drawing.Point(5, 107);
+            this.btnPreviousOnServiceTerminal.Location = new System.Drawing.Point(5, 82);
             this.btnPreviousOnServiceTerminal.Size = new System.Drawing.Size(150, 23);
-            this.btnNextOnServiceTerminal.Location = new System.Drawing.Point(161, 107);
+            this.btnNextOnServiceTerminal.Location = new System.Drawing.Point(161, 82);
             this.btnNextOnServiceTerminal.Size = new System.Drawing.Size(150, 23);
-            this.button1.Location = new System.Drawing.Point(317, 107);
-            this.button1.Size = new System.Drawing.Size(150, 23);
             this.panServiceTerminal.Location = new System.Drawing.Point(230, 85);
             this.panServiceTerminal.Size = new System.Drawing.Size(780, 500);
             this.lblLastScreen.Location = new System.Drawing.Point(5, 5);
@@ -670,32 +658,30 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.chkbx_Enable_OnSyatemSettings.Size = new System.Drawing.Size(150, 20);
             this.gbxDayLightSystem.Location = new System.Drawing.Point(5, 131);
             this.gbxDayLightSystem.Size = new System.Drawing.Size(770, 72);
-            this.lblPASDelaySysSettings.Location = new System.Drawing.Point(5, 18);
+            this.lblPASDelaySysSettings.Location = new System.Drawing.Point(5, 20);
             this.lblPASDelaySysSettings.Size = new System.Drawing.Size(200, 18);
-            this.lblPasdelay.Location = new System.Drawing.Point(211, 18);
-            this.lblPasdelay.Size = new System.Drawing.Size(200, 18);
-            this.label2.Location = new System.Drawing.Point(417, 18);
-            this.label2.Size = new System.Drawing.Size(200, 18);
-            this.label3.Location = new System.Drawing.Point(5, 40);
-            this.label3.Size = new System.Drawing.Size(200, 18);
-            this.label4.Location = new System.Drawing.Point(211, 40);
-            this.label4.Size = new System.Drawing.Size(200, 18);
-            this.lblPreSignalSysSettings.Location = new System.Drawing.Point(417, 40);
-            this.lblPreSignalSysSettings.Size = new System.Drawing.Size(200, 18);
-            this.lblWaterRetardFlowSysSettings.Location = new System.Drawing.Point(5, 62);
-            this.lblWaterRetardFlowSysSettings.Size = new System.Drawing.Size(200, 18);
-            this.lblACLossSysSettings.Location = new System.Drawing.Point(211, 62);
-            this.lblACLossSysSettings.Size = new System.Drawing.Size(200, 18);
-            this.tbxOfflineTimer.Location = new System.Drawing.Point(417, 62);
-            this.tbxOfflineTimer.Size = new System.Drawing.Size(150, 20);
-            this.tbxPassDelaySystemSetup.Location = new System.Drawing.Point(573, 62);
+            this.tbxPassDelaySystemSetup.Location = new System.Drawing.Point(211, 18);
             this.tbxPassDelaySystemSetup.Size = new System.Drawing.Size(150, 20);
-            this.tbxPreSystem.Location = new System.Drawing.Point(5, 86);
+            this.lblPasdelay.Location = new System.Drawing.Point(367, 20);
+            this.lblPasdelay.Size = new System.Drawing.Size(100, 18);
+            this.lblPreSignalSysSettings.Location = new System.Drawing.Point(5, 44);
+            this.lblPreSignalSysSettings.Size = new System.Drawing.Size(200, 18);
+            this.tbxPreSystem.Location = new System.Drawing.Point(211, 42);
             this.tbxPreSystem.Size = new System.Drawing.Size(150, 20);
-            this.tbxWaterFlowSystem.Location = new System.Drawing.Point(161, 86);
+            this.label2.Location = new System.Drawing.Point(367, 44);
+            this.label2.Size = new System.Drawing.Size(100, 18);
+            this.lblWaterRetardFlowSysSettings.Location = new System.Drawing.Point(5, 68);
+            this.lblWaterRetardFlowSysSettings.Size = new System.Drawing.Size(200, 18);
+            this.tbxWaterFlowSystem.Location = new System.Drawing.Point(211, 66);
             this.tbxWaterFlowSystem.Size = new System.Drawing.Size(150, 20);
-            this.tbxACLossSystem.Location = new System.Drawing.Point(317, 86);
+            this.label3.Location = new System.Drawing.Point(367, 68);
+            this.label3.Size = new System.Drawing.Size(100, 18);
+            this.lblACLossSysSettings.Location = new System.Drawing.Point(5, 92);
+            this.lblACLossSysSettings.Size = new System.Drawing.Size(200, 18);
+            this.tbxACLossSystem.Location = new System.Drawing.Point(211, 90);
             this.tbxACLossSystem.Size = new System.Drawing.Size(150, 20);
+            this.label4.Location = new System.Drawing.Point(367, 92);
+            this.label4.Size = new System.Drawing.Size(100, 18);
             this.gbxTimerSystem.Location = new System.Drawing.Point(5, 208);
             this.gbxTimerSystem.Size = new System.Drawing.Size(770, 115);
             this.cbxAllCallZone.Location = new System.Drawing.Point(5, 18);
@@ -770,8 +756,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radRotarySecondary.Size = new System.Drawing.Size(150, 20);
             this.gbxPhoneLine2.Location = new System.Drawing.Point(5, 83);
             this.gbxPhoneLine2.Size = new System.Drawing.Size(770, 47);
-            this.button3.Location = new System.Drawing.Point(5, 135);
-            this.button3.Size = new System.Drawing.Size(150, 23);
+            this.button7.Location = new System.Drawing.Point(5, 135);
+            this.button7.Size = new System.Drawing.Size(150, 23);
+            this.button4.Location = new System.Drawing.Point(161, 135);
+            this.button4.Size = new System.Drawing.Size(150, 23);
             this.panSecondaryCentralStation.Location = new System.Drawing.Point(230, 85);
             this.panSecondaryCentralStation.Size = new System.Drawing.Size(780, 500);
             this.gridNacEventsSecondary.Location = new System.Drawing.Point(5, 18);
@@ -792,8 +780,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gbxSecondaryZonesEventsCode.Size = new System.Drawing.Size(770, 178);
             this.lblOnSecondaryEvents.Location = new System.Drawing.Point(5, 737);
             this.lblOnSecondaryEvents.Size = new System.Drawing.Size(200, 18);
-            this.button4.Location = new System.Drawing.Point(211, 737);
-            this.button4.Size = new System.Drawing.Size(150, 23);
+            this.button1.Location = new System.Drawing.Point(211, 737);
+            this.button1.Size = new System.Drawing.Size(150, 23);
             this.panSecondaryEventRemaining.Location = new System.Drawing.Point(230, 85);
             this.panSecondaryEventRemaining.Size = new System.Drawing.Size(780, 500);
             this.lblCommFormatPrim.Location = new System.Drawing.Point(5, 18);
@@ -864,10 +852,22 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridAnnRelay.Size = new System.Drawing.Size(760, 150);
             this.gbxANNRelay.Location = new System.Drawing.Point(5, 55);
             this.gbxANNRelay.Size = new System.Drawing.Size(770, 178);
-            this.cbxPrinterSupervision.Location = new System.Drawing.Point(5, 18);
+            this.cbxPortType.Location = new System.Drawing.Point(5, 18);
+            this.cbxPortType.Size = new System.Drawing.Size(150, 21);
+            this.cbxPrinterSupervision.Location = new System.Drawing.Point(161, 18);
             this.cbxPrinterSupervision.Size = new System.Drawing.Size(150, 21);
+            this.tbxOfflineTimer.Location = new System.Drawing.Point(317, 18);
+            this.tbxOfflineTimer.Size = new System.Drawing.Size(150, 20);
+            this.cbxBaudRate.Location = new System.Drawing.Point(5, 45);
+            this.cbxBaudRate.Size = new System.Drawing.Size(150, 21);
+            this.cbxDatabits.Location = new System.Drawing.Point(161, 45);
+            this.cbxDatabits.Size = new System.Drawing.Size(150, 21);
+            this.cbxParaity.Location = new System.Drawing.Point(317, 45);
+            this.cbxParaity.Size = new System.Drawing.Size(150, 21);
+            this.cbxStopBits.Location = new System.Drawing.Point(473, 45);
+            this.cbxStopBits.Size = new System.Drawing.Size(150, 21);
             this.gbxANNPrinter.Location = new System.Drawing.Point(5, 238);
-            this.gbxANNPrinter.Size = new System.Drawing.Size(770, 48);
+            this.gbxANNPrinter.Size = new System.Drawing.Size(770, 75);
             this.radAckYes.Location = new System.Drawing.Point(5, 5);
             this.radAckYes.Size = new System.Drawing.Size(150, 20);
             this.radAckNo.Location = new System.Drawing.Point(161, 5);
@@ -892,23 +892,23 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radDrillNo.Size = new System.Drawing.Size(150, 20);
             this.panDrillEnable.Location = new System.Drawing.Point(5, 153);
             this.panDrillEnable.Size = new System.Drawing.Size(760, 40);
-            this.gbxANN80Module.Location = new System.Drawing.Point(5, 291);
+            this.gbxANN80Module.Location = new System.Drawing.Point(5, 318);
             this.gbxANN80Module.Size = new System.Drawing.Size(770, 203);
             this.lblLEDPiezoYes.Location = new System.Drawing.Point(5, 18);
             this.lblLEDPiezoYes.Size = new System.Drawing.Size(150, 20);
             this.lblLEDPiezoNo.Location = new System.Drawing.Point(161, 18);
             this.lblLEDPiezoNo.Size = new System.Drawing.Size(150, 20);
-            this.gbxAnnLedEnable.Location = new System.Drawing.Point(5, 499);
+            this.gbxAnnLedEnable.Location = new System.Drawing.Point(5, 526);
             this.gbxAnnLedEnable.Size = new System.Drawing.Size(770, 47);
             this.radPiezoYes.Location = new System.Drawing.Point(5, 18);
             this.radPiezoYes.Size = new System.Drawing.Size(150, 20);
             this.radPiezoNo.Location = new System.Drawing.Point(161, 18);
             this.radPiezoNo.Size = new System.Drawing.Size(150, 20);
-            this.gbxPiezoEnable.Location = new System.Drawing.Point(5, 551);
+            this.gbxPiezoEnable.Location = new System.Drawing.Point(5, 578);
             this.gbxPiezoEnable.Size = new System.Drawing.Size(770, 47);
-            this.button5.Location = new System.Drawing.Point(5, 603);
+            this.button5.Location = new System.Drawing.Point(5, 630);
             this.button5.Size = new System.Drawing.Size(150, 23);
-            this.btnPreviousOnAnnBusOption.Location = new System.Drawing.Point(161, 603);
+            this.btnPreviousOnAnnBusOption.Location = new System.Drawing.Point(161, 630);
             this.btnPreviousOnAnnBusOption.Size = new System.Drawing.Size(150, 23);
             this.panANNBUSOption.Location = new System.Drawing.Point(230, 85);
             this.panANNBUSOption.Size = new System.Drawing.Size(780, 500);
@@ -920,6 +920,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radPhoneLineDisable.Size = new System.Drawing.Size(150, 20);
             this.btnNextOnDACT.Location = new System.Drawing.Point(473, 5);
             this.btnNextOnDACT.Size = new System.Drawing.Size(150, 23);
+            this.button3.Location = new System.Drawing.Point(5, 32);
+            this.button3.Size = new System.Drawing.Size(150, 23);
             this.panDACT.Location = new System.Drawing.Point(230, 85);
             this.panDACT.Size = new System.Drawing.Size(780, 500);
             this.cbxBackupCentral.Location = new System.Drawing.Point(5, 5);
@@ -960,8 +962,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnPreviousOnRemaingPrimary.Size = new System.Drawing.Size(150, 23);
             this.btnNextOnRemaingPrimary.Location = new System.Drawing.Point(367, 737);
             this.btnNextOnRemaingPrimary.Size = new System.Drawing.Size(150, 23);
-            this.button7.Location = new System.Drawing.Point(523, 737);
-            this.button7.Size = new System.Drawing.Size(150, 23);
             this.panPrimaryEventRemaining.Location = new System.Drawing.Point(230, 85);
             this.panPrimaryEventRemaining.Size = new System.Drawing.Size(780, 500);
             this.gridHistory.Location = new System.Drawing.Point(5, 5);
@@ -1774,12 +1774,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // lblPASDelaySysSettings
             // 
-            this.lblPASDelaySysSettings.Text = "PASDelay Sys Settings";
+            this.lblPASDelaySysSettings.Text = "PAS Delay";
             this.lblPASDelaySysSettings.Name = "lblPASDelaySysSettings";
             // 
             // lblPasdelay
             // 
-            this.lblPasdelay.Text = "Pasdelay";
+            this.lblPasdelay.Text = "Seconds";
             this.lblPasdelay.Name = "lblPasdelay";
             // 
             // label2
@@ -1799,17 +1799,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // lblPreSignalSysSettings
             // 
-            this.lblPreSignalSysSettings.Text = "Pre Signal Sys Settings";
+            this.lblPreSignalSysSettings.Text = "Presignal Delay";
             this.lblPreSignalSysSettings.Name = "lblPreSignalSysSettings";
             // 
             // lblWaterRetardFlowSysSettings
             // 
-            this.lblWaterRetardFlowSysSettings.Text = "Water Retard Flow Sys Settings";
+            this.lblWaterRetardFlowSysSettings.Text = "Waterflow Retard Delay";
             this.lblWaterRetardFlowSysSettings.Name = "lblWaterRetardFlowSysSettings";
             // 
             // lblACLossSysSettings
             // 
-            this.lblACLossSysSettings.Text = "ACLoss Sys Settings";
+            this.lblACLossSysSettings.Text = "AC Loss Delay";
             this.lblACLossSysSettings.Name = "lblACLossSysSettings";
             // 
             // lblCommFormatPrim
@@ -2254,7 +2254,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panServiceTerminal
             // 
-            this.panServiceTerminal.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxPortType, this.cbxDatabits, this.cbxBaudRate, this.cbxParaity, this.cbxStopBits, this.tbxNoOfRingsOnService, this.gbxLockEnable, this.btnPreviousOnServiceTerminal, this.btnNextOnServiceTerminal, this.button1});
+            this.panServiceTerminal.Controls.AddRange(new System.Windows.Forms.Control[] {this.tbxNoOfRingsOnService, this.gbxLockEnable, this.btnPreviousOnServiceTerminal, this.btnNextOnServiceTerminal});
             this.panServiceTerminal.AutoScroll = true;
             this.panServiceTerminal.Name = "panServiceTerminal";
             this.panServiceTerminal.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panServiceTerminal_HelpRequested);
@@ -2295,14 +2295,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panSecondaryCentralStation
             // 
-            this.panSecondaryCentralStation.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxPhoneLineSecondary, this.gbxPhoneLine2, this.button3});
+            this.panSecondaryCentralStation.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxPhoneLineSecondary, this.gbxPhoneLine2, this.button7, this.button4});
             this.panSecondaryCentralStation.AutoScroll = true;
             this.panSecondaryCentralStation.Name = "panSecondaryCentralStation";
             this.panSecondaryCentralStation.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panSecondaryCentralStation_HelpRequested);
             // 
             // panSecondaryEventRemaining
             // 
-            this.panSecondaryEventRemaining.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxNacSecondaryEvents, this.gbxUploadSecondaryEvents, this.gbxSystemEventsSecondary, this.gbxSecondaryZonesEventsCode, this.lblOnSecondaryEvents, this.button4});
+            this.panSecondaryEventRemaining.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxNacSecondaryEvents, this.gbxUploadSecondaryEvents, this.gbxSystemEventsSecondary, this.gbxSecondaryZonesEventsCode, this.lblOnSecondaryEvents, this.button1});
             this.panSecondaryEventRemaining.AutoScroll = true;
             this.panSecondaryEventRemaining.Name = "panSecondaryEventRemaining";
             this.panSecondaryEventRemaining.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panSecondaryEventRemaining_HelpRequested);
@@ -2330,7 +2330,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panDACT
             // 
-            this.panDACT.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxDACTEnable, this.radPhoneLineEnable, this.radPhoneLineDisable, this.btnNextOnDACT});
+            this.panDACT.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxDACTEnable, this.radPhoneLineEnable, this.radPhoneLineDisable, this.btnNextOnDACT, this.button3});
             this.panDACT.AutoScroll = true;
             this.panDACT.Name = "panDACT";
             this.panDACT.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panDACT_HelpRequested);
@@ -2344,7 +2344,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panPrimaryEventRemaining
             // 
-            this.panPrimaryEventRemaining.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxNacOnPrimary, this.gbxUploadEventsOnPrimary, this.gbxSystemEventsOnPrimary, this.gbxPrimaryZonesEventsCode, this.lblOnPrimaryEvents, this.btnPreviousOnRemaingPrimary, this.btnNextOnRemaingPrimary, this.button7});
+            this.panPrimaryEventRemaining.Controls.AddRange(new System.Windows.Forms.Control[] {this.gbxNacOnPrimary, this.gbxUploadEventsOnPrimary, this.gbxSystemEventsOnPrimary, this.gbxPrimaryZonesEventsCode, this.lblOnPrimaryEvents, this.btnPreviousOnRemaingPrimary, this.btnNextOnRemaingPrimary});
             this.panPrimaryEventRemaining.AutoScroll = true;
             this.panPrimaryEventRemaining.Name = "panPrimaryEventRemaining";
             this.panPrimaryEventRemaining.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panPrimaryEventRemaining_HelpRequested);
@@ -2885,7 +2885,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // button3
             // 
-            this.button3.Text = "button3";
+            this.button3.Text = "Previous On DACT";
             this.button3.Name = "button3";
             this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
@@ -2957,14 +2957,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnPreviousOnSysteSetup
             // 
-            this.btnPreviousOnSysteSetup.Text = "Previous On Syste Setup";
+            this.btnPreviousOnSysteSetup.Text = "Previous On System Setup";
             this.btnPreviousOnSysteSetup.Name = "btnPreviousOnSysteSetup";
             this.btnPreviousOnSysteSetup.Click += new System.EventHandler(this.btnPreviousOnSysteSetup_Click);
             this.btnPreviousOnSysteSetup.Leave += new System.EventHandler(this.btnPreviousOnSysteSetup_Leave);
             // 
             // button1
             // 
-            this.button1.Text = "button1";
+            this.button1.Text = "Next On Secondary Event";
             this.button1.Name = "button1";
             this.button1.Click += new System.EventHandler(this.button1_Click_1);
             // 
@@ -2976,13 +2976,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // button7
             // 
-            this.button7.Text = "button7";
+            this.button7.Text = "Previous On Secondary";
             this.button7.Name = "button7";
             this.button7.Click += new System.EventHandler(this.button7_Click);
             // 
             // button4
             // 
-            this.button4.Text = "button4";
+            this.button4.Text = "Next On Secondary";
             this.button4.Name = "button4";
             this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
@@ -3038,7 +3038,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // gbxANNPrinter
             // 
-            this.gbxANNPrinter.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxPrinterSupervision});
+            this.gbxANNPrinter.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxPortType, this.cbxPrinterSupervision, this.tbxOfflineTimer, this.cbxBaudRate, this.cbxDatabits, this.cbxParaity, this.cbxStopBits});
             this.gbxANNPrinter.Text = "ANNPrinter";
             this.gbxANNPrinter.Name = "gbxANNPrinter";
             this.gbxANNPrinter.Enter += new System.EventHandler(this.gbxANNPrinter_Enter);
@@ -3103,7 +3103,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // gbxTimerSystem
             // 
-            this.gbxTimerSystem.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblPASDelaySysSettings, this.lblPasdelay, this.label2, this.label3, this.label4, this.lblPreSignalSysSettings, this.lblWaterRetardFlowSysSettings, this.lblACLossSysSettings, this.tbxOfflineTimer, this.tbxPassDelaySystemSetup, this.tbxPreSystem, this.tbxWaterFlowSystem, this.tbxACLossSystem});
+            this.gbxTimerSystem.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblPASDelaySysSettings, this.lblPasdelay, this.label2, this.label3, this.label4, this.lblPreSignalSysSettings, this.lblWaterRetardFlowSysSettings, this.lblACLossSysSettings, this.tbxPassDelaySystemSetup, this.tbxPreSystem, this.tbxWaterFlowSystem, this.tbxACLossSystem});
             this.gbxTimerSystem.Text = "Timer System";
             this.gbxTimerSystem.Name = "gbxTimerSystem";
             this.gbxTimerSystem.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxTimerSystem_HelpRequested);

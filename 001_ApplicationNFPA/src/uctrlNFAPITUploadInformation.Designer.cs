@@ -47,7 +47,7 @@ namespace ApplicationNFPA
 			this.btnUploadata.Name = "btnUploadata";
 			this.btnUploadata.Text = "Upload Data";
 			this.btnUploadata.Location = new System.Drawing.Point(108, 296);
-			this.btnUploadata.Size = new System.Drawing.Size(90, 21);
+			this.btnUploadata.Size = new System.Drawing.Size(90, 23);
 			// datagridDeviceMaintenance
 			this.datagridDeviceMaintenance.Name = "datagridDeviceMaintenance";
 			this.datagridDeviceMaintenance.Location = new System.Drawing.Point(10, 30);

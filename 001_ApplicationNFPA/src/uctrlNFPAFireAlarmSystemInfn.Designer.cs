@@ -357,7 +357,7 @@ namespace ApplicationNFPA
 			this.btnPrevFireAlarm.Size = new System.Drawing.Size(90, 23);
 			// btnFireAlarmSystemInfn
 			this.btnFireAlarmSystemInfn.Name = "btnFireAlarmSystemInfn";
-			this.btnFireAlarmSystemInfn.Text = "Fire Alarm System Infn";
+			this.btnFireAlarmSystemInfn.Text = "Next >>";
 			this.btnFireAlarmSystemInfn.Location = new System.Drawing.Point(108, 886);
 			this.btnFireAlarmSystemInfn.Size = new System.Drawing.Size(90, 23);
 			this.txtNameInstallationContractor.TextChanged += new System.EventHandler(this.control_Changed);

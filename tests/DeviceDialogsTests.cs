@@ -129,10 +129,7 @@ namespace Tests
                     {
                         System.Drawing.Rectangle rect = gridRelay.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
                         System.Drawing.Rectangle rectInForm = frmRelay.RectangleToClient(gridRelay.RectangleToScreen(rect));
-                        System.Drawing.Point ptCentre = gridRelay.PointToScreen(new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2));
-                        Control ctlHit = frmRelay, ctlNext;
-                        while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptCentre), GetChildAtPointSkip.Invisible)) != null)
-                            ctlHit = ctlNext;
+                        Control ctlHit = Ui.ControlAt(frmRelay, gridRelay.PointToScreen(new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2)), GetChildAtPointSkip.Invisible);
                         Assert.True(gridRelay.ClientRectangle.Contains(rect) && frmRelay.ClientRectangle.Contains(rectInForm) && ctlHit == gridRelay,
                             gridRelay[0, cell.RowIndex].Value + " column " + cell.ColumnIndex + " at " + rect + " in " + gridRelay.ClientSize + " lies under " + ctlHit.Name + " at " + rectInForm + " in " + frmRelay.ClientSize);
                     }

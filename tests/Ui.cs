@@ -67,9 +67,14 @@ namespace Tests
         // The control a click at the centre of the given control reaches: GetChildAtPoint from the form down.
         public static Control ControlAtCentre(Form form, Control target, GetChildAtPointSkip skip)
         {
-            System.Drawing.Point ptCentre = target.PointToScreen(new System.Drawing.Point(target.Width / 2, target.Height / 2));
+            return ControlAt(form, target.PointToScreen(new System.Drawing.Point(target.Width / 2, target.Height / 2)), skip);
+        }
+
+        // The control a click at the given screen point reaches: GetChildAtPoint from the form down.
+        public static Control ControlAt(Form form, System.Drawing.Point ptScreen, GetChildAtPointSkip skip)
+        {
             Control ctlHit = form, ctlNext;
-            while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptCentre), skip)) != null)
+            while ((ctlNext = ctlHit.GetChildAtPoint(ctlHit.PointToClient(ptScreen), skip)) != null)
                 ctlHit = ctlNext;
             return ctlHit;
         }

@@ -919,9 +919,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             boolIsNewCustomer = false;
             IsUpdating = false;
             // As for the customer shown (New and Duplicate enabled them); with no customer the screen
-            // is made ready for a new one, as New makes it.
-            cmbPanelType.Enabled = iCustomerCount == 0;
-            cmbVersions.Enabled = iCustomerCount == 0;
+            // is made ready for a new one, as New makes it (New's helper enables them again).
+            cmbPanelType.Enabled = false;
+            cmbVersions.Enabled = false;
             gridCustomerCellClickHelper();
             if (iCustomerCount == 0)
                 helperForEnteringNewCustomer();

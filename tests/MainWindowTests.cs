@@ -265,7 +265,8 @@ namespace Tests
 
         // Job: Search shows only the rows whose chosen field contains the text; Show All lists
         // every customer again. Next 10 / Previous 10 scroll the list by ten rows (the row a click at
-        // the top of the list reaches) and keep the customer the fields and Delete act on.
+        // the top of the list reaches) and keep the customer the fields and Delete act on. A Save
+        // while paged reloads the list from its top: Previous 10 then stays there.
         [Fact]
         public void Search_ShowAll_Next10_Previous10()
         {
@@ -291,6 +292,10 @@ namespace Tests
                 Ui.Click(form, "btnNext10_Click");
                 Assert.Equal(10, Grid(form).HitTest(1, Grid(form).ColumnHeadersHeight + 2).RowIndex);
                 Assert.Equal(0, Grid(form).SelectedCells[0].RowIndex);
+                Ui.Click(form, "btnPrevious10_Click");
+                Assert.Equal(0, Grid(form).HitTest(1, Grid(form).ColumnHeadersHeight + 2).RowIndex);
+                Ui.Click(form, "btnNext10_Click");
+                Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSaveOnCustomer_Click"));
                 Ui.Click(form, "btnPrevious10_Click");
                 Assert.Equal(0, Grid(form).HitTest(1, Grid(form).ColumnHeadersHeight + 2).RowIndex);
             }

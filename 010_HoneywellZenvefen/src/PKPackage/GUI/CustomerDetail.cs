@@ -1003,18 +1003,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// row shown is found by a hit test and the current cell scrolls the grid: to the top, then down
         /// until the row wanted is the first. The current cell then goes back to the selected row, which
         /// scrolls that row into view, so the scroll bar is set back and a resize (the grid redraws from
-        /// its scroll bar then) shows the rows wanted again.
+        /// its scroll bar then) shows the rows wanted again. A reload (Delete, Save, Show All) draws the
+        /// rows from the top but leaves the scroll bar where it was, so with the list at the top the
+        /// scroll bar is set to 0 there.
         /// </summary>
         private void scrollGridCustomer(int intRows)
         {
+            ScrollBar vsbGrid = gridCustomer.Controls.OfType<VScrollBar>().First();
             int intSelected = gridCustomer.SelectedCells.Count > 0 ? gridCustomer.SelectedCells[0].RowIndex : -1;
             int intRow = gridCustomer.HitTest(1, gridCustomer.ColumnHeadersHeight + 2).RowIndex + intRows;
             gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", 0];
+            vsbGrid.Value = 0;
             gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", Math.Max(Math.Min(intRow + gridCustomer.DisplayedRowCount(false) - 1, gridCustomer.Rows.Count - 1), 0)];
             gridCustomer.ClearSelection();
             if (intSelected >= 0)
             {
-                ScrollBar vsbGrid = gridCustomer.Controls.OfType<VScrollBar>().First();
                 int intScrolled = vsbGrid.Value;
                 gridCustomer.CurrentCell = gridCustomer["ColFirstNameGridCustomer", intSelected];
                 vsbGrid.Value = intScrolled;

@@ -173,6 +173,35 @@ namespace Tests
             }
         }
 
+        // Job: on the System Setup page, daylight saving enabled, the start month APRIL and week WEEK 1
+        // offered by the boxes are stored (4 and 1) and come back when the saved configuration opens.
+        [Fact]
+        public void SystemSetup_DaylightStartAprilWeek1_IsStoredAndReadBack()
+        {
+            Type typTests = typeof(PanelConfigurationTests);
+            Customer objCustomer = (Customer)typTests.GetMethod("NewCustomer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            MethodInfo mthAnswering = typTests.GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typTests.GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            ((Button)objScreen.Controls.Find("btnSystemSetup", true)[0]).PerformClick();
+            ((CheckBox)objScreen.Controls.Find("chkbx_Enable_OnSyatemSettings", true)[0]).Checked = true;
+            ((ComboBox)objScreen.Controls.Find("cbx_SMonth_System", true)[0]).SelectedItem = "APRIL";
+            ((ComboBox)objScreen.Controls.Find("cbx_SWeek_System", true)[0]).SelectedItem = "WEEK 1";
+            objScreen = (PanelConfigutaion)typTests.GetMethod("SaveAndReopen", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objScreen, objCustomer });
+            try
+            {
+                Assert.Equal("4", PanelConfigutaion.udtFACPForDataPopulation.ConfigData.systemSetup.dayLightSavings.startMonth.strFeatureValue);
+                Assert.Equal("1", PanelConfigutaion.udtFACPForDataPopulation.ConfigData.systemSetup.dayLightSavings.startWeek.strFeatureValue);
+                Assert.Equal("APRIL", objScreen.Controls.Find("cbx_SMonth_System", true)[0].Text);
+                Assert.Equal("WEEK 1", objScreen.Controls.Find("cbx_SWeek_System", true)[0].Text);
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

@@ -1003,10 +1003,10 @@ INSERT INTO RevisionFeatureValuesUIControlMap VALUES (474, 474, 1, 29, '60', 'In
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (475, 475, 1, 29, '0', 'Integer', 2, '', '', 0, '', 475, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (476, 476, 1, 29, '2', 'Integer', 2, '', '', 0, '', 476, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (477, 477, 1, 30, '1:Enable;0:Disable', 'Integer', 1, '', '', 0, '', 477, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (478, 478, 1, 30, '3:MARCH;4:APRIAL;5:MAY', 'Integer', 2, '', '', 0, '', 478, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (479, 479, 1, 30, '2:WEEK2;1:WEEK1;3:WEEK3;4:WEEK4;5:LAST WEEK', 'Integer', 1, '', '', 0, '', 479, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (478, 478, 1, 30, '3:MARCH;4:APRIL;5:MAY', 'Integer', 2, '', '', 0, '', 478, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (479, 479, 1, 30, '2:WEEK 2;1:WEEK 1;3:WEEK 3;4:WEEK 4;5:LAST WEEK', 'Integer', 1, '', '', 0, '', 479, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (480, 480, 1, 30, '11:NOVEMBER;9:SEPTEMBER;10:OCTOBER', 'Integer', 2, '', '', 0, '', 480, 0, '', '');
-INSERT INTO RevisionFeatureValuesUIControlMap VALUES (481, 481, 1, 30, '1:WEEK1;2:WEEK2;3:WEEK3;4:WEEK4;5:LAST WEEK', 'Integer', 1, '', '', 0, '', 481, 0, '', '');
+INSERT INTO RevisionFeatureValuesUIControlMap VALUES (481, 481, 1, 30, '1:WEEK 1;2:WEEK 2;3:WEEK 3;4:WEEK 4;5:LAST WEEK', 'Integer', 1, '', '', 0, '', 481, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (482, 482, 1, 31, '0:Disable;1:Enable', 'Integer', 1, '', '', 0, '', 482, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (483, 483, 1, 31, '1:Enable;0:Disable', 'Integer', 1, '', '', 0, '', 483, 0, '', '');
 INSERT INTO RevisionFeatureValuesUIControlMap VALUES (484, 484, 1, 31, '0:No;1:Yes', 'Integer', 1, '', '', 0, '', 484, 0, '', '');

@@ -91,6 +91,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 chkWaterFlowSilenceable.Checked = udtSettings.waterflowdevicesSilenceable.strFeatureValueDesc == "True";
                 chkEnableDaylightSavings.Checked = udtSettings.daylightSavingsEnableDisable.strFeatureValueDesc == "True";
+                cmbDaylightStartWeek.Enabled = chkEnableDaylightSavings.Checked;
+                cmbDaylightStartMonth.Enabled = chkEnableDaylightSavings.Checked;
+                cmbDaylightEndWeek.Enabled = chkEnableDaylightSavings.Checked;
+                cmbDaylightEndMonth.Enabled = chkEnableDaylightSavings.Checked;
                 chkRemoteSync.Checked = udtSettings.RemoteSync.strFeatureValueDesc == "True";
                 chkBattCharger.Checked = udtSettings.BatteryCharger.strFeatureValueDesc == "True";
                 chk4XTM.Checked = udtSettings.Fourxtm.strFeatureValueDesc == "True";

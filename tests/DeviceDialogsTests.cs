@@ -166,6 +166,32 @@ namespace Tests
             }
         }
 
+        // Job: Add Device on the Detectors page, a click on Sounder Base Installed enables Coding with the
+        // codings to choose; Cancel then leaves the detector the grid showed.
+        [Fact]
+        public void AddDevice_SounderBaseInstalledThenCancel_CodingEnabledAndGridKept()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                object objDetectors = Ui.Field(frmConfiguration, "uctrlDetectors1");
+                DataGridView gridDetectors = (DataGridView)Ui.Field(objDetectors, "gridDetectors");
+                string strCoding = null;
+                Ui.Dialogs(() => ((Button)Ui.Field(objDetectors, "btnAddDevice")).PerformClick(), frm =>
+                {
+                    CheckBox chkSBInstalled = (CheckBox)Ui.Field(frm, "chkSBInstalled");
+                    ComboBox cmbCoding = (ComboBox)Ui.Field(frm, "cmbCoding");
+                    Assert.True(Ui.ControlAtCentre(frm, chkSBInstalled, GetChildAtPointSkip.Invisible | GetChildAtPointSkip.Disabled) == chkSBInstalled && !cmbCoding.Enabled, "Installed not reached by a click, or Coding enabled before it");
+                    IntPtr ptrAt = (IntPtr)((chkSBInstalled.Height / 2 << 16) | chkSBInstalled.Width / 2);
+                    Ui.Call(chkSBInstalled, "WndProc", Message.Create(chkSBInstalled.Handle, 0x201, (IntPtr)1, ptrAt));
+                    Ui.Call(chkSBInstalled, "WndProc", Message.Create(chkSBInstalled.Handle, 0x202, IntPtr.Zero, ptrAt));
+                    strCoding = chkSBInstalled.Checked + " " + cmbCoding.Enabled + " " + string.Join(",", cmbCoding.Items.Cast<object>());
+                    ((Button)Ui.Field(frm, "button2")).PerformClick();
+                });
+                Assert.Equal("True True DISABLED,ENABLED", strCoding);
+                Assert.Equal(new object[] { "LOBBY" }, gridDetectors.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Custom Label"].FormattedValue).ToArray());
+            }
+        }
+
         // Job: a detector's row double-clicked, its label changed in Device Settings and Ok: the grid shows the new label.
         [Fact]
         public void Detectors_EditedLabel_ShownInTheGrid()

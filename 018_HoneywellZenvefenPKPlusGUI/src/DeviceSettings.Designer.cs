@@ -359,6 +359,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtZone5.Location = new System.Drawing.Point(390, 38);
             this.txtZone5.Size = new System.Drawing.Size(80, 21);
             this.txtZone5.Leave += new System.EventHandler(this.txtZone5_Leave);
+            this.txtZone5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox7_KeyPress);
             this.groupBox5.Controls.Add(this.txtZone5);
             // 
             // txtZone4
@@ -367,6 +368,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtZone4.Location = new System.Drawing.Point(296, 38);
             this.txtZone4.Size = new System.Drawing.Size(80, 21);
             this.txtZone4.Leave += new System.EventHandler(this.txtZone4_Leave);
+            this.txtZone4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox6_KeyPress);
             this.groupBox5.Controls.Add(this.txtZone4);
             // 
             // txtZone3
@@ -375,6 +377,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtZone3.Location = new System.Drawing.Point(202, 38);
             this.txtZone3.Size = new System.Drawing.Size(80, 21);
             this.txtZone3.Leave += new System.EventHandler(this.txtZone3_Leave);
+            this.txtZone3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             this.txtZone3.TextChanged += new System.EventHandler(this.txtZone3_TextChanged);
             this.groupBox5.Controls.Add(this.txtZone3);
             // 
@@ -384,6 +387,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtZone2.Location = new System.Drawing.Point(108, 38);
             this.txtZone2.Size = new System.Drawing.Size(80, 21);
             this.txtZone2.Leave += new System.EventHandler(this.txtZone2_Leave);
+            this.txtZone2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox4_KeyPress);
             this.txtZone2.TextChanged += new System.EventHandler(this.txtZone2_TextChanged);
             this.groupBox5.Controls.Add(this.txtZone2);
             // 
@@ -393,6 +397,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.txtZone1.Location = new System.Drawing.Point(14, 38);
             this.txtZone1.Size = new System.Drawing.Size(80, 21);
             this.txtZone1.Leave += new System.EventHandler(this.txtZone1_Leave);
+            this.txtZone1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox3_KeyPress);
             this.groupBox5.Controls.Add(this.txtZone1);
             // 
             // groupBox5
@@ -514,6 +519,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkDelayTimerEnabled.Location = new System.Drawing.Point(180, 441);
             this.chkDelayTimerEnabled.Size = new System.Drawing.Size(165, 21);
             this.chkDelayTimerEnabled.Text = "Delay Timer Enabled";
+            this.chkDelayTimerEnabled.CheckedChanged += new System.EventHandler(this.chkDealyTimer_CheckedChanged);
             this.Controls.Add(this.chkDelayTimerEnabled);
             // 
             // chkDayOnOff
@@ -540,6 +546,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbSensitivity.Location = new System.Drawing.Point(10, 518);
             this.cmbSensitivity.Size = new System.Drawing.Size(150, 21);
             this.cmbSensitivity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSensitivity.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged_1);
             this.Controls.Add(this.cmbSensitivity);
             // 
             // lblSensitivity
@@ -671,6 +678,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.btnSounderBaseZone.Location = new System.Drawing.Point(155, 120);
             this.btnSounderBaseZone.Size = new System.Drawing.Size(140, 23);
             this.btnSounderBaseZone.Text = "Sounder Base Zones";
+            this.btnSounderBaseZone.Click += new System.EventHandler(this.button1_Click_1);
             this.grpSounderBase.Controls.Add(this.btnSounderBaseZone);
             // 
             // chkSBInstalled
@@ -679,6 +687,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkSBInstalled.Location = new System.Drawing.Point(10, 20);
             this.chkSBInstalled.Size = new System.Drawing.Size(140, 21);
             this.chkSBInstalled.Text = "Installed";
+            this.chkSBInstalled.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
             this.grpSounderBase.Controls.Add(this.chkSBInstalled);
             // 
             // CmbVolume
@@ -705,6 +714,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbSBDeviceSilenceable.Location = new System.Drawing.Point(155, 95);
             this.cmbSBDeviceSilenceable.Size = new System.Drawing.Size(140, 21);
             this.cmbSBDeviceSilenceable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSBDeviceSilenceable.SelectedIndexChanged += new System.EventHandler(this.chkSBDeviceSilenceable_CheckedChanged);
             this.grpSounderBase.Controls.Add(this.cmbSBDeviceSilenceable);
             // 
             // label12
@@ -722,6 +732,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.cmbDeviceSilenceable.Location = new System.Drawing.Point(170, 518);
             this.cmbDeviceSilenceable.Size = new System.Drawing.Size(150, 21);
             this.cmbDeviceSilenceable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDeviceSilenceable.SelectedIndexChanged += new System.EventHandler(this.chkDeviceSilenceable_CheckedChanged);
             this.Controls.Add(this.cmbDeviceSilenceable);
             // 
             // label17

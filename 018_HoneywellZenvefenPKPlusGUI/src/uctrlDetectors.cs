@@ -51,6 +51,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         udtDetector.sounderBase.sounderBaseEnable.strFeatureValue == "1" ? "Enable" : "Disable",
                         udtDetector.Coding.strFeatureValueDesc, udtDetector.Volume.strFeatureValueDesc, udtDetector.Wireless.strFeatureValue == "1" ? "Enable" : "Disable", dtDetectors.Rows.Count);
                 }
+                dtDetectors.AcceptChanges();
                 iCounter = dtDetectors.Rows.Count - 1;
                 gridDetectors.DataSource = dtDetectors;
                 gridDetectors.Columns["RowId"].Visible = false;

@@ -78,6 +78,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         (udtModule.DeviceWalktestable.strFeatureValue == "1").ToString(), (udtModule.PreSignalEnabled.strFeatureValue == "1").ToString(), (udtModule.PASEnabled.strFeatureValue == "1").ToString(),
                         (udtModule.Delay_Timer.strFeatureValue == "1").ToString(), (udtModule.DeviceInstalled.strFeatureValue == "1").ToString(), (udtModule.MNSOverride.strFeatureValue == "1").ToString(), udtModule.Wireless.strFeatureValue == "1" ? "Enable" : "Disable", dtModules.Rows.Count);
                 }
+                dtModules.AcceptChanges();
                 iCounter = dtModules.Rows.Count - 1;
                 gridModules.DataSource = dtModules;
                 gridModules.Columns["RowId"].Visible = false;

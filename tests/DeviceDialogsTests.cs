@@ -18,7 +18,7 @@ namespace Tests
         }
 
         // The configuration screen of an ES200 customer opened as the main window opens it, on the
-        // given page: a photo detector "LOBBY" at loop 1 address 1, a pull station "DOOR" at address 2.
+        // given page: a photo detector "LOBBY" at loop 1 address 1, a pull station "DOOR" at address 2 in zone 4.
         static SystemInformation Open(string strPage)
         {
             Manager objManager = new Manager();
@@ -44,6 +44,7 @@ namespace Tests
             objFacp.deviceConfigData.detector[0].DeviceTypeDescription.strFeatureValueDesc = "Photo";
             objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValue = "0";
             objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValueDesc = "Pull Station";
+            objFacp.deviceConfigData.module[1].Zone1.strFeatureValue = "4";
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
             SystemInformation frmConfiguration = new SystemInformation();
             frmConfiguration.writeMessage("Dev", "5550100", "Saved", objCustomer.CustomerID, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
@@ -221,6 +222,20 @@ namespace Tests
                 Assert.Equal(true, gridModules[0, 0].Value);
                 Assert.True(((Button)Ui.Field(objModules, "btnEdit")).Enabled);
                 Assert.True(((Button)Ui.Field(objModules, "btnDelete")).Enabled);
+            }
+        }
+
+        // Job: a click on a pull station's Select box ticks it and keeps its zones, in the grid and in the configuration.
+        [Fact]
+        public void Modules_SelectClicked_ZonesKept()
+        {
+            using (SystemInformation frmConfiguration = Open("Modules"))
+            {
+                DataGridView gridModules = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlModules1"), "gridModules");
+                Click(gridModules, 0, 0, 1);
+                Device udtModule = SystemInformation.objFacp.deviceConfigData.module[1];
+                Assert.Equal("True 4,,,, 4,,,,", gridModules[0, 0].Value + " " + string.Join(",", new[] { "Z1", "Z2", "Z3", "Z4", "Z5" }.Select(c => gridModules[c, 0].Value)) + " "
+                    + string.Join(",", new[] { udtModule.Zone1, udtModule.Zone2, udtModule.Zone3, udtModule.Zone4, udtModule.Zone5 }.Select(z => z.strFeatureValue)));
             }
         }
     }

@@ -82,8 +82,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     case "Z4": row[column] = txtZone4.Text; break;
                     case "Z5": row[column] = txtZone5.Text; break;
                     case "Status": row[column] = chkDeviceEnabled.Checked ? "Enable" : "Disable"; break;
-                    case "Silenceable":
-                    case "Device Silenceable": row[column] = cmbDeviceSilenceable.Text; break;
+                    case "Silenceable": row[column] = cmbDeviceSilenceable.Text; break;
+                    case "Device Silenceable": row[column] = cmbSBDeviceSilenceable.Text; break;
                     case "WalkTest": row[column] = chkWalkTestable.Checked.ToString(); break;
                     case "Presignal": row[column] = chkPresignalEnabled.Checked.ToString(); break;
                     case "PAS": row[column] = chkPasEnabled.Checked.ToString(); break;

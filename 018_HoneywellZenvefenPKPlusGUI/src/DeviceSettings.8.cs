@@ -81,7 +81,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         private void chkDeviceSilenceable_CheckedChanged(object sender, System.EventArgs e)
         {
-            bDeviceSilence = "True";
+            bDeviceSilence = "Yes";
         }
 
         private void chkAlarmVerification_CheckedChanged(object sender, System.EventArgs e)
@@ -289,12 +289,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 
         /// <summary>
-        /// Any selection change marks coding as changed. Reassigning SelectedItem raises this
-        /// handler again, and it sets the same flag.
+        /// Any selection change marks coding as changed. An empty item is selected only if the list
+        /// holds one, as .NET does (Mono would select nothing and so erase the choice).
         /// </summary>
         private void cmbCoding_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            cmbCoding.SelectedItem = "";
+            if (cmbCoding.Items.Contains(""))
+                cmbCoding.SelectedItem = "";
             bCoding = true;
         }
 
@@ -928,12 +929,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// Any selection change marks volume as changed. Reassigning SelectedItem raises this
-        /// handler again, and it sets the same flag.
+        /// Any selection change marks volume as changed. An empty item is selected only if the list
+        /// holds one, as .NET does (Mono would select nothing and so erase the choice).
         /// </summary>
         private void CmbVolume_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            CmbVolume.SelectedItem = "";
+            if (CmbVolume.Items.Contains(""))
+                CmbVolume.SelectedItem = "";
             bVolume = true;
         }
         #region Code added for default value of txtNoOfdevices
@@ -1044,7 +1046,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private void chkSBDeviceSilenceable_CheckedChanged(object sender, EventArgs e)
         {
-            bDeviceSilence = "True";
+            bDeviceSilence = "Yes";
         }
 
         /// <summary>

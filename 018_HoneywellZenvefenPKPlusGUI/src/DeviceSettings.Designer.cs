@@ -433,7 +433,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.chkPresignalEnabled.Location = new System.Drawing.Point(10, 466);
             this.chkPresignalEnabled.Size = new System.Drawing.Size(165, 21);
             this.chkPresignalEnabled.Text = "Presignal Enabled";
-            this.chkPresignalEnabled.CheckedChanged += new System.EventHandler(this.chkPresignalEnabled_CheckedChanged);
+            this.chkPresignalEnabled.CheckedChanged += new System.EventHandler(this.chkPresignalEnabled_CheckedChanged_1);
             this.Controls.Add(this.chkPresignalEnabled);
             // 
             // chkDeviceEnabled

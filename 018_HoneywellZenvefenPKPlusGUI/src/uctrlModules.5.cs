@@ -18,14 +18,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         #endregion
         /// <summary>
         /// Grid column positions of gridModules: column 0 is the selection check box, the bound
-        /// columns of dtModules follow in table order.
+        /// columns of dtModules follow in table order. Activation to Trouble are the generic module
+        /// type's settings that gridModules_CellClick empties; no module here holds them, so they are
+        /// hidden empty columns after RowId (not Z1 to Z5, which they were taken for).
         /// </summary>
         protected enum Cols
         {
             Loop = 1,
             Address,
             Type,
-            Activation,
+            Activation = 20,
             Alarm,
             Monitor,
             Supr,
@@ -65,7 +67,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 dtModules = new System.Data.DataTable("Modules");
-                foreach (string strColumn in new string[] { "Loop", "Address", "Type", "Z1", "Z2", "Z3", "Z4", "Z5", "Custom Label", "Status", "Silenceable", "WalkTest", "Presignal", "PAS", "Control Module DelayTimer Enable", "Device Installed", "MNS Override", "Wireless", "RowId" })
+                foreach (string strColumn in new string[] { "Loop", "Address", "Type", "Z1", "Z2", "Z3", "Z4", "Z5", "Custom Label", "Status", "Silenceable", "WalkTest", "Presignal", "PAS", "Control Module DelayTimer Enable", "Device Installed", "MNS Override", "Wireless", "RowId", "Activation", "Alarm", "Monitor", "Supr", "Trouble" })
                     dtModules.Columns.Add(strColumn);
                 for (int i = 0; i < objFacp.deviceConfigData.module.Length; i++)
                 {
@@ -82,6 +84,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 iCounter = dtModules.Rows.Count - 1;
                 gridModules.DataSource = dtModules;
                 gridModules.Columns["RowId"].Visible = false;
+                for (int iColumn = (int)Cols.Activation; iColumn <= (int)Cols.Trouble; iColumn++)
+                    gridModules.Columns[iColumn].Visible = false;
                 foreach (DataGridView gridLoop in new DataGridView[] { gridModulesGraphicalLoop1, gridModulesGraphicalLoop2, gridModulesGraphicalLoop3 })
                 {
                     gridLoop.Rows.Clear();

@@ -40,14 +40,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.grpPrinterBaud = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.lblACLoss = new System.Windows.Forms.Label();
+            this.lblControlModuleAutoSilence = new System.Windows.Forms.Label();
             this.lblEnd = new System.Windows.Forms.Label();
+            this.lblLoop1Style = new System.Windows.Forms.Label();
             this.lblLoop2Style = new System.Windows.Forms.Label();
+            this.lblLoop3Style = new System.Windows.Forms.Label();
+            this.lblNodeAddress = new System.Windows.Forms.Label();
             this.lblOf11 = new System.Windows.Forms.Label();
             this.lblOf2 = new System.Windows.Forms.Label();
             this.lblPAS = new System.Windows.Forms.Label();
             this.lblPASDelay = new System.Windows.Forms.Label();
             this.lblPreSignal = new System.Windows.Forms.Label();
             this.lblStart = new System.Windows.Forms.Label();
+            this.lblSuiteResoundTimer = new System.Windows.Forms.Label();
+            this.lblSuiteSilenceTimer = new System.Windows.Forms.Label();
             this.lblWaterFlow = new System.Windows.Forms.Label();
             this.lbldleaytimer = new System.Windows.Forms.Label();
             this.lbldleaytimervalue = new System.Windows.Forms.Label();
@@ -137,7 +143,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // chkEnableDaylightSavings
             // 
             this.chkEnableDaylightSavings.Name = "chkEnableDaylightSavings";
-            this.chkEnableDaylightSavings.Location = new System.Drawing.Point(10, 395);
+            // On the first row of grpDayLightSavings (330, 272), the group whose boxes it switches; it stays
+            // a child of the page, whose child index uctrlSystemSettingsMS9050 sets.
+            this.chkEnableDaylightSavings.Location = new System.Drawing.Point(338, 292);
             this.chkEnableDaylightSavings.Size = new System.Drawing.Size(150, 21);
             this.chkEnableDaylightSavings.Text = "Enable Daylight Savings";
             this.chkEnableDaylightSavings.CheckedChanged += new System.EventHandler(this.chkEnableDaylightSavings_CheckedChanged);
@@ -223,7 +231,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightEndMonth
             // 
             this.cmbDaylightEndMonth.Name = "cmbDaylightEndMonth";
-            this.cmbDaylightEndMonth.Location = new System.Drawing.Point(140, 45);
+            this.cmbDaylightEndMonth.Location = new System.Drawing.Point(140, 70);
             this.cmbDaylightEndMonth.Size = new System.Drawing.Size(92, 21);
             this.cmbDaylightEndMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndMonth.Enter += new System.EventHandler(this.cmbDaylightEndMonth_Enter);
@@ -233,7 +241,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightEndWeek
             // 
             this.cmbDaylightEndWeek.Name = "cmbDaylightEndWeek";
-            this.cmbDaylightEndWeek.Location = new System.Drawing.Point(48, 45);
+            this.cmbDaylightEndWeek.Location = new System.Drawing.Point(48, 70);
             this.cmbDaylightEndWeek.Size = new System.Drawing.Size(70, 21);
             this.cmbDaylightEndWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndWeek.Enter += new System.EventHandler(this.cmbDaylightEndWeek_Enter);
@@ -243,7 +251,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightStartMonth
             // 
             this.cmbDaylightStartMonth.Name = "cmbDaylightStartMonth";
-            this.cmbDaylightStartMonth.Location = new System.Drawing.Point(140, 20);
+            this.cmbDaylightStartMonth.Location = new System.Drawing.Point(140, 45);
             this.cmbDaylightStartMonth.Size = new System.Drawing.Size(92, 21);
             this.cmbDaylightStartMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartMonth.Enter += new System.EventHandler(this.cmbDaylightStartMonth_Enter);
@@ -253,7 +261,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightStartWeek
             // 
             this.cmbDaylightStartWeek.Name = "cmbDaylightStartWeek";
-            this.cmbDaylightStartWeek.Location = new System.Drawing.Point(48, 20);
+            this.cmbDaylightStartWeek.Location = new System.Drawing.Point(48, 45);
             this.cmbDaylightStartWeek.Size = new System.Drawing.Size(70, 21);
             this.cmbDaylightStartWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartWeek.Enter += new System.EventHandler(this.cmbDaylightStartWeek_Enter);
@@ -339,7 +347,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // grpBanner
             // 
             this.grpBanner.Name = "grpBanner";
-            this.grpBanner.Location = new System.Drawing.Point(330, 351);
+            this.grpBanner.Location = new System.Drawing.Point(330, 376);
             this.grpBanner.Size = new System.Drawing.Size(240, 130);
             this.grpBanner.Text = "Banner";
             this.grpBanner.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.grpBanner_HelpRequested);
@@ -358,7 +366,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.grpDayLightSavings.Name = "grpDayLightSavings";
             this.grpDayLightSavings.Location = new System.Drawing.Point(330, 272);
-            this.grpDayLightSavings.Size = new System.Drawing.Size(240, 75);
+            this.grpDayLightSavings.Size = new System.Drawing.Size(240, 100);
             this.grpDayLightSavings.Text = "Day Light Savings";
             this.grpDayLightSavings.Enter += new System.EventHandler(this.grpDayLightSavings_Enter);
             this.Controls.Add(this.grpDayLightSavings);
@@ -397,13 +405,29 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.lblACLoss.Text = "AC Loss";
             this.Controls.Add(this.lblACLoss);
             // 
+            // lblControlModuleAutoSilence
+            // 
+            this.lblControlModuleAutoSilence.Name = "lblControlModuleAutoSilence";
+            this.lblControlModuleAutoSilence.Location = new System.Drawing.Point(10, 160);
+            this.lblControlModuleAutoSilence.Size = new System.Drawing.Size(158, 21);
+            this.lblControlModuleAutoSilence.Text = "Control Module Auto Silence";
+            this.Controls.Add(this.lblControlModuleAutoSilence);
+            // 
             // lblEnd
             // 
             this.lblEnd.Name = "lblEnd";
-            this.lblEnd.Location = new System.Drawing.Point(6, 45);
+            this.lblEnd.Location = new System.Drawing.Point(6, 70);
             this.lblEnd.Size = new System.Drawing.Size(40, 21);
             this.lblEnd.Text = "End";
             this.grpDayLightSavings.Controls.Add(this.lblEnd);
+            // 
+            // lblLoop1Style
+            // 
+            this.lblLoop1Style.Name = "lblLoop1Style";
+            this.lblLoop1Style.Location = new System.Drawing.Point(8, 20);
+            this.lblLoop1Style.Size = new System.Drawing.Size(80, 21);
+            this.lblLoop1Style.Text = "Loop1 Style";
+            this.groupBox1.Controls.Add(this.lblLoop1Style);
             // 
             // lblLoop2Style
             // 
@@ -413,10 +437,26 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.lblLoop2Style.Text = "Loop2 Style";
             this.groupBox1.Controls.Add(this.lblLoop2Style);
             // 
+            // lblLoop3Style
+            // 
+            this.lblLoop3Style.Name = "lblLoop3Style";
+            this.lblLoop3Style.Location = new System.Drawing.Point(8, 70);
+            this.lblLoop3Style.Size = new System.Drawing.Size(80, 21);
+            this.lblLoop3Style.Text = "Loop3 Style";
+            this.groupBox1.Controls.Add(this.lblLoop3Style);
+            // 
+            // lblNodeAddress
+            // 
+            this.lblNodeAddress.Name = "lblNodeAddress";
+            this.lblNodeAddress.Location = new System.Drawing.Point(8, 45);
+            this.lblNodeAddress.Size = new System.Drawing.Size(90, 21);
+            this.lblNodeAddress.Text = "Node Address";
+            this.gbxNodeMode.Controls.Add(this.lblNodeAddress);
+            // 
             // lblOf11
             // 
             this.lblOf11.Name = "lblOf11";
-            this.lblOf11.Location = new System.Drawing.Point(120, 20);
+            this.lblOf11.Location = new System.Drawing.Point(120, 45);
             this.lblOf11.Size = new System.Drawing.Size(18, 21);
             this.lblOf11.Text = "of";
             this.grpDayLightSavings.Controls.Add(this.lblOf11);
@@ -424,7 +464,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblOf2
             // 
             this.lblOf2.Name = "lblOf2";
-            this.lblOf2.Location = new System.Drawing.Point(120, 45);
+            this.lblOf2.Location = new System.Drawing.Point(120, 70);
             this.lblOf2.Size = new System.Drawing.Size(18, 21);
             this.lblOf2.Text = "of";
             this.grpDayLightSavings.Controls.Add(this.lblOf2);
@@ -456,10 +496,26 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblStart
             // 
             this.lblStart.Name = "lblStart";
-            this.lblStart.Location = new System.Drawing.Point(6, 20);
+            this.lblStart.Location = new System.Drawing.Point(6, 45);
             this.lblStart.Size = new System.Drawing.Size(40, 21);
             this.lblStart.Text = "Start";
             this.grpDayLightSavings.Controls.Add(this.lblStart);
+            // 
+            // lblSuiteResoundTimer
+            // 
+            this.lblSuiteResoundTimer.Name = "lblSuiteResoundTimer";
+            this.lblSuiteResoundTimer.Location = new System.Drawing.Point(10, 210);
+            this.lblSuiteResoundTimer.Size = new System.Drawing.Size(150, 21);
+            this.lblSuiteResoundTimer.Text = "Suite Resound Timer";
+            this.Controls.Add(this.lblSuiteResoundTimer);
+            // 
+            // lblSuiteSilenceTimer
+            // 
+            this.lblSuiteSilenceTimer.Name = "lblSuiteSilenceTimer";
+            this.lblSuiteSilenceTimer.Location = new System.Drawing.Point(10, 185);
+            this.lblSuiteSilenceTimer.Size = new System.Drawing.Size(150, 21);
+            this.lblSuiteSilenceTimer.Text = "Suite Silence Timer";
+            this.Controls.Add(this.lblSuiteSilenceTimer);
             // 
             // lblWaterFlow
             // 
@@ -593,7 +649,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // txtNodeAddress
             // 
             this.txtNodeAddress.Name = "txtNodeAddress";
-            this.txtNodeAddress.Location = new System.Drawing.Point(8, 45);
+            this.txtNodeAddress.Location = new System.Drawing.Point(100, 45);
             this.txtNodeAddress.Size = new System.Drawing.Size(100, 21);
             this.txtNodeAddress.Click += new System.EventHandler(this.txtNodeAddress_Click);
             this.txtNodeAddress.Leave += new System.EventHandler(this.txtNodeAddress_Leave);
@@ -715,14 +771,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         protected internal System.Windows.Forms.GroupBox grpPrinterBaud;
         protected internal System.Windows.Forms.Label label1;
         protected internal System.Windows.Forms.Label lblACLoss;
+        protected internal System.Windows.Forms.Label lblControlModuleAutoSilence;
         protected internal System.Windows.Forms.Label lblEnd;
+        protected internal System.Windows.Forms.Label lblLoop1Style;
         protected internal System.Windows.Forms.Label lblLoop2Style;
+        protected internal System.Windows.Forms.Label lblLoop3Style;
+        protected internal System.Windows.Forms.Label lblNodeAddress;
         protected internal System.Windows.Forms.Label lblOf11;
         protected internal System.Windows.Forms.Label lblOf2;
         protected internal System.Windows.Forms.Label lblPAS;
         protected internal System.Windows.Forms.Label lblPASDelay;
         protected internal System.Windows.Forms.Label lblPreSignal;
         protected internal System.Windows.Forms.Label lblStart;
+        protected internal System.Windows.Forms.Label lblSuiteResoundTimer;
+        protected internal System.Windows.Forms.Label lblSuiteSilenceTimer;
         protected internal System.Windows.Forms.Label lblWaterFlow;
         protected internal System.Windows.Forms.Label lbldleaytimer;
         protected internal System.Windows.Forms.Label lbldleaytimervalue;

@@ -156,6 +156,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnSecondary = new System.Windows.Forms.Button();
             this.btnSecondaryEvent = new System.Windows.Forms.Button();
             this.btnServiceTerminal = new System.Windows.Forms.Button();
+            this.lblPortType = new System.Windows.Forms.Label();
+            this.lblPrinterSupervision = new System.Windows.Forms.Label();
+            this.lblOfflineTimer = new System.Windows.Forms.Label();
+            this.lblBaudRate = new System.Windows.Forms.Label();
+            this.lblDataBits = new System.Windows.Forms.Label();
+            this.lblParity = new System.Windows.Forms.Label();
+            this.lblStopBits = new System.Windows.Forms.Label();
+            this.lblStartWeekSystem = new System.Windows.Forms.Label();
+            this.lblStartMonthSystem = new System.Windows.Forms.Label();
+            this.lblEndWeekSystem = new System.Windows.Forms.Label();
+            this.lblEndMonthSystem = new System.Windows.Forms.Label();
             this.cbxPortType = new System.Windows.Forms.ComboBox();
             this.cbxDatabits = new System.Windows.Forms.ComboBox();
             this.cbxBaudRate = new System.Windows.Forms.ComboBox();
@@ -646,14 +657,22 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radCanadianOn.Size = new System.Drawing.Size(150, 20);
             this.gbxCanadianOption.Location = new System.Drawing.Point(5, 79);
             this.gbxCanadianOption.Size = new System.Drawing.Size(770, 47);
-            this.cbx_SMonth_System.Location = new System.Drawing.Point(5, 18);
-            this.cbx_SMonth_System.Size = new System.Drawing.Size(150, 21);
-            this.cbx_EMonth_System.Location = new System.Drawing.Point(161, 18);
-            this.cbx_EMonth_System.Size = new System.Drawing.Size(150, 21);
-            this.cbx_EWeek_System.Location = new System.Drawing.Point(317, 18);
-            this.cbx_EWeek_System.Size = new System.Drawing.Size(150, 21);
-            this.cbx_SWeek_System.Location = new System.Drawing.Point(473, 18);
-            this.cbx_SWeek_System.Size = new System.Drawing.Size(150, 21);
+            this.lblStartWeekSystem.Location = new System.Drawing.Point(5, 20);
+            this.lblStartWeekSystem.Size = new System.Drawing.Size(85, 18);
+            this.cbx_SWeek_System.Location = new System.Drawing.Point(92, 18);
+            this.cbx_SWeek_System.Size = new System.Drawing.Size(93, 21);
+            this.lblStartMonthSystem.Location = new System.Drawing.Point(190, 20);
+            this.lblStartMonthSystem.Size = new System.Drawing.Size(85, 18);
+            this.cbx_SMonth_System.Location = new System.Drawing.Point(277, 18);
+            this.cbx_SMonth_System.Size = new System.Drawing.Size(93, 21);
+            this.lblEndWeekSystem.Location = new System.Drawing.Point(375, 20);
+            this.lblEndWeekSystem.Size = new System.Drawing.Size(85, 18);
+            this.cbx_EWeek_System.Location = new System.Drawing.Point(462, 18);
+            this.cbx_EWeek_System.Size = new System.Drawing.Size(93, 21);
+            this.lblEndMonthSystem.Location = new System.Drawing.Point(560, 20);
+            this.lblEndMonthSystem.Size = new System.Drawing.Size(85, 18);
+            this.cbx_EMonth_System.Location = new System.Drawing.Point(647, 18);
+            this.cbx_EMonth_System.Size = new System.Drawing.Size(93, 21);
             this.chkbx_Enable_OnSyatemSettings.Location = new System.Drawing.Point(5, 43);
             this.chkbx_Enable_OnSyatemSettings.Size = new System.Drawing.Size(150, 20);
             this.gbxDayLightSystem.Location = new System.Drawing.Point(5, 131);
@@ -852,20 +871,34 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.gridAnnRelay.Size = new System.Drawing.Size(760, 150);
             this.gbxANNRelay.Location = new System.Drawing.Point(5, 55);
             this.gbxANNRelay.Size = new System.Drawing.Size(770, 178);
-            this.cbxPortType.Location = new System.Drawing.Point(5, 18);
-            this.cbxPortType.Size = new System.Drawing.Size(150, 21);
-            this.cbxPrinterSupervision.Location = new System.Drawing.Point(161, 18);
-            this.cbxPrinterSupervision.Size = new System.Drawing.Size(150, 21);
-            this.tbxOfflineTimer.Location = new System.Drawing.Point(317, 18);
-            this.tbxOfflineTimer.Size = new System.Drawing.Size(150, 20);
-            this.cbxBaudRate.Location = new System.Drawing.Point(5, 45);
-            this.cbxBaudRate.Size = new System.Drawing.Size(150, 21);
-            this.cbxDatabits.Location = new System.Drawing.Point(161, 45);
-            this.cbxDatabits.Size = new System.Drawing.Size(150, 21);
-            this.cbxParaity.Location = new System.Drawing.Point(317, 45);
-            this.cbxParaity.Size = new System.Drawing.Size(150, 21);
-            this.cbxStopBits.Location = new System.Drawing.Point(473, 45);
-            this.cbxStopBits.Size = new System.Drawing.Size(150, 21);
+            this.lblPortType.Location = new System.Drawing.Point(5, 20);
+            this.lblPortType.Size = new System.Drawing.Size(85, 18);
+            this.cbxPortType.Location = new System.Drawing.Point(92, 18);
+            this.cbxPortType.Size = new System.Drawing.Size(93, 21);
+            this.lblPrinterSupervision.Location = new System.Drawing.Point(190, 20);
+            this.lblPrinterSupervision.Size = new System.Drawing.Size(85, 18);
+            this.cbxPrinterSupervision.Location = new System.Drawing.Point(277, 18);
+            this.cbxPrinterSupervision.Size = new System.Drawing.Size(93, 21);
+            this.lblOfflineTimer.Location = new System.Drawing.Point(375, 20);
+            this.lblOfflineTimer.Size = new System.Drawing.Size(85, 18);
+            this.tbxOfflineTimer.Location = new System.Drawing.Point(462, 18);
+            this.tbxOfflineTimer.Size = new System.Drawing.Size(93, 20);
+            this.lblBaudRate.Location = new System.Drawing.Point(5, 47);
+            this.lblBaudRate.Size = new System.Drawing.Size(85, 18);
+            this.cbxBaudRate.Location = new System.Drawing.Point(92, 45);
+            this.cbxBaudRate.Size = new System.Drawing.Size(93, 21);
+            this.lblDataBits.Location = new System.Drawing.Point(190, 47);
+            this.lblDataBits.Size = new System.Drawing.Size(85, 18);
+            this.cbxDatabits.Location = new System.Drawing.Point(277, 45);
+            this.cbxDatabits.Size = new System.Drawing.Size(93, 21);
+            this.lblParity.Location = new System.Drawing.Point(375, 47);
+            this.lblParity.Size = new System.Drawing.Size(85, 18);
+            this.cbxParaity.Location = new System.Drawing.Point(462, 45);
+            this.cbxParaity.Size = new System.Drawing.Size(93, 21);
+            this.lblStopBits.Location = new System.Drawing.Point(560, 47);
+            this.lblStopBits.Size = new System.Drawing.Size(85, 18);
+            this.cbxStopBits.Location = new System.Drawing.Point(647, 45);
+            this.cbxStopBits.Size = new System.Drawing.Size(93, 21);
             this.gbxANNPrinter.Location = new System.Drawing.Point(5, 238);
             this.gbxANNPrinter.Size = new System.Drawing.Size(770, 75);
             this.radAckYes.Location = new System.Drawing.Point(5, 5);
@@ -2000,6 +2033,41 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnServiceTerminal.Click += new System.EventHandler(this.btnServiceTerminal_Click);
             this.btnServiceTerminal.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.btnServiceTerminal_HelpRequested);
             // 
+            // lblPortType
+            // 
+            this.lblPortType.Text = "Port Type";
+            this.lblPortType.Name = "lblPortType";
+            // 
+            // lblPrinterSupervision
+            // 
+            this.lblPrinterSupervision.Text = "Supervision";
+            this.lblPrinterSupervision.Name = "lblPrinterSupervision";
+            // 
+            // lblOfflineTimer
+            // 
+            this.lblOfflineTimer.Text = "Offline Timer";
+            this.lblOfflineTimer.Name = "lblOfflineTimer";
+            // 
+            // lblBaudRate
+            // 
+            this.lblBaudRate.Text = "Baud Rate";
+            this.lblBaudRate.Name = "lblBaudRate";
+            // 
+            // lblDataBits
+            // 
+            this.lblDataBits.Text = "Data Bits";
+            this.lblDataBits.Name = "lblDataBits";
+            // 
+            // lblParity
+            // 
+            this.lblParity.Text = "Parity";
+            this.lblParity.Name = "lblParity";
+            // 
+            // lblStopBits
+            // 
+            this.lblStopBits.Text = "Stop Bits";
+            this.lblStopBits.Name = "lblStopBits";
+            // 
             // cbxPortType
             // 
             this.cbxPortType.Name = "cbxPortType";
@@ -2723,9 +2791,29 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.radCanadianOn.Name = "radCanadianOn";
             this.radCanadianOn.CheckedChanged += new System.EventHandler(this.radCanadianOn_CheckedChanged);
             // 
+            // lblStartWeekSystem
+            // 
+            this.lblStartWeekSystem.Text = "Start Week";
+            this.lblStartWeekSystem.Name = "lblStartWeekSystem";
+            // 
+            // lblStartMonthSystem
+            // 
+            this.lblStartMonthSystem.Text = "Start Month";
+            this.lblStartMonthSystem.Name = "lblStartMonthSystem";
+            // 
+            // lblEndWeekSystem
+            // 
+            this.lblEndWeekSystem.Text = "End Week";
+            this.lblEndWeekSystem.Name = "lblEndWeekSystem";
+            // 
+            // lblEndMonthSystem
+            // 
+            this.lblEndMonthSystem.Text = "End Month";
+            this.lblEndMonthSystem.Name = "lblEndMonthSystem";
+            // 
             // chkbx_Enable_OnSyatemSettings
             // 
-            this.chkbx_Enable_OnSyatemSettings.Text = "Enable On Syatem Settings";
+            this.chkbx_Enable_OnSyatemSettings.Text = "Enable Daylight Savings";
             this.chkbx_Enable_OnSyatemSettings.Name = "chkbx_Enable_OnSyatemSettings";
             this.chkbx_Enable_OnSyatemSettings.CheckedChanged += new System.EventHandler(this.chkbx_Enable_OnSyatemSettings_CheckedChanged);
             // 
@@ -3038,7 +3126,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // gbxANNPrinter
             // 
-            this.gbxANNPrinter.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxPortType, this.cbxPrinterSupervision, this.tbxOfflineTimer, this.cbxBaudRate, this.cbxDatabits, this.cbxParaity, this.cbxStopBits});
+            this.gbxANNPrinter.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblPortType, this.cbxPortType, this.lblPrinterSupervision, this.cbxPrinterSupervision, this.lblOfflineTimer, this.tbxOfflineTimer, this.lblBaudRate, this.cbxBaudRate, this.lblDataBits, this.cbxDatabits, this.lblParity, this.cbxParaity, this.lblStopBits, this.cbxStopBits});
             this.gbxANNPrinter.Text = "ANNPrinter";
             this.gbxANNPrinter.Name = "gbxANNPrinter";
             this.gbxANNPrinter.Enter += new System.EventHandler(this.gbxANNPrinter_Enter);
@@ -3096,7 +3184,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // gbxDayLightSystem
             // 
-            this.gbxDayLightSystem.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbx_SMonth_System, this.cbx_EMonth_System, this.cbx_EWeek_System, this.cbx_SWeek_System, this.chkbx_Enable_OnSyatemSettings});
+            this.gbxDayLightSystem.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblStartWeekSystem, this.cbx_SWeek_System, this.lblStartMonthSystem, this.cbx_SMonth_System, this.lblEndWeekSystem, this.cbx_EWeek_System, this.lblEndMonthSystem, this.cbx_EMonth_System, this.chkbx_Enable_OnSyatemSettings});
             this.gbxDayLightSystem.Text = "Day Light System";
             this.gbxDayLightSystem.Name = "gbxDayLightSystem";
             this.gbxDayLightSystem.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxDayLightSystem_HelpRequested);
@@ -3506,6 +3594,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private System.Windows.Forms.Button btnSecondary;
         private System.Windows.Forms.Button btnSecondaryEvent;
         private System.Windows.Forms.Button btnServiceTerminal;
+        private System.Windows.Forms.Label lblPortType;
+        private System.Windows.Forms.Label lblPrinterSupervision;
+        private System.Windows.Forms.Label lblOfflineTimer;
+        private System.Windows.Forms.Label lblBaudRate;
+        private System.Windows.Forms.Label lblDataBits;
+        private System.Windows.Forms.Label lblParity;
+        private System.Windows.Forms.Label lblStopBits;
+        private System.Windows.Forms.Label lblStartWeekSystem;
+        private System.Windows.Forms.Label lblStartMonthSystem;
+        private System.Windows.Forms.Label lblEndWeekSystem;
+        private System.Windows.Forms.Label lblEndMonthSystem;
         private System.Windows.Forms.ComboBox cbxPortType;
         private System.Windows.Forms.ComboBox cbxDatabits;
         private System.Windows.Forms.ComboBox cbxBaudRate;

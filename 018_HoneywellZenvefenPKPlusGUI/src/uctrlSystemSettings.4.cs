@@ -91,10 +91,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 chkWaterFlowSilenceable.Checked = udtSettings.waterflowdevicesSilenceable.strFeatureValueDesc == "True";
                 chkEnableDaylightSavings.Checked = udtSettings.daylightSavingsEnableDisable.strFeatureValueDesc == "True";
-                cmbDaylightStartWeek.Enabled = chkEnableDaylightSavings.Checked;
-                cmbDaylightStartMonth.Enabled = chkEnableDaylightSavings.Checked;
-                cmbDaylightEndWeek.Enabled = chkEnableDaylightSavings.Checked;
-                cmbDaylightEndMonth.Enabled = chkEnableDaylightSavings.Checked;
+                enableDaylightChoices();
                 chkRemoteSync.Checked = udtSettings.RemoteSync.strFeatureValueDesc == "True";
                 chkBattCharger.Checked = udtSettings.BatteryCharger.strFeatureValueDesc == "True";
                 chk4XTM.Checked = udtSettings.Fourxtm.strFeatureValueDesc == "True";
@@ -227,12 +224,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.waterflowdevicesSilenceable, chkWaterFlowSilenceable.Checked.ToString());
         }
 
-        private void chkEnableDaylightSavings_CheckedChanged(object sender, EventArgs e)
+        /// <summary>
+        /// The daylight-saving month and week boxes are enabled exactly when Enable Daylight Savings is ticked.
+        /// </summary>
+        private void enableDaylightChoices()
         {
             cmbDaylightStartWeek.Enabled = chkEnableDaylightSavings.Checked;
             cmbDaylightStartMonth.Enabled = chkEnableDaylightSavings.Checked;
             cmbDaylightEndWeek.Enabled = chkEnableDaylightSavings.Checked;
             cmbDaylightEndMonth.Enabled = chkEnableDaylightSavings.Checked;
+        }
+
+        private void chkEnableDaylightSavings_CheckedChanged(object sender, EventArgs e)
+        {
+            enableDaylightChoices();
             storeChoice(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.daylightSavingsEnableDisable, chkEnableDaylightSavings.Checked.ToString());
         }
 

@@ -18,8 +18,9 @@ namespace Tests
         }
 
         // The configuration screen of an ES200 customer opened as the main window opens it, on the
-        // given page: a photo detector "LOBBY" at loop 1 address 1, a pull station "DOOR" at address 2 in zone 4.
-        static SystemInformation Open(string strPage)
+        // given page: a photo detector "LOBBY" at loop 1 address 1, a pull station "DOOR" at address 2 in zone 4,
+        // and what actDevices sets.
+        static SystemInformation Open(string strPage, Action<FACP> actDevices = null)
         {
             Manager objManager = new Manager();
             objManager.fetchMessages(ref CustomerDetail.arlMessages);
@@ -45,6 +46,8 @@ namespace Tests
             objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValue = "0";
             objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValueDesc = "Pull Station";
             objFacp.deviceConfigData.module[1].Zone1.strFeatureValue = "4";
+            if (actDevices != null)
+                actDevices(objFacp);
             Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
             SystemInformation frmConfiguration = new SystemInformation();
             frmConfiguration.writeMessage("Dev", "5550100", "Saved", objCustomer.CustomerID, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
@@ -236,6 +239,48 @@ namespace Tests
                 Device udtModule = SystemInformation.objFacp.deviceConfigData.module[1];
                 Assert.Equal("True 4,,,, 4,,,,", gridModules[0, 0].Value + " " + string.Join(",", new[] { "Z1", "Z2", "Z3", "Z4", "Z5" }.Select(c => gridModules[c, 0].Value)) + " "
                     + string.Join(",", new[] { udtModule.Zone1, udtModule.Zone2, udtModule.Zone3, udtModule.Zone4, udtModule.Zone5 }.Select(z => z.strFeatureValue)));
+            }
+        }
+
+        // Job: two Control modules ticked (the first saved with Silenceable No, shown as No), Edit and Edit
+        // Selected Pts with Delay Timer ticked set it on both modules and on no detector; two detectors ticked
+        // on the Detectors page, Edit and Edit Selected Pts with Alarm Verification ticked set it on both.
+        [Fact]
+        public void EditSelectedPts_TickedModulesAndDetectors_EachChanged()
+        {
+            using (SystemInformation frmConfiguration = Open("Modules", objFacp =>
+            {
+                Device udtModule = objFacp.deviceConfigData.module[0], udtDetector = objFacp.deviceConfigData.detector[1];
+                udtModule.LoopId.strFeatureValue = udtDetector.LoopId.strFeatureValue = "1";
+                udtModule.DeviceAddress.strFeatureValue = "1";
+                udtDetector.DeviceAddress.strFeatureValue = "2";
+                udtModule.DeviceSilenceable.strFeatureValue = "0";
+                udtModule.DeviceTypeDescription.strFeatureValue = objFacp.deviceConfigData.module[1].DeviceTypeDescription.strFeatureValue = "84";
+                udtDetector.DeviceTypeDescription.strFeatureValue = "4";
+            }))
+            {
+                foreach (string strPage in new[] { "Modules", "Detectors" })
+                {
+                    ShowPage(frmConfiguration, strPage);
+                    object objPage = Ui.Field(frmConfiguration, "uctrl" + strPage + "1");
+                    DataGridView grid = (DataGridView)Ui.Field(objPage, "grid" + strPage);
+                    Click(grid, 0, 0, 1);
+                    Click(grid, 0, 1, 1);
+                    if (!true.Equals(grid[0, 1].Value))
+                        Click(grid, 0, 1, 1); // the Modules grid under Mono takes a first click on another row as its selection only
+                    Assert.Equal("True True No", grid[0, 0].Value + " " + grid[0, 1].Value + " " + grid[strPage == "Modules" ? "Silenceable" : "Device Silenceable", 0].Value);
+                    Ui.Dialogs(() => ((Button)Ui.Field(objPage, "btnEdit")).PerformClick(), frm =>
+                    {
+                        CheckBox chk = (CheckBox)Ui.Field(frm, strPage == "Modules" ? "chkDelayTimerEnabled" : "chkAlarmVerification");
+                        Button btnEditSelectedPts = (Button)Ui.Field(frm, "btnEditSelectedPts");
+                        Assert.True(chk.Enabled && btnEditSelectedPts.Enabled, chk.Name + " or Edit Selected Pts disabled");
+                        chk.Checked = true;
+                        btnEditSelectedPts.PerformClick();
+                    });
+                }
+                DeviceConfiguration udtDevices = SystemInformation.objFacp.deviceConfigData;
+                Assert.Equal(new[] { "1", "1", null, null, "1", "1" }, new[] { udtDevices.module[0], udtDevices.module[1], udtDevices.detector[0], udtDevices.detector[1] }.Select(d => d.Delay_Timer.strFeatureValue)
+                    .Concat(new[] { udtDevices.detector[0], udtDevices.detector[1] }.Select(d => d.AlarmVerificationEnabled.strFeatureValue)).ToArray());
             }
         }
     }

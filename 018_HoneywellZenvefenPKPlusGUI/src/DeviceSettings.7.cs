@@ -624,8 +624,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
 
-                    // Some blocks in this loop write to the detector array at the module's index,
-                    // not the module array.
                     for (int m = 0; m < arrDeviceIndex.Count; m++)
                     {
                         
@@ -657,14 +655,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if (this.chkWireless.Checked == true)
                             {
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Wireless"] = "Enable";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValueDesc = "Enable";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValue = "1";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValueDesc = "Enable";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValue = "1";
                             }
                             else
                             {
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Wireless"] = "Disable";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValueDesc = "Disable";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValue = "0";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValueDesc = "Disable";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValue = "0";
                             }
                         }
 
@@ -799,14 +797,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if (this.chkDelayTimerEnabled.Checked == true)
                             {
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Control Module DelayTimer Enable"] = "True";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValueDesc = "True";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValue = "1";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValueDesc = "True";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValue = "1";
                             }
                             else
                             {
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Control Module DelayTimer Enable"] = "False";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValueDesc = "False";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValue = "0";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValueDesc = "False";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].Delay_Timer.strFeatureValue = "0";
                             }
                         }
 
@@ -815,14 +813,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if (this.chkDeviceInstalled.Checked == true)
                             {
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Device Installed"] = "True";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValueDesc = "True";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValue = "1";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValueDesc = "True";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValue = "1";
                             }
                             else
                             {
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Device Installed"] = "False";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValueDesc = "False";
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValue = "0";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValueDesc = "False";
+                                SystemInformation.objFacp.deviceConfigData.module[Convert.ToInt32(arrInHex[m])].DeviceInstalled.strFeatureValue = "0";
                             }
                         }
 

@@ -32,7 +32,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.rdbLoop2 = new System.Windows.Forms.RadioButton();
             this.rdbLoop3 = new System.Windows.Forms.RadioButton();
             this.gridDetectors = new System.Windows.Forms.DataGridView();
+            this.ColSelect = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.btnAddDevice = new System.Windows.Forms.Button();
+            this.btnEdit = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -166,10 +168,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.gridDetectors.Name = "gridDetectors";
             this.gridDetectors.AllowUserToAddRows = false;
+            this.gridDetectors.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ColSelect});
             this.gridDetectors.Location = new System.Drawing.Point(6, 296);
             this.gridDetectors.Size = new System.Drawing.Size(800, 250);
             this.gridDetectors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDetectors_CellDoubleClick);
             this.Controls.Add(this.gridDetectors);
+            // 
+            // ColSelect
+            // 
+            this.ColSelect.HeaderText = "Select";
+            this.ColSelect.Name = "ColSelect";
             // 
             // btnAddDevice
             // 
@@ -180,10 +188,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             this.btnAddDevice.Click += new System.EventHandler(this.btnAddDevice_Click);
             this.Controls.Add(this.btnAddDevice);
             // 
+            // btnEdit
+            // 
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Location = new System.Drawing.Point(160, 552);
+            this.btnEdit.Size = new System.Drawing.Size(150, 21);
+            this.btnEdit.Text = "Edit";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            this.Controls.Add(this.btnEdit);
+            // 
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Location = new System.Drawing.Point(160, 552);
+            this.btnDelete.Location = new System.Drawing.Point(314, 552);
             this.btnDelete.Size = new System.Drawing.Size(150, 21);
             this.btnDelete.Text = "Delete";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
@@ -215,6 +232,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         protected internal System.Windows.Forms.RadioButton rdbLoop3;
         protected internal System.Windows.Forms.DataGridView gridDetectors;
         protected internal System.Windows.Forms.Button btnAddDevice;
+        protected internal System.Windows.Forms.DataGridViewCheckBoxColumn ColSelect;
+        protected internal System.Windows.Forms.Button btnEdit;
         protected internal System.Windows.Forms.Button btnDelete;
     }
 }

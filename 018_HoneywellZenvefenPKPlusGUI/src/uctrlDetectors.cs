@@ -44,7 +44,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         continue;
                     dtDetectors.Rows.Add(udtDetector.LoopId.strFeatureValue, udtDetector.DeviceAddress.strFeatureValue, udtDetector.DeviceTypeDescription.strFeatureValueDesc,
                         udtDetector.Zone1.strFeatureValue, udtDetector.Zone2.strFeatureValue, udtDetector.Zone3.strFeatureValue, udtDetector.Zone4.strFeatureValue, udtDetector.Zone5.strFeatureValue,
-                        udtDetector.CustomLabel.strFeatureValue, udtDetector.Status.strFeatureValue == "1" ? "Enable" : "Disable", udtDetector.DeviceSilenceable.strFeatureValueDesc,
+                        udtDetector.CustomLabel.strFeatureValue, udtDetector.Status.strFeatureValue == "1" ? "Enable" : "Disable", udtDetector.DeviceSilenceable.strFeatureValue == "1" ? "Yes" : udtDetector.DeviceSilenceable.strFeatureValue == "2" ? "Auto" : "No",
                         (udtDetector.DeviceWalktestable.strFeatureValue == "1").ToString(), (udtDetector.PreSignalEnabled.strFeatureValue == "1").ToString(), (udtDetector.PASEnabled.strFeatureValue == "1").ToString(),
                         (udtDetector.AlarmVerificationEnabled.strFeatureValue == "1").ToString(), (udtDetector.Delay_Timer.strFeatureValue == "1").ToString(), (udtDetector.DeviceInstalled.strFeatureValue == "1").ToString(),
                         (udtDetector.sounderBase.sounderBaseInstalled.strFeatureValue == "1").ToString(),
@@ -153,6 +153,27 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             DeviceSettings.bIsCanadian = bIsCanadianOption;
             DeviceSettings frm = ((SystemInformation.objFacp is Facp9200) || (SystemInformation.objFacp is Facp9050)) ? new DeviceSettings9200(ref dtDetectors, iIndex) : new DeviceSettings(ref dtDetectors, iIndex);
             gridDetectors.EndEdit();
+            frm.ShowDialog();
+            dtDetectors.AcceptChanges();
+            gridDetectors.Refresh();
+        }
+
+        /// <summary>
+        /// Opens Device Settings on the ticked rows: one row for the single edit, several for Edit Selected Pts.
+        /// </summary>
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            ArrayList alIndex = new ArrayList();
+            foreach (DataGridViewRow dgvr in gridDetectors.Rows)
+                if (Convert.ToBoolean(dgvr.Cells[ColSelect.Index].Value))
+                    alIndex.Add(dtDetectors.Rows.IndexOf(((DataRowView)dgvr.DataBoundItem).Row));
+            if (alIndex.Count == 0)
+                return;
+            idetector = 1;
+            DeviceSettings.bIsCanadian = bIsCanadianOption;
+            bool b9200 = (SystemInformation.objFacp is Facp9200) || (SystemInformation.objFacp is Facp9050);
+            DeviceSettings frm = alIndex.Count == 1 ? (b9200 ? new DeviceSettings9200(ref dtDetectors, (int)alIndex[0]) : new DeviceSettings(ref dtDetectors, (int)alIndex[0]))
+                : (b9200 ? new DeviceSettings9200(ref dtDetectors, alIndex) : new DeviceSettings(ref dtDetectors, alIndex));
             frm.ShowDialog();
             dtDetectors.AcceptChanges();
             gridDetectors.Refresh();

@@ -76,7 +76,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         continue;
                     dtModules.Rows.Add(udtModule.LoopId.strFeatureValue, udtModule.DeviceAddress.strFeatureValue, udtModule.DeviceTypeDescription.strFeatureValueDesc,
                         udtModule.Zone1.strFeatureValue, udtModule.Zone2.strFeatureValue, udtModule.Zone3.strFeatureValue, udtModule.Zone4.strFeatureValue, udtModule.Zone5.strFeatureValue,
-                        udtModule.CustomLabel.strFeatureValue, udtModule.Status.strFeatureValue == "1" ? "Enable" : "Disable", udtModule.DeviceSilenceable.strFeatureValueDesc,
+                        udtModule.CustomLabel.strFeatureValue, udtModule.Status.strFeatureValue == "1" ? "Enable" : "Disable", udtModule.DeviceSilenceable.strFeatureValue == "1" ? "Yes" : udtModule.DeviceSilenceable.strFeatureValue == "2" ? "Auto" : "No",
                         (udtModule.DeviceWalktestable.strFeatureValue == "1").ToString(), (udtModule.PreSignalEnabled.strFeatureValue == "1").ToString(), (udtModule.PASEnabled.strFeatureValue == "1").ToString(),
                         (udtModule.Delay_Timer.strFeatureValue == "1").ToString(), (udtModule.DeviceInstalled.strFeatureValue == "1").ToString(), (udtModule.MNSOverride.strFeatureValue == "1").ToString(), udtModule.Wireless.strFeatureValue == "1" ? "Enable" : "Disable", dtModules.Rows.Count);
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using Honeywell.Zenvefen.PKPackage.CommunicationConventional;
+using Honeywell.Zenvefen.PKPackage.Panel;
 using Xunit;
 
 namespace Tests
@@ -132,6 +133,30 @@ namespace Tests
 
             Assert.True(pm.SecreteCodeVerified);
             Assert.False(pm.InitialPackets);
+        }
+
+        // Job: each phone's profile byte follows its own line type: a Rotary secondary (make/break
+        // ratio 4, 67/33) behind a Touch Tone primary (line type 2) sends its ratio.
+        [Fact]
+        public void FormDACT_RotarySecondaryBehindTouchTone_SendsItsRatio()
+        {
+            FACP facp = new FACP();
+            DACT dact = facp.ConfigData.optionModules.dact;
+            dact.serviceTerminal.panelIDNumber.strFeatureValueDesc = "0000";
+            dact.centralStation.troubleCallLimit.strFeatureValue = "0";
+            foreach (Phone phone in new Phone[] { dact.centralStation.primaryPhone, dact.centralStation.secondaryPhone })
+            {
+                phone.hourTestTime.strFeatureValue = "0000";
+                phone.accountCode.strFeatureValue = "0000";
+                phone.phoneNumber.strFeatureValue = "FFFFFFFFFFFFFFFFFFFF";
+            }
+            dact.centralStation.primaryPhone.phoneLineType.strFeatureValue = "2";
+            dact.centralStation.secondaryPhone.phoneLineType.strFeatureValue = "1";
+            dact.centralStation.secondaryPhone.makeBreakRatio.strFeatureValue = "4";
+
+            byte[] bytDACT = new ProtocolManager().FormDACT(ref facp);
+
+            Assert.Equal(new byte[] { 2, 4 }, new byte[] { bytDACT[0], bytDACT[1] });
         }
 
         // Job: the modem dial command is ATDT, the number, CR LF; CONNECT with a speed sets the port's baud.

@@ -50,7 +50,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                 i = i + 1; //[1]
 
                 /* Secondary DACT Phone Profile */
-                if (dact.centralStation.primaryPhone.phoneLineType.strFeatureValue == "2")
+                if (dact.centralStation.secondaryPhone.phoneLineType.strFeatureValue == "2")
                 {
                     byDACT[i] = Convert.ToByte(Utility.DecToHex(dact.centralStation.secondaryPhone.phoneLineType.strFeatureValue));//[1] = 1
                 }

@@ -356,6 +356,39 @@ namespace Tests
             Assert.True(frmConfiguration.IsDisposed || !frmConfiguration.Visible);
         }
 
+        // Job: a new ES200 configuration from the Factory Default opens with Canadian Option off and the suite timers
+        // and control module auto silence disabled; ticked, they are enabled and the timers hold values the page takes
+        // (moving between them brings no range message, which looped when both were refused).
+        [Fact]
+        public void FactoryDefaultEs200_SuiteTimersFollowCanadianOption()
+        {
+            List<string> lstMessages = new List<string>();
+            using (SystemInformation frmConfiguration = OpenFactoryDefault())
+            {
+                object objSettings = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                TextBox txtSuiteSilenceTimer = (TextBox)Ui.Field(objSettings, "txtSuiteSilenceTimer");
+                TextBox txtSuiteResoundTimer = (TextBox)Ui.Field(objSettings, "txtSuiteResoundTimer");
+                Control[] arrCanadian = { txtSuiteSilenceTimer, txtSuiteResoundTimer, (Control)Ui.Field(objSettings, "cmbControlModuleAutoSilence") };
+                CheckBox chkCanadianOption = (CheckBox)Ui.Field(objSettings, "chkCanadianOption");
+                Assert.False(chkCanadianOption.Checked);
+                Assert.DoesNotContain(arrCanadian, c => c.Enabled);
+                Ui.Dialogs(() =>
+                {
+                    chkCanadianOption.Checked = true;
+                    Assert.All(arrCanadian, c => Assert.True(c.Enabled));
+                    txtSuiteSilenceTimer.Focus();
+                    txtSuiteResoundTimer.Focus();
+                    txtSuiteSilenceTimer.Focus();
+                }, frmDialog =>
+                {
+                    lstMessages.Add(frmDialog.Text);
+                    txtSuiteSilenceTimer.Text = txtSuiteResoundTimer.Text = "1"; // else the two boxes loop
+                    frmDialog.DialogResult = DialogResult.OK;
+                });
+                Assert.Empty(lstMessages);
+            }
+        }
+
         // Rule: saved and closed (the closing form validates every control under Mono), the
         // configuration keeps its fault times; the 9050's central station page, unused and empty
         // on an ES200, stores none.

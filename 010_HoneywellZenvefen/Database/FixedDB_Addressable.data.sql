@@ -189,6 +189,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 -- General system settings as the pages compare and the builders send them: 'Factory Banner'/'User Banner' (the lines
 -- are sent for 1), 'True'/'False' boxes, the clock '12'/'24', loop protocol 'LITE SPEED '/'CLIP ' (stored 1-based, sent
 -- 0-based); the PC/printer choices the page names take 0-2 in its order (the code numbers only N/A, 5).
+-- The suite silence and resound timers are minutes the page takes in 1-30 and 1-10 and the ES builder sends as is.
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 118, 'PCPrinterInstalled', 'PC:0;Printer with no Supervision:1;Printer with Supervision:2' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 119, 'Canadian Option', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 120, 'Banner Display', 'Factory Banner:0;User Banner:1' FROM PanelRevisionInfo;
@@ -202,9 +203,9 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 128, 'Water Flow Retard Timer', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 129, 'ACLoss Delay', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 130, 'Delay Timer', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 131, 'SuiteSilenceTimer', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 131, 'SuiteSilenceTimer', '1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 132, 'ControlModuleAutoSilence', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 133, 'SuiteResoundTimer', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 133, 'SuiteResoundTimer', '1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 134, 'Clock Format', '12:0;24:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 135, 'Day Light EnableDisable', 'False:0;True:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 4, 136, 'Day Light Saving Start Month', 'JANUARY:0;FEBRUARY:1;MARCH:2;APRIL:3;MAY:4;JUNE:5;JULY:6;AUGUST:7;SEPTEMBER:8;OCTOBER:9;NOVEMBER:10;DECEMBER:11' FROM PanelRevisionInfo;

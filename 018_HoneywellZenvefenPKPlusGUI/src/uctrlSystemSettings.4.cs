@@ -108,7 +108,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 rdbPrinterNoSupervision.Checked = udtSettings.PCorPrinterInstalled.strFeatureValueDesc == "Printer with no Supervision";
                 rdbPrinterWithSupervision.Checked = udtSettings.PCorPrinterInstalled.strFeatureValueDesc == "Printer with Supervision";
                 rdb2400bps.Checked = true;
-                // Set last: CheckedChanged clears PAS and presignal when the option is on.
+                // Set last: CheckedChanged clears PAS and presignal when the option is on and, on the
+                // panels it names, enables the suite timers and control module auto silence, off till then.
+                txtSuiteSilenceTimer.Enabled = false;
+                txtSuiteResoundTimer.Enabled = false;
+                cmbControlModuleAutoSilence.Enabled = false;
                 chkCanadianOption.Checked = udtSettings.canadianOption.strFeatureValueDesc == "True";
                 bCanadianOption = chkCanadianOption.Checked;
                 return 0;

@@ -231,8 +231,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightEndMonth
             // 
             this.cmbDaylightEndMonth.Name = "cmbDaylightEndMonth";
-            this.cmbDaylightEndMonth.Location = new System.Drawing.Point(140, 70);
-            this.cmbDaylightEndMonth.Size = new System.Drawing.Size(92, 21);
+            this.cmbDaylightEndMonth.Location = new System.Drawing.Point(150, 70);
+            this.cmbDaylightEndMonth.Size = new System.Drawing.Size(82, 21);
             this.cmbDaylightEndMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndMonth.Enter += new System.EventHandler(this.cmbDaylightEndMonth_Enter);
             this.cmbDaylightEndMonth.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightEndMonth_SelectedIndexChanged);
@@ -242,7 +242,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.cmbDaylightEndWeek.Name = "cmbDaylightEndWeek";
             this.cmbDaylightEndWeek.Location = new System.Drawing.Point(48, 70);
-            this.cmbDaylightEndWeek.Size = new System.Drawing.Size(70, 21);
+            this.cmbDaylightEndWeek.Size = new System.Drawing.Size(80, 21);
             this.cmbDaylightEndWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightEndWeek.Enter += new System.EventHandler(this.cmbDaylightEndWeek_Enter);
             this.cmbDaylightEndWeek.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightEndWeek_SelectedIndexChanged);
@@ -251,8 +251,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // cmbDaylightStartMonth
             // 
             this.cmbDaylightStartMonth.Name = "cmbDaylightStartMonth";
-            this.cmbDaylightStartMonth.Location = new System.Drawing.Point(140, 45);
-            this.cmbDaylightStartMonth.Size = new System.Drawing.Size(92, 21);
+            this.cmbDaylightStartMonth.Location = new System.Drawing.Point(150, 45);
+            this.cmbDaylightStartMonth.Size = new System.Drawing.Size(82, 21);
             this.cmbDaylightStartMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartMonth.Enter += new System.EventHandler(this.cmbDaylightStartMonth_Enter);
             this.cmbDaylightStartMonth.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightStartMonth_SelectedIndexChanged);
@@ -262,7 +262,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // 
             this.cmbDaylightStartWeek.Name = "cmbDaylightStartWeek";
             this.cmbDaylightStartWeek.Location = new System.Drawing.Point(48, 45);
-            this.cmbDaylightStartWeek.Size = new System.Drawing.Size(70, 21);
+            this.cmbDaylightStartWeek.Size = new System.Drawing.Size(80, 21);
             this.cmbDaylightStartWeek.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDaylightStartWeek.Enter += new System.EventHandler(this.cmbDaylightStartWeek_Enter);
             this.cmbDaylightStartWeek.SelectedIndexChanged += new System.EventHandler(this.cmbDaylightStartWeek_SelectedIndexChanged);
@@ -456,7 +456,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblOf11
             // 
             this.lblOf11.Name = "lblOf11";
-            this.lblOf11.Location = new System.Drawing.Point(120, 45);
+            this.lblOf11.Location = new System.Drawing.Point(130, 45);
             this.lblOf11.Size = new System.Drawing.Size(18, 21);
             this.lblOf11.Text = "of";
             this.grpDayLightSavings.Controls.Add(this.lblOf11);
@@ -464,7 +464,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // lblOf2
             // 
             this.lblOf2.Name = "lblOf2";
-            this.lblOf2.Location = new System.Drawing.Point(120, 70);
+            this.lblOf2.Location = new System.Drawing.Point(130, 70);
             this.lblOf2.Size = new System.Drawing.Size(18, 21);
             this.lblOf2.Text = "of";
             this.grpDayLightSavings.Controls.Add(this.lblOf2);

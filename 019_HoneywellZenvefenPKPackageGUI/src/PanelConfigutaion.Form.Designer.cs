@@ -167,6 +167,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.lblStartMonthSystem = new System.Windows.Forms.Label();
             this.lblEndWeekSystem = new System.Windows.Forms.Label();
             this.lblEndMonthSystem = new System.Windows.Forms.Label();
+            this.lblAllCallZone = new System.Windows.Forms.Label();
+            this.lblBannerText = new System.Windows.Forms.Label();
+            this.lblBannerText2 = new System.Windows.Forms.Label();
             this.cbxPortType = new System.Windows.Forms.ComboBox();
             this.cbxDatabits = new System.Windows.Forms.ComboBox();
             this.cbxBaudRate = new System.Windows.Forms.ComboBox();
@@ -703,12 +706,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.label4.Size = new System.Drawing.Size(100, 18);
             this.gbxTimerSystem.Location = new System.Drawing.Point(5, 208);
             this.gbxTimerSystem.Size = new System.Drawing.Size(770, 115);
-            this.cbxAllCallZone.Location = new System.Drawing.Point(5, 18);
-            this.cbxAllCallZone.Size = new System.Drawing.Size(150, 21);
-            this.tbxTroublecallLimit.Location = new System.Drawing.Point(161, 18);
-            this.tbxTroublecallLimit.Size = new System.Drawing.Size(150, 20);
-            this.lblTroubleCallLimit.Location = new System.Drawing.Point(317, 18);
-            this.lblTroubleCallLimit.Size = new System.Drawing.Size(200, 18);
+            this.lblAllCallZone.Location = new System.Drawing.Point(5, 20);
+            this.lblAllCallZone.Size = new System.Drawing.Size(110, 18);
+            this.cbxAllCallZone.Location = new System.Drawing.Point(117, 18);
+            this.cbxAllCallZone.Size = new System.Drawing.Size(93, 21);
+            this.lblTroubleCallLimit.Location = new System.Drawing.Point(215, 20);
+            this.lblTroubleCallLimit.Size = new System.Drawing.Size(110, 18);
+            this.tbxTroublecallLimit.Location = new System.Drawing.Point(327, 18);
+            this.tbxTroublecallLimit.Size = new System.Drawing.Size(93, 20);
             this.radChargerNo.Location = new System.Drawing.Point(5, 5);
             this.radChargerNo.Size = new System.Drawing.Size(150, 20);
             this.radChargerYes.Location = new System.Drawing.Point(161, 5);
@@ -723,13 +728,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.panTroubleReminder.Size = new System.Drawing.Size(760, 40);
             this.gbxOthersOnSetup.Location = new System.Drawing.Point(5, 328);
             this.gbxOthersOnSetup.Size = new System.Drawing.Size(770, 138);
-            this.lblBannerDisplaySysSettings.Location = new System.Drawing.Point(5, 18);
-            this.lblBannerDisplaySysSettings.Size = new System.Drawing.Size(200, 18);
-            this.cbxBannerDisplay.Location = new System.Drawing.Point(211, 18);
-            this.cbxBannerDisplay.Size = new System.Drawing.Size(150, 21);
-            this.tbxBannerText.Location = new System.Drawing.Point(367, 18);
+            this.lblBannerDisplaySysSettings.Location = new System.Drawing.Point(5, 20);
+            this.lblBannerDisplaySysSettings.Size = new System.Drawing.Size(90, 18);
+            this.cbxBannerDisplay.Location = new System.Drawing.Point(97, 18);
+            this.cbxBannerDisplay.Size = new System.Drawing.Size(93, 21);
+            this.lblBannerText.Location = new System.Drawing.Point(195, 20);
+            this.lblBannerText.Size = new System.Drawing.Size(80, 18);
+            this.tbxBannerText.Location = new System.Drawing.Point(277, 18);
             this.tbxBannerText.Size = new System.Drawing.Size(150, 20);
-            this.tbxBannerText2.Location = new System.Drawing.Point(523, 18);
+            this.lblBannerText2.Location = new System.Drawing.Point(432, 20);
+            this.lblBannerText2.Size = new System.Drawing.Size(80, 18);
+            this.tbxBannerText2.Location = new System.Drawing.Point(514, 18);
             this.tbxBannerText2.Size = new System.Drawing.Size(150, 20);
             this.gbxBanner.Location = new System.Drawing.Point(5, 471);
             this.gbxBanner.Size = new System.Drawing.Size(770, 48);
@@ -827,13 +836,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.rad67_33Secondary.Size = new System.Drawing.Size(150, 20);
             this.rad60_40Secondary.Location = new System.Drawing.Point(161, 18);
             this.rad60_40Secondary.Size = new System.Drawing.Size(150, 20);
-            this.gbxMake2Central.Location = new System.Drawing.Point(5, 135);
+            this.gbxMake2Central.Location = new System.Drawing.Point(5, 187);
             this.gbxMake2Central.Size = new System.Drawing.Size(770, 47);
             this.rad67_33_1_Central.Location = new System.Drawing.Point(5, 18);
             this.rad67_33_1_Central.Size = new System.Drawing.Size(150, 20);
             this.rad60_40_1_Central.Location = new System.Drawing.Point(161, 18);
             this.rad60_40_1_Central.Size = new System.Drawing.Size(150, 20);
-            this.gbxMakeCentral.Location = new System.Drawing.Point(5, 187);
+            this.gbxMakeCentral.Location = new System.Drawing.Point(5, 135);
             this.gbxMakeCentral.Size = new System.Drawing.Size(770, 47);
             this.btnPreviousOnCentralStationPrimary.Location = new System.Drawing.Point(5, 239);
             this.btnPreviousOnCentralStationPrimary.Size = new System.Drawing.Size(150, 23);
@@ -1791,18 +1800,18 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // lblBannerDisplaySysSettings
             // 
-            this.lblBannerDisplaySysSettings.Text = "Banner Display Sys Settings";
+            this.lblBannerDisplaySysSettings.Text = "Banner Display";
             this.lblBannerDisplaySysSettings.Name = "lblBannerDisplaySysSettings";
             // 
             // rad24System
             // 
-            this.rad24System.Text = "24 System";
+            this.rad24System.Text = "24 Hour";
             this.rad24System.Name = "rad24System";
             this.rad24System.CheckedChanged += new System.EventHandler(this.rad24System_CheckedChanged);
             // 
             // rad12System
             // 
-            this.rad12System.Text = "12 System";
+            this.rad12System.Text = "12 Hour";
             this.rad12System.Name = "rad12System";
             // 
             // lblPASDelaySysSettings
@@ -1858,14 +1867,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // gbxPrimaryCentral
             // 
             this.gbxPrimaryCentral.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblCommFormatPrim, this.cbxCommPrimaryCentral, this.tbxAccountCodePrimary, this.tbx24TestTimePrimary, this.tbxPhoneprimaryCentral, this.cbxTestTimePrimary});
-            this.gbxPrimaryCentral.Text = "Primary Central";
+            this.gbxPrimaryCentral.Text = "Primary Phone Line";
             this.gbxPrimaryCentral.Name = "gbxPrimaryCentral";
             this.gbxPrimaryCentral.Enter += new System.EventHandler(this.gbxPrimaryCentral_Enter);
             // 
             // gbxPhoneLine1Central
             // 
             this.gbxPhoneLine1Central.Controls.AddRange(new System.Windows.Forms.Control[] {this.radTouch1Central, this.radRotary1Central});
-            this.gbxPhoneLine1Central.Text = "Phone Line1 Central";
+            this.gbxPhoneLine1Central.Text = "Primary Phone Dialing";
             this.gbxPhoneLine1Central.Name = "gbxPhoneLine1Central";
             this.gbxPhoneLine1Central.Leave += new System.EventHandler(this.gbxPhoneLine1Central_Leave);
             this.gbxPhoneLine1Central.Enter += new System.EventHandler(this.gbxPhoneLine1Central_Enter);
@@ -1911,7 +1920,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // gbxPhoneLine2
             // 
             this.gbxPhoneLine2.Controls.AddRange(new System.Windows.Forms.Control[] {this.radTouchToneSecondary, this.radRotarySecondary});
-            this.gbxPhoneLine2.Text = "Phone Line2";
+            this.gbxPhoneLine2.Text = "Secondary Phone Dialing";
             this.gbxPhoneLine2.Name = "gbxPhoneLine2";
             this.gbxPhoneLine2.Leave += new System.EventHandler(this.gbxPhoneLine2_Leave);
             this.gbxPhoneLine2.Enter += new System.EventHandler(this.gbxPhoneLine2_Enter);
@@ -2580,45 +2589,45 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // radTouch1Central
             // 
-            this.radTouch1Central.Text = "Touch1 Central";
+            this.radTouch1Central.Text = "Touch Tone";
             this.radTouch1Central.Name = "radTouch1Central";
             this.radTouch1Central.CheckedChanged += new System.EventHandler(this.radTouch1Central_CheckedChanged);
             // 
             // rad67_33_1_Central
             // 
-            this.rad67_33_1_Central.Text = "67 33 1 Central";
+            this.rad67_33_1_Central.Text = "67/33";
             this.rad67_33_1_Central.Name = "rad67_33_1_Central";
             // 
             // rad60_40_1_Central
             // 
-            this.rad60_40_1_Central.Text = "60 40 1 Central";
+            this.rad60_40_1_Central.Text = "60/40";
             this.rad60_40_1_Central.Name = "rad60_40_1_Central";
             // 
             // radRotary1Central
             // 
-            this.radRotary1Central.Text = "Rotary1 Central";
+            this.radRotary1Central.Text = "Rotary";
             this.radRotary1Central.Name = "radRotary1Central";
             this.radRotary1Central.CheckedChanged += new System.EventHandler(this.radRotary1Central_CheckedChanged);
             // 
             // radTouchToneSecondary
             // 
-            this.radTouchToneSecondary.Text = "Touch Tone Secondary";
+            this.radTouchToneSecondary.Text = "Touch Tone";
             this.radTouchToneSecondary.Name = "radTouchToneSecondary";
             this.radTouchToneSecondary.CheckedChanged += new System.EventHandler(this.radTouchToneSecondary_CheckedChanged);
             // 
             // rad67_33Secondary
             // 
-            this.rad67_33Secondary.Text = "67 33 Secondary";
+            this.rad67_33Secondary.Text = "67/33";
             this.rad67_33Secondary.Name = "rad67_33Secondary";
             // 
             // rad60_40Secondary
             // 
-            this.rad60_40Secondary.Text = "60 40 Secondary";
+            this.rad60_40Secondary.Text = "60/40";
             this.rad60_40Secondary.Name = "rad60_40Secondary";
             // 
             // radRotarySecondary
             // 
-            this.radRotarySecondary.Text = "Rotary Secondary";
+            this.radRotarySecondary.Text = "Rotary";
             this.radRotarySecondary.Name = "radRotarySecondary";
             this.radRotarySecondary.CheckedChanged += new System.EventHandler(this.radRotarySecondary_CheckedChanged);
             // 
@@ -2760,12 +2769,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // radTroubleNo
             // 
-            this.radTroubleNo.Text = "Trouble No";
+            this.radTroubleNo.Text = "Trouble Reminder No";
             this.radTroubleNo.Name = "radTroubleNo";
             // 
             // radTrubleYes
             // 
-            this.radTrubleYes.Text = "Truble Yes";
+            this.radTrubleYes.Text = "Trouble Reminder Yes";
             this.radTrubleYes.Name = "radTrubleYes";
             this.radTrubleYes.CheckedChanged += new System.EventHandler(this.radTrubleYes_CheckedChanged);
             // 
@@ -2880,13 +2889,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // gbxMake2Central
             // 
             this.gbxMake2Central.Controls.AddRange(new System.Windows.Forms.Control[] {this.rad67_33Secondary, this.rad60_40Secondary});
-            this.gbxMake2Central.Text = "Make2 Central";
+            this.gbxMake2Central.Text = "Secondary Phone Rotary Make/Break Ratio";
             this.gbxMake2Central.Name = "gbxMake2Central";
             // 
             // gbxMakeCentral
             // 
             this.gbxMakeCentral.Controls.AddRange(new System.Windows.Forms.Control[] {this.rad67_33_1_Central, this.rad60_40_1_Central});
-            this.gbxMakeCentral.Text = "Make Central";
+            this.gbxMakeCentral.Text = "Primary Phone Rotary Make/Break Ratio";
             this.gbxMakeCentral.Name = "gbxMakeCentral";
             // 
             // gridLastExitWalkTest
@@ -2971,6 +2980,21 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.lblTroubleCallLimit.Text = "Trouble Call Limit";
             this.lblTroubleCallLimit.Name = "lblTroubleCallLimit";
             // 
+            // lblAllCallZone
+            // 
+            this.lblAllCallZone.Text = "ACC Zone All Call";
+            this.lblAllCallZone.Name = "lblAllCallZone";
+            // 
+            // lblBannerText
+            // 
+            this.lblBannerText.Text = "Banner Line 1";
+            this.lblBannerText.Name = "lblBannerText";
+            // 
+            // lblBannerText2
+            // 
+            this.lblBannerText2.Text = "Banner Line 2";
+            this.lblBannerText2.Name = "lblBannerText2";
+            // 
             // button3
             // 
             this.button3.Text = "Previous On DACT";
@@ -2979,13 +3003,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnPreviousOnDACTCentralStation
             // 
-            this.btnPreviousOnDACTCentralStation.Text = "Previous On DACTCentral Station";
+            this.btnPreviousOnDACTCentralStation.Text = "Previous: DACT";
             this.btnPreviousOnDACTCentralStation.Name = "btnPreviousOnDACTCentralStation";
             this.btnPreviousOnDACTCentralStation.Click += new System.EventHandler(this.btnPreviousOnDACTCentralStation_Click);
             // 
             // btnPreviousOnRemaingPrimary
             // 
-            this.btnPreviousOnRemaingPrimary.Text = "Previous On Remaing Primary";
+            this.btnPreviousOnRemaingPrimary.Text = "Previous: Primary";
             this.btnPreviousOnRemaingPrimary.Name = "btnPreviousOnRemaingPrimary";
             this.btnPreviousOnRemaingPrimary.Click += new System.EventHandler(this.btnPreviousOnRemaingPrimary_Click);
             // 
@@ -3058,7 +3082,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnNextOnRemaingPrimary
             // 
-            this.btnNextOnRemaingPrimary.Text = "Next On Remaing Primary";
+            this.btnNextOnRemaingPrimary.Text = "Next: Secondary";
             this.btnNextOnRemaingPrimary.Name = "btnNextOnRemaingPrimary";
             this.btnNextOnRemaingPrimary.Click += new System.EventHandler(this.btnNextOnRemaingPrimary_Click);
             // 
@@ -3076,7 +3100,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnNextOnDACTCentralStation
             // 
-            this.btnNextOnDACTCentralStation.Text = "Next On DACTCentral Station";
+            this.btnNextOnDACTCentralStation.Text = "Next: Primary";
             this.btnNextOnDACTCentralStation.Name = "btnNextOnDACTCentralStation";
             this.btnNextOnDACTCentralStation.Click += new System.EventHandler(this.btnNextOnDACTCentralStation_Click);
             // 
@@ -3198,14 +3222,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // gbxOthersOnSetup
             // 
-            this.gbxOthersOnSetup.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxAllCallZone, this.tbxTroublecallLimit, this.lblTroubleCallLimit, this.panChargerEnable, this.panTroubleReminder});
+            this.gbxOthersOnSetup.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblAllCallZone, this.cbxAllCallZone, this.lblTroubleCallLimit, this.tbxTroublecallLimit, this.panChargerEnable, this.panTroubleReminder});
             this.gbxOthersOnSetup.Text = "Others On Setup";
             this.gbxOthersOnSetup.Name = "gbxOthersOnSetup";
             this.gbxOthersOnSetup.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxOthersOnSetup_HelpRequested);
             // 
             // gbxBanner
             // 
-            this.gbxBanner.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblBannerDisplaySysSettings, this.cbxBannerDisplay, this.tbxBannerText, this.tbxBannerText2});
+            this.gbxBanner.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblBannerDisplaySysSettings, this.cbxBannerDisplay, this.lblBannerText, this.tbxBannerText, this.lblBannerText2, this.tbxBannerText2});
             this.gbxBanner.Text = "Banner";
             this.gbxBanner.Name = "gbxBanner";
             this.gbxBanner.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxBanner_HelpRequested);
@@ -3605,6 +3629,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private System.Windows.Forms.Label lblStartMonthSystem;
         private System.Windows.Forms.Label lblEndWeekSystem;
         private System.Windows.Forms.Label lblEndMonthSystem;
+        private System.Windows.Forms.Label lblAllCallZone;
+        private System.Windows.Forms.Label lblBannerText;
+        private System.Windows.Forms.Label lblBannerText2;
         private System.Windows.Forms.ComboBox cbxPortType;
         private System.Windows.Forms.ComboBox cbxDatabits;
         private System.Windows.Forms.ComboBox cbxBaudRate;

@@ -148,27 +148,25 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             if (e.RowIndex < 0)
                 return;
-            int iIndex = dtDetectors.Rows.IndexOf(((DataRowView)gridDetectors.Rows[e.RowIndex].DataBoundItem).Row);
-            idetector = 1;
-            DeviceSettings.bIsCanadian = bIsCanadianOption;
-            DeviceSettings frm = ((SystemInformation.objFacp is Facp9200) || (SystemInformation.objFacp is Facp9050)) ? new DeviceSettings9200(ref dtDetectors, iIndex) : new DeviceSettings(ref dtDetectors, iIndex);
             gridDetectors.EndEdit();
-            frm.ShowDialog();
-            dtDetectors.AcceptChanges();
-            gridDetectors.Refresh();
+            editDetectors(new ArrayList { dtDetectors.Rows.IndexOf(((DataRowView)gridDetectors.Rows[e.RowIndex].DataBoundItem).Row) });
         }
 
-        /// <summary>
-        /// Opens Device Settings on the ticked rows: one row for the single edit, several for Edit Selected Pts.
-        /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
             ArrayList alIndex = new ArrayList();
             foreach (DataGridViewRow dgvr in gridDetectors.Rows)
                 if (Convert.ToBoolean(dgvr.Cells[ColSelect.Index].Value))
                     alIndex.Add(dtDetectors.Rows.IndexOf(((DataRowView)dgvr.DataBoundItem).Row));
-            if (alIndex.Count == 0)
-                return;
+            if (alIndex.Count > 0)
+                editDetectors(alIndex);
+        }
+
+        /// <summary>
+        /// Opens Device Settings on the given rows of dtDetectors: one row for the single edit, several for Edit Selected Pts.
+        /// </summary>
+        private void editDetectors(ArrayList alIndex)
+        {
             idetector = 1;
             DeviceSettings.bIsCanadian = bIsCanadianOption;
             bool b9200 = (SystemInformation.objFacp is Facp9200) || (SystemInformation.objFacp is Facp9050);

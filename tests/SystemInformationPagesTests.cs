@@ -389,6 +389,41 @@ namespace Tests
             }
         }
 
+        // Job: with Canadian Option ticked, 40 typed into Suite Silence Timer and the focus moved on brings the 1-30
+        // message once (it came back after every OK under Mono), then the box has the focus with 40 selected.
+        [Fact]
+        public void Es200SuiteSilenceOutOfRange_OneMessageThenBackInTheBox()
+        {
+            List<string> lstMessages = new List<string>();
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objSettings = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                TextBox txtSuiteSilenceTimer = (TextBox)Ui.Field(objSettings, "txtSuiteSilenceTimer");
+                ((CheckBox)Ui.Field(objSettings, "chkCanadianOption")).Checked = true;
+                Ui.Dialogs(() =>
+                {
+                    txtSuiteSilenceTimer.Focus();
+                    txtSuiteSilenceTimer.Text = "40";
+                    TextBox txtSuiteResoundTimer = (TextBox)Ui.Field(objSettings, "txtSuiteResoundTimer");
+                    IntPtr ptrAt = (IntPtr)((txtSuiteResoundTimer.Height / 2 << 16) | txtSuiteResoundTimer.Width / 2);
+                    Ui.Call(txtSuiteResoundTimer, "WndProc", Message.Create(txtSuiteResoundTimer.Handle, 0x201, (IntPtr)1, ptrAt)); // a click into it
+                    Ui.Call(txtSuiteResoundTimer, "WndProc", Message.Create(txtSuiteResoundTimer.Handle, 0x202, IntPtr.Zero, ptrAt));
+                    Application.DoEvents();
+                    // the form active again after the message, as the window manager makes it
+                    Ui.Call(frmConfiguration, "WndProc", Message.Create(frmConfiguration.Handle, 0x0006, (IntPtr)1, IntPtr.Zero));
+                }, frmDialog =>
+                {
+                    lstMessages.Add((string)Ui.Field(frmDialog, "msgbox_text"));
+                    if (lstMessages.Count > 1)
+                        txtSuiteSilenceTimer.Text = "1"; // else it comes back for ever
+                    frmDialog.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal(new[] { "Valid range for Suite Silence Timer is 1-30." }, lstMessages);
+                Assert.True(txtSuiteSilenceTimer.Focused);
+                Assert.Equal("40", txtSuiteSilenceTimer.SelectedText);
+            }
+        }
+
         // Rule: saved and closed (the closing form validates every control under Mono), the
         // configuration keeps its fault times; the 9050's central station page, unused and empty
         // on an ES200, stores none.

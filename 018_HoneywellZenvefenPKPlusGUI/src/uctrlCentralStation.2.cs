@@ -226,7 +226,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (txtPanelId.Text.Length != 4)
                 {
                     MessageBox.Show("Panel Id should be exactly 4 digits", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    this.txtPanelId.Focus();
+                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
+                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtPanelId; txtPanelId.SelectAll(); });
                 }
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc = txtPanelId.Text;
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValue = txtPanelId.Text;
@@ -242,7 +243,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (txtAceessPointName.Text.Length > 64)
                 {
                     MessageBox.Show("Access Point Name should not be more than 64 length", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    this.txtAceessPointName.Focus();
+                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
+                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtAceessPointName; txtAceessPointName.SelectAll(); });
                 }
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.apn.strFeatureValueDesc = txtAceessPointName.Text;
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.apn.strFeatureValue = txtAceessPointName.Text;

@@ -472,7 +472,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         MessageBox.Show(strValidNodeAddress, strPSTools, MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
 
-                        txtNodeAddress.Focus();
+                        // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
+                        BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtNodeAddress; txtNodeAddress.SelectAll(); });
                         return;
                     }
                 }
@@ -482,7 +483,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     MessageBox.Show(strValidNodeAddress, strPSTools, MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
 
-                    txtNodeAddress.Focus();
+                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
+                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtNodeAddress; txtNodeAddress.SelectAll(); });
                     return;
                 }
                 // A single digit gets a leading zero so the stored address is always two
@@ -646,8 +648,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (int32 > 180)
                         {
                             MessageBox.Show("Valid range for Delay timer is 0-180.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            txtDelayTimer.Focus();
-                            txtDelayTimer.SelectAll();
+                            // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
+                            BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtDelayTimer; txtDelayTimer.SelectAll(); });
                             return;
                         }
                     }

@@ -195,21 +195,29 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         private void txtPAS_Leave(object sender, EventArgs e)
         {
+            if (txtPAS.Text == "")
+                txtPAS.Text = "0";
             storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.positiveAlarmSequence, txtPAS.Text);
         }
 
         private void txtPreSignal_Leave(object sender, EventArgs e)
         {
+            if (txtPreSignal.Text == "")
+                txtPreSignal.Text = "0";
             storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.alarmPresignal, txtPreSignal.Text);
         }
 
         private void txtWaterFlowRetardTimer_Leave(object sender, EventArgs e)
         {
+            if (txtWaterFlowRetardTimer.Text == "")
+                txtWaterFlowRetardTimer.Text = "0";
             storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.waterflowRetard, txtWaterFlowRetardTimer.Text);
         }
 
         private void txtAcLossDelay_Leave(object sender, EventArgs e)
         {
+            if (txtAcLossDelay.Text == "")
+                txtAcLossDelay.Text = "0";
             storeText(ref SystemInformation.objFacp.systemConfigData.generalSystemSettings.acLossDelay, txtAcLossDelay.Text);
         }
 

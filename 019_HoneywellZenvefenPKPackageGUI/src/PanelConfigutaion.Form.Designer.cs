@@ -170,6 +170,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.lblAllCallZone = new System.Windows.Forms.Label();
             this.lblBannerText = new System.Windows.Forms.Label();
             this.lblBannerText2 = new System.Windows.Forms.Label();
+            this.lblDACTEnable = new System.Windows.Forms.Label();
+            this.lblBackupCentral = new System.Windows.Forms.Label();
+            this.lblAccountCodePrimary = new System.Windows.Forms.Label();
+            this.lbl24TestTimePrimary = new System.Windows.Forms.Label();
+            this.lblPhonePrimary = new System.Windows.Forms.Label();
+            this.lblTestTimePrimary = new System.Windows.Forms.Label();
+            this.lblAccountCodeSecondary = new System.Windows.Forms.Label();
+            this.lbl24HourTestTimeSecondary = new System.Windows.Forms.Label();
+            this.lblPhoneNumberSecondary = new System.Windows.Forms.Label();
+            this.lblTestTimeSecondary = new System.Windows.Forms.Label();
             this.cbxPortType = new System.Windows.Forms.ComboBox();
             this.cbxDatabits = new System.Windows.Forms.ComboBox();
             this.cbxBaudRate = new System.Windows.Forms.ComboBox();
@@ -764,18 +774,26 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnPrint_SystemStatus.Size = new System.Drawing.Size(150, 23);
             this.panSystemStatus.Location = new System.Drawing.Point(230, 85);
             this.panSystemStatus.Size = new System.Drawing.Size(780, 500);
-            this.ComFormatSecondary.Location = new System.Drawing.Point(5, 18);
-            this.ComFormatSecondary.Size = new System.Drawing.Size(200, 18);
-            this.cbxCommFormatforSecondary.Location = new System.Drawing.Point(211, 18);
+            this.ComFormatSecondary.Location = new System.Drawing.Point(5, 20);
+            this.ComFormatSecondary.Size = new System.Drawing.Size(120, 18);
+            this.cbxCommFormatforSecondary.Location = new System.Drawing.Point(127, 18);
             this.cbxCommFormatforSecondary.Size = new System.Drawing.Size(150, 21);
-            this.tbxAccountCodeSecondary.Location = new System.Drawing.Point(367, 18);
-            this.tbxAccountCodeSecondary.Size = new System.Drawing.Size(150, 20);
-            this.tbx24HourTestTimeSecondary.Location = new System.Drawing.Point(523, 18);
-            this.tbx24HourTestTimeSecondary.Size = new System.Drawing.Size(150, 20);
-            this.tbxPhoneNumberSecondary.Location = new System.Drawing.Point(5, 43);
+            this.lblAccountCodeSecondary.Location = new System.Drawing.Point(312, 20);
+            this.lblAccountCodeSecondary.Size = new System.Drawing.Size(110, 18);
+            this.tbxAccountCodeSecondary.Location = new System.Drawing.Point(424, 18);
+            this.tbxAccountCodeSecondary.Size = new System.Drawing.Size(93, 20);
+            this.lbl24HourTestTimeSecondary.Location = new System.Drawing.Point(557, 20);
+            this.lbl24HourTestTimeSecondary.Size = new System.Drawing.Size(110, 18);
+            this.tbx24HourTestTimeSecondary.Location = new System.Drawing.Point(669, 18);
+            this.tbx24HourTestTimeSecondary.Size = new System.Drawing.Size(93, 20);
+            this.lblPhoneNumberSecondary.Location = new System.Drawing.Point(5, 47);
+            this.lblPhoneNumberSecondary.Size = new System.Drawing.Size(120, 18);
+            this.tbxPhoneNumberSecondary.Location = new System.Drawing.Point(127, 45);
             this.tbxPhoneNumberSecondary.Size = new System.Drawing.Size(150, 20);
-            this.cbxTextTimeSecondary.Location = new System.Drawing.Point(161, 43);
-            this.cbxTextTimeSecondary.Size = new System.Drawing.Size(150, 21);
+            this.lblTestTimeSecondary.Location = new System.Drawing.Point(312, 47);
+            this.lblTestTimeSecondary.Size = new System.Drawing.Size(110, 18);
+            this.cbxTextTimeSecondary.Location = new System.Drawing.Point(424, 45);
+            this.cbxTextTimeSecondary.Size = new System.Drawing.Size(93, 21);
             this.gbxPhoneLineSecondary.Location = new System.Drawing.Point(5, 5);
             this.gbxPhoneLineSecondary.Size = new System.Drawing.Size(770, 73);
             this.radTouchToneSecondary.Location = new System.Drawing.Point(5, 18);
@@ -812,18 +830,26 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.button1.Size = new System.Drawing.Size(150, 23);
             this.panSecondaryEventRemaining.Location = new System.Drawing.Point(230, 85);
             this.panSecondaryEventRemaining.Size = new System.Drawing.Size(780, 500);
-            this.lblCommFormatPrim.Location = new System.Drawing.Point(5, 18);
-            this.lblCommFormatPrim.Size = new System.Drawing.Size(200, 18);
-            this.cbxCommPrimaryCentral.Location = new System.Drawing.Point(211, 18);
+            this.lblCommFormatPrim.Location = new System.Drawing.Point(5, 20);
+            this.lblCommFormatPrim.Size = new System.Drawing.Size(120, 18);
+            this.cbxCommPrimaryCentral.Location = new System.Drawing.Point(127, 18);
             this.cbxCommPrimaryCentral.Size = new System.Drawing.Size(150, 21);
-            this.tbxAccountCodePrimary.Location = new System.Drawing.Point(367, 18);
-            this.tbxAccountCodePrimary.Size = new System.Drawing.Size(150, 20);
-            this.tbx24TestTimePrimary.Location = new System.Drawing.Point(523, 18);
-            this.tbx24TestTimePrimary.Size = new System.Drawing.Size(150, 20);
-            this.tbxPhoneprimaryCentral.Location = new System.Drawing.Point(5, 43);
+            this.lblAccountCodePrimary.Location = new System.Drawing.Point(312, 20);
+            this.lblAccountCodePrimary.Size = new System.Drawing.Size(110, 18);
+            this.tbxAccountCodePrimary.Location = new System.Drawing.Point(424, 18);
+            this.tbxAccountCodePrimary.Size = new System.Drawing.Size(93, 20);
+            this.lbl24TestTimePrimary.Location = new System.Drawing.Point(557, 20);
+            this.lbl24TestTimePrimary.Size = new System.Drawing.Size(110, 18);
+            this.tbx24TestTimePrimary.Location = new System.Drawing.Point(669, 18);
+            this.tbx24TestTimePrimary.Size = new System.Drawing.Size(93, 20);
+            this.lblPhonePrimary.Location = new System.Drawing.Point(5, 47);
+            this.lblPhonePrimary.Size = new System.Drawing.Size(120, 18);
+            this.tbxPhoneprimaryCentral.Location = new System.Drawing.Point(127, 45);
             this.tbxPhoneprimaryCentral.Size = new System.Drawing.Size(150, 20);
-            this.cbxTestTimePrimary.Location = new System.Drawing.Point(161, 43);
-            this.cbxTestTimePrimary.Size = new System.Drawing.Size(150, 21);
+            this.lblTestTimePrimary.Location = new System.Drawing.Point(312, 47);
+            this.lblTestTimePrimary.Size = new System.Drawing.Size(110, 18);
+            this.cbxTestTimePrimary.Location = new System.Drawing.Point(424, 45);
+            this.cbxTestTimePrimary.Size = new System.Drawing.Size(93, 21);
             this.gbxPrimaryCentral.Location = new System.Drawing.Point(5, 5);
             this.gbxPrimaryCentral.Size = new System.Drawing.Size(770, 73);
             this.radTouch1Central.Location = new System.Drawing.Point(5, 18);
@@ -954,25 +980,29 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.btnPreviousOnAnnBusOption.Size = new System.Drawing.Size(150, 23);
             this.panANNBUSOption.Location = new System.Drawing.Point(230, 85);
             this.panANNBUSOption.Size = new System.Drawing.Size(780, 500);
-            this.cbxDACTEnable.Location = new System.Drawing.Point(5, 5);
-            this.cbxDACTEnable.Size = new System.Drawing.Size(150, 21);
-            this.radPhoneLineEnable.Location = new System.Drawing.Point(161, 5);
+            this.lblDACTEnable.Location = new System.Drawing.Point(5, 7);
+            this.lblDACTEnable.Size = new System.Drawing.Size(100, 18);
+            this.cbxDACTEnable.Location = new System.Drawing.Point(107, 5);
+            this.cbxDACTEnable.Size = new System.Drawing.Size(93, 21);
+            this.radPhoneLineEnable.Location = new System.Drawing.Point(205, 5);
             this.radPhoneLineEnable.Size = new System.Drawing.Size(150, 20);
-            this.radPhoneLineDisable.Location = new System.Drawing.Point(317, 5);
+            this.radPhoneLineDisable.Location = new System.Drawing.Point(361, 5);
             this.radPhoneLineDisable.Size = new System.Drawing.Size(150, 20);
-            this.btnNextOnDACT.Location = new System.Drawing.Point(473, 5);
-            this.btnNextOnDACT.Size = new System.Drawing.Size(150, 23);
+            this.btnNextOnDACT.Location = new System.Drawing.Point(517, 5);
+            this.btnNextOnDACT.Size = new System.Drawing.Size(200, 23);
             this.button3.Location = new System.Drawing.Point(5, 32);
             this.button3.Size = new System.Drawing.Size(150, 23);
             this.panDACT.Location = new System.Drawing.Point(230, 85);
             this.panDACT.Size = new System.Drawing.Size(780, 500);
-            this.cbxBackupCentral.Location = new System.Drawing.Point(5, 5);
+            this.lblBackupCentral.Location = new System.Drawing.Point(5, 7);
+            this.lblBackupCentral.Size = new System.Drawing.Size(100, 18);
+            this.cbxBackupCentral.Location = new System.Drawing.Point(107, 5);
             this.cbxBackupCentral.Size = new System.Drawing.Size(150, 21);
-            this.btnPrimary.Location = new System.Drawing.Point(161, 5);
+            this.btnPrimary.Location = new System.Drawing.Point(263, 5);
             this.btnPrimary.Size = new System.Drawing.Size(150, 23);
-            this.btnPrimaryEvent.Location = new System.Drawing.Point(317, 5);
+            this.btnPrimaryEvent.Location = new System.Drawing.Point(419, 5);
             this.btnPrimaryEvent.Size = new System.Drawing.Size(150, 23);
-            this.btnSecondary.Location = new System.Drawing.Point(473, 5);
+            this.btnSecondary.Location = new System.Drawing.Point(575, 5);
             this.btnSecondary.Size = new System.Drawing.Size(150, 23);
             this.btnSecondaryEvent.Location = new System.Drawing.Point(5, 32);
             this.btnSecondaryEvent.Size = new System.Drawing.Size(150, 23);
@@ -1856,17 +1886,17 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // lblCommFormatPrim
             // 
-            this.lblCommFormatPrim.Text = "Comm Format Prim";
+            this.lblCommFormatPrim.Text = "Communication Format";
             this.lblCommFormatPrim.Name = "lblCommFormatPrim";
             // 
             // ComFormatSecondary
             // 
-            this.ComFormatSecondary.Text = "Com Format Secondary";
+            this.ComFormatSecondary.Text = "Communication Format";
             this.ComFormatSecondary.Name = "ComFormatSecondary";
             // 
             // gbxPrimaryCentral
             // 
-            this.gbxPrimaryCentral.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblCommFormatPrim, this.cbxCommPrimaryCentral, this.tbxAccountCodePrimary, this.tbx24TestTimePrimary, this.tbxPhoneprimaryCentral, this.cbxTestTimePrimary});
+            this.gbxPrimaryCentral.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblCommFormatPrim, this.cbxCommPrimaryCentral, this.lblAccountCodePrimary, this.tbxAccountCodePrimary, this.lbl24TestTimePrimary, this.tbx24TestTimePrimary, this.lblPhonePrimary, this.tbxPhoneprimaryCentral, this.lblTestTimePrimary, this.cbxTestTimePrimary});
             this.gbxPrimaryCentral.Text = "Primary Phone Line";
             this.gbxPrimaryCentral.Name = "gbxPrimaryCentral";
             this.gbxPrimaryCentral.Enter += new System.EventHandler(this.gbxPrimaryCentral_Enter);
@@ -1912,8 +1942,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // gbxPhoneLineSecondary
             // 
-            this.gbxPhoneLineSecondary.Controls.AddRange(new System.Windows.Forms.Control[] {this.ComFormatSecondary, this.cbxCommFormatforSecondary, this.tbxAccountCodeSecondary, this.tbx24HourTestTimeSecondary, this.tbxPhoneNumberSecondary, this.cbxTextTimeSecondary});
-            this.gbxPhoneLineSecondary.Text = "Phone Line Secondary";
+            this.gbxPhoneLineSecondary.Controls.AddRange(new System.Windows.Forms.Control[] {this.ComFormatSecondary, this.cbxCommFormatforSecondary, this.lblAccountCodeSecondary, this.tbxAccountCodeSecondary, this.lbl24HourTestTimeSecondary, this.tbx24HourTestTimeSecondary, this.lblPhoneNumberSecondary, this.tbxPhoneNumberSecondary, this.lblTestTimeSecondary, this.cbxTextTimeSecondary});
+            this.gbxPhoneLineSecondary.Text = "Secondary Phone Line";
             this.gbxPhoneLineSecondary.Name = "gbxPhoneLineSecondary";
             this.gbxPhoneLineSecondary.Enter += new System.EventHandler(this.gbxPhoneLineSecondary_Enter);
             // 
@@ -2407,14 +2437,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // panDACT
             // 
-            this.panDACT.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxDACTEnable, this.radPhoneLineEnable, this.radPhoneLineDisable, this.btnNextOnDACT, this.button3});
+            this.panDACT.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblDACTEnable, this.cbxDACTEnable, this.radPhoneLineEnable, this.radPhoneLineDisable, this.btnNextOnDACT, this.button3});
             this.panDACT.AutoScroll = true;
             this.panDACT.Name = "panDACT";
             this.panDACT.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panDACT_HelpRequested);
             // 
             // panDACTCentralStation
             // 
-            this.panDACTCentralStation.Controls.AddRange(new System.Windows.Forms.Control[] {this.cbxBackupCentral, this.btnPrimary, this.btnPrimaryEvent, this.btnSecondary, this.btnSecondaryEvent, this.btnPreviousOnDACTCentralStation, this.btnNextOnDACTCentralStation});
+            this.panDACTCentralStation.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblBackupCentral, this.cbxBackupCentral, this.btnPrimary, this.btnPrimaryEvent, this.btnSecondary, this.btnSecondaryEvent, this.btnPreviousOnDACTCentralStation, this.btnNextOnDACTCentralStation});
             this.panDACTCentralStation.AutoScroll = true;
             this.panDACTCentralStation.Name = "panDACTCentralStation";
             this.panDACTCentralStation.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.panDACTCentralStation_HelpRequested);
@@ -2475,7 +2505,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // gbxNacOnPrimary
             // 
             this.gbxNacOnPrimary.Controls.AddRange(new System.Windows.Forms.Control[] {this.gridNacEvents});
-            this.gbxNacOnPrimary.Text = "Nac On Primary";
+            this.gbxNacOnPrimary.Text = "Primary NAC Event Codes";
             this.gbxNacOnPrimary.Name = "gbxNacOnPrimary";
             // 
             // gbxUploadEventsOnPrimary
@@ -2955,7 +2985,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // lblOnPrimaryEvents
             // 
-            this.lblOnPrimaryEvents.Text = "On Primary Events";
+            this.lblOnPrimaryEvents.Text = "";
             this.lblOnPrimaryEvents.Name = "lblOnPrimaryEvents";
             // 
             // toolTip2
@@ -2995,9 +3025,59 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.lblBannerText2.Text = "Banner Line 2";
             this.lblBannerText2.Name = "lblBannerText2";
             // 
+            // lblDACTEnable
+            // 
+            this.lblDACTEnable.Text = "DACT Reporting";
+            this.lblDACTEnable.Name = "lblDACTEnable";
+            // 
+            // lblBackupCentral
+            // 
+            this.lblBackupCentral.Text = "Backup Reporting";
+            this.lblBackupCentral.Name = "lblBackupCentral";
+            // 
+            // lblAccountCodePrimary
+            // 
+            this.lblAccountCodePrimary.Text = "Account Code";
+            this.lblAccountCodePrimary.Name = "lblAccountCodePrimary";
+            // 
+            // lbl24TestTimePrimary
+            // 
+            this.lbl24TestTimePrimary.Text = "24 Hour Test Time";
+            this.lbl24TestTimePrimary.Name = "lbl24TestTimePrimary";
+            // 
+            // lblPhonePrimary
+            // 
+            this.lblPhonePrimary.Text = "Phone Number";
+            this.lblPhonePrimary.Name = "lblPhonePrimary";
+            // 
+            // lblTestTimePrimary
+            // 
+            this.lblTestTimePrimary.Text = "Test Time Interval";
+            this.lblTestTimePrimary.Name = "lblTestTimePrimary";
+            // 
+            // lblAccountCodeSecondary
+            // 
+            this.lblAccountCodeSecondary.Text = "Account Code";
+            this.lblAccountCodeSecondary.Name = "lblAccountCodeSecondary";
+            // 
+            // lbl24HourTestTimeSecondary
+            // 
+            this.lbl24HourTestTimeSecondary.Text = "24 Hour Test Time";
+            this.lbl24HourTestTimeSecondary.Name = "lbl24HourTestTimeSecondary";
+            // 
+            // lblPhoneNumberSecondary
+            // 
+            this.lblPhoneNumberSecondary.Text = "Phone Number";
+            this.lblPhoneNumberSecondary.Name = "lblPhoneNumberSecondary";
+            // 
+            // lblTestTimeSecondary
+            // 
+            this.lblTestTimeSecondary.Text = "Test Time Interval";
+            this.lblTestTimeSecondary.Name = "lblTestTimeSecondary";
+            // 
             // button3
             // 
-            this.button3.Text = "Previous On DACT";
+            this.button3.Text = "Previous: Input Output";
             this.button3.Name = "button3";
             this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
@@ -3015,13 +3095,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnPreviousOnCentralStationPrimary
             // 
-            this.btnPreviousOnCentralStationPrimary.Text = "Previous On Central Station Primary";
+            this.btnPreviousOnCentralStationPrimary.Text = "Previous: Central Station";
             this.btnPreviousOnCentralStationPrimary.Name = "btnPreviousOnCentralStationPrimary";
             this.btnPreviousOnCentralStationPrimary.Click += new System.EventHandler(this.btnPreviousOnCentralStationPrimary_Click);
             // 
             // btnNextOnCentralStationPrimary
             // 
-            this.btnNextOnCentralStationPrimary.Text = "Next On Central Station Primary";
+            this.btnNextOnCentralStationPrimary.Text = "Next: Primary Event";
             this.btnNextOnCentralStationPrimary.Name = "btnNextOnCentralStationPrimary";
             this.btnNextOnCentralStationPrimary.Click += new System.EventHandler(this.btnNextOnCentralStationPrimary_Click);
             // 
@@ -3069,7 +3149,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnPreviousOnSysteSetup
             // 
-            this.btnPreviousOnSysteSetup.Text = "Previous On System Setup";
+            this.btnPreviousOnSysteSetup.Text = "Previous: ANN-BUS Option";
             this.btnPreviousOnSysteSetup.Name = "btnPreviousOnSysteSetup";
             this.btnPreviousOnSysteSetup.Click += new System.EventHandler(this.btnPreviousOnSysteSetup_Click);
             this.btnPreviousOnSysteSetup.Leave += new System.EventHandler(this.btnPreviousOnSysteSetup_Leave);
@@ -3088,13 +3168,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // button7
             // 
-            this.button7.Text = "Previous On Secondary";
+            this.button7.Text = "Previous: Primary Event";
             this.button7.Name = "button7";
             this.button7.Click += new System.EventHandler(this.button7_Click);
             // 
             // button4
             // 
-            this.button4.Text = "Next On Secondary";
+            this.button4.Text = "Next: Secondary Event";
             this.button4.Name = "button4";
             this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
@@ -3106,7 +3186,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // btnNextOnDACT
             // 
-            this.btnNextOnDACT.Text = "Next On DACT";
+            this.btnNextOnDACT.Text = "Next: Central Station or ANN-BUS";
             this.btnNextOnDACT.Name = "btnNextOnDACT";
             this.btnNextOnDACT.Click += new System.EventHandler(this.btnNextOnDACT_Click);
             // 
@@ -3223,7 +3303,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // gbxOthersOnSetup
             // 
             this.gbxOthersOnSetup.Controls.AddRange(new System.Windows.Forms.Control[] {this.lblAllCallZone, this.cbxAllCallZone, this.lblTroubleCallLimit, this.tbxTroublecallLimit, this.panChargerEnable, this.panTroubleReminder});
-            this.gbxOthersOnSetup.Text = "Others On Setup";
+            this.gbxOthersOnSetup.Text = "ACC Zone All Call, Trouble Call Limit, Charger and Trouble Reminder";
             this.gbxOthersOnSetup.Name = "gbxOthersOnSetup";
             this.gbxOthersOnSetup.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.gbxOthersOnSetup_HelpRequested);
             // 
@@ -3632,6 +3712,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private System.Windows.Forms.Label lblAllCallZone;
         private System.Windows.Forms.Label lblBannerText;
         private System.Windows.Forms.Label lblBannerText2;
+        private System.Windows.Forms.Label lblDACTEnable;
+        private System.Windows.Forms.Label lblBackupCentral;
+        private System.Windows.Forms.Label lblAccountCodePrimary;
+        private System.Windows.Forms.Label lbl24TestTimePrimary;
+        private System.Windows.Forms.Label lblPhonePrimary;
+        private System.Windows.Forms.Label lblTestTimePrimary;
+        private System.Windows.Forms.Label lblAccountCodeSecondary;
+        private System.Windows.Forms.Label lbl24HourTestTimeSecondary;
+        private System.Windows.Forms.Label lblPhoneNumberSecondary;
+        private System.Windows.Forms.Label lblTestTimeSecondary;
         private System.Windows.Forms.ComboBox cbxPortType;
         private System.Windows.Forms.ComboBox cbxDatabits;
         private System.Windows.Forms.ComboBox cbxBaudRate;

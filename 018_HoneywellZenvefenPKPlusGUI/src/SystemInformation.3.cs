@@ -692,6 +692,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         #endregion
         #endregion
 
+        /// <summary>
+        /// Gives a box whose Leave or Validating showed a range message its focus back, with the text selected,
+        /// once that handler has ended, as the form's active control: under Mono a Focus() inside the handler (or a
+        /// posted one) let the form's activation after the message raise the Leave again, and the message with it.
+        /// </summary>
+        public static void giveFocusBack(TextBox txtBox)
+        {
+            txtBox.BeginInvoke((MethodInvoker)delegate { txtBox.FindForm().ActiveControl = txtBox; txtBox.SelectAll(); });
+        }
+
         public static bool ValidateInput(string strValue)
         {
             // Accepts only uppercase hex digits 0-9 and A-F, backspace (0x08) and '-' (45);

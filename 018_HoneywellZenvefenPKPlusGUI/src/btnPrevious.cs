@@ -346,8 +346,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (iZone > 300 || iZone < 0)
                 {
                     MessageBox.Show("Valid range for Silence Inhibit Time is 0-300.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = textBoxNAC1SilenceInhibitTime; textBoxNAC1SilenceInhibitTime.SelectAll(); });
+                    SystemInformation.giveFocusBack(textBoxNAC1SilenceInhibitTime);
                     return;
                 }
             }

@@ -226,8 +226,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (txtPanelId.Text.Length != 4)
                 {
                     MessageBox.Show("Panel Id should be exactly 4 digits", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtPanelId; txtPanelId.SelectAll(); });
+                    SystemInformation.giveFocusBack(txtPanelId);
                 }
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValueDesc = txtPanelId.Text;
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.panelId.strFeatureValue = txtPanelId.Text;
@@ -243,8 +242,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (txtAceessPointName.Text.Length > 64)
                 {
                     MessageBox.Show("Access Point Name should not be more than 64 length", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtAceessPointName; txtAceessPointName.SelectAll(); });
+                    SystemInformation.giveFocusBack(txtAceessPointName);
                 }
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.apn.strFeatureValueDesc = txtAceessPointName.Text;
                 SystemInformation.objFacp.systemConfigData.communicatorSettings.centralStation.apn.strFeatureValue = txtAceessPointName.Text;

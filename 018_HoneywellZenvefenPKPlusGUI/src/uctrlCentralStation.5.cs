@@ -467,8 +467,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // After the message the out-of-range text is still stored below, and
                             // leaving the box is not cancelled.
                             MessageBox.Show(Honeywell.Zenvefen.PSTools.Globals.Constants.strIpFaultMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            // Given back after the Validating, as the form's active control: a Focus() here looped the message under Mono.
-                            BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtipfault; txtipfault.SelectAll(); });
+                            SystemInformation.giveFocusBack(txtipfault);
                             e.Cancel = false;
                         }
                     }
@@ -507,8 +506,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (iData <= 0 || iData > 60)
                         {
                             MessageBox.Show(Honeywell.Zenvefen.PSTools.Globals.Constants.strCellularFaultMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            // Given back after the Validating, as the form's active control: a Focus() here looped the message under Mono.
-                            BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtcelfault; txtcelfault.SelectAll(); });
+                            SystemInformation.giveFocusBack(txtcelfault);
                             e.Cancel = false;
                         }
                     }

@@ -317,8 +317,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (temp > 300 || temp < 0)
                 {
                     MessageBox.Show("Valid range for Silence Inhibit Time is 0-300.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = textBoxNAC2SilenceInhibitTime; textBoxNAC2SilenceInhibitTime.SelectAll(); });
+                    SystemInformation.giveFocusBack(textBoxNAC2SilenceInhibitTime);
                     return;
                 }
             }

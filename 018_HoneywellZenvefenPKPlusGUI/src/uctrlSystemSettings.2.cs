@@ -472,8 +472,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         MessageBox.Show(strValidNodeAddress, strPSTools, MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
 
-                        // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                        BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtNodeAddress; txtNodeAddress.SelectAll(); });
+                        SystemInformation.giveFocusBack(txtNodeAddress);
                         return;
                     }
                 }
@@ -483,8 +482,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     MessageBox.Show(strValidNodeAddress, strPSTools, MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
 
-                    // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                    BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtNodeAddress; txtNodeAddress.SelectAll(); });
+                    SystemInformation.giveFocusBack(txtNodeAddress);
                     return;
                 }
                 // A single digit gets a leading zero so the stored address is always two
@@ -648,8 +646,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (int32 > 180)
                         {
                             MessageBox.Show("Valid range for Delay timer is 0-180.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                            BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtDelayTimer; txtDelayTimer.SelectAll(); });
+                            SystemInformation.giveFocusBack(txtDelayTimer);
                             return;
                         }
                     }

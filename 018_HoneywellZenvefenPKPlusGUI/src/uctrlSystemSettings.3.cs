@@ -489,8 +489,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // When the value is out of range, focus returns to the field and the
                             // text is selected, so the next typing replaces it. The return leaves
                             // the stored timer and boolDataChange untouched.
-                            // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                            BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtSuiteSilenceTimer; txtSuiteSilenceTimer.SelectAll(); });
+                            SystemInformation.giveFocusBack(txtSuiteSilenceTimer);
                             return;
                         }
 
@@ -571,8 +570,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             MessageBox.Show("Valid range for Suite Resound Timer is 1-10.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             // Focus goes back and the text is selected so an out-of-range entry
                             // can be corrected. The return skips the store below.
-                            // Given back after the Leave, as the form's active control: a Focus() here looped the message under Mono.
-                            BeginInvoke((MethodInvoker)delegate { FindForm().ActiveControl = txtSuiteResoundTimer; txtSuiteResoundTimer.SelectAll(); });
+                            SystemInformation.giveFocusBack(txtSuiteResoundTimer);
                             return;
                         }
 

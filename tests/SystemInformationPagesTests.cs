@@ -284,6 +284,32 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200, node address 5 and Class A1, Resettable 2 and Class A3 set on the General System Settings
+        // page and saved; the saved configuration opened again shows 05 and those ticks.
+        [Fact]
+        public void Es200NodeAddressAndAuxSettings_ShownWhenReopened()
+        {
+            string[] arrAux = { "chkClassA1", "chkResettable1", "chkClassA2", "chkResettable2", "chkClassA3", "chkResettable3" };
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                ((CheckBox)Ui.Field(objPage, "chkNodeModeEnabled")).Checked = true;
+                Type(objPage, "txtNodeAddress", "5");
+                foreach (int i in new[] { 0, 3, 4 })
+                    ((CheckBox)Ui.Field(objPage, arrAux[i])).Checked = true;
+                SaveAndReload(frmConfiguration);
+            }
+            using (SystemInformation frmConfiguration = new SystemInformation())
+            {
+                frmConfiguration.writeMessage("Pages", "5550100", "Saved", CustomerDetail.intCustomerIdForConfigure, (int)CustomerDetail.objPanelRevision.lngPanelRevisionID);
+                frmConfiguration.Show();
+                Application.DoEvents();
+                object objPage = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                Assert.Equal("05", ((TextBox)Ui.Field(objPage, "txtNodeAddress")).Text);
+                Assert.Equal(new[] { true, false, false, true, true, false }, arrAux.Select(s => ((CheckBox)Ui.Field(objPage, s)).Checked));
+            }
+        }
+
         // Job: Save as Template stores the configuration on screen under the name entered.
         [Fact]
         public void SaveAsTemplate_StoresTheEditedConfiguration()

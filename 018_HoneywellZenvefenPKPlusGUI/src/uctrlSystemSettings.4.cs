@@ -28,7 +28,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         protected string strMessage = "Unable to find FS-Tools Help file, Please reinstall the application for launching the application.";
         protected const string strPSTools = "FS-Tools";
         protected const string strNA = "N/A";
-        protected const string strValidNodeAddress = "Valid range for Node Address is 1-99.";
+        protected const string strValidNodeAddress = "Valid range for Node Address is 2-17.";
 
         public uctrlSystemSettings()
         {
@@ -97,6 +97,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 chk4XTM.Checked = udtSettings.Fourxtm.strFeatureValueDesc == "True";
                 chkMNSOverride.Checked = udtSettings.mnsOverride.strFeatureValueDesc == "True";
                 chkNodeModeEnabled.Checked = objFacp.systemConfigData.liteConnect.NodeModeEnable.strFeatureValue == "1";
+                txtNodeAddress.Text = objFacp.systemConfigData.liteConnect.NodeModeAddress.strFeatureValueDesc;
+                chkClassA1.Checked = udtSettings.Aux1Settings[0].strFeatureValue == "1";
+                chkClassA2.Checked = udtSettings.Aux2Settings[0].strFeatureValue == "1";
+                chkClassA3.Checked = udtSettings.Aux3Settings[0].strFeatureValue == "1";
+                chkResettable1.Checked = udtSettings.Aux1Settings[1].strFeatureValue == "1";
+                chkResettable2.Checked = udtSettings.Aux2Settings[1].strFeatureValue == "1";
+                chkResettable3.Checked = udtSettings.Aux3Settings[1].strFeatureValue == "1";
 
                 rdbFactory.Checked = udtSettings.bannerType.strFeatureValueDesc == "Factory Banner";
                 rdbUser.Checked = udtSettings.bannerType.strFeatureValueDesc == "User Banner";

@@ -1916,6 +1916,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // tbxAccountCodePrimary
             // 
+            this.tbxAccountCodePrimary.MaxLength = 4;
             this.tbxAccountCodePrimary.Name = "tbxAccountCodePrimary";
             this.tbxAccountCodePrimary.Leave += new System.EventHandler(this.tbxAccountCodePrimary_Leave);
             this.tbxAccountCodePrimary.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxAccountCodePrimary_KeyPress);
@@ -1923,6 +1924,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // tbx24TestTimePrimary
             // 
+            this.tbx24TestTimePrimary.MaxLength = 4;
             this.tbx24TestTimePrimary.Name = "tbx24TestTimePrimary";
             this.tbx24TestTimePrimary.Leave += new System.EventHandler(this.tbx24TestTimePrimary_Leave);
             this.tbx24TestTimePrimary.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbx24TestTimePrimary_KeyPress);
@@ -1930,6 +1932,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // tbxPhoneprimaryCentral
             // 
+            this.tbxPhoneprimaryCentral.MaxLength = 20;
             this.tbxPhoneprimaryCentral.Name = "tbxPhoneprimaryCentral";
             this.tbxPhoneprimaryCentral.Leave += new System.EventHandler(this.tbxPhoneprimaryCentral_Leave);
             this.tbxPhoneprimaryCentral.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxPhoneprimaryCentral_KeyPress);
@@ -1962,6 +1965,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // tbxAccountCodeSecondary
             // 
+            this.tbxAccountCodeSecondary.MaxLength = 4;
             this.tbxAccountCodeSecondary.Name = "tbxAccountCodeSecondary";
             this.tbxAccountCodeSecondary.Leave += new System.EventHandler(this.tbxAccountCodeSecondary_Leave);
             this.tbxAccountCodeSecondary.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxAccountCodeSecondary_KeyPress);
@@ -1969,6 +1973,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // tbx24HourTestTimeSecondary
             // 
+            this.tbx24HourTestTimeSecondary.MaxLength = 4;
             this.tbx24HourTestTimeSecondary.Name = "tbx24HourTestTimeSecondary";
             this.tbx24HourTestTimeSecondary.Leave += new System.EventHandler(this.tbx24HourTestTimeSecondary_Leave);
             this.tbx24HourTestTimeSecondary.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbx24HourTestTimeSecondary_KeyPress);
@@ -1976,6 +1981,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // 
             // tbxPhoneNumberSecondary
             // 
+            this.tbxPhoneNumberSecondary.MaxLength = 20;
             this.tbxPhoneNumberSecondary.Name = "tbxPhoneNumberSecondary";
             this.tbxPhoneNumberSecondary.Leave += new System.EventHandler(this.tbxPhoneNumberSecondary_Leave);
             this.tbxPhoneNumberSecondary.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxPhoneNumberSecondary_KeyPress);

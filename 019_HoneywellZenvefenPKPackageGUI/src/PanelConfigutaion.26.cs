@@ -345,7 +345,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         /// <summary>
         /// Account code input: keys are upper-cased and filtered through ValidateInput. The 0000 to
-        /// FFFF range and the 4-character limit in the hint are not checked here.
+        /// FFFF range is not checked here; the 4-character limit in the hint is the box's MaxLength.
         /// </summary>
         private void tbxAccountCodeSecondary_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {

@@ -264,7 +264,8 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 15, 187, 'Drill Enable', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 15, 188, 'KeyControlEnabled', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 -- ANN bus module types the pages compare: the readers name 0 (Not Installed), 2 (Ann-I/O) and 4 (Ann-LED); the others take
--- the free numbers in the order the page's help lists them, Ann-ECC last (7, which the 9050 page leaves out).
+-- the free numbers in the order the page's help lists them, Ann-ECC last (7, which the 9050 page leaves out); the secondary list
+-- ends with ANN-LC (8, the type the ES ANN bus builder reads for it), which its page sets at address 8 while Lite Connect is on.
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 189, 'Primary Ann Address', 'Not Installed:0;Ann-80:1;Ann-I/O:2;Ann-S/PG:3;Ann-LED:4;Ann-RLY:5;Ann-ACC:6;Ann-ECC:7' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 190, 'Primary Ann Relay 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 191, 'Primary Ann Relay 2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
@@ -279,7 +280,7 @@ INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Val
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 200, 'Primary Ann IO Options', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 201, 'Primary Ann LED', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 202, 'ANNBusLoop', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
-INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 203, 'Secondary Ann Address', 'Not Installed:0;Ann-80:1;Ann-I/O:2;Ann-S/PG:3;Ann-LED:4;Ann-RLY:5;Ann-ACC:6;Ann-ECC:7' FROM PanelRevisionInfo;
+INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 203, 'Secondary Ann Address', 'Not Installed:0;Ann-80:1;Ann-I/O:2;Ann-S/PG:3;Ann-LED:4;Ann-RLY:5;Ann-ACC:6;Ann-ECC:7;ANN-LC:8' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 204, 'Secondary Ann Relay 1', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 205, 'Secondary Ann Relay 2', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;
 INSERT INTO Features (RevisionId, FeatureCategoryId, FeatureId, FeatureName, Value) SELECT PanelRevisionId, 17, 206, 'Secondary Ann Relay 3', 'Disabled:0;Enabled:1' FROM PanelRevisionInfo;

@@ -142,9 +142,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if ((objFacp is Panel.Facp9200) || (objFacp is Panel.FacpES200))
                 {
                     // The item list for the whole ColType column comes from address 0's
-                    // udtDefault, so all eight rows offer the same choices.
+                    // udtDefault, so all eight rows offer the same choices. ANN-LC is left out:
+                    // LiteConnectUpdates gives it to address 8's cell alone.
                     for (int index = 0; index < objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault.Length; index++)
                     {
+                        if (objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc != strAnnLc)
                         ColType.Items.Add(objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc);
                     }
                 }
@@ -154,6 +156,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         for (int index = 0; index < objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault.Length; index++)
                         {
+                            if (objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc != strAnnLc)
                             ColType.Items.Add(objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc);
                         }
                     }

@@ -142,11 +142,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if ((objFacp is Panel.Facp9200) || (objFacp is Panel.FacpES200))
                 {
                     // The item list for the whole ColType column comes from address 0's
-                    // udtDefault, so all eight rows offer the same choices. ANN-LC is left out:
-                    // LiteConnectUpdates gives it to address 8's cell alone.
+                    // udtDefault, so all eight rows offer the same choices.
                     for (int index = 0; index < objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault.Length; index++)
                     {
-                        if (objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc != strAnnLc)
                         ColType.Items.Add(objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc);
                     }
                 }
@@ -156,11 +154,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         for (int index = 0; index < objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault.Length; index++)
                         {
-                            if (objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc != strAnnLc)
                             ColType.Items.Add(objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.udtDefault[index].strDesc);
                         }
                     }
                 }
+                // ANN-LC is no choice of the column: LiteConnectUpdates gives it to address 8's cell alone.
+                ColType.Items.Remove(strAnnLc);
                 return 0;
             }
             catch (Exception)

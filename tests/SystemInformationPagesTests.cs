@@ -285,7 +285,8 @@ namespace Tests
         }
 
         // Job: on an ES200, node address 5 and Class A1, Resettable 2 and Class A3 set on the General System Settings
-        // page and saved; the saved configuration opened again shows 05 and those ticks.
+        // page and saved; the saved configuration opened again shows 05 and those ticks, and the secondary ANN bus
+        // address 8 locked as ANN-LC, which Node Mode reserves.
         [Fact]
         public void Es200NodeAddressAndAuxSettings_ShownWhenReopened()
         {
@@ -307,6 +308,9 @@ namespace Tests
                 object objPage = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
                 Assert.Equal("05", ((TextBox)Ui.Field(objPage, "txtNodeAddress")).Text);
                 Assert.Equal(new[] { true, false, false, true, true, false }, arrAux.Select(s => ((CheckBox)Ui.Field(objPage, s)).Checked));
+                DataGridView dgvSecondary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlSecondaryANNBusCap1"), "SecondaryANNdataGridView");
+                Assert.True(dgvSecondary.Rows[7].ReadOnly);
+                Assert.Contains("ANN-LC", ((DataGridViewComboBoxCell)dgvSecondary[1, 7]).Items.Cast<object>());
             }
         }
 

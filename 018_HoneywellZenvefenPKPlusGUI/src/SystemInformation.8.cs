@@ -107,6 +107,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 uctrlAnnBusCap1.FillControls(ref objFacp);
                 uctrlprimaryANNBUSCap1.FillControls(ref objFacp);
                 uctrlSecondaryANNBusCap1.FillControls(ref objFacp);
+                // FillValues ticked Node Mode before this grid had rows: address 8 is locked as ANN-LC as ticking it does.
+                if ((objFacp is Facp9200 || objFacp is FacpES200) && objFacp.systemConfigData.liteConnect.NodeModeEnable.strFeatureValue == "1")
+                    uctrlSecondaryANNBusCap1.LiteConnectUpdates(true);
                 uctrlFunctionKeys1.FillControls(ref objFacp);
                 uctrlDetectors1.FillControls(ref objFacp);
                 uctrlModules1.FillControls(ref objFacp);

@@ -748,7 +748,21 @@ namespace ApplicationNFPA
                     // fnNumOfDevicesAllowedPerZone applies its own limit.
                     tb.MaxLength= 3;
                     tb.ReadOnly = false;
+                    tb.KeyPress -= new KeyPressEventHandler(txtEditQuantity_KeyPress);
                     tb.KeyPress += new KeyPressEventHandler(txtEditQuantity_KeyPress);
+                }
+            }
+            else
+            {
+                TextBox tb = e.Control as TextBox;
+                if(tb != null)
+                {
+                    tb.KeyPress -= new KeyPressEventHandler(txtEditQuantity_KeyPress);
+                    DataGridViewTextBoxCell cell = gridZoneInfn.CurrentCell as DataGridViewTextBoxCell;
+                    if(cell != null)
+                    {
+                        tb.MaxLength = cell.MaxInputLength;
+                    }
                 }
             }
         }

@@ -40,9 +40,9 @@ namespace ApplicationNFPA
                 foreach (DataGridViewRow gridrow in gridZoneInfn.Rows)
                 {
                     // Each row has its own catch, so one bad record does not stop the grid fill or
-                    // the rest of the page. The two counters are only advanced at the end of this
-                    // block. A row that throws before that point leaves them unchanged, so the
-                    // next row reads the same index again.
+                    // the rest of the page. The two counters are advanced at the end of this
+                    // block, or in the catch when a row throws before that point, so the next
+                    // row always reads the next index.
                     try
                     {
                         // The label is 1-based and the list index is 0-based. For example, the
@@ -84,7 +84,11 @@ namespace ApplicationNFPA
                         iPointNo++;
                         iPointNum++;
                     }
-                    catch { }
+                    catch
+                    {
+                        iPointNo++;
+                        iPointNum++;
+                    }
                 }
 
                 // Only loop 1 of the alarm initiating circuits is filled on this page. Quantity

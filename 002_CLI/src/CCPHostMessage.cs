@@ -36,9 +36,8 @@ namespace CLI
                 if(bytes!=null)
                     payloadSize = bytes.Length;
 
-                // This depends on the current payload, so on a reused instance the minimum
-                // accepted input grows with the previous payload.
-                return 16 + payloadSize + sizeof(short);
+                // This depends on the current payload.
+                return 18 + payloadSize + sizeof(short);
             }
         }
 
@@ -99,7 +98,7 @@ namespace CLI
         public CCPHostMessage FromBytes(byte[] bytes,bool isEncryptionEnabled,byte[] key,byte[] iv)
         {
             // Too short returns null rather than throwing; bytes itself must not be null.
-            if (bytes.Length < Size)
+            if (bytes.Length < 18 + sizeof(short))
                 return null;
             int offset = 0;
 

@@ -511,10 +511,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 byte[] byteConvertedHexValue = new byte[1];
-                string[] strTempArrayForEventCodes = new string[158];
+                string[] strTempArrayForEventCodes = new string[150];
 
-                // Its return value is not checked. Any entry left unset makes Substring throw, and
-                // the method then returns -1 through the catch.
+                // Its return value is not checked. Any slot it does not collect is left as "0000",
+                // so each station fills its 150 two-byte slots.
                 int nValue = FillInConfiguredEventCodes(ref strTempArrayForEventCodes, udtFACP, true);
 
 
@@ -560,6 +560,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             try
             {
+                for (int k = 0; k < strTempArrayForEventCodes.Length; k++)
+                {
+                    strTempArrayForEventCodes[k] = "0000";
+                }
                 int nTempStartLength = 0;
                 int nTempEndLength = 17;
                 int nCountExtractedEventCodes = 0;
@@ -683,7 +687,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 byte[] byteConvertedHexValue = new byte[1];
-                string[] strTempArrayForEventCodes = new string[158];
+                string[] strTempArrayForEventCodes = new string[150];
 
                 int nValue = FillInConfiguredEventCodes(ref strTempArrayForEventCodes, udtFACP, false);
 
@@ -720,7 +724,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 byte[] byteConvertedHexValue = new byte[1];
-                string[] strTempArrayForEventCodes = new string[158];
+                string[] strTempArrayForEventCodes = new string[150];
 
                 int nValue = FillInConfiguredEventCodes(ref strTempArrayForEventCodes, udtFACP, true);
 
@@ -761,7 +765,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             try
             {
                 byte[] byteConvertedHexValue = new byte[1];
-                string[] strTempArrayForEventCodes = new string[158];
+                string[] strTempArrayForEventCodes = new string[150];
 
                 int nValue = FillInConfiguredEventCodes(ref strTempArrayForEventCodes, udtFACP, false);
 

@@ -350,6 +350,26 @@ namespace Tests
             Assert.Equal(new byte[] { 0x01, 0x10 }, new ArraySegment<byte>(bytCodes, 3 + 300 + 18 * 2, 2));
         }
 
+        // Job: a 9050 4.x event code download (158 stored codes per station) holds the three
+        // format bytes, then each station's codes in its own 150-slot, 300-byte table.
+        [Fact]
+        public void EventCodes9050_4x_Download_GivesBothStationTables()
+        {
+            loadSpec("9050_4.0.xml", 4);
+            ProtocolManager pm = new ProtocolManager9050_4x();
+            pm.createFACPForProtocol(3, 40);
+            pm.udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue = "14";
+            pm.udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue = "14";
+            pm.udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[0].Active.strFeatureValue = "0115";
+            pm.udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[1].Active.strFeatureValue = "0110";
+
+            byte[] bytCodes = pm.FormEventCodePacket();
+
+            Assert.NotNull(bytCodes);
+            Assert.Equal(new byte[] { 14, 14, 13, 0x01, 0x15 }, new ArraySegment<byte>(bytCodes, 0, 5));
+            Assert.Equal(new byte[] { 0x01, 0x10 }, new ArraySegment<byte>(bytCodes, 3 + 300 + 2, 2));
+        }
+
         // Job: a 9050 panel status reply gives the NAC states and the LEDs from the LED word.
         [Fact]
         public void PanelStatus9050_Reply_GivesNacsAndLeds()

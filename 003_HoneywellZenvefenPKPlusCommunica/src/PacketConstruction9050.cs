@@ -1035,13 +1035,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     temporaryBannerData = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
 
                     // The banner text is sent only when bannerType is "1" and the text is not
-                    // empty. Otherwise 20 ASCII spaces are sent. The text itself is copied at its
-                    // own length and is not padded.
+                    // empty. Otherwise 20 ASCII spaces are sent. The text itself is sent as 20
+                    // bytes, padded with spaces or cut to fit.
                     if (temporaryBannerData.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                     {
-                        for (int i = 0; i < temporaryBannerData.Length; i++)
+                        for (int i = 0; i < 20; i++)
                         {
-                            byteRequest[nCount++] = temporaryBannerData[i];
+                            byteRequest[nCount++] = i < temporaryBannerData.Length ? temporaryBannerData[i] : (byte)' ';
                         }
                     }
                     else
@@ -1064,9 +1064,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                     if (temporaryBannerData.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                     {
-                        for (int i = 0; i < temporaryBannerData.Length; i++)
+                        for (int i = 0; i < 20; i++)
                         {
-                            byteRequest[nCount++] = temporaryBannerData[i];
+                            byteRequest[nCount++] = i < temporaryBannerData.Length ? temporaryBannerData[i] : (byte)' ';
                         }
                     }
                     else

@@ -300,8 +300,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         /// <summary>
         /// Writes one 2-byte entry per primary event code and then pads with zero pairs up to 150
-        /// entries. If there are more than 150 codes, all of them are written and no padding is
-        /// added.
+        /// entries. If there are more than 150 codes, only the first 150 are written, so the
+        /// station's table stays 150 entries.
         /// </summary>
         private static int createPacketEventCodePrimary(ref byte[] byteRequest, ref FACP udtFACP)
         {
@@ -325,7 +325,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         strValue[intIndex] = udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[intIndex].Active.strFeatureValue + udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[intIndex].Restoral.strFeatureValue;
                     }
                 }
-                for (int intIndex = 0; intIndex < strValue.Length; intIndex++)
+                for (int intIndex = 0; intIndex < strValue.Length && intIndex < 150; intIndex++)
                 {
                     // The first byte sent comes from the characters after the first two, and the
                     // second byte comes from the first two characters. For example, "1234" is sent
@@ -373,7 +373,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         strValue[intIndex] = udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intIndex].Active.strFeatureValue + udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intIndex].Restoral.strFeatureValue;
                     }
                 }
-                for (int intIndex = 0; intIndex < strValue.Length; intIndex++)
+                for (int intIndex = 0; intIndex < strValue.Length && intIndex < 150; intIndex++)
                 {
                     Lower = strValue[intIndex].Substring(0, 2);
                     Upper = strValue[intIndex].Substring(2);
@@ -420,7 +420,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         strValue[intIndex] = udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[intIndex].Active.strFeatureValue;
                     }
                 }
-                for (int intIndex = 0; intIndex < strValue.Length; intIndex++)
+                for (int intIndex = 0; intIndex < strValue.Length && intIndex < 150; intIndex++)
                 {
                     Lower = strValue[intIndex].Substring(0, 2);
                     Upper = strValue[intIndex].Substring(2);
@@ -464,7 +464,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         strValue[intIndex] = udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intIndex].Active.strFeatureValue;
                     }
                 }
-                for (int intIndex = 0; intIndex < strValue.Length; intIndex++)
+                for (int intIndex = 0; intIndex < strValue.Length && intIndex < 150; intIndex++)
                 {
                     Lower = strValue[intIndex].Substring(0, 2);
                     Upper = strValue[intIndex].Substring(2);
@@ -605,15 +605,15 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteRequest[intpacketSequenceACLoss++] = System.Convert.ToByte(udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue);
 
                 // Banner text is sent only when the banner type is "1" and the text is not empty.
-                // In that case the text is copied at its own length with no padding. In every
-                // other case exactly 20 spaces are sent. A 0 byte follows the banner in both
+                // In that case the text is sent as 20 bytes, padded with spaces or cut to fit. In
+                // every other case exactly 20 spaces are sent. A 0 byte follows the banner in both
                 // cases.
                 strBannerZero = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
                 if (strBannerZero.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                 {
-                    for (int intBannerCounter = 0; intBannerCounter < strBannerZero.Length; intBannerCounter++)
+                    for (int intBannerCounter = 0; intBannerCounter < MAX_BANNER_LENGTH; intBannerCounter++)
                     {
-                        byteRequest[intpacketSequenceACLoss++] = strBannerZero[intBannerCounter];
+                        byteRequest[intpacketSequenceACLoss++] = intBannerCounter < strBannerZero.Length ? strBannerZero[intBannerCounter] : (byte)' ';
                     }
                 }
                 else
@@ -631,9 +631,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 strBannerZero = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue);
                 if (strBannerZero.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                 {
-                    for (int intBannerCounter = 0; intBannerCounter < strBannerZero.Length; intBannerCounter++)
+                    for (int intBannerCounter = 0; intBannerCounter < MAX_BANNER_LENGTH; intBannerCounter++)
                     {
-                        byteRequest[intpacketSequenceACLoss++] = strBannerZero[intBannerCounter];
+                        byteRequest[intpacketSequenceACLoss++] = intBannerCounter < strBannerZero.Length ? strBannerZero[intBannerCounter] : (byte)' ';
                     }
                 }
                 else
@@ -849,9 +849,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 byteRequest[dCount++] = 0x01;
 
                             // The label is preceded by two 0x01 bytes and padded with spaces to 21
-                            // bytes. Padding happens only when the label is shorter than 21 bytes,
-                            // so a longer label is written at full length and the following fields
-                            // move back by the extra bytes.
+                            // bytes. A label longer than 21 bytes is cut to its first 21 bytes.
                             if (udtFACP.deviceConfigData.detector[intIndex].CustomLabel.strFeatureValue != null && udtFACP.deviceConfigData.detector[intIndex].CustomLabel.strFeatureValue.Length > 0)
                             {
                                 byteRequest[dCount++] = 0x01;
@@ -860,7 +858,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 int len = DeviceDescFormatted.Length;
                                 if (DeviceDescFormatted.Length != 0)
                                 {
-                                    for (int intDevCounter = 0; intDevCounter < DeviceDescFormatted.Length; intDevCounter++)
+                                    for (int intDevCounter = 0; intDevCounter < DeviceDescFormatted.Length && intDevCounter < 21; intDevCounter++)
                                     {
                                         byteRequest[dCount++] = DeviceDescFormatted[intDevCounter];
                                     }
@@ -1013,7 +1011,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 int len = DeviceDescFormatted.Length;
                                 if (DeviceDescFormatted.Length != 0)
                                 {
-                                    for (int intDevCounter = 0; intDevCounter < DeviceDescFormatted.Length; intDevCounter++)
+                                    for (int intDevCounter = 0; intDevCounter < DeviceDescFormatted.Length && intDevCounter < 21; intDevCounter++)
                                     {
                                         byteRequest[dCount++] = DeviceDescFormatted[intDevCounter];
                                     }

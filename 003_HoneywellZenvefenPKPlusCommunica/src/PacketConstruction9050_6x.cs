@@ -629,15 +629,15 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteRequest[count++] = Convert.ToByte(udtFACP.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue);
                 byteRequest[count++] = Convert.ToByte(udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue);
 
-                // Banner text is copied at its full encoded length. Only text of exactly 20 bytes
-                // keeps the following offsets matching the blank-banner layout.
+                // Banner text is sent as 20 bytes, padded with spaces or cut to fit, the same
+                // width as the blank-banner layout.
                 byteText = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
                 //Send blank text to panel instead of junk when the banner is not user defined
                 if ((byteText.Length != 0) && (udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1"))
                 {
-                    for (Int32 i = 0; i < byteText.Length; i++)
+                    for (Int32 i = 0; i < 20; i++)
                     {
-                        byteRequest[count++] = byteText[i];
+                        byteRequest[count++] = i < byteText.Length ? byteText[i] : (byte)' ';
                     }
                 }
                 else
@@ -657,9 +657,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteText = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue);
                 if ((byteText.Length != 0) && (udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1"))
                 {
-                    for (Int32 i = 0; i < byteText.Length; i++)
+                    for (Int32 i = 0; i < 20; i++)
                     {
-                        byteRequest[count++] = byteText[i];
+                        byteRequest[count++] = i < byteText.Length ? byteText[i] : (byte)' ';
                     }
                 }
                 else

@@ -148,7 +148,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 catch (System.Exception)
                 {
-                    // If none is defined on record do nothing
+                    // A detector label that cannot be written leaves the offsets wrong, so fail
+                    return -1;
                 }
 
                 //To assign the value for USER_DEF_4 and USER_DEF_10
@@ -901,14 +902,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 // Two bytes of 1 always come before the 21-byte label.
                                 byteRequest[start++] = 1;
                                 byteRequest[start++] = 1;
-									// The label must encode to at most 21 bytes. Longer text is
-									// copied in full and shifts every following byte of the
-									// packet.
+									// At most 21 label bytes are copied; longer text is cut so
+									// the following bytes of the packet keep their place.
 									byteLabel = encoding.GetBytes(udtFACP.deviceConfigData.detector[i].CustomLabel.strFeatureValue);
 									Int32 lenLabel = byteLabel.Length;
 								if (byteLabel.Length != 0)
                                 {
-                                    for (Int32 j = 0; j < byteLabel.Length; j++)
+                                    for (Int32 j = 0; j < byteLabel.Length && j < 21; j++)
                                     {
                                         byteRequest[start++] = byteLabel[j];
                                     }
@@ -1077,7 +1077,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 Int32 labelLen = byteLabel.Length;
                                 if (byteLabel.Length != 0)
                                 {
-                                    for (Int32 j = 0; j < byteLabel.Length; j++)
+                                    for (Int32 j = 0; j < byteLabel.Length && j < 21; j++)
                                     {
                                         byteRequest[start++] = byteLabel[j];
                                     }

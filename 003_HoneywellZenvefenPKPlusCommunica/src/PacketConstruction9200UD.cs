@@ -112,9 +112,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 catch (Exception ex)
                 {
-                    // Any exception in the detector section is absorbed here. The module labels
-                    // are then still written, starting from whatever nIndex was reached.
+                    // Any exception in the detector section ends the method with a failure, and
+                    // no module labels are written.
                     int tempCounter = nCounter;
+                    return -1;
                 }
 
                 // The module labels have their own limit, so the counter starts again from zero.
@@ -366,12 +367,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 int nlen = byteTempStatus.Length;
 
-                                // Padding below only adds bytes and never cuts any. A label longer
-                                // than 21 bytes therefore makes the record longer and shifts every
-                                // later field and record.
+                                // At most 21 label bytes are copied, so a longer label is cut to
+                                // the field width and the record length stays the same.
                                 if (byteTempStatus.Length != 0)
                                 {
-                                    for (int j = 0; j < byteTempStatus.Length; j++)
+                                    for (int j = 0; j < byteTempStatus.Length && j < 21; j++)
                                     {
                                         byteRequest[nIndex++] = byteTempStatus[j];
                                     }
@@ -634,13 +634,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 if (byteTempStatus.Length != 0)
                                 {
-                                    for (int j = 0; j < byteTempStatus.Length; j++)
+                                    for (int j = 0; j < byteTempStatus.Length && j < 21; j++)
                                     {
                                         byteRequest[nIndex++] = byteTempStatus[j];
                                     }
                                 }
-                                // Pads the module label to 21 bytes, the same way as for
-                                // detectors. A longer label lengthens the record.
+                                // Pads or cuts the module label to 21 bytes, the same way as for
+                                // detectors.
                                 if (byteTempStatus.Length < 21)
                                 {
                                     for (int j = byteTempStatus.Length; j < 21; j++)

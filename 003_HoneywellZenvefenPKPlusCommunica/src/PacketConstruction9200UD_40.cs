@@ -39,8 +39,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 // touched here.
                 int index = 3;
                 #region user defined device
-                // An exception while writing device labels is swallowed. Module labels are still
-                // written, starting from wherever index stopped.
+                // An exception while writing device labels makes the method return -1, and no
+                // module labels are written.
                 try
                 {
                     for (int i = 0; i < udtFACP.deviceConfigData.udtDetectorTypes.Length; i++)
@@ -74,6 +74,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 catch (Exception)
                 {
+                    return -1;
                 }
                 #endregion
                 #region user defined module

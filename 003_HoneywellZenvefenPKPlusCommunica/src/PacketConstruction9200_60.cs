@@ -139,11 +139,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 // The label is ASCII encoded, one byte per character, and then
                                 // padded with spaces up to 21 bytes. A label longer than 21
-                                // characters is not cut here and writes more than 21 bytes.
+                                // characters is cut to its first 21 bytes.
                                 strCustomLabelByte = encoding.GetBytes(udtFACP.deviceConfigData.detector[i].CustomLabel.strFeatureValue);
                                 if (strCustomLabelByte.Length != 0)
                                 {
-                                    for (int j = 0; j < strCustomLabelByte.Length; j++)
+                                    for (int j = 0; j < strCustomLabelByte.Length && j < 21; j++)
                                     {
                                         byteRequest[index++] = strCustomLabelByte[j];
                                     }
@@ -301,7 +301,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 strCustomLabelByte = encoding.GetBytes(udtFACP.deviceConfigData.module[i].CustomLabel.strFeatureValue);
                                 if (strCustomLabelByte.Length != 0)
                                 {
-                                    for (int j = 0; j < strCustomLabelByte.Length; j++)
+                                    for (int j = 0; j < strCustomLabelByte.Length && j < 21; j++)
                                     {
                                         byteRequest[index++] = strCustomLabelByte[j];
                                     }

@@ -153,7 +153,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     Int32 length = byteTemp.Length;
                                     if (byteTemp.Length != 0)
                                     {
-                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length; intCounterTemp++)
+                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length && intCounterTemp < 21; intCounterTemp++)
                                         {
                                             byteRequest[intRequestCounter++] = byteTemp[intCounterTemp];
                                         }
@@ -296,7 +296,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     Int32 length = byteTemp.Length;
                                     if (byteTemp.Length != 0)
                                     {
-                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length; intCounterTemp++)
+                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length && intCounterTemp < 21; intCounterTemp++)
                                         {
                                             byteRequest[intRequestCounter++] = byteTemp[intCounterTemp];
                                         }
@@ -452,7 +452,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     Int32 length = byteTemp.Length;
                                     if (byteTemp.Length != 0)
                                     {
-                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length; intCounterTemp++)
+                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length && intCounterTemp < 21; intCounterTemp++)
                                         {
                                             byteRequest[intRequestCounter++] = byteTemp[intCounterTemp];
                                         }
@@ -562,8 +562,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             if (udtFACP.deviceConfigData.module[intModuleCounter].DeviceAddress.strFeatureValue != null && udtFACP.deviceConfigData.module[intModuleCounter].DeviceAddress.strFeatureValue.Length > 0)
                             {
                                 byteRequest[intRequestCounter++] = Convert.ToByte(udtFACP.deviceConfigData.module[intModuleCounter].Status.strFeatureValue);
-                                // Unlike loop 1, type 63 is sent unchanged here.
+                                // As in loop 1, type 63 is sent as 32 here.
                                 intTemp = Convert.ToInt32(udtFACP.deviceConfigData.module[intModuleCounter].DeviceTypeDescription.strFeatureValue);
+                                //DIO module Device Type is 63 in frontend but for 4.0 it is 32 so set to 32 if the Device Type is 63.
+                                if (intTemp == 63)
+                                { intTemp = 32; }
                                 
                                 byteRequest[intRequestCounter++] = Convert.ToByte(intTemp);
                                 byteRequest[intRequestCounter++] = 0;
@@ -582,7 +585,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     Int32 length = byteTemp.Length;
                                     if (byteTemp.Length != 0)
                                     {
-                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length; intCounterTemp++)
+                                        for (Int32 intCounterTemp = 0; intCounterTemp < byteTemp.Length && intCounterTemp < 21; intCounterTemp++)
                                         {
                                             byteRequest[intRequestCounter++] = byteTemp[intCounterTemp];
                                         }

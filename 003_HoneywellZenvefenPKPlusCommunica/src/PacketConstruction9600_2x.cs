@@ -226,8 +226,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 byteRequest[packetSequence++] = Convert.ToByte(1);
 
                             // When a label is present, it is sent as ASCII and padded with spaces
-                            // (0x20) to 21 bytes. A label longer than 21 bytes writes past the
-                            // slot and shifts every following field.
+                            // (0x20) to 21 bytes. A label longer than 21 bytes is cut to its first
+                            // 21 bytes.
                             if (udtFACP.deviceConfigData.detector[i].CustomLabel.strFeatureValue != null && udtFACP.deviceConfigData.detector[i].CustomLabel.strFeatureValue.Length > 0)
                             {
                                 byteRequest[packetSequence++] = 1;
@@ -238,7 +238,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 if (byteStringBytes.Length != 0)
                                 {
-                                    for (int j = 0; j < byteStringBytes.Length; j++)
+                                    for (int j = 0; j < byteStringBytes.Length && j < 21; j++)
                                     {
                                         byteRequest[packetSequence++] = byteStringBytes[j];
                                     }
@@ -422,7 +422,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 if (byteStringBytes.Length != 0)
                                 {
-                                    for (int j = 0; j < byteStringBytes.Length; j++)
+                                    for (int j = 0; j < byteStringBytes.Length && j < 21; j++)
                                     {
                                         byteRequest[packetSequence++] = byteStringBytes[j];
                                     }
@@ -626,7 +626,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 if (byteStringBytes.Length != 0)
                                 {
-                                    for (int j = 0; j < byteStringBytes.Length; j++)
+                                    for (int j = 0; j < byteStringBytes.Length && j < 21; j++)
                                     {
                                         byteRequest[packetSequence++] = byteStringBytes[j];
                                     }
@@ -803,7 +803,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                                 if (byteStringBytes.Length != 0)
                                 {
-                                    for (int j = 0; j < byteStringBytes.Length; j++)
+                                    for (int j = 0; j < byteStringBytes.Length && j < 21; j++)
                                     {
                                         byteRequest[packetSequence++] = byteStringBytes[j];
                                     }
@@ -1489,9 +1489,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 if (objFACPEventCodes != null)
                 {
-                    // Restoration happens only when the primary format was forced. When only the
-                    // secondary was forced, the clone is not copied back here.
-                    if (boolFormatFlag)
+                    // Restoration happens when the primary or the secondary format was forced.
+                    if (boolFormatFlag || bIsSia)
                     {
                         udtFACP = (FACP)objFACPEventCodes.Clone();
                         objManager.FillFacpWithDefaults(ref udtFACP);
@@ -2381,13 +2380,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteRequest[packetSequence++] = Convert.ToByte(udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue);
                 array = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
                 // Banner text is copied only when the banner type is "1". Exactly 20 bytes are
-                // read, so the text must encode to at least 20 bytes or the method returns -1. In
+                // sent, and shorter text is padded with spaces. In
                 // all other cases, 20 spaces are sent.
                 if (array.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                 {
                     for (int i = 0; i < 20; i++)
                     {
-                        byteRequest[packetSequence++] = array[i];
+                        byteRequest[packetSequence++] = i < array.Length ? array[i] : (byte)0x20;
                     }
                 }
                 else
@@ -2408,7 +2407,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int i = 0; i < 20; i++)
                     {
-                        byteRequest[packetSequence++] = array[i];
+                        byteRequest[packetSequence++] = i < array.Length ? array[i] : (byte)0x20;
                     }
                 }
                 else

@@ -376,11 +376,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 // 20 spaces are sent.
                 if ((bannerText.Length != 0) && (udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1"))
                 {
-                    // Copies the first 20 ASCII bytes of the text. The text must hold at least 20
-                    // characters here.
+                    // Copies the first 20 ASCII bytes of the text. Shorter text is padded with
+                    // spaces.
                     for (int intToltalLoopingCounter = 0; intToltalLoopingCounter < 20; intToltalLoopingCounter++)
                     {
-                        byteRequest[intCounter++] = bannerText[intToltalLoopingCounter];
+                        byteRequest[intCounter++] = (intToltalLoopingCounter < bannerText.Length) ? bannerText[intToltalLoopingCounter] : (byte)32;
                     }
                 }
                 else
@@ -403,7 +403,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int intToltalLoopingCounter = 0; intToltalLoopingCounter < 20; intToltalLoopingCounter++)
                     {
-                        byteRequest[intCounter++] = bannerText[intToltalLoopingCounter];
+                        byteRequest[intCounter++] = (intToltalLoopingCounter < bannerText.Length) ? bannerText[intToltalLoopingCounter] : (byte)32;
                     }
                 }
                 else
@@ -572,15 +572,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 byteRequest[intMaingCounter++] = 1;
                                 // Number of apce is 1
                                 byteRequest[intMaingCounter++] = 1;
-                                // Labels must be at most 21 ASCII characters. A longer label is
-                                // copied in full and pushes the zone bytes and every later record
-                                // out of position.
+                                // Labels are sent as 21 ASCII characters. A longer label is cut to
+                                // its first 21 bytes.
                                 tempcustomlabel = encoding.GetBytes(udtFACP.deviceConfigData.detector[intDetectorCounter].CustomLabel.strFeatureValue);
                                 if (tempcustomlabel.Length != 0)
                                 {
-                                    // Copies every byte of the label; there is no upper limit
-                                    // here.
-                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length; intCounter++)
+                                    // Copies at most 21 bytes of the label.
+                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length && intCounter < 21; intCounter++)
                                     {
                                         byteRequest[intMaingCounter++] = tempcustomlabel[intCounter];
                                     }
@@ -751,9 +749,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 tempcustomlabel = encoding.GetBytes(udtFACP.deviceConfigData.module[intModuleCounter].CustomLabel.strFeatureValue);
                                 if (tempcustomlabel.Length != 0)
                                 {
-                                    // Copies every byte of the label; there is no upper limit
-                                    // here.
-                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length; intCounter++)
+                                    // Copies at most 21 bytes of the label.
+                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length && intCounter < 21; intCounter++)
                                     {
                                         byteRequest[intMaingCounter++] = tempcustomlabel[intCounter];
                                     }
@@ -944,12 +941,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 byteRequest[intMaingCounter++] = 1;
                                 // Number of apce is 1
                                 byteRequest[intMaingCounter++] = 1;
-                                // Labels must be at most 21 ASCII characters to keep the record
+                                // At most 21 ASCII characters are sent, to keep the record
                                 // width.
                                 tempcustomlabel = encoding.GetBytes(udtFACP.deviceConfigData.detector[intDetectorCounter].CustomLabel.strFeatureValue);
                                 if (tempcustomlabel.Length != 0)
                                 {
-                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length; intCounter++)
+                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length && intCounter < 21; intCounter++)
                                     {
                                         byteRequest[intMaingCounter++] = tempcustomlabel[intCounter];
                                     }
@@ -1113,7 +1110,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 tempcustomlabel = encoding.GetBytes(udtFACP.deviceConfigData.module[intModuleCounter].CustomLabel.strFeatureValue);
                                 if (tempcustomlabel.Length != 0)
                                 {
-                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length; intCounter++)
+                                    for (int intCounter = 0; intCounter < tempcustomlabel.Length && intCounter < 21; intCounter++)
                                     {
                                         byteRequest[intMaingCounter++] = tempcustomlabel[intCounter];
                                     }

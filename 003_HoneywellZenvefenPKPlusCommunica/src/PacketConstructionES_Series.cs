@@ -1378,9 +1378,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     try
                     {
                         if (i < udtFACP.systemConfigData.inputOutput.zone.Length)
-                            byteRequest[intResult++] = Convert.ToByte(udtFACP.systemConfigData.inputOutput.zone[i].zoneEnabled.strFeatureValue);
+                            byteRequest[intResult] = Convert.ToByte(udtFACP.systemConfigData.inputOutput.zone[i].zoneEnabled.strFeatureValue);
                         else
-                            byteRequest[intResult++] = Convert.ToByte(false);
+                            byteRequest[intResult] = Convert.ToByte(false);
+                        intResult++;
                     }
                     catch (Exception)
                     {
@@ -1389,9 +1390,10 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     try
                     {
                         if (i < udtFACP.systemConfigData.inputOutput.zone.Length)
-                            byteRequest[intResult++] = Convert.ToByte(udtFACP.systemConfigData.inputOutput.zone[i].zoneType.strFeatureValue);
+                            byteRequest[intResult] = Convert.ToByte(udtFACP.systemConfigData.inputOutput.zone[i].zoneType.strFeatureValue);
                         else
-                            byteRequest[intResult++] = Convert.ToByte(false);
+                            byteRequest[intResult] = Convert.ToByte(false);
+                        intResult++;
                     }
                     catch (Exception)
                     {
@@ -1502,14 +1504,14 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 if (udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue != null)
                 {
                     tempPacket = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
-                    // The banner text is copied only when the banner type is "1". Exactly 20 bytes
-                    // are read from it, so the text must be at least 20 characters. Otherwise
+                    // The banner text is copied only when the banner type is "1". Up to 20 bytes
+                    // are read from it, and a shorter text is padded with spaces. Otherwise
                     // spaces are sent. A zero byte follows each 20-byte banner line.
                     if (tempPacket.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                     {
                         for (int i = 0; i < 20; i++)
                         {
-                            byteRequest[intResult++] = tempPacket[i];
+                            byteRequest[intResult++] = i < tempPacket.Length ? tempPacket[i] : (byte)32;
                         }
                     }
                     else
@@ -1538,7 +1540,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     tempPacket = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText2.strFeatureValue);
                     if (tempPacket.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                     {
-                        for (int i = 0; i < 20; i++) { byteRequest[intResult++] = tempPacket[i]; }
+                        for (int i = 0; i < 20; i++) { byteRequest[intResult++] = i < tempPacket.Length ? tempPacket[i] : (byte)32; }
                     }
                     else
                     {
@@ -2067,6 +2069,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 for (int i = 0; i < (intEventCodeInputFromProtocol[1]); i++)
                 {
 
+                    int intEntryStart = intpacketSequenceEventCode;
+
                     try
                     {
 
@@ -2099,6 +2103,11 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     {
 
                         int h = intCounter;
+
+                        intCounter = i + 1;
+
+                        while (intpacketSequenceEventCode < intEntryStart + 4)
+                            byteRequest[intpacketSequenceEventCode++] = 0;
 
                     }
 
@@ -2232,6 +2241,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                 }
 
+
+                for (; intArrayIterator < 161; intArrayIterator++)
+                    strArray[intArrayIterator] = strAllzerosFour;
 
                 int intCounter = 0;
 
@@ -4249,10 +4261,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 //-----------------------
                 for (int i = 0; i < intEventCodeInputFromProtocol[1]; i++)
                 {
-                    // Unlike the primary builder, there is no bounds check here. The secondary
-                    // station must hold at least intEventCodeInputFromProtocol[1] codes, or the
-                    // exception ends the method with -1.
-                    if (udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Active.strFeatureValue == null)
+                    // Like the primary builder, codes past the end of the secondary station's
+                    // list are sent as "0000".
+                    if (i >= udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes.Length || udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Active.strFeatureValue == null)
                     {
                         strArray[i] = strAllzerosFour;
                     }
@@ -4392,6 +4403,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     }
 
                 }
+
+                for (; intArrayIterator < 161; intArrayIterator++)
+                    strArray[intArrayIterator] = strAllzerosFour;
 
                 int intCounter = 0;
 

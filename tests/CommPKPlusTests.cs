@@ -392,6 +392,24 @@ namespace Tests
             Assert.Equal("0", pm.udtFACP.systemStatusData.panelStatus.ledAlarmSilenced.strFeatureValue);
         }
 
+        // Job: a 9050 panel status reply with only the supervisory LED bit (2) set shows the
+        // supervisory LED on and the fire alarm LED off.
+        [Fact]
+        public void PanelStatus9050_SupervisoryBit_GivesSupervisoryLed()
+        {
+            loadSpec("9050_3.0.xml", 4);
+            ProtocolManager pm = new ProtocolManager9050();
+            pm.createFACPForProtocol(3, 1);
+            byte[] bytData = new byte[2 + 1 + 2 + 4 + 38 * 3];
+            bytData[4] = 2;
+
+            int intResult = pm.parsePanelStatusData(reply(pm, bytData));
+
+            Assert.Equal(0, intResult);
+            Assert.Equal("1", pm.udtFACP.systemStatusData.panelStatus.ledSuperVisory.strFeatureValue);
+            Assert.Equal("0", pm.udtFACP.systemStatusData.panelStatus.ledFireAlarm.strFeatureValue);
+        }
+
         // Job: a point status reply (5 bytes, then 4 status bytes a device) fills device status.
         [Fact]
         public void PointStatus_Reply_GivesDeviceStatus()

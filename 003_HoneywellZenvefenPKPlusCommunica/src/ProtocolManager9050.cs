@@ -90,9 +90,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 udtFACP.systemStatusData.panelStatus.ledFireAlarm.strFeatureValue = "1";
             else
                 udtFACP.systemStatusData.panelStatus.ledFireAlarm.strFeatureValue = "0";
-            // This mask is one less than the XML value, so it covers every bit below that value.
-            // An XML value of 4 tests the mask 0x03, which is two bits.
-            if ((intValue & (intValues[4] - 1)) > 0)
+            // The XML value is used directly as the mask, so an XML value of 4 tests only the
+            // bit 0x04.
+            if ((intValue & intValues[4]) > 0)
                 udtFACP.systemStatusData.panelStatus.ledSuperVisory.strFeatureValue = "1";
             else
                 udtFACP.systemStatusData.panelStatus.ledSuperVisory.strFeatureValue = "0";
@@ -158,9 +158,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         /// <summary>
         /// Each detector takes 5 bytes from offset 12: type, a 2-byte chamber reading and a 2-byte
-        /// sensitivity, both big-endian. At most 50 detectors are read. The loop counter steps
-        /// through the whole reply length, not the remaining bytes, so a reply shorter than 12 +
-        /// 5*50 bytes ends in an exception and returns -1.
+        /// sensitivity, both big-endian. At most 50 detectors are read, and only the complete
+        /// 5-byte records present in the reply after offset 12 are read.
         /// </summary>
         public override int parseDetectorSensitity(byte[] byteResponse, int iLoopNumber)
         {
@@ -172,7 +171,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 int intByteResIndex = 12; // Starting index of the byte response
                 string strVal1;
                 string strVal2;
-                for (int i = 0; i < byteResponse.Length; i += 5)
+                for (int i = intByteResIndex; i + 5 <= byteResponse.Length; i += 5)
                 {
                     if (intContDacArrIndex >= 50)
                         break;

@@ -589,10 +589,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     s1 = s1.Insert(5, "1");
                 }
 
-                // Convert.ToByte parses s1 as decimal digits, not binary. "00000001" becomes 1,
-                // but "00000110" becomes 110, not 6. Only the single piezo bit gives the same
-                // value either way.
-                byteRequest[intIndex++] = Convert.ToByte(s1);
+                // Convert.ToByte parses s1 as binary digits, so "00000110" becomes 6.
+                byteRequest[intIndex++] = Convert.ToByte(s1, 2);
 
                 // Only the first half of annAddress gets IO, LED and relay bytes; the address-type
                 // loop below covers every entry. The packet layout depends on annAddress.Length.
@@ -826,10 +824,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             else
                 udtFACP.systemStatusData.panelStatus.ledFireAlarm.strFeatureValue = "0";
 
-            // Operator precedence makes this intTempStatus & (ARpanelStatus[4] - 1), so the mask
-            // is one less than the configured value; a configured 8 tests bits 0-2 (mask 7), not
-            // bit 3.
-            if ((intTempStatus & ARpanelStatus[4] - 1) > 0)
+            // The configured mask is tested as is; a configured 8 tests bit 3.
+            if ((intTempStatus & ARpanelStatus[4]) > 0)
                 udtFACP.systemStatusData.panelStatus.ledSuperVisory.strFeatureValue = "1";
             else
                 udtFACP.systemStatusData.panelStatus.ledSuperVisory.strFeatureValue = "0";

@@ -219,11 +219,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 // This undoes the subtraction of 3 done in parseOptionData. For
                                 // example, "2" is written as 5.
                                 x += 3;
-                                byteRequest[iOffset++] = Convert.ToByte(x);
+                                byte byteRelay = Convert.ToByte(x);
+                                byteRequest[iOffset++] = byteRelay;
                             }
                             catch (System.Exception exp)
                             {
-                                byteRequest[iOffset] = 0x13;
+                                byteRequest[iOffset++] = 0x13;
                             }
                         }
                     }
@@ -347,7 +348,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 string hexaValue;
                 string hexaValue1;
                 int counter = 0;
-                for (int i = 0; i < byteResponse.Length; i += 5)
+                for (int i = 13; i + 5 <= byteResponse.Length; i += 5)
                 {
 
                     // The detector table is filled only up to 99 entries, whatever the response
@@ -1010,12 +1011,17 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int i0ffSetForPanelMessage = 0;
             if (byteResponse != null)
                 i0ffSetForPanelMessage = byteResponse.Length;
+            else
+                return -1;
+
+            if (byteResponse.Length < 15)
+                return -1;
 
             int counter = System.Convert.ToInt32(byteResponse[14].ToString());
 
             byte[] byteArray = new byte[nPackInfo[2]];
 
-            for (int j = 0; j < counter; j++)
+            for (int j = 0; j < counter && iOffSetForPanelMessage + nPackInfo[2] <= byteResponse.Length; j++)
             {
                 for (int i = 0; i < nPackInfo[2]; i++)
                 {
@@ -1055,7 +1061,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             int counter = System.Convert.ToInt32(byteResponse[14].ToString());
             byte[] byteArray = new byte[nPackInfo[2]];
 
-            for (int j = 0; j < counter; j++)
+            for (int j = 0; j < counter && iOffSetForPanelMessage + nPackInfo[2] <= byteResponse.Length; j++)
             {
 
                 for (int i = 0; i < nPackInfo[2]; i++)

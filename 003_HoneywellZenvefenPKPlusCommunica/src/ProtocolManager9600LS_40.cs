@@ -750,7 +750,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 return -1;
             int iNumofHistoryEvents = System.Convert.ToInt32(byteResponse[14].ToString());
             byte[] historyData = new byte[iParameters[2]];
-            for (int i = 0; i < iNumofHistoryEvents; i++)
+            for (int i = 0; i < iNumofHistoryEvents && intOffset + iParameters[2] <= byteResponse.Length; i++)
             {
                 for (int iIndex = 0; iIndex < iParameters[2]; iIndex++)
                 {
@@ -778,7 +778,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 return -1;
             int iNumofHistoryEvents = System.Convert.ToInt32(byteResponse[14].ToString());
             byte[] historyData = new byte[iParameters[2]];
-            for (int i = 0; i < iNumofHistoryEvents; i++)
+            for (int i = 0; i < iNumofHistoryEvents && intOffset + iParameters[2] <= byteResponse.Length; i++)
             {
                 for (int iIndex = 0; iIndex < iParameters[2]; iIndex++)
                 {

@@ -1092,15 +1092,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int intTemp = System.Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[iCount].annRelay[iRelayCount].annStatus.strFeatureValue);
                                 intTemp = intTemp + 3;
-                                byteOANNRequest[index++] = System.Convert.ToByte(intTemp);
+                                byteOANNRequest[index] = System.Convert.ToByte(intTemp);
+                                index++;
                             }
                             catch (System.Exception aeException)
                             {
-                                // When the status is not a number, 19 is written at the current
-                                // position and index does not advance. The next relay's leading
-                                // zero then overwrites it, and every later byte sits one position
-                                // earlier.
-                                byteOANNRequest[index] = 19;
+                                // When the status is not a number, 19 is written in its place.
+                                byteOANNRequest[index++] = 19;
                             }
                         }
 
@@ -1120,11 +1118,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int intTemp = System.Convert.ToInt32(udtFACP.systemConfigData.annBus.secondaryaAnnAddress[iCount].annRelay[iRelayCount].annStatus.strFeatureValue);
                                 intTemp = intTemp + 3;
-                                byteOANNRequest[index++] = System.Convert.ToByte(intTemp);
+                                byteOANNRequest[index] = System.Convert.ToByte(intTemp);
+                                index++;
                             }
                             catch (System.Exception aeException)
                             {
-                                byteOANNRequest[index] = 19;
+                                byteOANNRequest[index++] = 19;
                             }
                         }
                     }

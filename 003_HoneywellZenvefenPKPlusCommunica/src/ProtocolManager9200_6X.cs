@@ -370,14 +370,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int nData = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 nData = nData + 3;
-                                byteRequest[nPacketIndex++] = Convert.ToByte(nData);
+                                byteRequest[nPacketIndex] = Convert.ToByte(nData);
+                                nPacketIndex++;
                             }
                             catch (Exception)
                             {
-                                // If the status cannot be parsed, 0x13 is written but nPacketIndex
-                                // does not move forward. That byte is then overwritten by whatever
-                                // is written next.
-                                byteRequest[nPacketIndex] = 0x13;
+                                // If the status cannot be parsed, 0x13 is written in its place.
+                                byteRequest[nPacketIndex++] = 0x13;
                             }
                         }
                     }
@@ -397,11 +396,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 							{
 								int nData = Convert.ToInt32(udtFACP.systemConfigData.annBus.secondaryaAnnAddress[i].annRelay[j].annStatus.strFeatureValue);
 								nData = nData + 3;
-								byteRequest[nPacketIndex++] = Convert.ToByte(nData);
+								byteRequest[nPacketIndex] = Convert.ToByte(nData);
+								nPacketIndex++;
 							}
 							catch (Exception)
 							{
-								byteRequest[nPacketIndex] = 0x13;
+								byteRequest[nPacketIndex++] = 0x13;
 							}
 						}
 					}

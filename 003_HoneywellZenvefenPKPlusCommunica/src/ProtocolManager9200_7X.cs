@@ -880,11 +880,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int intValue = Convert.ToInt32(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 intValue = intValue + 3;
-                                byteRequest[index++] = System.Convert.ToByte(intValue);
+                                byteRequest[index] = System.Convert.ToByte(intValue);
+                                index++;
                             }
                             catch (Exception ex)
                             {
-                                byteRequest[index] = 0x13;//Unknown
+                                byteRequest[index++] = 0x13;//Unknown
                             }
                         }
                     }
@@ -902,11 +903,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             {
                                 int intValue = Convert.ToInt32(udtFACP.systemConfigData.annBus.secondaryaAnnAddress[i].annRelay[j].annStatus.strFeatureValue);
                                 intValue = intValue + 3;
-                                byteRequest[index++] = System.Convert.ToByte(intValue);
+                                byteRequest[index] = System.Convert.ToByte(intValue);
+                                index++;
                             }
                             catch (Exception ex)
                             {
-                                byteRequest[index] = 0x13;//Unknown
+                                byteRequest[index++] = 0x13;//Unknown
                             }
                         }
                     }

@@ -664,14 +664,14 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteRequest[index++] = System.Convert.ToByte(udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue);
 
                 // When banner type is "1" and the text is not empty, exactly 20 encoded bytes are
-                // copied. Text shorter than 20 characters throws, and the method returns -1.
+                // copied. Text shorter than 20 characters is padded with spaces.
                 // Otherwise 20 spaces are sent. Each 20-byte field is followed by a 0 byte.
                 byteTextValue = encoding.GetBytes(udtFACP.systemConfigData.generalSystemSettings.bannerText1.strFeatureValue);
                 if (byteTextValue.Length != 0 && udtFACP.systemConfigData.generalSystemSettings.bannerType.strFeatureValue == "1")
                 {
                     for (int intCount = 0; intCount < 20; intCount++)
                     {
-                        byteRequest[index++] = byteTextValue[intCount];
+                        byteRequest[index++] = intCount < byteTextValue.Length ? byteTextValue[intCount] : (byte)' ';
                     }
                 }
                 else
@@ -691,7 +691,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 {
                     for (int intCount = 0; intCount < 20; intCount++)
                     {
-                        byteRequest[index++] = byteTextValue[intCount];
+                        byteRequest[index++] = intCount < byteTextValue.Length ? byteTextValue[intCount] : (byte)' ';
                     }
                 }
                 else

@@ -173,14 +173,15 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 // The panel stores relay status plus 3. For example, a status of
                                 // 16 is sent as 19.
                                 iData = iData + 3;
-                                byteRequest[intOffset++] = System.Convert.ToByte(iData);
+                                byteRequest[intOffset] = System.Convert.ToByte(iData);
+                                intOffset++;
                             }
                             catch (Exception)
                             {
                                 // On a bad value this writes 19, which is status 16 after the
-                                // offset, but it does not advance intOffset, so the next byte
-                                // written goes to the same position.
-                                byteRequest[intOffset] = 19;
+                                // offset, and advances intOffset so the bytes after it keep
+                                // their positions.
+                                byteRequest[intOffset++] = 19;
                             }
                         }
                     }

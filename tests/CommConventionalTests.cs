@@ -159,6 +159,43 @@ namespace Tests
             Assert.Equal(new byte[] { 2, 4 }, new byte[] { bytDACT[0], bytDACT[1] });
         }
 
+        // Job: the system programming packet carries a daylight saving start month of OCTOBER (10)
+        // as the month byte.
+        [Fact]
+        public void FormSystemProgramming_DaylightStartOctober_SendsMonth10()
+        {
+            FACP facp = new FACP();
+            facp.strPanelFirmwareString = "210";
+            foreach (IONAC nac in facp.ConfigData.inputOutput.nACs)
+            {
+                nac.nACEnabled.strFeatureValue = "1";
+                nac.nACCoding.strFeatureValue = "0";
+                nac.nACAutoSilence.strFeatureValue = "0";
+                nac.nACSilenceInhibit.strFeatureValue = "0";
+                nac.nACSilence.strFeatureValue = "0";
+            }
+            facp.ConfigData.systemSetup.banner.bannerText.strFeatureValue = "";
+            foreach (IORelay relay in facp.ConfigData.inputOutput.relays)
+                relay.relayFunction.strFeatureValue = "0";
+            Others oth = facp.ConfigData.systemSetup.others;
+            oth.troubleReminder.strFeatureValue = oth.CandianOption.strFeatureValue = oth.charger.strFeatureValue = "0";
+            facp.ConfigData.systemSetup.banner.bannerDisplay.strFeatureValue = "0";
+            Timer timer = facp.ConfigData.systemSetup.timer;
+            timer.pASDelay.strFeatureValue = timer.presignal.strFeatureValue = timer.aCLossDelay.strFeatureValue = timer.waterFlow.strFeatureValue = "0";
+            facp.ConfigData.systemSetup.clockFormat.clockFormat.strFeatureValue = "0";
+            DayLightSavings dst = facp.ConfigData.systemSetup.dayLightSavings;
+            dst.enable.strFeatureValue = "1";
+            dst.startWeek.strFeatureValue = "2";
+            dst.startMonth.strFeatureValue = "10";
+            dst.endWeek.strFeatureValue = "1";
+            dst.endMonth.strFeatureValue = "11";
+
+            byte[] bytPacket = new ProtocolManager().FormSystemProgrammingDataPacket(ref facp);
+
+            Assert.NotNull(bytPacket);
+            Assert.Equal(new byte[] { 1, 2, 10, 1, 11 }, new byte[] { bytPacket[76], bytPacket[77], bytPacket[78], bytPacket[79], bytPacket[80] });
+        }
+
         // Job: the modem dial command is ATDT, the number, CR LF; CONNECT with a speed sets the port's baud.
         [Fact]
         public void Modem_DialAndConnect_SetsBaudFromConnect()

@@ -92,8 +92,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                 if (bittionity.Length < 8)
                                 {
                                     bittionity = bittionity.PadLeft(8, '0');
-                                    bittionity = bittionity.Substring(2, 6);
                                 }
+                                bittionity = bittionity.Substring(2, 6);
                             }
                             // The string position selects the field. Position 5 is bit 0 of the
                             // byte and position 0 is bit 5. Each flag is stored as the text "0" or
@@ -179,8 +179,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                         if (bittionity.Length < 8)
                                         {
                                             bittionity = bittionity.PadLeft(8, '0');
-                                            bittionity = bittionity.Substring(4, 4);
                                         }
+                                        bittionity = bittionity.Substring(4, 4);
                                         facp.SystemStatusData.panelStatus.nacStatus[3].nACOn.strFeatureValue = bittionity.Substring(0, 1);
                                         facp.SystemStatusData.panelStatus.nacStatus[2].nACOn.strFeatureValue = bittionity.Substring(1, 1);
                                         facp.SystemStatusData.panelStatus.nacStatus[1].nACOn.strFeatureValue = bittionity.Substring(2, 1);
@@ -201,8 +201,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                         if (bittionity.Length < 8)
                                         {
                                             bittionity = bittionity.PadLeft(8, '0');
-                                            bittionity = bittionity.Substring(4, 4);
                                         }
+                                        bittionity = bittionity.Substring(4, 4);
                                         facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenced.strFeatureValue = bittionity.Substring(0, 1);
                                         facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenced.strFeatureValue = bittionity.Substring(1, 1);
                                         facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenced.strFeatureValue = bittionity.Substring(2, 1);
@@ -224,8 +224,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                         if (bittionity.Length < 8)
                                         {
                                             bittionity = bittionity.PadLeft(8, '0');
-                                            bittionity = bittionity.Substring(4, 4);
                                         }
+                                        bittionity = bittionity.Substring(4, 4);
                                         facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenceInhibited.strFeatureValue = bittionity.Substring(0, 1);
                                         facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenceInhibited.strFeatureValue = bittionity.Substring(1, 1);
                                         facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenceInhibited.strFeatureValue = bittionity.Substring(2, 1);
@@ -284,8 +284,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                 if (ledIndexes.Length < 8)
                                 {
                                     ledIndexes = ledIndexes.PadLeft(8, '0');
-                                    ledIndexes = ledIndexes.Substring(3, 5);
                                 }
+                                ledIndexes = ledIndexes.Substring(3, 5);
                             }
                             for (int i = ledIndexes.Length - 1; i != -1; i--)
                             {
@@ -318,8 +318,8 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                 if (relayIndexes.Length < 8)
                                 {
                                     relayIndexes = relayIndexes.PadLeft(8, '0');
-                                    relayIndexes = relayIndexes.Substring(5, 3);
                                 }
+                                relayIndexes = relayIndexes.Substring(5, 3);
                             }
                             for (int i = relayIndexes.Length - 1, nRelay = 0; i != -1; i--, nRelay++)
                             {
@@ -434,7 +434,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             try
             {
 
-                string nacValueinhexadecimal = Utility.DecToHex(strNacValue);
+                string nacValueinhexadecimal = strNacValue;
                 int nZoneValue = int.Parse(nacValueinhexadecimal);
 
                 if (nZoneValue > 168)
@@ -1077,7 +1077,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                 index1 += 1;
                 filledpacket[index1] = System.Convert.ToByte(Utility.DecToHex(dst.startWeek.strFeatureValue));
                 index1 += 1;
-                filledpacket[index1] = System.Convert.ToByte(Utility.DecToHex(dst.startMonth.strFeatureValue));
+                filledpacket[index1] = System.Convert.ToByte(dst.startMonth.strFeatureValue);
                 index1 += 1;
                 filledpacket[index1] = System.Convert.ToByte(Utility.DecToHex(dst.endWeek.strFeatureValue));
                 index1 += 1;

@@ -436,6 +436,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 fileStream = File.OpenRead(importPath);
                 binaryFormatter = new BinaryFormatter();
+                binaryFormatter.Binder = new ImportBinder();
                 FACP fACP = (FACP)binaryFormatter.Deserialize(fileStream);
                 fileStream.Close();
                 udtImportedList.Add(fACP);
@@ -452,6 +453,58 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
 
             return 0;
+        }
+
+        internal sealed class ImportBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly string[] allowedGenericCollections = new string[]
+            {
+                "List`1", "Dictionary`2", "KeyValuePair`2",
+                "GenericEqualityComparer`1", "EnumEqualityComparer`1", "ObjectEqualityComparer`1"
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in configuration file: " + typeName);
+                }
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsAllowed(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    foreach (Type argument in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(argument))
+                        {
+                            return false;
+                        }
+                    }
+                    type = type.GetGenericTypeDefinition();
+                }
+                if (type.Assembly == typeof(FACP).Assembly
+                    || type.Assembly.GetName().Name.StartsWith("Honeywell.Zenvefen", StringComparison.Ordinal))
+                {
+                    return true;
+                }
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid)
+                    || type == typeof(Nullable<>) || type == typeof(ArrayList) || type == typeof(Hashtable))
+                {
+                    return true;
+                }
+                return type.Assembly == typeof(object).Assembly
+                    && type.Namespace == "System.Collections.Generic"
+                    && Array.IndexOf(allowedGenericCollections, type.Name) >= 0;
+            }
         }
     }
 

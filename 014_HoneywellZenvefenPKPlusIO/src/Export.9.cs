@@ -214,6 +214,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 }
                 fs = File.OpenRead(fPath);
                 BF = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                BF.Binder = new FACP.ImportBinder();
                 FACP facpImported = (FACP)BF.Deserialize(fs);
                 Customer customerImported = (Customer)BF.Deserialize(fs);
                 

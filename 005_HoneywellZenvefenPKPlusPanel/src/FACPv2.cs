@@ -54,6 +54,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             this.udtCustomData = new ArrayList();
             this.adjectives = new ArrayList();
             this.nouns = new ArrayList();
+            this.Coding = new ArrayList();
+            this.Volume = new ArrayList();
+            this.Sensitivity = new ArrayList();
+            this.EditEvent = new ArrayList();
             this.udtDetectorTypes = new Default[10];
             this.udtModuleTypes = new Default[43];
             this.udtUserdefinedTypes = new DefaultUserType[21];

@@ -44,6 +44,23 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdatesTheAppSettingsKeyNotAnotherSectionsAddOfThatKey()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<configuration><customSettings><add key=\"IsServer\" value=\"x\" /></customSettings><appSettings><add key=\"IsServer\" value=\"false\" /></appSettings></configuration>");
+
+            Assert.Equal(0, Run(file, "IsServer", "true"));
+
+            Assert.Equal("true", Setting(file, "IsServer"));
+        }
+
+        [Fact]
+        public void AMissingConfigFileGivesAFailureExitCode()
+        {
+            Assert.Equal(255, Run(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".config"), "IsServer", "true"));
+        }
+
+        [Fact]
         public void MissingArgumentsGiveUsageExitCodes()
         {
             Assert.Equal(1, Run());

@@ -32,9 +32,9 @@ namespace Honeywell.Zenvefen.PKPackage.Configuration
 				// A null key is compared as empty, so it matches an add element whose key
 				// attribute is empty.
 				string searchKey = key ?? string.Empty;
-				// The "//add" path is absolute, so this scans every add element in the whole
-				// document, not only those under appSettings, and the first match wins.
-				foreach (XmlNode candidate in appSettingsNode.SelectNodes("//add"))
+				// The "add" path is relative, so this scans only the add elements directly
+				// under appSettings, and the first match wins.
+				foreach (XmlNode candidate in appSettingsNode.SelectNodes("add"))
 				{
 					XmlElement element = candidate as XmlElement;
 					if (element != null && element.HasAttribute("key") && element.GetAttribute("key") == searchKey)
@@ -63,7 +63,7 @@ namespace Honeywell.Zenvefen.PKPackage.Configuration
 			}
 			catch (Exception ex)
 			{
-				ex.Message.ToString();
+				throw;
 			}
 		}
 	}

@@ -98,9 +98,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     CboCustomers.ValueMember = "Id";
                 }
                 // These are subscribed after the customer list is bound and its first item
-                // selected, so that initial selection does not raise the customer handler.
+                // selected; the customer handler is then called once for that selection.
                 CboCustomers.SelectedValueChanged += new System.EventHandler(this.CboCustomers_SelectedValueChanged);
                 CboSites.SelectedValueChanged += new System.EventHandler(this.CboSites_SelectedValueChanged);
+                CboCustomers_SelectedValueChanged(CboCustomers, EventArgs.Empty);
             }
             catch (Exception)
             {
@@ -287,6 +288,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 else
                 {
+                    CboBuildings.DataSource = null;
                     if (selectedSite != null)
                     {
                         // tempsiteID remembers the last site reported as having no buildings, so
@@ -294,7 +296,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // change for the same site.
                         if (tempsiteID != (CboSites.SelectedItem as Site)?.Id)
                         {
-                            CboBuildings.DataSource = null;
                             tempsiteID = (CboSites.SelectedItem as Site)?.Id;
                             CLSSBackupSuccess CLSSsuccessForm = new CLSSBackupSuccess("Building information is not available in CLSS site manager.");
                             CLSSsuccessForm.ShowDialog();
@@ -332,13 +333,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 else
                 {
+                    CboSites.DataSource = null;
                     if (selectedCustomer != null)
                     {
                         // tempCustomerID works like tempsiteID: the missing-sites message is shown
                         // once per customer.
                         if (tempCustomerID != (CboCustomers.SelectedItem as Customer)?.Id)
                         {
-                            CboSites.DataSource = null;
                             tempCustomerID = (CboCustomers.SelectedItem as Customer)?.Id;
 
                             CLSSBackupSuccess CLSSsuccessForm = new CLSSBackupSuccess("Site and Building information is not available in CLSS site manager.");
@@ -386,7 +387,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 workStatus.UpdateStatus("Please wait while loading uploaded files information...", 0);
                 // Task.Run keeps the awaits inside LoadFilesList from needing to resume on this
                 // thread while Wait blocks it. A null result means offline, a timeout or a failed
-                // call. In that case the grid is left untouched.
+                // call. In that case the grid is cleared.
                 _filesDetails = Task.Run(async () => await this.LoadFilesList(_selectedBuildingId));
                 _filesDetails.Wait();
                 // A fresh list for each load keeps rows from an earlier building from piling up.
@@ -398,6 +399,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 else
                 {
+                    UpdatePanelsGrid();
                     return;
                 }
             }

@@ -173,6 +173,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         {
             try
             {
+                _strErrorMessage = string.Empty;
                 // A BuildingID of 0 or less means no building is chosen; nothing is uploaded or
                 // downloaded.
                 if(_cLSSCustomer.BuildingID <= 0)
@@ -253,7 +254,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
-
+                _strErrorMessage = "Project Backup failed due to some error";
             }
         }
 
@@ -302,7 +303,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
-
+                _strErrorMessage = "Project download failed due to some error";
             }
         }
 
@@ -436,6 +437,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
+                _strErrorMessage = _commonError;
                 return null;
             }
             return finalDataResponse;

@@ -351,13 +351,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     else
                         Honeywell.Zenvefen.PSTools.Globals.Shared.showErrorMessage("Unable to fetch response from CLSS. " + Shared.ErrorCode_500 + dataResponse, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                    ((Form)TopLevelControl).Close();
+                    Invoke(new MethodInvoker(delegate { ((Form)TopLevelControl).Close(); }));
                 }
             }
             catch (Exception e)
             {
                 Honeywell.Zenvefen.PSTools.Globals.Shared.showErrorMessage("Unable to fetch response from CLSS. " + Shared.ErrorCode_500, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                ((Form)TopLevelControl).Close();
+                Invoke(new MethodInvoker(delegate { ((Form)TopLevelControl).Close(); }));
             }
             return dataResponse;
         }
@@ -619,6 +619,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     CboBuildings.SelectedIndex = -1;
                     _isBuildingInitializing = false;
                 }
+                else
+                {
+                    CboBuildings.DataSource = null;
+                }
 
             }
             catch (Exception ex)
@@ -648,6 +652,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // Selecting the first site fires CboSites_SelectedValueChanged, which fills
                     // the building list for that site.
                     CboSites.SelectedIndex = 0;
+                }
+                else
+                {
+                    CboSites.DataSource = null;
+                    CboBuildings.DataSource = null;
+                    BuildingId = 0;
                 }
             }
             catch (Exception ex)

@@ -209,6 +209,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI {
                             }
                             catch (System.TypeInitializationException)
                             {
+                                System.Windows.Forms.MessageBox.Show("FS-Tools unable to generate report file for selected customer.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             }
                             break;
                     }
@@ -383,6 +384,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI {
                             }
                             catch (System.TypeInitializationException)
                             {
+                                System.Windows.Forms.MessageBox.Show("FS-Tools unable to generate report file for selected customer.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             }
                             break;
                     }

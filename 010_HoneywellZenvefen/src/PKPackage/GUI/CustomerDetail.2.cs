@@ -892,6 +892,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             }
                             catch (TypeInitializationException tie)
                             {
+                                MessageBox.Show("FS-Tools unable to generate report file for selected customer.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
                             break;

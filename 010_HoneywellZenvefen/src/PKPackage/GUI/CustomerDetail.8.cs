@@ -945,6 +945,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 }
                                 catch (TypeInitializationException)
                                 {
+                                    MessageBox.Show("FS-Tools unable to generate report file for selected customer.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     break;
                                 }
 

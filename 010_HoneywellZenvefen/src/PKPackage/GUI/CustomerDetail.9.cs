@@ -656,7 +656,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         MessageBox.Show(strMsgToDisplay,"FS-Tools Reports",MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
                                 }
-                                catch (TypeInitializationException) { }
+                                catch (TypeInitializationException)
+                                {
+                                    MessageBox.Show(udtMessages[120].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
 
                             break;
                     }
@@ -836,7 +839,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     MessageBox.Show(strMsgToDisplay, "FS-Tools Reports", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                             }
-                            catch (TypeInitializationException) { }
+                            catch (TypeInitializationException)
+                            {
+                                MessageBox.Show(udtMessages[120].ToString(), udtMessages[118].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
 
                             break;
                     }

@@ -240,6 +240,28 @@ namespace Tests
             finally { form.Close(); SystemInformation.boolUploadedFilesExist = false; }
         }
 
+        // Job: a legacy database of a version that is not migrated (neither 3.0 nor 3.1) migrates
+        // nothing: the user is told so, not that the migration completed.
+        [Fact]
+        public void DatabaseMigration_OfAnUnsupportedVersionReportsThatNothingIsMigrated()
+        {
+            string strLegacy = LegacyDb(Path.Combine(strDir, NewName("Mv") + ".d90"));
+            AddressableDbFixture.NewDb(strLegacy).ExecuteQuery("UPDATE Version SET [PK Version] = '2.0'");
+            var lstMessages = new List<string>();
+            CustomerDetail form = Open();
+            try
+            {
+                Run(form, "databaseMigrationPKToPSToolStripMenuItem_Click", strLegacy, DialogResult.OK, f =>
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                        lstMessages.Add((string)Ui.Field(f, "msgbox_text"));
+                    return false;
+                });
+            }
+            finally { form.Close(); }
+            Assert.Equal(new[] { "FS-Tools cannot perform migration for the selected database." }, lstMessages);
+        }
+
         // Job: a backup of the configuration database is restored over it (restore closes the
         // main window for the restart).
         [Fact]

@@ -230,8 +230,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             foreach (DataRow drVersion in dsPanelVersion.Tables[0].Rows)
                             {
                                 // Only versions "3.0" and "3.1" are imported. A Version row with
-                                // any other value is skipped silently, and the grid is still
-                                // reloaded and "Migration Completed" is still shown.
+                                // any other value is skipped; when no row has either version,
+                                // nothing is recorded as migrated and the user is told so.
                                 if (drVersion["PK Version"].ToString() == "3.0")
                                 {
                                     // The customer data set is filled through the ref argument,
@@ -376,6 +376,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // The grid is reloaded from the database so the newly saved customers
                             // appear before one of them is selected.
                             loadCustomerGridFromDatabase();
+                            if (dsCustomerInfoFrom.Tables.Count == 0)
+                            {
+                                MessageBox.Show("FS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                break;
+                            }
                             // Only the customer ID held at this point is recorded as migrated.
                             // When several rows were imported, that is the last one saved.
                             objManager.SaveMigratedInfo(objCustomer.CustomerID);
@@ -526,6 +531,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 }
                             }
                             loadCustomerGridFromDatabase();
+                            if (dsCustomerInfoFrom.Tables.Count == 0)
+                            {
+                                MessageBox.Show("FS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                break;
+                            }
                             objManager.SaveMigratedInfo(objCustomer.CustomerID);
                             this.Refresh();
                             MessageBox.Show("Database Migration Completed.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -662,6 +672,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // The grid is reloaded before the selection below, because the
                             // selection indexes into the reloaded list.
                             loadCustomerGridFromDatabase();
+                            if (dsCustomerInfoFrom.Tables.Count == 0)
+                            {
+                                MessageBox.Show("FS-Tools cannot perform migration for the selected database.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                break;
+                            }
                             objManager.SaveMigratedInfo(objCustomer.CustomerID);
                             this.Refresh();
                             MessageBox.Show("Database Migration Completed.", strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

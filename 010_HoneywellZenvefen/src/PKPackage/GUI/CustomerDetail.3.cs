@@ -137,9 +137,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 catch (Exception ex)
                 {
                     // Any failure during the upgrade asks the application to exit; the rest of
-                    // this method still runs while the exit is pending.
+                    // this method is skipped.
                     MessageBox.Show("Error while old DB Upgrading. Make sure this version of FS-Tools supports the existing DB structure. " + ex.Message);
                     Application.Exit();
+                    return;
                 }
                 Honeywell.Zenvefen.PKPlus.GUI.AboutBoxForPkPlus aboutObj = new Honeywell.Zenvefen.PKPlus.GUI.AboutBoxForPkPlus();
                 // Version details are stored on every load, whether or not an upgrade ran.
@@ -259,11 +260,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                     btnShowAll.Enabled = false;
                     // Zero means no customer to reselect; it stays zero if the setting is missing
-                    // or not a whole number, because int.Parse then throws into the handler below.
+                    // or not a whole number.
                     intLastConfiguredCustId = 0;
                     try
                     {
-                        intLastConfiguredCustId = int.Parse(ConfigurationManager.AppSettings["LastConfiguredCustomerId"]);
+                        int parsedCustId;
+                        if (int.TryParse(ConfigurationManager.AppSettings["LastConfiguredCustomerId"], out parsedCustId))
+                        {
+                            intLastConfiguredCustId = parsedCustId;
+                        }
                         int retVal;
 
                         retVal = objManagerAddressable.fetchMessages(ref arlMessages);

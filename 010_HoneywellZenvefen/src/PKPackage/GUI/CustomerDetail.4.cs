@@ -764,9 +764,16 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 Refresh();
                 customerID = gridCustomer["ColCustomerId", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
-                // The addressable path always appends the last name, and it does not test for null
-                // the way collectCustomerInfo does.
-                strCustomerNameForCommunication = gridCustomer["ColFirstNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString() + " " + gridCustomer["ColLastNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
+                // The addressable path appends the last name only when it is not null, the way
+                // collectCustomerInfo does.
+                if (gridCustomer["ColLastNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value != null)
+                {
+                    strCustomerNameForCommunication = gridCustomer["ColFirstNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString() + " " + gridCustomer["ColLastNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
+                }
+                else
+                {
+                    strCustomerNameForCommunication = gridCustomer["ColFirstNameGridCustomer", gridCustomer.SelectedCells[1].RowIndex].Value.ToString();
+                }
                 GetPanelName(gridCustomer.SelectedCells[1].RowIndex, ref strPanelTypeForCommunication);
                 
                 intCustId = Convert.ToInt32(customerID);

@@ -374,6 +374,19 @@ namespace Tests
             Assert.True(objManager.DefaultTemplateExists(7));
         }
 
+        // Job: an imported or upgraded ES configuration keeps the primary station's event codes,
+        // restoral as well as active, as the secondary station's are kept.
+        [Fact]
+        public void ImportedAndOldDbUpgrade_KeepsThePrimaryStationsRestoralCodes()
+        {
+            FACP objOriginal = NewES200(new Manager());
+            FACP objUpgraded = NewES200(new Manager());
+            objOriginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[8].Restoral.strFeatureValue = "0999";
+
+            Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.ImportedAndOldDBUpgrade(ref objOriginal, ref objUpgraded);
+            Assert.Equal("0999", objUpgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[8].Restoral.strFeatureValue);
+        }
+
         // Job: the saved configurations of another configuration database are appended with their customers.
         [Fact]
         public void AppendDataToConfigDB_AddsCustomersWithConfiguration()

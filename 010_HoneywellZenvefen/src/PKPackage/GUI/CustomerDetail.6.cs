@@ -17,7 +17,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         public static void ImportedAndOldDBUpgrade(ref Honeywell.Zenvefen.PKPlus.Panel.FACP facporiginal, ref Honeywell.Zenvefen.PKPlus.Panel.FACP upgraded)
         {
-            // Primary central station: carry over the user's Active settings from the original
+            // Primary central station: carry over the user's Active and Restoral settings from the original
             // event codes into the upgraded layout.
             for (int icount = 0; icount < upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes.Length; icount++)
             {
@@ -32,9 +32,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // more pair.
                     if ((facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc.ToLower().Trim() == upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc.ToLower().Trim()) || (string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "24 Hour Test", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "24 Hour Test Primary", StringComparison.OrdinalIgnoreCase)) || (string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "24 Hour Abnormal Test", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "24 Hour Abnormal Test Primary", StringComparison.OrdinalIgnoreCase)) || (string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "SLC 1 Open Fault", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "SLC 1 Install Fault", StringComparison.OrdinalIgnoreCase)) || (string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "SLC 1 Short Fault", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "SLC 1 Future", StringComparison.OrdinalIgnoreCase)) || (string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "SLC 2 Open Fault", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "SLC 2 Install Fault", StringComparison.OrdinalIgnoreCase)) || (string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "SLC 2 Short Fault", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "SLC 2 Future", StringComparison.OrdinalIgnoreCase)) || string.Equals(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].EventDescription.strFeatureValueDesc, "SLC 2 Fault", StringComparison.OrdinalIgnoreCase) && string.Equals(upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].EventDescription.strFeatureValueDesc, "Future", StringComparison.OrdinalIgnoreCase))
                           {
-                        // Only Active is carried over for the primary station. Restoral keeps the
-                        // upgraded default.
+                        // Both Active and Restoral are carried over for the primary station.
                         upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].Active = facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].Active;
+                        upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[icount].Restoral = facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[innerCount].Restoral;
                         // Stop at the first match so that a repeated description in the original
                         // cannot overwrite the value with a later entry.
                         break;
@@ -42,7 +42,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
             }
 
-            // Secondary central station: the same matching as for the primary station, but both
+            // Secondary central station: the same matching as for the primary station, and both
             // Active and Restoral are carried over.
             for (int icount = 0; icount < upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes.Length; icount++)
             {
@@ -52,7 +52,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     
                     {
                         upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[icount].Active = facporiginal.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[innerCount].Active;
-                        // Unlike the primary loop, Restoral is copied here too.
+                        // As in the primary loop, Restoral is copied here too.
                         upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[icount].Restoral = facporiginal.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[innerCount].Restoral;
                         break;
                     }

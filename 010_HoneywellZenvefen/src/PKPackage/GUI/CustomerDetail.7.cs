@@ -575,9 +575,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             myStream.OverwritePrompt = true;
 
             myStream.Title = "Export Selected Configuration As";
-			System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(IOMediaManager.FilePath);
-			// Existence is tested on IOMediaManager.FilePath, but the fixed folder
-			// C:\FS-Tools\ExportedFile is the one used and created.
+			System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo("C:\\FS-Tools\\ExportedFile");
+			// The fixed folder C:\FS-Tools\ExportedFile is tested, used and created.
 			if (dirInfo.Exists)
 				myStream.InitialDirectory = "C:\\FS-Tools\\ExportedFile";
 			else

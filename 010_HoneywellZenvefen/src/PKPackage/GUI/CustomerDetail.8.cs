@@ -279,6 +279,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             catch (NullReferenceException )
             {
             }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
         }
 
         private void RestoreBkuptoolStripMenuItem1_Click(object sender, EventArgs e)
@@ -409,12 +412,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         // "C:\DB\ConfigureDB_Addressable.mdb".
                         strDatabasePathToReplace = strDatabasePathToReplace.Remove(strDatabasePathToReplace.Length - 1);
                         FileInfo objFileInfoToDel = new FileInfo(strDatabasePathToReplace);
-                        // The live database is deleted before the copy because File.Copy without
-                        // overwrite throws when the target exists. If the copy then fails, the
-                        // outer catch shows the "used by another process" message with the old
-                        // file already gone.
+                        // The chosen backup is first copied beside the live database, so a failed
+                        // copy leaves the live file in place. Only then is the live file deleted
+                        // and the copy moved into its place.
+                        string strTempDatabasePath = strDatabasePathToReplace + ".tmp";
+                        File.Copy(strFilePath, strTempDatabasePath, true);
                         objFileInfoToDel.Delete();
-                        File.Copy(strFilePath, strDatabasePathToReplace);
+                        File.Move(strTempDatabasePath, strDatabasePathToReplace);
                         // This flag is set before Close so the closing logic knows a database was
                         // replaced and the app must be restarted.
                         bIsRestoreDb = true;

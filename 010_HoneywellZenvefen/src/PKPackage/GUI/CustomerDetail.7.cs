@@ -106,12 +106,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     {
                         case -1://Invalid input parameter
                             MessageBox.Show(udtMessages[10].ToString(), udtMessages[11].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            // Closing the form does not end this method. Execution continues after
-                            // the switch to the customer lookup and save dialog, because break
-                            // only leaves the switch.
+                            // The form is closed and the method ends here, before the customer
+                            // lookup and save dialog.
                             boolErrorOccured = true;
                             this.Close();
-                            break;
+                            return;
                         case 1://Success
 						{
                             // With no saved configuration, the factory default cabinet data is

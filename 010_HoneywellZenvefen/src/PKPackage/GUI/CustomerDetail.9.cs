@@ -102,7 +102,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                          MessageBoxButtons.OK, MessageBoxIcon.Error);//Issue No.  MAHMMS00008511 - Aug/4/07
                         boolErrorOccured = true;
                         this.Close();
-                        break;
+                        return;
 
                     case 1:
                         objManager.getData(intCustomerID, Honeywell.Zenvefen.PKPackage.Panel.FACPType.ConventionalPanel, strConfigurationToBeExported, ref objFACP);

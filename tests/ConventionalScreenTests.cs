@@ -368,6 +368,24 @@ namespace Tests
             Assert.Contains("10  01  01  FE  20  70", strRead);
         }
 
+        // Job: the test client builds the history upload requests, one for each of the panel's four
+        // history groups (codes 2080 to 2083).
+        [Fact]
+        public void TestClient_BuildsTheHistoryRequests()
+        {
+            Open("0000");
+            string strPacket = null;
+            OnDialog<USB_Test_Client>(f =>
+            {
+                f.radHistoryUplaod.Checked = true;
+                Ui.Dialogs(() => Ui.Click(f, "btnCreatePacket_Click"), box => { if (box != f) box.Close(); });
+                strPacket = f.txtDownloadPacket.Text;
+                f.Close();
+            }, () => Ui.Click(objScreen, "btnCommand_Click"));
+            Assert.Contains("10  01  01  FE  20  80", strPacket);
+            Assert.Contains("10  01  01  FE  20  83", strPacket);
+        }
+
         // Job: the secret-code requests: the panel's code is read, then cleared to the default.
         [Fact]
         public void SecretCode_ReadAndCleared()

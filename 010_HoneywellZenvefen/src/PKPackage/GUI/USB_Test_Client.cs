@@ -29,7 +29,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 		/// write; modemWriteForSingleMessage chooses how many chunks to send from it.
 		/// </summary>
 		private static int intTemp = 0;
-		private Honeywell.Zenvefen.PKPackage.CommunicationConventional.UploadFilters filters = null;
+		private Honeywell.Zenvefen.PKPackage.CommunicationConventional.UploadFilters filters = new Honeywell.Zenvefen.PKPackage.CommunicationConventional.UploadFilters();
 		USBAccess udtAccess = new USBAccess();
 		private Honeywell.Zenvefen.PKPackage.CommunicationConventional.USBManager usbManager = new Honeywell.Zenvefen.PKPackage.CommunicationConventional.USBManager();
 		/// <summary>
@@ -720,8 +720,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					{
 						byteForSerialWrite = new byte[64];
 						byteForSerialWrite[0] = 0;
-						byteForSerialWrite[1] = 14;
-						byteForSerialWrite[16] = 13;
+						byteForSerialWrite[1] = 24;
+						byteForSerialWrite[26] = 13;
 						ReqDownload.CopyTo(byteForSerialWrite, 2);
 						ReqDownload =new byte[64];
 						byteForSerialWrite.CopyTo(ReqDownload,0);

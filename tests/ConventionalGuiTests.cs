@@ -266,5 +266,21 @@ namespace Tests
             Honeywell.Zenvefen.PKPackage.CommunicationConventional.Connectionsettings.intCommModeHelper = (int)ConnectionMode.RS_232;
             Assert.Equal(-3, UnPackingPanelResponse.parseVerifySecretCodeData(new byte[17]));
         }
+
+        // Rule the conventional history upload rests on: the event count in bytes 11 and 12, plus
+        // 13, gives how many 65-byte reports to read (64 bytes a report).
+        [Fact]
+        public void HistoryReply_CountGivesReportsToRead()
+        {
+            byte[] byteReply = new byte[65];
+            byteReply[11] = 0x01;
+            byteReply[12] = 0x08;
+            // 0x0108 = 264 events, 277 bytes: five reports.
+            Assert.Equal(5, UnPackingPanelResponse.parseHistoryData(byteReply));
+            byteReply[11] = 0;
+            byteReply[12] = 51;
+            // 51 events, 64 bytes: one report.
+            Assert.Equal(1, UnPackingPanelResponse.parseHistoryData(byteReply));
+        }
     }
 }

@@ -501,9 +501,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             strHistoryCount += byteResponse[11].ToString("X");
             if (strHistoryCount.Length == 1)
                 strHistoryCount = "0" + strHistoryCount;
-            strHistoryCount += byteResponse[12].ToString("X");
-            if (strHistoryCount.Length == 3)
-                strHistoryCount = "0" + strHistoryCount;
+            string strHistoryCount1 = byteResponse[12].ToString("X");
+            if (strHistoryCount1.Length == 1)
+                strHistoryCount1 = "0" + strHistoryCount1;
+            strHistoryCount += strHistoryCount1;
             string strDecimalData = CommunicationConventional.Utility.HexToDec(strHistoryCount);
             int intTemp = int.Parse(strDecimalData);
 
@@ -512,7 +513,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             // The bands follow the packet ends 65, 129, 193 and so on. Where two bands share a
             // bound, such as 129, the earlier branch wins, so 129 returns 2. Any value above 449
             // returns 8.
-            if (intPageCount < 64)
+            if (intPageCount <= 64)
             {
                 return 1;
             }

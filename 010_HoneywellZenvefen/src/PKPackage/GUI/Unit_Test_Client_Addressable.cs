@@ -814,8 +814,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					ModemManagerAddressable.intPacketLength = 16;
 
 					// The helper box holds one character, so the packet number is 0 to 9. A
-					// non-digit makes Convert.ToInt32 throw, and the outer catch absorbs that
-					// without a message.
+					// non-digit makes Convert.ToInt32 throw, and the outer catch shows a
+					// message.
 					if(txtPointUploadHelper.Text == "")
 					{
 						MessageBox.Show("Please provide packet number.");
@@ -939,7 +939,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					{
 						int noOfPackets = Convert.ToInt32(byteResponseFromPack.Length/256 + 1);
 						intNumberofPackets = noOfPackets;
-						createPacketForModemAddressable(noOfPackets, byteResponseFromPack);
+						if(noOfPackets == 1)
+						{
+							byteForSerialWriteAddR = new byte[256];
+							byteResponseFromPack.CopyTo(byteForSerialWriteAddR,0);
+							byteForSerialWriteAddR[byteResponseFromPack.Length] = 0x0D;
+						}
+						else
+							createPacketForModemAddressable(noOfPackets, byteResponseFromPack);
 					}
 					
 					System.Text.StringBuilder builder = new System.Text.StringBuilder();
@@ -1639,7 +1646,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					intCommunicationCount = 2;
 					byteForSerialWriteAddR = null;
 					// There is no empty check on this path. An empty or non-digit helper box
-					// throws, and the outer catch absorbs it silently.
+					// throws, and the outer catch shows a message.
 					int packet = Convert.ToInt32(txtPointUploadHelper.Text);
 					byteResponseFromPack = new byte[3];
 					// Packets 1 to 3 put 1 in the first request byte and packets 4 to 6 put 2.
@@ -1770,6 +1777,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 			}// end of try
 			catch(Exception)
 			{
+				MessageBox.Show("Packet not created, please try again");
 			}
 		}
 		

@@ -20,6 +20,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private bool UploadCommandsConfigData(ref UploadFilters filters)
         {
+            int intWriteHandle = 0;
+            int intReadHandle = 0;
             try
             {
                 // Once the modem has dropped carrier, nothing is written, so the method fails at
@@ -77,8 +79,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     // The overlapped handle is used only for reads and the plain handle only for
                     // the write, despite the variable names.
-                    int intWriteHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
-                    int intReadHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
+                    intWriteHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
+                    intReadHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
                     // If only one of the two handles opened, the other one is closed here.
                     // Execution still carries on to the write with the zero handle.
                     if (intReadHandle == 0)
@@ -431,6 +433,14 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 strErrorMsg = ex.Message.ToString();
                 return false;
             }
+            finally
+            {
+                if (intWriteHandle != 0 && intReadHandle != 0)
+                {
+                    usbManager.Custom_CloseHandle(intWriteHandle);
+                    usbManager.Custom_CloseHandle(intReadHandle);
+                }
+            }
         }
 
         /// <summary>
@@ -442,6 +452,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private bool UploadCommandsForHistoryWalktestUpload(ref UploadFilters filters)
         {
+            int intWriteHandle = 0;
+            int intReadHandle = 0;
             try
             {
                 if (intCommModeFlag == 2)
@@ -485,8 +497,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 }
                 if (intCommModeFlag == 1)
                 {
-                    int intWriteHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
-                    int intReadHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
+                    intWriteHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
+                    intReadHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
                     if (intReadHandle == 0)
                     {
                         if (intWriteHandle != 0)
@@ -790,6 +802,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             finally
             {
+                if (intWriteHandle != 0 && intReadHandle != 0)
+                {
+                    usbManager.Custom_CloseHandle(intWriteHandle);
+                    usbManager.Custom_CloseHandle(intReadHandle);
+                }
             }
         }
 

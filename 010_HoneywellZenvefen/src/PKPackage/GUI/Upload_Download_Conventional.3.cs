@@ -275,10 +275,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     case Honeywell.Zenvefen.PKPackage.CommunicationConventional.DownloadProgramCode.ReadPanelSecretCode:
                         if (ResponseByte.Length < 12)
                             setListBoxMessage(strIncompleteResponse);
-                        // Any reply longer than 12 bytes is handled here whatever its status byte,
-                        // so the NAK, CAN and 27 branches below are reached only by replies of 12
-                        // bytes or fewer.
-                        if (ResponseByte != null && ResponseByte.Length > 12)
+                        // A reply longer than 12 bytes is handled here unless it carries NAK or CAN
+                        // at index 13 or 12, so the 27 branch below is reached only by replies of
+                        // 12 bytes or fewer.
+                        if (ResponseByte != null && ResponseByte.Length > 12
+                            && ResponseByte[13] != Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager.NAK && ResponseByte[12] != Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager.NAK
+                            && ResponseByte[13] != Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager.CAN && ResponseByte[12] != Honeywell.Zenvefen.PKPackage.CommunicationConventional.ProtocolManager.CAN)
                         {
                             string strSecretCode = "";
                             // A value of 4 at index 12 or 11 marks a four-byte code. Without this

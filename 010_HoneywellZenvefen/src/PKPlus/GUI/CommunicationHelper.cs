@@ -38,14 +38,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (byteResponseFromPanel == null && intRetries < 2)
             {
                 retriesLogic(byteResponseFromPack, ref byteResponseFromPanel, intExpectedLength, comMgr);
+                if (byteResponseFromPanel != null)
+                    return 0;
             }
             else
             {
                 return 0;
             }
 
-            // Reached only after a nested attempt; the result depends on the shared counter at
-            // this point, not on whether the nested read succeeded.
+            // Reached only after a nested attempt that did not succeed; the result then depends on
+            // the shared counter at this point.
             if (intRetries < 2)
                 return -1;
             else

@@ -539,9 +539,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (e.RowIndex == -1) return;
             this.Refresh();
             bool flagCollapse;
-            // The clicked cell's value is read without a null check, so clicking an empty cell
-            // throws.
-            string strRowValue = gridSystemConfig[e.ColumnIndex, e.RowIndex].Value.ToString();
+            // An empty clicked cell reads as an empty string, so it changes no rows.
+            string strRowValue = Convert.ToString(gridSystemConfig[e.ColumnIndex, e.RowIndex].Value);
             if (strRowValue.StartsWith("-"))
             {
                 strRowValue = strRowValue.Replace("-", "+");
@@ -903,7 +902,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             { return; }
             this.Refresh();
             bool flagCollapse;
-            string strRowValue = dataGridEventCodes[e.ColumnIndex, e.RowIndex].Value.ToString();
+            string strRowValue = Convert.ToString(dataGridEventCodes[e.ColumnIndex, e.RowIndex].Value);
 
             if (strRowValue.StartsWith("-"))
             {

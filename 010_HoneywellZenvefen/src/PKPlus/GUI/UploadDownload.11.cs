@@ -120,7 +120,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (System.Exception)
             {
-
+                setDisplayOnListBox(strClearWalktestFailed);
             }
             finally
             {

@@ -611,6 +611,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     comMgr.InitializeSerialPort();
                     intWriteFlag = comMgr.Write(byteResponseFromPack);
                     setCommFlags();
+                    SerialCommunicationManager.intPacketLength = intPacketLength;
                     if (SerialCommunicationManager.intPacketLength == -1)
                         return -1;
 
@@ -627,7 +628,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     System.Threading.Thread.Sleep(300);
                     setModemFlags();
-
+                    ModemManagerAddressable.intPacketLength = intPacketLength;
                     if (ModemManagerAddressable.intPacketLength == -1)
                         return -1;
 
@@ -756,15 +757,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     if (byteResponseFromPanel == null)
                         return -1;
+                    if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
+                    {
+                        //edi #4952-displying different message for EventCode
+                        setDisplayOnListBox(strEventCodeRequestDenied);
+                        return 0;
+                    }
                     if (byteResponseFromPanel.Length >= intPacketLength)
                     {
 
-                        if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
-                        {
-                            //edi #4952-displying different message for EventCode
-                            setDisplayOnListBox(strEventCodeRequestDenied);
-                            return 0;
-                        }
                         //Parse the response which is of expected length, the length read from Xml file
                         //Bug No 1605.
                         int intParseStatus = pack.parseEventCodeData(byteResponseFromPanel);

@@ -174,7 +174,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     int intWriteModem = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     Thread.Sleep(100);
-                    boolCommResponse = readResponseFromModem(byteResponseFromPack);
+                    boolCommResponse = readResponseFromModem(byteRequest);
 
                     byteResponseFromPanel = new byte[ModemManagerAddressable.udtArrayResponse.Count];
                     ModemManagerAddressable.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);

@@ -577,7 +577,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 
                 if (boolRequestDenied)
+                {
                     setDisplayOnListBox(strUploadedDataCantStored);
+                    return 0;
+                }
                 //Save ae and conv point information to the database
                 pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
                 // Marks the configuration as one that came from the panel rather than being edited

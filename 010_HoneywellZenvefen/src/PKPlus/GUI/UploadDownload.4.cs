@@ -412,10 +412,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // below is saved whether or not it succeeded.
                 uploadCustomAdjectiveNoun();
 
-                // When the request-denied flag is set, a warning is shown, but saving still goes
-                // ahead.
+                // When the request-denied flag is set, a warning is shown and nothing is saved.
                 if (boolRequestDenied)
+                {
                     setDisplayOnListBox(strUploadedDataCantStored);
+                    return 0;
+                }
                 // Stamps the uploaded configuration with the current panel revision and marks it
                 // as uploaded before it is stored.
                 pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;

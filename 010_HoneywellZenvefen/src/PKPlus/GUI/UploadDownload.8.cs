@@ -216,11 +216,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.objCom.PortName = Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.strComportForModem;
                         udtModemManager.InitializeSerialPort(Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intBaudrateModem);
-                        // -1 means the modem did not initialise. The method returns with the
-                        // connect button still disabled.
+                        // -1 means the modem did not initialise. The port is closed and the
+                        // connect button given back before returning.
                         length = initModemForConnection();
                         if (length == -1)
+                        {
+                            udtModemManager.closePort();
+                            btnConnectOnUpDown.Enabled = true;
                             return;
+                        }
                         length = callPhoneNumber();
                         boolPhoneCalling = false;
                         if (length == -1)
@@ -254,11 +258,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                     }
                     // An empty reply means nothing answered. The link is torn down here; on serial
-                    // discoonectModem does nothing, so the port is left open.
+                    // discoonectModem does nothing, so the port is closed directly.
                     if (byteResponseFromPanel.Length == 0)
                     {
                         setDisplayOnListBox(strDisconnect);
                         discoonectModem();
+                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)Honeywell.Zenvefen.PKPlus.Communication.CommunicationMode.SERIAL)
+                            comMgr.closePort();
+                        btnConnectOnUpDown.Enabled = true;
                         return;
                     }
                     boolRetry = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
@@ -266,6 +273,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         setDisplayOnListBox(strDisconnect);
                         discoonectModem();
+                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)Honeywell.Zenvefen.PKPlus.Communication.CommunicationMode.SERIAL)
+                            comMgr.closePort();
+                        btnConnectOnUpDown.Enabled = true;
                         return;
                     }
                     if (byteResponseFromPanel != null)

@@ -619,6 +619,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     continue;
                 }
 
+                if (UploadDownload.byteResponseFromPanel.Length < 13)
+                {
+                    this.setDisplayOnListBox(UploadDownload.strIncompleteResponse);
+                    this.Cursor = Cursors.Default;
+                    return -1;
+                }
+
                 // A reply with 1 at byte 11 and 0 at byte 12 ends the transfer. The loop stops
                 // after this pass finishes.
                 if (UploadDownload.byteResponseFromPanel[11] == 1 && UploadDownload.byteResponseFromPanel[12] == 0)
@@ -779,6 +786,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (UploadDownload.byteResponseFromPanel == null)
                 {
                     continue;
+                }
+
+                if (UploadDownload.byteResponseFromPanel.Length < 13)
+                {
+                    this.setDisplayOnListBox(UploadDownload.strIncompleteResponse);
+                    this.Cursor = Cursors.Default;
+                    return -1;
                 }
 
                 // 1 at byte 11 and 0 at byte 12 ends the transfer after this pass.

@@ -286,12 +286,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				int intRetValue = byteResponseFromPack.Length / 64;
 				if (byteResponseFromPack.Length % 64 > 0)
 					intRetValue++;
+				int intPacketCount = intRetValue;
 				do
 				{
 					// Any negative result, including -100, counts as a failed attempt and is
 					// retried, for up to 5 attempts in all. Only the result of the last attempt
 					// reaches the checks below.
-					intRetValue = createUSBPackets(byteResponseFromPack, intRetValue);
+					intRetValue = createUSBPackets(byteResponseFromPack, intPacketCount);
 					if (intRetValue > -1)
 					{
 						break;
@@ -439,8 +440,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				int intRetValue = 0;
 				if (iNumberOfPackets == 1)
 				{
-					// Byte 0 is always 0x00 and the request starts at byte 1. The request must be
-					// at most 63 bytes so that the terminator 13 still fits in the 65-byte buffer.
+					// Byte 0 is always 0x00 and the request starts at byte 1. A 64-byte request
+					// fills the 65-byte buffer and is sent without the terminator 13.
 					// A longer request throws here, and the outer catch turns that into -1.
 					byteForUSBWriteAddR = new byte[65];
 					byteForUSBWriteAddR[0] = 0x00;
@@ -448,7 +449,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					{
 						byteForUSBWriteAddR[i] = byteRequest[i - 1];
 					}
-					byteForUSBWriteAddR[byteRequest.Length + 1] = 13;
+					if (byteRequest.Length + 1 < byteForUSBWriteAddR.Length)
+						byteForUSBWriteAddR[byteRequest.Length + 1] = 13;
 
 					intRetValue = usbWrite(byteForUSBWriteAddR, 1, true);
 					if (intRetValue == -1)
@@ -894,9 +896,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 									float iDataLength = 0;
 									int intDataLength = findDataLength(byteTempData);
 									iDataLength = intDataLength;
-									// The division here is by 6, not 65. For example, a length of
-									// 316 gives 52 + 1 = 53 packets.
-									intDataLength = Convert.ToInt32(intDataLength / 6) + 1;
+									// The division here is by 65. For example, a length of
+									// 316 gives 4 + 1 = 5 packets.
+									intDataLength = Convert.ToInt32(intDataLength / 65) + 1;
 									iPacketToRead = intDataLength;
 									if (iPacketToRead == 4 || iPacketToRead == 9)
 									{

@@ -977,9 +977,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     bolRetVal = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
                     if (!bolRetVal)
                         return -3;
-                    // intTimeOut stays 0 here, so any non-empty response that passes the CRC check
-                    // is parsed and the 15-byte branch below is never reached.
-                    if (byteResponseFromPanel.Length >= intTimeOut)
+                    // A 15-byte timeout or denial reply goes to the branch below; any other
+                    // response that passes the CRC check is parsed.
+                    if (!(byteResponseFromPanel.Length == 15
+                        && (byteResponseFromPanel[12] == 170 || byteResponseFromPanel[12] == 21)))
                     {
                         intRetVal = pack.parseDetectorSensitity(byteResponseFromPanel, i);
                         if (intRetVal == RETURN_ERROR)

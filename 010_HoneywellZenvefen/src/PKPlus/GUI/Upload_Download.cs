@@ -468,9 +468,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (bRet == false)
                         return -3;
 
-                    // k is 0, so every response that passes the CRC goes to the parser. The
-                    // timeout and denial branches under else cannot be reached.
-                    if (byteResponseFromPanel.Length >= k)
+                    // A 15-byte timeout or denial reply goes to the branch below; any other
+                    // response that passes the CRC check is parsed.
+                    if (!(byteResponseFromPanel.Length == 15
+                        && (byteResponseFromPanel[12] == 170 || byteResponseFromPanel[12] == 21)))
                     {
                         ret = pack.parseDetectorData(byteResponseFromPanel, itr);
                         if (ret == -1)

@@ -101,8 +101,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 				string strData = "";
 				int idxPOS = UnPackingOfResponse.parsePasswordData(byteResponseFromPanel,ref strData);
+				if(idxPOS != 0)
+				{
+					setDisplayOnListBox(strReadSecretCodeFailed);
+					return;
+				}
 				setDisplayOnListBox(strSecretCodeuploaded + strData);
-				// Stores the code read from the panel against the current customer id.
+				// Stores the code read from the panel against the current customer id, once it parsed.
 				PKPlus.Panel.Security.updateSecreteCode(CustomerDetail.intCustId, strData );
 			}
 			catch(Exception )

@@ -46,9 +46,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // packets, via createUSBPackets and the handle closing on disconnect.
                 Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication = 3;
                 intReturn = Connection();
-                // Only the result of this second Connection call is kept; the return value of the
-                // first call is overwritten before it is checked.
-                intReturn = Connection();
                 if (intReturn == -1)
                     return;
                 else
@@ -296,10 +293,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 string secretCode = "";
                 intStatus = UnPackingOfResponse.parsePasswordData(byteResponseFromPanel, ref secretCode);//'To parse Secret code information from panel response.
+                if (intStatus != 0)
+                {
+                    setDisplayOnListBox(strReadSecretCodeFailed);
+                    return;
+                }
                 setDisplayOnListBox(strSecretCodeuploaded + secretCode);
 
-                // The parsed code is stored for the current customer whatever intStatus
-                // parsePasswordData returned.
+                // The parsed code is stored for the current customer only when parsePasswordData
+                // succeeded.
                 Security.updateSecreteCode(CustomerDetail.intCustId, secretCode); //'To update secret code.
 
             }

@@ -792,7 +792,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 }
                 else if (byteResponseFromPanel.Length >= 15 &&
-                    byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == 15)
+                    byteResponseFromPanel[0 + (int)PacketFormat.DATA_START] == 0x15)
                 {
                     setDisplayOnListBox("Request Denied.");
                     return;

@@ -457,9 +457,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 if (boolFACPReadyInMemory == false)
                 {
-                    // The flag is set before the FACP is built and filled, so it stays true even
-                    // if FillFACP returns -1 below.
-                    boolFACPReadyInMemory = true;
+                    // The flag is set only once the FACP is built and filled, so a FillFACP that
+                    // returns -1 below is tried again on the next job.
                     ProtocolManager.intCustomerID = CustomerDetail.intCustId;
                     int iRetVal = pack.createFACPForProtocol(CustomerDetail.objPanelRevision.intPanelType, ProtocolManager.intVERSIONID);
                     pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
@@ -476,6 +475,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     if (iReadCount == -1)
                         return;
+                    boolFACPReadyInMemory = true;
                 }
 
                 //For History upload:

@@ -201,6 +201,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (nRetVal == -1)
                         return;
                 }
+                else
+                {
+                    setDisplayOnListBox(strClearSecretCodeFailed);
+                    return;
+                }
 
                 //Check CRC here
                 boolResult = checkPacketForCorrectnessAndCRC(ref byteResponseFromPanel);
@@ -562,17 +567,17 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 //crating facp
                 int intRetVal;
-                // The FACP is built once and cached. The flag is set before the build, so later
-                // downloads skip this block even when GetFACPForDownload returned -1.
+                // The FACP is built once and cached. The flag is set only after a successful
+                // build, so a failed build is tried again on the next download.
                 if (!boolFACPReadyInMemory && !radDateDownload.Checked)
                 {
-                    boolFACPReadyInMemory = true;
                     ProtocolManager.intCustomerID = CustomerDetail.intCustId;
                     int intRet = pack.createFACPForProtocol(CustomerDetail.objPanelRevision.intPanelType, ProtocolManager.intVERSIONID);
                     pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
                     intRetVal = pack.GetFACPForDownload(CustomerDetail.intCustId);
                     if (intRetVal == -1)
                         return;
+                    boolFACPReadyInMemory = true;
                 }
 
                 //Over TCP/IP the sections are built before the session starts (its product ID request makes a new FACP)
@@ -943,6 +948,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (writerLog != null)
                     writerLog.Dispose();
                 ModemManagerAddressable.bIsDownloadMessage = false;
+                bInAllLoopConfiguration = false;
                 // The communication controls come back only while a link is still up: a connected
                 // call, serial not dropped, USB, or IP (each job opens its own session). Otherwise
                 // the screen goes to the disconnected state.

@@ -493,6 +493,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (!HandShakeEnabled)
                     {
                         bReturn = true;
+                        break;
                     }
                     else
                     {
@@ -530,8 +531,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                         {
                                             bReturn = true;
                                             // This break leaves the retry loop with the socket
-                                            // still open. This is the only path that skips the
-                                            // close below.
+                                            // still open. It and the break without handshake
+                                            // are the only paths that skip the close below.
                                             break;
                                         }
 

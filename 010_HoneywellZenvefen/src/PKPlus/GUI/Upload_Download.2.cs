@@ -623,9 +623,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						if (intReturnValue == 0)
 						{
 							// Success is returned on the second request, or on the first one for
-							// panels with revision ID 4 or version ID 1. Version ID 3 sends only
-							// one request, so a good parse there falls through to -2.
-							if ((i == 2)||((CustomerDetail.objPanelRevision.lngPanelRevisionID == 4) || (iVersionID_of_connected_Panel == 1)))
+							// panels with revision ID 4 or version ID 1 or 3, which send only
+							// one request.
+							if ((i == 2)||((CustomerDetail.objPanelRevision.lngPanelRevisionID == 4) || (iVersionID_of_connected_Panel == 1) || (iVersionID_of_connected_Panel == 3)))
 							{
 								setDisplayOnListBox(strEventCodeUploaded);
 								return 0;

@@ -500,8 +500,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
                     // A reply up to 100 bytes short of the expected length is still checked.
-                    // Shorter replies skip the check and the loop moves to the next id without
-                    // retrying.
+                    // Shorter replies end the upload with -1.
                     if (byteResponseFromPanel.Length >= bytePacketLength - 100)
                     {
                         byte[] correctDataBytes = new byte[0];
@@ -565,6 +564,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         if (m == -1)
                             return -1;
+                    }
+                    else
+                    {
+                        return -1;
                     }
                     // With id running only from 1 to 6, only the loop-1 message is ever shown; the
                     // checks for 8 and 12 never match.

@@ -311,6 +311,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             }
                         }
+                        else
+                        {
+                            return -1;
+                        }
                     }
                     if (pointType == 1)
                         setDisplayOnListBox(strPointLoop1Uploaded);

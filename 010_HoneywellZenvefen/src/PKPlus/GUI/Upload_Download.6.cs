@@ -801,12 +801,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return CommonConstants.RTN_ERR;
                 }
-                // A denial is reported in the list but returns RTN_SUCCESS. The caller therefore
-                // goes on to send the end-of-load packet as if the DACT data had been accepted.
+                // A denial is reported in the list and returns RTN_ERR, so the caller does not
+                // send the end-of-load packet.
                 if (byteResponseFromPanel.Length >= 11 && byteResponseFromPanel[12] == 21) {
 
                 	setDisplayOnListBox(strDactDownloadRequestDenied);
-                	return CommonConstants.RTN_SUCCESS;
+                	return CommonConstants.RTN_ERR;
                 }
                 CCP_Polling_Messages();
             }
@@ -884,12 +884,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     setDisplayOnListBox(strPanelPasswordADDR);
                     return CommonConstants.RTN_ERR;
                 }
-                // As in downloadDACTData_ESseries, a denial is shown to the user but returned as
-                // RTN_SUCCESS.
+                // As in downloadDACTData_ESseries, a denial is shown to the user and returned as
+                // RTN_ERR.
                 if (byteResponseFromPanel.Length >= 11 && byteResponseFromPanel[12] == 21) {
 
                 	setDisplayOnListBox(strDactDownloadRequestDenied);
-                	return CommonConstants.RTN_SUCCESS;
+                	return CommonConstants.RTN_ERR;
                 }
             }
 
@@ -980,12 +980,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         setDisplayOnListBox(strPanelPasswordADDR);
                         return CommonConstants.RTN_ERR;
                     }
-                    // A denial is reported but returned as RTN_SUCCESS, the same way as the DACT
+                    // A denial is reported and returned as RTN_ERR, the same way as the DACT
                     // downloads.
                     if (byteResponseFromPanel.Length >= 11 && byteResponseFromPanel[12] == 21)
                     {
                         setDisplayOnListBox(strEventCodeDownloadDenied);
-                        return CommonConstants.RTN_SUCCESS;
+                        return CommonConstants.RTN_ERR;
                     }
                 }
 

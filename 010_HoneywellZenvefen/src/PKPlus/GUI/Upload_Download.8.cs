@@ -256,7 +256,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL) //for addressable panels with COM Port as Communication media
                         {
                             comMgr.InitializeSerialPort();
-                            int iLength = comMgr.Write(byteResponseFromPack);
+                            int iLength = comMgr.Write(pktArray);
                             setCommFlags();
                             //intPacketLength is the packet length for packet socket communication to the panel
                             SerialCommunicationManager.intPacketLength = 15;

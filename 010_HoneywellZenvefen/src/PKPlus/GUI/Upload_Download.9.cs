@@ -648,7 +648,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // means the second pass of the caller's loop sends the same header again. Revision
                 // 4 panels on Rev84 get one kind per call: 0x0A with the noun count, then 0x0B
                 // with the adjective count.
-                if (!(CustomerDetail.objPanelRevision.lngPanelRevisionID != 4 && ProtocolManager.iFirmwareVer_For_Panels != (int)FirmwareVer.Rev84) || ProtocolManager.iFirmwareVer_For_Panels == (int)FirmwareVer.Rev86)
+                if ((CustomerDetail.objPanelRevision.lngPanelRevisionID != 4 && ProtocolManager.iFirmwareVer_For_Panels != (int)FirmwareVer.Rev84) || ProtocolManager.iFirmwareVer_For_Panels == (int)FirmwareVer.Rev86)
                 {
                     arrCustomAdjNoun[0] = (byte)0x0A;
                     // Convert.ToByte throws OverflowException above 255. The catch turns that into

@@ -935,10 +935,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                           || CustomerDetail.objPanelRevision.intPanelType == 6)
                             INT_PACKETS_TO_READ = 16;
                         intRetVal = USBProcessing(ref byteRequest, ref byteResponseFromPanel);
-                        // A transport error returns OPERATION_SUCCESSFUL rather than RETURN_ERROR,
-                        // and -100 means the panel refused the request.
+                        // A transport error returns RETURN_ERROR, and -100 means the panel
+                        // refused the request.
                         if (intRetVal == RETURN_ERROR)
-                            return OPERATION_SUCCESSFUL;
+                            return RETURN_ERROR;
                         else if (intRetVal == -100)
                         {
                             setDisplayOnListBox(strDetectorSensitivityDenied);
@@ -960,7 +960,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         intRetVal = TCP_IP_Processing(ref byteRequest, ref byteResponseFromPanel);
                         if (intRetVal == RETURN_ERROR)
-                            return OPERATION_SUCCESSFUL;
+                            return RETURN_ERROR;
                         else if (intRetVal == -100)
                         {
                             setDisplayOnListBox(strDetectorSensitivityDenied);

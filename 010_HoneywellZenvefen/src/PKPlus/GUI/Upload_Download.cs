@@ -273,9 +273,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     if (byteResponseFromPack == null)
                         return -1;
-                    // USB (3) is the only transport that sends a request in this method. For
-                    // serial (1) and modem (2), only the disconnect flags are checked, and
-                    // byteResponseFromPanel is whatever an earlier transfer left in it.
+                    byteResponseFromPanel = new byte[0];
+                    // USB (3) is the only transport that sends a request in this method. On any
+                    // other link the response cleared above stays empty and the upload fails.
                     if (Connectionsettings.iFlagForAddressableCommunication == 3)
                     {
                         // INT_PACKETS_TO_READ tells USBProcessing how many packets make up the
@@ -419,6 +419,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                     byteRequest = pack.createTxPacket("SOH", transactionCode, requestData);
+                    byteResponseFromPanel = new byte[0];
 
                     if (Connectionsettings.iFlagForAddressableCommunication == 3)
                     {
@@ -432,10 +433,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         ret = USBProcessing(ref byteRequest, ref byteResponseFromPanel);
 
-                        // A -1 transport failure here returns 0. The caller therefore cannot tell
-                        // it apart from success, and nothing is recorded.
+                        // A -1 transport failure here returns -1, and nothing is recorded.
                         if (ret == -1)
-                            return 0;
+                            return -1;
                         else if (ret == -100)
                         {
                             setDisplayOnListBox(strDetectorSensitivityDenied);
@@ -452,7 +452,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         ret = TCP_IP_Processing(ref byteRequest, ref byteResponseFromPanel);
 
                         if (ret == -1)
-                            return 0;
+                            return -1;
                         else if (ret == -100)
                         {
                             setDisplayOnListBox(strDetectorSensitivityDenied);
@@ -690,6 +690,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         ModemManagerAddressable.isDynamicPacket = false;
                     }
                 }
+                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                {
+                    INT_PACKETS_TO_READ = 1;
+                    ret = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);
+
+                    if (ret == -1)
+                        return -1;
+                    else if (ret == -100)
+                    {
+                        setDisplayOnListBox(strRequestDenied);
+                        return -1;
+                    }
+                }
                 else     //Addressable Panel through USB Port
                 {
                     INT_PACKETS_TO_READ = 1;
@@ -792,6 +805,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 if (byteResponseFromPack == null)
                     return -1;
+                byteResponseFromPanel = new byte[0];
 
                 if (Connectionsettings.iFlagForAddressableCommunication == 3)
                 {

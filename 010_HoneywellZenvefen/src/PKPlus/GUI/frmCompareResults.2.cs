@@ -89,8 +89,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                               }
                                           }
 
-                                          // The outer bound intDeviceCount is file 1's module
-                                          // count, and it is also used to index file 2's modules.
+                                      }
+                                      for (int a = 0; a < objFacp2.deviceConfigData.module.Length; a++)
+                                      {
+                                          // File 2's modules are bounded by file 2's own module count.
                                           for (int b = 0; b < objFacp2.deviceConfigData.udtModuleTypes.Length; b++)
                                           {
                                               if (objFacp2.deviceConfigData.udtModuleTypes[b] != null)
@@ -393,6 +395,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				  catch(System.NullReferenceException)
 				  {
 				  }
+				  catch(System.IndexOutOfRangeException)
+				  {
+				  }
 			  }
 			  // Zone differences are painted directly here; this grid has no separate colouring
 			  // method.
@@ -483,8 +488,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						dataGridEventCodes[1,i+1].Value  = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].EventDescription.strFeatureValueDesc;
 
                         //Hiding the first digit for the event code
-                        dataGridEventCodes[2, i].Value = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.strFeatureValue.Substring(1);
-                        dataGridEventCodes[2, i + 1].Value = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.strFeatureValue.Substring(1);
+                        dataGridEventCodes[2, i].Value = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.strFeatureValue.Length > 0 ? objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.strFeatureValue.Substring(1) : "";
+                        dataGridEventCodes[2, i + 1].Value = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.strFeatureValue.Length > 0 ? objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.strFeatureValue.Substring(1) : "";
 
 					    // The Contact ID section shows no restoral value, so column 3 is cleared
 					    // for both rows.
@@ -518,6 +523,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						i+=2;
 					}
 					catch(System.NullReferenceException)
+					{
+					}
+					catch(System.IndexOutOfRangeException)
 					{
 					}
 				}
@@ -609,6 +617,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						i+=2;
 					}
 					catch(System.NullReferenceException)
+					{
+					}
+					catch(System.IndexOutOfRangeException)
 					{
 					}
 				}

@@ -748,6 +748,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             catch (Exception caught_exc1)
             {
                 string ExceptionString = caught_exc1.StackTrace;
+                CustomerDetail.lblHelperToDisplayMessage.Text = string.Empty;
+                MessageBox.Show(caught_exc1.Message, "FS-Tools",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
         }

@@ -100,6 +100,38 @@ namespace Tests
             }
         }
 
+        // Job: compare two ES200 configurations holding the same photo detector at loop 1 address 1 with
+        // no volume stored: the detector is listed once per file and not marked as differing.
+        [Fact]
+        public void Compare_SameDetectorWithoutVolume_NoDifference()
+        {
+            Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Vol", PanelType = "FacpES200", PhoneNumber = "5550196" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = FactoryDefaultEs200(objManager);
+            Device udtDetector = objFacp.deviceConfigData.detector[0];
+            udtDetector.LoopId.strFeatureValue = "1";
+            udtDetector.DeviceAddress.strFeatureValue = udtDetector.DeviceAddress.strFeatureValueDesc = "1";
+            udtDetector.DeviceTypeDescription.strFeatureValue = "4";
+            udtDetector.Volume.strFeatureValue = udtDetector.Volume.strFeatureValueDesc = null;
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            CompareSavedWithChanged(objManager, objCustomer);
+
+            using (Form frmOwner = new Form())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                frmCompare.Owner = frmOwner;
+                frmCompare.Show();
+
+                DataGridView dataGridDetectors = Field<DataGridView>(frmCompare, "dataGridDetectors");
+                Assert.Equal("1 1", dataGridDetectors[2, 0].Value + " " + dataGridDetectors[2, dataGridDetectors.Rows.Count / 2].Value);
+                Assert.Empty(Field<ArrayList>(frmCompare, "arlDetectorDifferIndex"));
+                Assert.Empty(frmCompareResults.udtArrayListDetectors);
+            }
+        }
+
         // Job: compare two ES200 configurations whose test time differs, stored where the ES central
         // station page writes it (08:30 and 14:15): the comparison lists it and its grid row differs.
         [Fact]

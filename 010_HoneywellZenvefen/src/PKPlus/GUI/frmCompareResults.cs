@@ -28,21 +28,22 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			string str2=string.Empty;
 			bool flag=true;
 		
-			// Any exception other than NullReferenceException ends the whole method here. The
-			// remaining detectors and the highlight pass are skipped, but rows already added stay
-			// in the grid.
+			// Any exception other than NullReferenceException ends the loop here. The remaining
+			// detectors are skipped, rows already added stay in the grid and are still
+			// highlighted, and the error message is shown.
 			try
 			{
 				// Detectors are paired by array position, not by loop or address, and the count
 				// comes from File1's array only. If File2's array is shorter, indexing it throws
 				// IndexOutOfRangeException. The per-detector catch does not handle that, so the
-				// outer catch ends the method before the highlight pass.
+				// outer catch ends the loop.
 				for(LabelCount=0;LabelCount<objFacp1.deviceConfigData.detector.Length;LabelCount++)
 				{
 					// The flag is reset for each detector position, so one block's result never
 					// carries into the next.
 					blnDetectorSimiliarFlag=true;
 
+					int iRowsBefore=dataGridDetectors.Rows.Count;
 					// A NullReferenceException from any missing nested part ends work on this
 					// detector only, and the loop moves on to the next index.
 					try
@@ -94,8 +95,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							// Convert.ToInt32 returns 0 for a null string, so a detector with no
 							// type value goes to the four-row layout. A non-numeric value throws
 							// FormatException, which the per-detector catch does not handle. It
-							// reaches the outer catch, which ends the loop for all later detectors
-							// and skips the highlight pass.
+							// reaches the outer catch, which ends the loop for all later detectors.
 							int int1=Convert.ToInt32(objFacp1.deviceConfigData.detector[LabelCount].DeviceTypeDescription.strFeatureValue);
 							int int2=Convert.ToInt32(objFacp2.deviceConfigData.detector[LabelCount].DeviceTypeDescription.strFeatureValue);
 
@@ -105,7 +105,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 								objFacp1.deviceConfigData.detector[LabelCount].Volume.strFeatureValueDesc="";
 
 							if(objFacp2.deviceConfigData.detector[LabelCount].Volume.strFeatureValueDesc==null)
-								objFacp2.deviceConfigData.detector[LabelCount].Volume.strFeatureValueDesc="0";
+								objFacp2.deviceConfigData.detector[LabelCount].Volume.strFeatureValueDesc="";
 
 							// A volume value of "0" or null, together with a sounder base
 							// installed value other than "0" or null, sets the volume description
@@ -1599,6 +1599,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					}
 					catch(NullReferenceException )
 					{
+						iCountDetectorRow+=dataGridDetectors.Rows.Count-iRowsBefore;
 					}
 
 				}
@@ -1606,15 +1607,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				// Runs only after every block is placed, because the row indexes are collected
 				// during the loop. Every row of a differing block gets the highlight colour,
 				// replacing the File2 gray. Similar blocks keep their earlier colours. The similar
-				// list is not read here. If the outer catch is hit, this step never runs and no
-				// row is highlighted.
+				// list is not read here. If the outer catch is hit, it runs this step instead.
 				foreach(int index in arlDetectorDifferIndex)
 				{
 					dataGridDetectors.Rows[index].DefaultCellStyle.BackColor=Color.FromArgb(231,173,165);
 				}
 			}
-			catch(Exception )
+			catch(Exception ex)
 			{
+				foreach(int index in arlDetectorDifferIndex)
+				{
+					dataGridDetectors.Rows[index].DefaultCellStyle.BackColor=Color.FromArgb(231,173,165);
+				}
+				MessageBox.Show(ex.Message);
 			}
 		}
 		#endregion UtilityMethods

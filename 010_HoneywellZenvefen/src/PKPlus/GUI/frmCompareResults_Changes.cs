@@ -200,9 +200,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 gridSystemConfig[0, iRow].Value = strChangedPrefix + "PhoneLine1 TouchTone/Rotary";
                 // Many rows are wrapped in a catch for NullReferenceException in case a sub-object
-                // is missing. If the exception fires before iRow++, the row index does not advance
-                // and the next item writes its label into this same row. If it fires after the
-                // label was written, the row stays in neither list.
+                // is missing. Where the catch is empty and the exception fires before iRow++, the
+                // row index does not advance and the next item writes its label into this same
+                // row. If it fires after the label was written, the row stays in neither list.
                 try
                 {
 
@@ -218,6 +218,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 catch (System.NullReferenceException Nullex)
                 {
+                    arlSystemConfigDifferIndex.Add(iRow++);
                 }
                 gridSystemConfig[0, iRow].Value = strChangedPrefix + "PhoneLine2 TouchTone/Rotary";
                 try
@@ -531,13 +532,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         else
                         {
-                            // For the Enabled row, an empty/null pair is put in neither list and
-                            // iRow is not advanced. The next label, Silence Inhibit, is then
-                            // written into the same row.
+                            // For the Enabled row, an empty/null pair is counted as a match, as
+                            // for the zone rows.
                             if (blnNACData == false)
                                 arlSystemConfigDifferIndex.Add(iRow++);
                             else
+                            {
+                                arlSystemConfigSimilarIndex.Add(iRow++);
+                                iColorRowCount++;
                                 blnNACData = false;
+                            }
                         }
                     }
                     catch (System.NullReferenceException Nullex)

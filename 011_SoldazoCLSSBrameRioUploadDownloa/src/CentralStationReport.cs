@@ -54,8 +54,8 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
             return panelImportModel;
         }
         /// <summary>
-        /// On success this returns the deserialized string. On an exception it returns the
-        /// exception message, so a non-null result does not prove that the import succeeded.
+        /// On success this returns the deserialized string. On an exception it returns null,
+        /// so a failure is never returned as a status value.
         /// </summary>
         public async Task<string> FinalizeImportAsync(string token, int buildingId, string fileId, PanelImportPostModel model)
         {
@@ -68,15 +68,15 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
                     if (response != null && response.IsSuccessStatusCode)
                     {
                         // The body must be a JSON string literal, such as "\"done\"". A bare word
-                        // in the body would throw, and the exception message would then be
-                        // returned.
+                        // in the body would throw, and null would then be returned.
                         status = JsonConvert.DeserializeObject<string>(response.Content.ReadAsStringAsync()?.Result);
                     }
                 }
             }
             catch (Exception ex)
             {
-                status = ex.Message;
+                var error = ex.Message;
+                status = null;
             }
             return status;
         }

@@ -246,8 +246,8 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
             return associationModel;
         }
         /// <summary>
-        /// Returns the deserialized status string on success, null on a failed status, or the
-        /// exception message. A caller cannot tell an error text from a status by its type.
+        /// Returns the deserialized status string on success, and null on a failed status or an
+        /// exception, so a failure is never returned as a status value.
         /// </summary>
         public async Task<string> FinalizeImportAsync(string token, int siteId, string fileId, PanelImportPostModel model)
         {
@@ -261,14 +261,14 @@ namespace Soldazo.CLSS.BrameRio.UploadDownloadCSR
                     {
                         var jsonData = await response.Content.ReadAsStringAsync();
                         // The body must be a JSON string literal; a bare word fails to parse and
-                        // its exception message becomes the return value.
+                        // null is then returned.
                         status = JsonConvert.DeserializeObject<string>(jsonData);
                     }
                 }
             }
             catch (Exception ex)
             {
-                status = ex.Message;
+                var error = ex.Message;
             }
             return status;
         }

@@ -310,7 +310,9 @@ namespace Tests
             objFacp.strCustomerName = "Ann Lee";
             string strFile = Path.Combine(_db.strDir, "config.xls");
 
-            Assert.Equal(1, objManager.export(1, 5, strFile, ref objFacp));
+            // Page 7 (general system settings) fails on this panel: its AUX settings lists are
+            // empty (FillFacpWithDefaults builds them), so the export reports -7 after saving.
+            Assert.Equal(-7, objManager.export(1, 5, strFile, ref objFacp));
 
             string strWorkbook = File.ReadAllText(strFile);
             Assert.Contains("ss:Name=\"CustomerInfo\"", strWorkbook);

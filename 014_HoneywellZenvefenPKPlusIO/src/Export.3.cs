@@ -319,6 +319,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             }
 
             int iRetVal = 0;
+            int iExportErr = 1;
             // If the workbook cannot be created, the method stops with -9 before any sheet is
             // written.
             iRetVal = CreateAndOpenWorkBook(strExcelPath);
@@ -329,51 +330,51 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             //======================Page 1. Customer Information=======
 
             iRetVal = ExportCustomerInfo(strExcelPath, objFacp);
-            // Each step stores its own failure code, but the next step overwrites it. The value
-            // finally returned is the one from SaveAndClose.
+            // Each failed step records its own failure code. If the save succeeds, the last
+            // recorded failure code is returned.
             if (iRetVal != 1)
-                iRetVal = -1;
+                iExportErr = -1;
             
 
             //======================Page 2. Detectors==================
 
             iRetVal = ExportDetectors(objFacp);
             if (iRetVal != 1)
-                iRetVal = -2;
+                iExportErr = -2;
 
             iRetVal = ExportMultiCriteriaDetectors(objFacp);
             if (iRetVal != 1)
-                iRetVal = -2;
+                iExportErr = -2;
 
             //======================Page 3. Modules====================
 
             iRetVal = ExportModules(objFacp);
             if (iRetVal != 1)
-                iRetVal = -3;
+                iExportErr = -3;
 
             //======================Page 4. Communicator Settings======
 
             iRetVal = ExportCommunicatorSettings(objFacp);
             if (iRetVal != 1)
-                iRetVal = -4;
+                iExportErr = -4;
 
             //======================Page 5. Event Codes================
 
             iRetVal = ExportEventCodes(objFacp);
             if (iRetVal != 1)
-                iRetVal = -5;
+                iExportErr = -5;
 
             //======================Page 6. Input/Output Modules=======
 
             iRetVal = ExportInputOutputDevices(objFacp);
             if (iRetVal != 1)
-                iRetVal = -6;
+                iExportErr = -6;
 
             //======================Page 7. General System Settings====
 
             iRetVal = ExportGeneralSystemSettings(objFacp);
             if (iRetVal != 1)
-                iRetVal = -7;
+                iExportErr = -7;
 
             // 9050 panels get only the ANN bus sheet. Revision 5 and 6 panels get both the
             // annunciator sheet and the ANN bus sheet.
@@ -385,12 +386,12 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 {
                     iRetVal = ExportAnnunciators(objFacp);
                     if (iRetVal != 1)
-                        iRetVal = -8;
+                        iExportErr = -8;
                 }
 
                 iRetVal = ExportANNBus(objFacp);
                 if (iRetVal != 1)
-                    iRetVal = -8;
+                    iExportErr = -8;
             }
 
             // These four models get the ANN bus sheet through this block instead, and they are
@@ -399,20 +400,22 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             {
                 iRetVal = ExportANNBus(objFacp);
                 if (iRetVal != 1)
-                    iRetVal = -8;
+                    iExportErr = -8;
             }
 
             if (objFacp is Facp9900 || objFacp is FacpES200 || objFacp is FacpES50 || objFacp is FacpES1000)
             {
                 iRetVal = ExportFunctionKeyConfiguration(objFacp);
                 if (iRetVal != 1)
-                    iRetVal = -8;
+                    iExportErr = -8;
             }
             // Activating the customer info sheet before saving makes the workbook open on that
             // sheet.
             Excel.Worksheet worksheet = (Excel.Worksheet)excelSheets["CustomerInfo"];
             worksheet.Activate();
             iRetVal = SaveAndClose(strExcelPath);
+            if (iRetVal == 1)
+                iRetVal = iExportErr;
 
             return iRetVal;
         }

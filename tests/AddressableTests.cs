@@ -319,6 +319,23 @@ namespace Tests
             Assert.Contains("Ann Lee", strWorkbook);
         }
 
+        // Job: the Excel export of a 954 (9900) writes each special-zone value beside its label.
+        [Fact]
+        public void ExcelExport_9900SpecialZonesSitBesideTheirLabels()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp = NewPanel(objManager, 4, 1, 7);
+            objFacp.systemConfigData.inputOutput.zone97PAS.strFeatureValueDesc = "PAS on";
+            objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValueDesc = "Two stage on";
+            string strFile = Path.Combine(_db.strDir, "config9900.xls");
+
+            objManager.export(1, 4, strFile, ref objFacp);
+
+            string strWorkbook = File.ReadAllText(strFile);
+            Assert.Contains("Zone 253 -PAS</Data></Cell><Cell ss:Index=\"2\"><Data ss:Type=\"String\">PAS on</Data>", strWorkbook);
+            Assert.Contains("Zone 255 -Two stage</Data></Cell><Cell ss:Index=\"2\"><Data ss:Type=\"String\">Two stage on</Data>", strWorkbook);
+        }
+
         // Job: the central-station report lists the primary event codes with their Contact ID codes.
         [Fact]
         public void CentralStationReport_WritesEventCodes()

@@ -274,7 +274,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                     
                     objExcelSheet.Cells[iRow++, iCol] = "Special Zones";
                     // The special-zone labels and their count depend on the panel type. The value
-                    // block below always writes six rows in a fixed order.
+                    // block below writes six rows in a fixed order, four for Facp9900.
                     if ((objFacp is Panel.Facp9050) || (objFacp is Panel.FacpES50))
                     {
                         objExcelSheet.Cells[iRow++, iCol] = "Zone 44 -Suite Silence";
@@ -426,9 +426,13 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                         if (objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc == null)
                             objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc = "False";
                         // The six special-zone values always go in this fixed order, whatever
-                        // panel type chose the labels above.
-                        objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc;
-                        objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc;
+                        // panel type chose the labels above. Facp9900 has no suite silence or CO
+                        // active rows, so those two are skipped for it.
+                        if (!(objFacp is Panel.Facp9900))
+                        {
+                            objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc;
+                            objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc;
+                        }
                         objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc;
                         objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone97PAS.strFeatureValueDesc;
                         objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone98PreSignal.strFeatureValueDesc;

@@ -336,6 +336,30 @@ namespace Tests
             Assert.Contains("Zone 255 -Two stage</Data></Cell><Cell ss:Index=\"2\"><Data ss:Type=\"String\">Two stage on</Data>", strWorkbook);
         }
 
+        // Job: the ANN Bus sheet of the Excel export keeps values beside their labels: 9200
+        // (secondary address table, six ANN 80 labels) and 9600 (no secondary bus).
+        [Fact]
+        public void ExcelExport_AnnBusValuesSitBesideTheirLabels()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp = NewPanel(objManager, 2, 40, 6);
+            objFacp.systemConfigData.annBus.annSGPG.annPrinterOption.strFeatureValueDesc = "Printer on";
+            string strFile = Path.Combine(_db.strDir, "annbus9200.xls");
+            objManager.export(1, 2, strFile, ref objFacp);
+            string strWorkbook = File.ReadAllText(strFile);
+            Assert.Contains("<Row ss:Index=\"19\"><Cell ss:Index=\"1\"><Data ss:Type=\"String\">Address Number</Data>", strWorkbook);
+            Assert.Contains("<Row ss:Index=\"20\"><Cell ss:Index=\"1\"><Data ss:Type=\"String\">1</Data>", strWorkbook);
+            Assert.Contains("Printer Port</Data></Cell><Cell ss:Index=\"2\"><Data ss:Type=\"String\">Printer on</Data>", strWorkbook);
+
+            objFacp = NewPanel(objManager, 1, 40, 5);
+            objFacp.systemConfigData.annBus.ann80Options.lockEnable.strFeatureValueDesc = "Lock on";
+            strFile = Path.Combine(_db.strDir, "annbus9600.xls");
+            objManager.export(1, 1, strFile, ref objFacp);
+            strWorkbook = File.ReadAllText(strFile);
+            Assert.Contains("<Row ss:Index=\"8\"><Cell ss:Index=\"1\"><Data ss:Type=\"String\">1</Data>", strWorkbook);
+            Assert.Contains("Lock Enable</Data></Cell><Cell ss:Index=\"2\"><Data ss:Type=\"String\">Lock on</Data>", strWorkbook);
+        }
+
         // Job: the central-station report lists the primary event codes with their Contact ID codes.
         [Fact]
         public void CentralStationReport_WritesEventCodes()

@@ -48,15 +48,14 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 rowCount+=2;
             }
             // The header row is row 7, and the 8 address rows that follow are 8 to 15. With 11
-            // added to 7, the next free row is 18, the same row the value pass jumps to for the
-            // secondary block.
+            // added to 7, the next free row is 18, the secondary title row.
             objSheet.Cells[rowCount++, column] = "Primary ANN Bus Address";
             objSheet.Cells[rowCount, column] = "Address Number";
             objSheet.Cells[rowCount, column + 1] = "Module Type";
             objSheet.Cells[rowCount, column + 2] = "Status";
             objSheet.Cells[rowCount, column + 3] = "Loop";
             // The label pass here and the value pass below count rows separately. Changing any
-            // increment above means changing the hard-coded rows 18, 31 and the formatting ranges
+            // increment above means changing the hard-coded rows 19, 31 and the formatting ranges
             // to match.
             rowCount += 11;
 
@@ -72,8 +71,8 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 objSheet.Cells[rowCount, column + 3] = "Loop";
                 rowCount += 11;
             }
-            // The title lands on row 29 when the secondary table is present and on row 18
-            // otherwise. Its option rows then start at 30 or 19.
+            // The title lands on row 30 when the secondary table is present and on row 18
+            // otherwise. Its option rows then start at 31 or 19.
             objSheet.Cells[rowCount++, column] = "ANN 80 Options (Global)";
 
             objSheet.Cells[rowCount++, column] = "Lock Enable";
@@ -87,9 +86,8 @@ namespace Honeywell.Zenvefen.PKPlus.IO
 
             objSheet.Cells[rowCount++, column] = "Silence Enable";
             objSheet.Cells[rowCount++, column] = "Piezo Enable";
-            // The first branch writes three labels and the else branch two, so Facp9200 and
-            // Facp9050 end the ANN 80 block one row shorter. The values below are still written as
-            // seven rows.
+            // The first branch writes three labels and the else branch two plus a blank row, so
+            // every model's ANN 80 block spans seven rows, matching the seven values below.
             if (objFacp is Facp9600 || objFacp is FacpES200 || objFacp is FacpES50 || objFacp is Facp9900 || objFacp is FacpES1000)
             {
                 objSheet.Cells[rowCount++, column] = "Reset Enable";
@@ -100,6 +98,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             {
                 objSheet.Cells[rowCount++, column] = "Reset/Lamp (Applicable for Canadian Option only) Enable";
                 objSheet.Cells[rowCount++, column] = "Drill/Sounder (Applicable for Canadian Option only) Enable";
+                rowCount++;
             }
 
             // Leaves two blank rows between the ANN 80 block and the S/PG block.
@@ -176,7 +175,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                     objSheet.get_Range("B" + iStartRange, "B" + iEndRange).Interior.ColorIndex = 15;
                     // Both branches move rowCount to 7, the address header row. Each pass of the
                     // loop adds 1 before writing, so address 1 lands on row 8.
-                    if (objFacp is Facp9200 || objFacp is Facp9050 || objFacp is FacpES200 || objFacp is FacpES50 || objFacp is Facp9900 || objFacp is FacpES1000)
+                    if (objFacp is Facp9200 || objFacp is Facp9050 || objFacp is Facp9600 || objFacp is FacpES200 || objFacp is FacpES50 || objFacp is Facp9900 || objFacp is FacpES1000)
                         rowCount += 2;
                     else
                         rowCount += 3;
@@ -258,8 +257,8 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                 // The secondary relay table starts again at row 3, in columns J to L.
                 tempRelayColumnCount = 3;//Second Ann Relay's
                 // Starts one row before the first secondary address. With the label pass, the
-                // secondary header is row 18 and addresses 1 to 8 fill rows 19 to 26.
-                rowCount = 18;
+                // secondary header is row 19 and addresses 1 to 8 fill rows 20 to 27.
+                rowCount = 19;
                 bool isSecAnnRelay = false;
          if (objFacp is Facp9200 || objFacp is FacpES200 || objFacp is FacpES50 || objFacp is Facp9900 || objFacp is FacpES1000)
          {
@@ -321,7 +320,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
          }
          else
          {
-            rowCount = 18;
+            rowCount = 19;
          }
                     objSheet.Cells[rowCount++, 2] = objFacp.systemConfigData.annBus.ann80Options.lockEnable.strFeatureValueDesc;
                     objSheet.Cells[rowCount++, 2] = objFacp.systemConfigData.annBus.ann80Options.ackEnable.strFeatureValueDesc;

@@ -132,42 +132,43 @@ namespace Honeywell.Zenvefen.PKPlus.IO
             // The workbook must exist before any sheet is written; if it cannot be created or
             // opened, -9 is returned at once and no sheets are attempted.
             int iResult = 0;
+            int iError = 0;
             iResult = CreateAndOpenWorkBook(strExcelPath);
             if (iResult != 1)
             {
                 return -9;
             }
 
-            // A failing sheet does not stop the export. Each later step overwrites iResult, so the
-            // codes -1 to -5 are not returned; the caller gets whatever SaveAndClose returns.
+            // A failing sheet does not stop the export. The first failing sheet's code (-1 to -5)
+            // is kept and returned after saving; otherwise the caller gets SaveAndClose's result.
             iResult = ExportCustomerInfo(strExcelPath, objFacp);
             if (iResult != 1)
             {
-                iResult = -1;
+                if (iError == 0) iError = -1;
             }
 
             iResult = ExportPrimaryCSMapping(objFacp);
             if (iResult != 1)
             {
-                iResult = -2;
+                if (iError == 0) iError = -2;
             }
 
             iResult = ExportSecondaryCSMapping(objFacp);
             if (iResult != 1)
             {
-                iResult = -3;
+                if (iError == 0) iError = -3;
             }
 
             iResult = ExportPrimarySysEvtCodes(objFacp);
             if (iResult != 1)
             {
-                iResult = -4;
+                if (iError == 0) iError = -4;
             }
 
             iResult = ExportSecondarySysEvtCodes(objFacp);
             if (iResult != 1)
             {
-                iResult = -5;
+                if (iError == 0) iError = -5;
             }
 
 
@@ -179,7 +180,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
 
             iResult = SaveAndClose(strExcelPath);
 
-            return iResult;
+            return (iError != 0) ? iError : iResult;
         }//end of method ExportCSToExcel().
 
 

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
@@ -81,6 +82,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                 
                 fileobjIn = File.OpenRead(importPath);//open the saved file 
                 binForm = new BinaryFormatter();//create binary formatter object
+                binForm.Binder = new PackageTypeBinder();//accept only the package data types
                 FACP objTobeDE = (FACP)binForm.Deserialize(fileobjIn);//deserialize the fileobject and cast into required obj
                 Customer objTobeDE1 = (Customer)binForm.Deserialize(fileobjIn);//deserialize the fileobject and cast into required obj
                 fileobjIn.Close();//close the file object-loaded from the saved file
@@ -124,6 +126,7 @@ namespace Honeywell.Zenvefen.PKPackage.IO
                     }
 
                     binForm = new BinaryFormatter();//create binary formatter object
+                    binForm.Binder = new PackageTypeBinder();//accept only the package data types
                     try
                     {
                         FACP objTobeDE = (FACP)binForm.Deserialize(fileobjIn);//deserialize the fileobject and cast into required obj
@@ -3231,6 +3234,45 @@ namespace Honeywell.Zenvefen.PKPackage.IO
 
 
         #endregion
+        /// <summary>
+        /// limits the types read from a package file to the panel data types and basic framework types
+        /// </summary>
+        private sealed class PackageTypeBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new SerializationException("Type not allowed in package file: " + typeName);
+                }
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.HasElementType)
+                    return IsAllowed(type.GetElementType());
+                if (type.IsGenericType)
+                {
+                    foreach (Type arg in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(arg))
+                            return false;
+                    }
+                    type = type.GetGenericTypeDefinition();
+                }
+                if (type.Assembly == typeof(FACP).Assembly || type.Assembly == typeof(Customer).Assembly)
+                    return true;
+                if (type.Assembly != typeof(object).Assembly || typeof(Delegate).IsAssignableFrom(type))
+                    return false;
+                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid)
+                    || type == typeof(DBNull) || type == typeof(Nullable<>)
+                    || type.Namespace == "System.Collections" || type.Namespace == "System.Collections.Generic";
+            }
+        }
+
         #region Private Member Variables.
 
         private Process[] pInitialProcess, pAfterExcelProcess;

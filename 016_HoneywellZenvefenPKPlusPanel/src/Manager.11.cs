@@ -40,10 +40,12 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 }
 
-                // The return code is not checked. The list is cleared only when the query returns
-                // rows, so on -1, -2 or -3 the loop walks whatever arlFeatureValueList already
-                // holds.
-                getFeatureValueMap(objPanelObject.PanelRevisionId);
+                // The list is cleared inside the load only when the query returns rows, so on
+                // -1, -2 or -3 it is cleared here and no defaults are applied.
+                if (getFeatureValueMap(objPanelObject.PanelRevisionId) != 0)
+                {
+                    arlFeatureValueList.Clear();
+                }
 
                 foreach (FeatureMap featureMap in arlFeatureValueList)
                 {
@@ -1003,13 +1005,14 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     }
                                 }
 
-                                // The counter advances only when the row succeeds. After a failed
-                                // row, the next row is written to the same index.
+                                // The counter advances once per row. A failed row keeps its own
+                                // index, and the next row is written to the following one.
                                 iNoOfEntries++;
                          }
 
                         catch (Exception)
                         {
+                            iNoOfEntries++;
                       
                         }
                     }

@@ -1165,8 +1165,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                                                             featuremapdownload.strFeatureValueDownloadedDesc,
                                                                             featuremapdownload.strFeatureName + " " + (inRow + 1));
                                         }
-                                        else if (objPanelObject.systemConfigData.annBus.secondaryaAnnAddress[inRow].annAddresstype.strFeatureValueDesc
-                                                                == featuremapdownload.strFeatureValueDesc)
+                                        else
                                         {
 
                                             this.AddFeatureDiffForDnld(ref udtArrayConfiguredDownloadedFeatures,

@@ -261,6 +261,22 @@ namespace Tests
             Assert.Equal("Feature N/A for target panel", objDiff.strDnUpVal);
         }
 
+        // Job: after a zone-only download, the zone differences list only zone features: a
+        // firmware without any lists none, not the earlier download's feature differences.
+        [Fact]
+        public void ZoneDownloadDifferences_NoneWhenFirmwareHasNoZoneFeatures()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp = NewES200(objManager);
+            ArrayList arlDiff = new ArrayList();
+            objManager.getFeatureDifferencesForDownload((int)enumPanelTypes.FACP9600, ref arlDiff, ref objFacp, false);
+            ArrayList arlZoneDiff = new ArrayList();
+
+            objManager.getZoneDiffForDownload((int)enumPanelTypes.FACP9600, ref arlZoneDiff, objFacp);
+
+            Assert.Empty(arlZoneDiff);
+        }
+
         // Job: uploaded panel logs are stored, read back and deleted.
         [Fact]
         public void UploadedHistory_StoredReadDeleted()

@@ -720,10 +720,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         {
             try
             {
-                // The loader's code is ignored. On -2 or -3 the list still holds its previous
-                // contents, because this loader clears only after rows arrive, so the fill step
-                // may show rows from an earlier comparison.
-                this.getZoneFeaturesDiffDownload(nPanelFirmwareID);
+                // This loader clears only after rows arrive, so on -2 or -3 the list is cleared
+                // here before the fill step.
+                if (this.getZoneFeaturesDiffDownload(nPanelFirmwareID) != 0)
+                    this.arlFeatureValueListDiffUploadDownload.Clear();
                 this.FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
             }
@@ -743,9 +743,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         {
             try
             {
-                // Same pattern as the zone version: the loader's result is ignored, and stale list
-                // contents can be filled when no rows are found.
-                this.getSystemProgrammingFeaturesDiffDownload(nPanelFirmwareID);
+                // Same pattern as the zone version: the list is cleared here when the loader
+                // finds no rows or fails.
+                if (this.getSystemProgrammingFeaturesDiffDownload(nPanelFirmwareID) != 0)
+                    this.arlFeatureValueListDiffUploadDownload.Clear();
                 this.FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
             }
@@ -882,9 +883,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         {
             try
             {
-                // The return code is discarded. A missing category-17 result leaves the earlier
-                // list to be filled.
-                this.getAnnFeaturesDiffDownload(nPanelFirmwareID);
+                // A missing category-17 result clears the list before it is filled.
+                if (this.getAnnFeaturesDiffDownload(nPanelFirmwareID) != 0)
+                    this.arlFeatureValueListDiffUploadDownload.Clear();
                 this.FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
             }

@@ -533,8 +533,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                      (FXNO_FCP_PVTR554= 5),(FXNO_CCPR554 =6)       */
             try
             {
-                // This overload is called without the DACT and 9200 flags.
-                getFeaturesDiffDownload(nPanelFirmwareID);
+                // This overload is called without the DACT and 9200 flags. It clears the list only
+                // after rows arrive, so on -2 or -3 the list is cleared here.
+                if (getFeaturesDiffDownload(nPanelFirmwareID) != 0)
+                    this.arlFeatureValueListDiffUploadDownload.Clear();
                 FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
             }
@@ -552,9 +554,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
             try
             {
-                // The return code of the ANN bus load is not checked. After a -2 or -3 result, the
-                // fill step runs on the list as it was left.
-                getANNBusFeaturesDiffDownload(nPanelFirmwareID);
+                // After a -2 or -3 result of the ANN bus load, the list is cleared before the fill
+                // step.
+                if (getANNBusFeaturesDiffDownload(nPanelFirmwareID) != 0)
+                    this.arlFeatureValueListDiffUploadDownload.Clear();
                 FillArraysConfiguredDownloaded(ref udtArrayConfiguredDownloadedFeatures, ref objFACP);
                 return 1;
             }

@@ -240,7 +240,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     arrNotSupported.Add(46);    //US #19-Runout Alarm Memory Enable
                     arrNotSupported.Add(47);    //US #19-Runout Alarm Recall Enable
-                    arrNotSupported.Add(84);    //US #20-Runout Alarm Memory Disable
+                    arrNotSupported.Add(86);    //US #20-Runout Alarm Memory Disable
                 }
                 else if (objFACP is Facp9600)
                 {
@@ -271,7 +271,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     if (IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
-                        objEvnDiff.strActive = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Active.strFeatureValue;
+                        objEvnDiff.strActive = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Active.strFeatureValue.Remove(1).ToString();
                     }
                     else
                     {
@@ -362,7 +362,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     if (IsOneCharFormat(Convert.ToInt32(objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue)))
                     {
-                        objEvnDiff.strActive = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[j].Active.strFeatureValue;
+                        objEvnDiff.strActive = objFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[j].Active.strFeatureValue.Remove(1).ToString();
                     }
                     else
                     {

@@ -2113,7 +2113,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                             // The zone choices are built in place here. The table
                                             // row's udtDefault is not used.
                                             Default Default0 = new Default { strVal = "0", strDesc = "False" };
-                                            Default Default1 = new Default { strVal = "1", strDesc = "False" };
+                                            Default Default1 = new Default { strVal = "1", strDesc = "True" };
                                             Default[] arlstrDefaults = { Default0, Default1 };
                                             zoneFeatureMap.udtDefault = arlstrDefaults;
                                             objPanelObject.systemConfigData.functionKeys[functionKeyItr].ZonesFeatureMaps.Add(zoneFeatureMap);

@@ -246,6 +246,27 @@ namespace Tests
             Assert.Equal(2, objManager.compareSystemConfiguration(objFacp1, objFacp2, ref arlResults));
         }
 
+        // Job: a NAC setting that differs is listed even when the NAC setting before it is blank
+        // on both panels.
+        [Fact]
+        public void CompareSystemConfiguration_ListsNacSettingAfterBlankOne()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp1 = NewES200(objManager);
+            objFacp1.systemConfigData.communicatorSettings.centralStation.troubleCallLimit.strFeatureValueDesc = "0";
+            objFacp1.systemConfigData.inputOutput.nacs[0].nACEnabled.strFeatureValueDesc = "";
+            objFacp1.systemConfigData.inputOutput.nacs[0].silenceable.strFeatureValueDesc = "False";
+            FACP objFacp2 = (FACP)objFacp1.Clone();
+            objFacp2.systemConfigData.inputOutput.nacs[0].silenceable.strFeatureValueDesc = "True";
+            ArrayList arlResults = new ArrayList();
+
+            objManager.compareSystemConfiguration(objFacp1, objFacp2, ref arlResults);
+
+            SystemInformationV4 objDiff = Assert.Single(arlResults.OfType<SystemInformationV4>());
+            Assert.Equal("NAC1 Silenceable", objDiff.strFeatureVal);
+            Assert.Equal("True", objDiff.strFeatureValDesc2);
+        }
+
         // Job: the configured-vs-panel difference list for a download names the features the panel firmware lacks.
         [Fact]
         public void DownloadDifferences_ListFeatureNotOnFirmware()

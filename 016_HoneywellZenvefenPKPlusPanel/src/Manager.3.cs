@@ -464,8 +464,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     strFeatureVal = "NAC" + intCounter.ToString() + " Enabled";
 
                     // A difference is not reported when panel 1 is "" and panel 2 is not null, or
-                    // when panel 1 is null and panel 2 is "". The flag is cleared again only in
-                    // the else branch below, which runs when the two values differ.
+                    // when panel 1 is null and panel 2 is "". The flag is cleared again before
+                    // each following setting is checked.
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].nACEnabled.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].nACEnabled.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].nACEnabled.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].nACEnabled.strFeatureValueDesc == ""))
                     {
@@ -492,6 +492,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     // This label has no NAC number, so a NAC can only be told apart by its group
                     // label, e.g. "NAC2".
                     strFeatureVal = "1Minute Silence Inhibit Enabled";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].oneminuteSilenceInhibit.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].oneminuteSilenceInhibit.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].oneminuteSilenceInhibit.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].oneminuteSilenceInhibit.strFeatureValueDesc == ""))
@@ -517,6 +518,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " Silenceable";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].silenceable.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].silenceable.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].silenceable.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].silenceable.strFeatureValueDesc == ""))
@@ -542,6 +544,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " AutoSilence";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].autoSilence.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].autoSilence.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].autoSilence.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].autoSilence.strFeatureValueDesc == ""))
@@ -567,6 +570,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " Coding";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].coding.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].coding.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].coding.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].coding.strFeatureValueDesc == ""))
@@ -592,6 +596,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " TypeCode";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].typeCode.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].typeCode.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].typeCode.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].typeCode.strFeatureValueDesc == ""))
@@ -621,6 +626,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     if (objFacp1 is Facp9200 || objFacp1 is Facp9600)
                     {
                         strFeatureVal = "NAC" + intCounter.ToString() + " MNS Override";
+                        blnTemp = false;
 
                         // The first half of this test reads nACMNSOverride; the second half reads
                         // nACMNSActivate.
@@ -648,6 +654,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
 
                         strFeatureVal = "NAC" + intCounter.ToString() + " MNS Activate";
+                        blnTemp = false;
 
                         if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].nACMNSActivate.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].nACMNSActivate.strFeatureValueDesc != null) ||
                             (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].nACMNSActivate.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].nACMNSActivate.strFeatureValueDesc == ""))
@@ -674,6 +681,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " SynchronizationType";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].synchronizationType.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].synchronizationType.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].synchronizationType.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].synchronizationType.strFeatureValueDesc == ""))
@@ -700,6 +708,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     
                     strFeatureVal = "NAC" + intCounter.ToString() + " Zone1";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone1.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone1.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone1.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone1.strFeatureValueDesc == ""))
@@ -725,6 +734,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " Zone2";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone2.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone2.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone2.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone2.strFeatureValueDesc == ""))
@@ -750,6 +760,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " Zone3";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone3.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone3.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone3.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone3.strFeatureValueDesc == ""))
@@ -775,6 +786,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " Zone4";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone4.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone4.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone4.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone4.strFeatureValueDesc == ""))
@@ -800,6 +812,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
 
                     strFeatureVal = "NAC" + intCounter.ToString() + " Zone5";
+                    blnTemp = false;
 
                     if ((objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone5.strFeatureValueDesc == "" && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone5.strFeatureValueDesc != null) ||
                         (objFacp1.systemConfigData.inputOutput.nacs[intCounter - 1].zone5.strFeatureValueDesc == null && objFacp2.systemConfigData.inputOutput.nacs[intCounter - 1].zone5.strFeatureValueDesc == ""))

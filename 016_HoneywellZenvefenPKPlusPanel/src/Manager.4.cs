@@ -435,9 +435,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             throw;
                         }
                     case 2:
-                        // For types 2 and 3 an exception is swallowed and the method still returns
-                        // 0. The caller cannot tell a failed import from a successful one, and
-                        // objFACP may be partly filled.
+                        // For types 2 and 3 an exception is caught and the method returns -1.
+                        // objFACP may be partly filled in that case.
                         try
                         {
                             objFACP = FacpObject.CreatePanelObject(nPanelType, nFirmwareId);
@@ -464,9 +463,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         catch (Exception )
                         {
-                            // do nothing
+                            return -1;
                         }
-                        break;
                     case 3:
                         try
                         {
@@ -493,9 +491,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                         catch (Exception )
                         {
-                            // do nothing
+                            return -1;
                         }
-                        break;
                 }
                 return 0;
         }

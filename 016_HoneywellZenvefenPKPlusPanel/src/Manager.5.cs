@@ -258,10 +258,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                                     }
                                     nEventValue = FillEventCodeVal_Version4_0(Convert.ToInt32(drEventCodes["Entry_Number"]),
                                                     (int)CommunicationFormat.ZenveFenModem16_3CEx);
+                                    if (nEventValue == -1)
+                                    {
+                                        i++;
+                                        continue;
+                                    }
                                     objFACP.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nEventValue - 1].Active.strFeatureValue =
                                         dsEventCodes.Tables[0].Rows[i]["Primary_Code"].ToString();
-                                    // `i` advances after the write. Unlike the other branches, a
-                                    // -1 result here is not skipped.
+                                    // `i` advances after the write. A -1 result is skipped above,
+                                    // as in the other branches.
                                     i++;
                                     // A stored code of "0000" or "000" marks the slot as blank, so
                                     // the secondary pass writes "0000" to the same slot.
@@ -515,6 +520,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                                     nEventValue = FillEventCodeVal_Version4_0(Convert.ToInt32(drEventCodes["Entry_Number"]),
                                                     (int)CommunicationFormat.ZenveFenModem16_3CEx);
+                                    if (nEventValue == -1)
+                                    {
+                                        i++;
+                                        continue;
+                                    }
                                     // Slots recorded as blank in the primary pass are forced to
                                     // "0000" here, whatever Secondary_Code holds.
                                     if (iBlankEventArr.Contains(nEventValue - 1))

@@ -519,8 +519,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 objFACP.deviceConfigData.module[n_define].LoopId.strFeatureValue = dr["Loop"].ToString();
                 objFACP.deviceConfigData.module[n_define].LoopId.strFeatureValueDesc = dr["Loop"].ToString();
                 // Revisions 5 and 6 shift type codes 22 to 72 up by 10 and map 73 to 83.
-                // checkForModuleSilenceable repeats this same mapping. For example type 30 becomes
-                // 40.
+                // checkForModuleSilenceable applies this same mapping, so FillModuleTypes undoes it
+                // before that check. For example type 30 becomes 40.
                 if (objFACP.intRevisionID == 5 || objFACP.intRevisionID == 6)
                 {
                     j = Convert.ToInt32(dr["Type"]);
@@ -539,8 +539,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 else
                 {
-                    // On other revisions only a 9050 sets a code, folding 36 and 37 into 22. Any
-                    // other panel keeps nTypeCode from the previous row, or 0 for the first row.
+                    // On other revisions a 9050 folds 36 and 37 into 22. Any other panel takes
+                    // the type code as read.
                     if (objFACP is Facp9050)
                     {
 
@@ -553,6 +553,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         {
                             nTypeCode = Convert.ToInt32(dr["Type"]);
                         }
+                    }
+                    else
+                    {
+                        nTypeCode = Convert.ToInt32(dr["Type"]);
                     }
 
                 }
@@ -640,11 +644,14 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             // These three adjustments sit inside the type loop, so they run again
                             // on every iteration until a match is found. Each pass reads back the
                             // value the previous pass wrote.
-                            int nValue = checkForModuleSilenceable(objFACP.deviceConfigData.module[n_define].DeviceTypeDescription.strFeatureValue, objFACP.deviceConfigData.module[n_define].DeviceSilenceable.strFeatureValue, false);
+                            string strCheckType = objFACP.deviceConfigData.module[n_define].DeviceTypeDescription.strFeatureValue;
+                            if (objFACP.intRevisionID == 5 || objFACP.intRevisionID == 6)
+                                strCheckType = unshiftModuleTypeCode(strCheckType);
+                            int nValue = checkForModuleSilenceable(strCheckType, objFACP.deviceConfigData.module[n_define].DeviceSilenceable.strFeatureValue, false);
                             objFACP.deviceConfigData.module[n_define].DeviceSilenceable.strFeatureValue = nValue.ToString();
-                            nValue = checkForModuleSilenceable(objFACP.deviceConfigData.module[n_define].DeviceTypeDescription.strFeatureValue, objFACP.deviceConfigData.module[n_define].PASEnabled.strFeatureValue, true);
+                            nValue = checkForModuleSilenceable(strCheckType, objFACP.deviceConfigData.module[n_define].PASEnabled.strFeatureValue, true);
                             objFACP.deviceConfigData.module[n_define].PASEnabled.strFeatureValue = nValue.ToString();
-                            nValue = checkForModuleSilenceable(objFACP.deviceConfigData.module[n_define].DeviceTypeDescription.strFeatureValue, objFACP.deviceConfigData.module[n_define].PreSignalEnabled.strFeatureValue, true);
+                            nValue = checkForModuleSilenceable(strCheckType, objFACP.deviceConfigData.module[n_define].PreSignalEnabled.strFeatureValue, true);
                             objFACP.deviceConfigData.module[n_define].PreSignalEnabled.strFeatureValue = nValue.ToString();
 
                             if (objFACP.deviceConfigData.module[n_define].DeviceTypeDescription.strFeatureValue == 
@@ -664,6 +671,17 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         }
 
         /**
+        * This function returns the unconverted code for a revision 5/6 module type code
+        */
+        private string unshiftModuleTypeCode(string strTypeCodevalue)
+        {
+            int nTypeCode;
+            if (int.TryParse(strTypeCodevalue, out nTypeCode) && nTypeCode >= 32 && nTypeCode <= 82)
+                return (nTypeCode - 10).ToString();
+            return strTypeCodevalue;
+        }
+
+        /**
         * This function gets the silenceable, PAS and pre-signal value allowed for a module type
         */
         private int checkForModuleSilenceable(string strTypeCodevalue, string strSilValue, bool bIsPASPRECheck)
@@ -673,8 +691,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 // A non-numeric type code, or a non-numeric current value, lands in the catch and
                 // returns 0, which clears the option.
                 int nTypeCode = Convert.ToInt32(strTypeCodevalue);
-                // This applies the revision 5/6 shift to the stored code again. Any code already
-                // shifted by FillModules falls in 32 to 82 and may be shifted a second time.
+                // This applies the revision 5/6 shift to the code given. For revisions 5 and 6
+                // the caller first undoes the shift FillModules made, so it is applied once.
                 if (nTypeCode >= 22 && nTypeCode <= 72)
                 {
                     nTypeCode = nTypeCode + 10;

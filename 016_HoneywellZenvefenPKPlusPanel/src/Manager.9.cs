@@ -23,10 +23,12 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 dataAccessDBMigration = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.OleDB, connectStr);
                 dsCustomer = dataAccessDBMigration.ExecuteDataSet(query,CommandType.Text);
             }
-            catch (Exception)
+            catch (Exception ex)
             { 
+                Console.Write("\n" + ex.Message);
+                return (-1);
             }
-            // Always returns 0, even when the read fails, because the exception is swallowed; on
+            // Returns 0 when the read succeeds and -1 when it fails; on
             // failure dsCustomer keeps whatever it held when passed in.
             return (0);
         }

@@ -467,6 +467,31 @@ namespace Tests
             Assert.Equal("0999", objUpgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[8].Restoral.strFeatureValue);
         }
 
+        // Job: the upgrade gives each saved configuration its own record of completion: one saved
+        // without it gets defaults, not the row before it, and the device counts are stored.
+        [Fact]
+        public void InstallationUpgrade_StoresEachConfigurationsOwnRecordOfCompletion()
+        {
+            Manager objManager = new Manager();
+            int intWith = NewCustomer("Rocco"), intWithout = NewCustomer("Rona");
+            FACP objFacp = NewES200(objManager);
+            objFacp.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue = "Plant A";
+            objFacp.deviceConfigData.detector[0].DeviceAddress.strFeatureValue = "1";
+            objManager.insertConfigurationData(intWith, "Saved", FACPType.Configuration, null, ref objFacp);
+            FACP objOther = NewES200(objManager);
+            objManager.insertConfigurationData(intWithout, "Saved", FACPType.Configuration, null, ref objOther);
+            AddressableDbFixture.NewDb(Path.Combine(_db.strDir, "ConfigureDB.mdb")).ExecuteQuery("UPDATE ConfigDetails SET RecordOfCompletion = NULL, InspectionTesting = NULL WHERE CustomerId = " + intWithout);
+
+            Ui.Call(objManager, "UpdateROCITBlobExistingCustomers");
+
+            FACP objRead = FacpObject.CreatePanelObject(5, 1);
+            objManager.getROCITDataFromDB(intWith, FACPType.Configuration, "Saved", ref objRead);
+            Assert.Equal("Plant A", objRead.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
+            Assert.Equal("1", objRead.recordOfCompletion.signalLineCircuitsLoop1.quantity.strFeatureValue);
+            objManager.getROCITDataFromDB(intWithout, FACPType.Configuration, "Saved", ref objRead);
+            Assert.NotEqual("Plant A", objRead.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
+        }
+
         // Job: the saved configurations of another configuration database are appended with their customers.
         [Fact]
         public void AppendDataToConfigDB_AddsCustomersWithConfiguration()

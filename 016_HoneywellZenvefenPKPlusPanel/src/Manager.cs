@@ -448,8 +448,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 bool blnValueUpdated = false;
                 FACP objFacp = new FACP();
 
-                // Default ROC and IT blobs from a new FACP are used for any row that has no stored
-                // RecordOfCompletion.
+                // Default ROC and IT blobs from a new FACP. Each row's blobs are serialized again
+                // before that row is written.
                 byte[] bytROC = (byte[])objBlob.SerializeObject(objFacp.recordOfCompletion);
                 byte[] bytIT = (byte[])objBlob.SerializeObject(objFacp.inspectionTesting);
                 IDataParameter[] actualParams = null;
@@ -464,101 +464,114 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     foreach (DataRow row in dsConfigSet.Tables[0].Rows)
                     {
-                        byte[] bytSystemConfigData = (byte[])row["SystemInfo"];
-                        // SystemInfo and DeviceInfo are cast to byte[] without a DBNull check. A
-                        // null in either column throws, and that ends the loop.
-                        objFacp.systemConfigData = (SystemConfiguration)objBlob.deserialize(bytSystemConfigData);
-
-                        byte[] bytDeviceConfigData = (byte[])row["DeviceInfo"];
-                        objFacp.deviceConfigData = (DeviceConfiguration)objBlob.deserialize(bytDeviceConfigData);
-
-                        // When RecordOfCompletion is DBNull, bytROC, bytIT and objFacp keep what
-                        // they already hold. These start as the serialized defaults of a new FACP
-                        // and are shared across loop iterations.
-                        if (row["RecordOfCompletion"].GetType() != System.DBNull.Value.GetType())
+                        try
                         {
-                            bytROC = (byte[])row["RecordOfCompletion"];
-                            objFacp.recordOfCompletion = (RecordOfCompletion)objBlob.deserialize(bytROC);
+                            byte[] bytSystemConfigData = (byte[])row["SystemInfo"];
+                            // SystemInfo and DeviceInfo are cast to byte[] without a DBNull check. A
+                            // null in either column throws, and that row is skipped.
+                            objFacp.systemConfigData = (SystemConfiguration)objBlob.deserialize(bytSystemConfigData);
 
-                            bytIT = (byte[])row["InspectionTesting"];
-                            objFacp.inspectionTesting = (InspectionTesting)objBlob.deserialize(bytIT);
+                            byte[] bytDeviceConfigData = (byte[])row["DeviceInfo"];
+                            objFacp.deviceConfigData = (DeviceConfiguration)objBlob.deserialize(bytDeviceConfigData);
+
+                            // When RecordOfCompletion is DBNull, the ROC and IT of a new FACP are
+                            // used as defaults for this row.
+                            if (row["RecordOfCompletion"].GetType() != System.DBNull.Value.GetType())
+                            {
+                                bytROC = (byte[])row["RecordOfCompletion"];
+                                objFacp.recordOfCompletion = (RecordOfCompletion)objBlob.deserialize(bytROC);
+
+                                bytIT = (byte[])row["InspectionTesting"];
+                                objFacp.inspectionTesting = (InspectionTesting)objBlob.deserialize(bytIT);
+                            }
+                            else
+                            {
+                                FACP objDefaultFacp = new FACP();
+                                objFacp.recordOfCompletion = objDefaultFacp.recordOfCompletion;
+                                objFacp.inspectionTesting = objDefaultFacp.inspectionTesting;
+                            }
+                            if (objFacp.deviceConfigData.detector.Length == 99 || objFacp.deviceConfigData.detector.Length == 318)
+                            {
+                                blnValueUpdated = FillExtraMNSEventCode(ref objFacp);
+                            }
+                            else
+                            {
+                                blnValueUpdated = FillExtraLiteConnectEventCodes(ref objFacp);
+                            }
+
+                            FillFACPITROCCommonFields(ref objFacp);
+                            FillFACPROCCommonFields(ref objFacp);
+                            bytROC = (byte[])objBlob.SerializeObject(objFacp.recordOfCompletion);
+                            bytIT = (byte[])objBlob.SerializeObject(objFacp.inspectionTesting);
+
+                            int nRetValue;
+                            if (!blnValueUpdated)
+                            {
+                                strSQL = "update ConfigDetails set RecordOfCompletion=@RecordOfCompletion,InspectionTesting=@InspectionTesting where CustomerId = @CustomerId and ConfigType = @strConfigurationName";
+
+                                // OLE DB binds parameters by position, not by name. The array order
+                                // must match the order of the placeholders in the SQL, whatever the
+                                // parameter names are.
+                                actualParams = new System.Data.IDataParameter[4];
+                                System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@RecordOfCompletion", System.Data.OleDb.OleDbType.VarBinary);
+                                param.Value = bytROC;
+                                actualParams[0] = param;
+
+                                param = new System.Data.OleDb.OleDbParameter("@InspectionTesting", System.Data.OleDb.OleDbType.VarBinary);
+                                param.Value = bytIT;
+                                actualParams[1] = param; 
+
+                                param = new System.Data.OleDb.OleDbParameter("@intCustomerId", System.Data.OleDb.OleDbType.Integer );
+                                param.Value = row["CustomerId"];
+                                actualParams[2] = param;                            
+
+                                param = new System.Data.OleDb.OleDbParameter("@strConfigurationName", System.Data.OleDb.OleDbType.VarChar);
+                                param.Value = row["ConfigType"];
+                                actualParams[3] = param;
+                            }
+                            else
+                            {
+                                // SystemInfo and DeviceInfo are re-serialized only when the event
+                                // codes were changed. Otherwise those blobs in the row are left as
+                                // they are.
+                                bytSystemConfigData = (byte[])objBlob.SerializeObject(objFacp.systemConfigData);
+                                bytDeviceConfigData = (byte[])objBlob.SerializeObject(objFacp.deviceConfigData);
+                                strSQL = "update ConfigDetails set RecordOfCompletion=@RecordOfCompletion,InspectionTesting=@InspectionTesting,SystemInfo=@SystemConfig, DeviceInfo=@DeviceConfig where CustomerId = @CustomerId and ConfigType = @strConfigurationName";
+
+                                actualParams = new System.Data.IDataParameter[6];
+                                System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@RecordOfCompletion", System.Data.OleDb.OleDbType.VarBinary);
+                                param.Value = bytROC;
+                                actualParams[0] = param;
+
+                                param = new System.Data.OleDb.OleDbParameter("@InspectionTesting", System.Data.OleDb.OleDbType.VarBinary);
+                                param.Value = bytIT;
+                                actualParams[1] = param;
+
+                                param = new System.Data.OleDb.OleDbParameter("@SystemConfig", System.Data.OleDb.OleDbType.VarBinary);
+                                param.Value = bytSystemConfigData;
+                                actualParams[2] = param;
+
+                                param = new System.Data.OleDb.OleDbParameter("@DeviceConfig", System.Data.OleDb.OleDbType.VarBinary);
+                                param.Value = bytDeviceConfigData;
+                                actualParams[3] = param;
+
+                                param = new System.Data.OleDb.OleDbParameter("@intCustomerId", System.Data.OleDb.OleDbType.Integer);
+                                param.Value = row["CustomerId"];
+                                actualParams[4] = param;
+
+                                param = new System.Data.OleDb.OleDbParameter("@strConfigurationName", System.Data.OleDb.OleDbType.VarChar);
+                                param.Value = row["ConfigType"];
+                                actualParams[5] = param;
+
+                            }
+
+                            // Each configuration row is updated one at a time. An exception on a row
+                            // skips that row only, and the other rows are still updated.
+                            nRetValue = dataAccessConfigure.ExecuteQuery(strSQL, actualParams);
                         }
-                        if (objFacp.deviceConfigData.detector.Length == 99 || objFacp.deviceConfigData.detector.Length == 318)
+                        catch (Exception)
                         {
-                            blnValueUpdated = FillExtraMNSEventCode(ref objFacp);
                         }
-                        else
-                        {
-                            blnValueUpdated = FillExtraLiteConnectEventCodes(ref objFacp);
-                        }
-
-                        FillFACPITROCCommonFields(ref objFacp);
-                        FillFACPROCCommonFields(ref objFacp);
-
-                        int nRetValue;
-                        if (!blnValueUpdated)
-                        {
-                            strSQL = "update ConfigDetails set RecordOfCompletion=@RecordOfCompletion,InspectionTesting=@InspectionTesting where CustomerId = @CustomerId and ConfigType = @strConfigurationName";
-
-                            // OLE DB binds parameters by position, not by name. The array order
-                            // must match the order of the placeholders in the SQL, whatever the
-                            // parameter names are.
-                            actualParams = new System.Data.IDataParameter[4];
-                            System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@RecordOfCompletion", System.Data.OleDb.OleDbType.VarBinary);
-                            param.Value = bytROC;
-                            actualParams[0] = param;
-
-                            param = new System.Data.OleDb.OleDbParameter("@InspectionTesting", System.Data.OleDb.OleDbType.VarBinary);
-                            param.Value = bytIT;
-                            actualParams[1] = param; 
-
-                            param = new System.Data.OleDb.OleDbParameter("@intCustomerId", System.Data.OleDb.OleDbType.Integer );
-                            param.Value = row["CustomerId"];
-                            actualParams[2] = param;                            
-
-                            param = new System.Data.OleDb.OleDbParameter("@strConfigurationName", System.Data.OleDb.OleDbType.VarChar);
-                            param.Value = row["ConfigType"];
-                            actualParams[3] = param;
-                        }
-                        else
-                        {
-                            // SystemInfo and DeviceInfo are re-serialized only when the event
-                            // codes were changed. Otherwise those blobs in the row are left as
-                            // they are.
-                            bytSystemConfigData = (byte[])objBlob.SerializeObject(objFacp.systemConfigData);
-                            bytDeviceConfigData = (byte[])objBlob.SerializeObject(objFacp.deviceConfigData);
-                            strSQL = "update ConfigDetails set RecordOfCompletion=@RecordOfCompletion,InspectionTesting=@InspectionTesting,SystemInfo=@SystemConfig, DeviceInfo=@DeviceConfig where CustomerId = @CustomerId and ConfigType = @strConfigurationName";
-
-                            actualParams = new System.Data.IDataParameter[6];
-                            System.Data.OleDb.OleDbParameter param = new System.Data.OleDb.OleDbParameter("@RecordOfCompletion", System.Data.OleDb.OleDbType.VarBinary);
-                            param.Value = bytROC;
-                            actualParams[0] = param;
-
-                            param = new System.Data.OleDb.OleDbParameter("@InspectionTesting", System.Data.OleDb.OleDbType.VarBinary);
-                            param.Value = bytIT;
-                            actualParams[1] = param;
-
-                            param = new System.Data.OleDb.OleDbParameter("@SystemConfig", System.Data.OleDb.OleDbType.VarBinary);
-                            param.Value = bytSystemConfigData;
-                            actualParams[2] = param;
-
-                            param = new System.Data.OleDb.OleDbParameter("@DeviceConfig", System.Data.OleDb.OleDbType.VarBinary);
-                            param.Value = bytDeviceConfigData;
-                            actualParams[3] = param;
-
-                            param = new System.Data.OleDb.OleDbParameter("@intCustomerId", System.Data.OleDb.OleDbType.Integer);
-                            param.Value = row["CustomerId"];
-                            actualParams[4] = param;
-
-                            param = new System.Data.OleDb.OleDbParameter("@strConfigurationName", System.Data.OleDb.OleDbType.VarChar);
-                            param.Value = row["ConfigType"];
-                            actualParams[5] = param;
-
-                        }
-
-                        // Each configuration row is updated one at a time. An exception on any row
-                        // ends the whole loop silently, and rows already written stay written.
-                        nRetValue = dataAccessConfigure.ExecuteQuery(strSQL, actualParams);
                     }
                 }
             }

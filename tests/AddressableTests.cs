@@ -443,6 +443,24 @@ namespace Tests
             Assert.Equal("1", objNew.deviceConfigData.detector[1].DeviceInstalled.strFeatureValue);
         }
 
+        // Rule: the NFPA forms count multi-criteria detectors of types 26, 27, 28 and 29 together.
+        [Fact]
+        public void FillFACPITROCCommonFields_AddsMultiCriteriaTypes()
+        {
+            FACP objFacp = NewES200(new Manager());
+            string[] arrTypes = { "26", "26", "28" };
+            for (int i = 0; i < arrTypes.Length; i++)
+            {
+                objFacp.deviceConfigData.detector[i].DeviceAddress.strFeatureValue = (i + 1).ToString();
+                objFacp.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValue = arrTypes[i];
+            }
+
+            new Manager().FillFACPITROCCommonFields(ref objFacp);
+
+            Assert.Equal("3", objFacp.inspectionTesting.alarmInitiatingDevice.multicriteriaDetectors.quantityDevInstlld.strFeatureValue);
+            Assert.Equal("3", objFacp.recordOfCompletion.multiCriteriaDetectors.numOfDevices.strFeatureValue);
+        }
+
         // Job: the installation upgrade of a database without version rebuilds the factory default templates.
         [Fact]
         public void InstallationUpgrade_RebuildsFactoryDefaultTemplate()

@@ -452,7 +452,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
             //   DevTypeId == 8 && DEVICECODE_HEAT
             typeCode = 8;
-            // Heat detectors start with type 8. On -1 both heat fields are reset to "0" before
+            // Heat detectors start with type 8. On 0 or -1 both heat fields are reset to "0" before
             // types 9 and the model-specific codes are added.
             number = getNumberOfDevicesConfigured(typeCode, objFACP);
 
@@ -462,6 +462,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     objFACP.inspectionTesting.alarmInitiatingDevice.heatDetectors.quantityDevInstlld.strFeatureValue = System.Convert.ToString(number);
                     objFACP.recordOfCompletion.heatDetectors.numOfDevices.strFeatureValue = System.Convert.ToString(number);
+                }
+                else
+                {
+                    objFACP.inspectionTesting.alarmInitiatingDevice.heatDetectors.quantityDevInstlld.strFeatureValue = "0";
+                    objFACP.recordOfCompletion.heatDetectors.numOfDevices.strFeatureValue = "0";
                 }
             }
             else
@@ -607,14 +612,14 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 else
                 {
-                    objFACP.inspectionTesting.alarmInitiatingDevice.waterflowSwitches.quantityDevInstlld.strFeatureValue = "0";
-                    objFACP.recordOfCompletion.sprinklerWaterflow.numOfDevices.strFeatureValue = "0";
+                    objFACP.inspectionTesting.alarmInitiatingDevice.multicriteriaDetectors.quantityDevInstlld.strFeatureValue = "0";
+                    objFACP.recordOfCompletion.multiCriteriaDetectors.numOfDevices.strFeatureValue = "0";
                 }
             }
             else
             {
-                objFACP.inspectionTesting.alarmInitiatingDevice.waterflowSwitches.quantityDevInstlld.strFeatureValue = "0";
-                objFACP.recordOfCompletion.sprinklerWaterflow.numOfDevices.strFeatureValue = "0";
+                objFACP.inspectionTesting.alarmInitiatingDevice.multicriteriaDetectors.quantityDevInstlld.strFeatureValue = "0";
+                objFACP.recordOfCompletion.multiCriteriaDetectors.numOfDevices.strFeatureValue = "0";
             }
 
             //   DevTypeId == 27 && DEVICECODE_WATERFLOW_SWITCH
@@ -640,16 +645,16 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
             //   Event Code = 9600
             typeCode = IEventCodeEnd_9600;
-            // This step assigns rather than adds, so it replaces whatever types 26 and 27
-            // contributed. Only type 29 is added on top of it.
+            // This step adds to whatever types 26 and 27 contributed, and type 29 is added on
+            // top of it.
             number = getNumberOfDevicesConfigured(typeCode, objFACP);
 
             if (number != -1)
             {
                 if (number != 0)
                 {
-                    objFACP.inspectionTesting.alarmInitiatingDevice.multicriteriaDetectors.quantityDevInstlld.strFeatureValue = System.Convert.ToString(number);
-                    objFACP.recordOfCompletion.multiCriteriaDetectors.numOfDevices.strFeatureValue = System.Convert.ToString(number);
+                    objFACP.inspectionTesting.alarmInitiatingDevice.multicriteriaDetectors.quantityDevInstlld.strFeatureValue = System.Convert.ToString((System.Convert.ToInt32(objFACP.inspectionTesting.alarmInitiatingDevice.multicriteriaDetectors.quantityDevInstlld.strFeatureValue) + number));
+                    objFACP.recordOfCompletion.multiCriteriaDetectors.numOfDevices.strFeatureValue = System.Convert.ToString((System.Convert.ToInt32(objFACP.recordOfCompletion.multiCriteriaDetectors.numOfDevices.strFeatureValue) + number));
                 }
                 else
                 {
@@ -1213,12 +1218,12 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
             }
 
-            // The auxiliary NAC count is written only to the record of completion. The inspection
-            // form's strobe NAC quantity keeps its own value, and that value is what the strobe
-            // check below reads.
+            // The auxiliary NAC count is written to both forms, and the inspection form's strobe
+            // NAC quantity is what the strobe check below reads.
             if (evacCount != 0)
             {
                 objFACP.recordOfCompletion.alrmNotfnDevCircuitsNNAI.nacQtystrobes.strFeatureValue = System.Convert.ToString(evacCount);
+                objFACP.inspectionTesting.alarmNotificationAppliance.nacQtystrobes.strFeatureValue = System.Convert.ToString(evacCount);
             }
 
             result = false;

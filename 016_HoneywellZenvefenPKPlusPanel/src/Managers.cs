@@ -73,6 +73,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     if (objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValue == objFacp.systemConfigData.communicatorSettings.centralStation.communicator.udtDefault[i].strVal)
                     {
                         objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValueDesc = objFacp.systemConfigData.communicatorSettings.centralStation.communicator.udtDefault[i].strDesc;
+                        break;
                     }
                     else
                         objFacp.systemConfigData.communicatorSettings.centralStation.communicator.strFeatureValueDesc = objFacp.systemConfigData.communicatorSettings.centralStation.communicator.udtDefault[0].strDesc;

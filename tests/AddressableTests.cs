@@ -428,6 +428,20 @@ namespace Tests
             Assert.Equal("Disable", objNew.deviceConfigData.detector[0].Status.strFeatureValueDesc);
         }
 
+        // Rule: a 9200 whose primary format is SIA 8 gets the ES200's SIA event codes, not Contact ID ones.
+        [Fact]
+        public void Conversion_9200ToES200_SiaPrimaryTakesSiaCodes()
+        {
+            FACP objOld = NewPanel(new Manager(), 2, 40, 6);
+            objOld.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue = "15";
+            FACP objNew = NewES200(new Manager());
+
+            new PanelConversion200().Do200PanelConversion(ref objOld, ref objNew);
+
+            EventCodes objPull = Array.Find(objNew.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes, e => e.EventDescription.strFeatureValueDesc == "Pull Station");
+            Assert.Equal("FA", objPull.Active.strFeatureValue);
+        }
+
         // Job: a 9050 (revision 4) configuration is converted to an ES50.
         [Fact]
         public void Conversion_9050ToES50()

@@ -609,7 +609,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
                     // The event code lookup has to run before the matching loops below, because
                     // they compare against the upgraded event descriptions.
-                    objMngr.getEventTypeCodesFromDB(upgraded.intRevisionID, 1, "PrimaryCentralStation", ref upgraded);
+                    objMngr.getEventTypeCodesFromDB(upgraded.intRevisionID, iProtocolType, "PrimaryCentralStation", ref upgraded);
                 }
                 else
                 {

@@ -391,13 +391,13 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 upgraded.systemConfigData.communicatorSettings.primaryCentralStation.beeperNumber = facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.beeperNumber;
                 for (int w = 0; w < facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes.Length; w++)
                 {
-                    // This match uses substrings against OldEvents50, but the index is looked up
-                    // with an exact match in OldEvents200. A description that contains an old name
+                    // This match uses substrings against OldEvents50, and the index is looked up
+                    // with an exact match in the same array. A description that contains an old name
                     // without being equal to an entry gets index -1 and is left unchanged.
                     // NewEvents has to be parallel to the array being searched.
                     if (Honeywell.Zenvefen.PSTools.Globals.Constants.OldEvents50.Any(facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[w].EventDescription.strFeatureValueDesc.ToString().Contains))
                     {
-                        Int32 index = Array.IndexOf(Honeywell.Zenvefen.PSTools.Globals.Constants.OldEvents200, facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[w].EventDescription.strFeatureValueDesc.ToString());
+                        Int32 index = Array.IndexOf(Honeywell.Zenvefen.PSTools.Globals.Constants.OldEvents50, facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[w].EventDescription.strFeatureValueDesc.ToString());
                         if (index >= 0)
                             facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[w].EventDescription.strFeatureValueDesc = Honeywell.Zenvefen.PSTools.Globals.Constants.NewEvents[index].ToString();
                     }
@@ -575,11 +575,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 }
                 else if ((upgraded.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue == 0.ToString()) || (upgraded.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue == 1.ToString()))
                 {
-                    for (int i = 0; i < upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes.Length; i++)
+                    for (int i = 0; i < upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes.Length; i++)
                     {
                         for (int j = 0; j < facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes.Length; j++)
                         {
-                            if (facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].EventDescription.strFeatureValueDesc.ToLower().Trim() == upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].EventDescription.strFeatureValueDesc.ToLower().Trim())
+                            if (facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].EventDescription.strFeatureValueDesc.ToLower().Trim() == upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[i].EventDescription.strFeatureValueDesc.ToLower().Trim())
                             {
                                 if (facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active.ToString().Trim() == "00" && upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[i].Active.ToString().Trim() != "00")
                                     upgraded.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[i].Active = facporiginal.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[j].Active;

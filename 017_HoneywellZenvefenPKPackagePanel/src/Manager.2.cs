@@ -50,8 +50,12 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                 if (intReturn == 1)
                 {
                     intReturn = deleteConfigDataOfCustomer(intCustomerID);
+                    if (intReturn < 0)
+                    {
+                        return 1;
+                    }
                 }
-                // This overwrites the result of the configuration step, so only the upload check
+                // A failed configuration delete returns above; otherwise only the upload check
                 // or upload delete decides the value returned below.
                 intReturn = CheckUploadDataOfCustomer(intCustomerID);
                 if (intReturn == 1)

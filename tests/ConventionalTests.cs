@@ -157,6 +157,24 @@ namespace Tests
             Assert.Equal(4, objManager.saveConfigurationData(intId, 1, "NotThere", ref objSaved));
         }
 
+        // Job: the secondary phone's acknowledge codes are saved with the configuration.
+        [Fact]
+        public void Configuration_SecondaryPhoneAcknowledgeCodes_AreSaved()
+        {
+            Manager objManager = new Manager();
+            int intId = NewCustomer().CustomerID;
+            FACP objFacp = LoadFactoryDefault(objManager, intId);
+            objFacp.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.ack.strFeatureValue = "11";
+            objFacp.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue = "12";
+            objFacp.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue = "77";
+            objFacp.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue = "78";
+            Assert.Equal(0, objManager.addConfigurationData(intId, "Saved", ref objFacp));
+
+            FACP objSaved = LoadSaved(intId, "Saved");
+            Assert.Equal("77", objSaved.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue);
+            Assert.Equal("78", objSaved.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue);
+        }
+
         // Rule: the revision, panel and message lookups read the fixed database.
         [Fact]
         public void Lookups_ReadThePanelRevisionAndMessages()

@@ -729,8 +729,8 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                                 }
                                 else if (strDesc == "Secondary # ACKNOWLEDGE")
                                 {
-                                    udtFeature.strFeatureValue = objPanelObject.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.ack.strFeatureValue;
-                                    udtFeature.strFeatureValueDesc = objPanelObject.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faults.ack.strFeatureValueDesc;
+                                    udtFeature.strFeatureValue = faults.ack.strFeatureValue;
+                                    udtFeature.strFeatureValueDesc = faults.ack.strFeatureValueDesc;
                                 }
                                 else if (strDesc == "Secondary # OFF_NORMAL_MESSAGE")
                                 {
@@ -849,8 +849,8 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                                 }
                                 else if (strDesc == "Secondary # ACKNOWLEDGE RESTORAL")
                                 {
-                                    udtFeature.strFeatureValue = objPanelObject.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue;
-                                    udtFeature.strFeatureValueDesc = objPanelObject.ConfigData.optionModules.dact.centralStation.primaryPhone.eventCodes.faultsRestoral.ack.strFeatureValueDesc;
+                                    udtFeature.strFeatureValue = faultsRestoral.ack.strFeatureValue;
+                                    udtFeature.strFeatureValueDesc = faultsRestoral.ack.strFeatureValueDesc;
                                 }
                                 else if (strDesc == "Secondary # OFF_NORMAL_MESSAGE RESTORAL")
                                 {

@@ -272,6 +272,25 @@ namespace Tests
             Assert.False(udtFlags.blnTimeData);
         }
 
+        // Job: a stored history group is read back into its own group's slot when an earlier
+        // group is missing.
+        [Fact]
+        public void History_GroupIsReadBackIntoItsOwnSlot()
+        {
+            Manager objManager = new Manager();
+            int intId = NewCustomer().CustomerID;
+            FACP objFacp = new FACP();
+            HistoryEvent udtEvent = objFacp.historyData[2].historyEvents[0];
+            udtEvent.historyEventType.strFeatureValue = "2";
+            udtEvent.historyEventNumber.strFeatureValue = "12";
+            udtEvent.historyEventZoneType.strFeatureValue = "1";
+            Assert.Equal(0, objManager.AddHistoryDataToDB(intId, 3, 3, "", DateTime.Now.ToString(), ref objFacp));
+
+            FACP objRead = new FACP();
+            Assert.Equal(0, objManager.GetHistoryDataFromDB(intId, ref objRead));
+            Assert.Equal("Zone 3 Active", objRead.historyData[2].historyEvents[0].historyEventType.strFeatureValueDesc);
+        }
+
         // Job: uploaded time, panel status and zone status are stored and read back as text.
         [Fact]
         public void TimeAndStatus_AreStoredAndReadBack()

@@ -422,8 +422,8 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
             try
             {
-                // Ascending type order lines rows up with historyData slots only while no type is
-                // missing; with types 1 and 3 stored, type 3 fills historyData[1].
+                // Each row goes to the historyData slot named by its own type ID, so with types 1
+                // and 3 stored, type 3 fills historyData[2].
                 strQuery = "SELECT lngUploadedTypeID, strUploadedData, dtmLastClearedDate ,dtmUploadedDateTime FROM UploadedData where lngCustomerID =" + intCustomerID + " AND lngPanelRevisionID = " + udtPanelRevision.lngPanelRevisionID + " AND lngUploadedTypeID BETWEEN 1 AND 4 order by lngUploadedTypeID ASC ";
 
                 DataAccessLayerBaseClass cls_dal_download = DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.Access, strConnectionStringDownloadDB);
@@ -451,7 +451,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                                 // missing UploadType row makes ExecuteScalar's result null and the
                                 // ToString call throws, returning -1.
                                 strUploadTypeDesc = cls_dal.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + udr["lngUploadedTypeID"].ToString(), CommandType.Text).ToString();
-                                facp.historyData[intEvent] = GetHistoryDataFromDBForEachGroup(strUploadTypeDesc.Trim(), udr["strUploadedData"].ToString(), ref facp);
+                                facp.historyData[int.Parse(udr["lngUploadedTypeID"].ToString()) - 1] = GetHistoryDataFromDBForEachGroup(strUploadTypeDesc.Trim(), udr["strUploadedData"].ToString(), ref facp);
                                 intEvent += 1;
                             }
                         }

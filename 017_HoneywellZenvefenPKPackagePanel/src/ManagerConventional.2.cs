@@ -92,8 +92,8 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
 
         }
         /// <summary>
-        /// Fills facp.walktestData in ascending upload-type order, one slot per stored group. A
-        /// customer with groups 5 and 7 stored ends up with slots 0 and 1 filled, not 0 and 2.
+        /// Fills facp.walktestData, each stored group in the slot of its upload type (5 to 8 give
+        /// slots 0 to 3), so a customer with groups 5 and 7 stored gets slots 0 and 2 filled.
         /// Returns -1 when no rows exist or when any step throws.
         /// </summary>
         public int GetWalktestDataFromDB(int intCustomerID, ref FACP facp)
@@ -132,10 +132,9 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                             // missing UploadType row makes ExecuteScalar's result null, and
                             // calling ToString on it throws, failing the whole read.
                             strUploadTypeText = (objDataAccesslayerFixedDB.ExecuteScalar("SELECT strUploadTypeDesc FROM UploadType WHERE lngUploadTypeID = " + drwalktestdata["lngUploadedTypeID"].ToString(), CommandType.Text)).ToString();
-                            // walktestData must have room for as many rows as the query returns
-                            // (at most 4). Otherwise the index write throws and the method returns
-                            // -1.
-                            facp.walktestData[index] = GetWalktestDataFromDBForEachGroup(strUploadTypeText.Trim(), drwalktestdata["strUploadedData"].ToString(), ref facp);
+                            // walktestData must have room for the four groups. Otherwise the
+                            // index write throws and the method returns -1.
+                            facp.walktestData[int.Parse(drwalktestdata["lngUploadedTypeID"].ToString()) - 5] = GetWalktestDataFromDBForEachGroup(strUploadTypeText.Trim(), drwalktestdata["strUploadedData"].ToString(), ref facp);
                             index++;
                         }
                     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using Honeywell.Zenvefen.PKPackage.Data.DataAccess;
 using Honeywell.Zenvefen.PKPlus.Application;
 
@@ -233,7 +234,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     string strVersionUpgrade = strVersion.Substring(0, 3);
                     // The modem update runs before the major-version check, so databases at major
                     // 6 or higher but below 8.1 still get it.
-                    if ((Convert.ToDouble(strVersionUpgrade) < 8.1))
+                    if ((Convert.ToDouble(strVersionUpgrade, CultureInfo.InvariantCulture) < 8.1))
                     {
                         bool n = UpdateNewModemInDataBase();
                     }

@@ -175,6 +175,16 @@ namespace Tests
             Assert.Equal("78", objSaved.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.ack.strFeatureValue);
         }
 
+        // Job: a loaded configuration's NFPA inspection form lists ten zones, like the record of
+        // completion.
+        [Fact]
+        public void FactoryDefault_InspectionFormListsTenZones()
+        {
+            FACP objFacp = LoadFactoryDefault(new Manager(), NewCustomer().CustomerID);
+            Assert.Equal(10, objFacp.inspectionTesting.lstZoneInfn.Count);
+            Assert.Equal(10, objFacp.recordOfCompletion.lstZoneInfn.Count);
+        }
+
         // Rule: the revision, panel and message lookups read the fixed database.
         [Fact]
         public void Lookups_ReadThePanelRevisionAndMessages()

@@ -162,10 +162,10 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         else
                         {
                             bCustomerSave = false;
+                            lngCustomerID = 0;
                         }
-                        // When the insert fails, lngCustomerID still holds the id from the
-                        // previous row (or 0 on the first row), so the configuration of this row
-                        // can be attached to an earlier customer; only the 0 case is skipped here.
+                        // When the insert fails, lngCustomerID is reset to 0, so the
+                        // configuration of this row is skipped here.
                         if (lngCustomerID > 0)
                         {
                             StrQuery = "INSERT INTO Configuration ( lngCustomerID, lngPanelRevisionID, strConfigData, strConfigType, dtmLastModified,  strPanelSecretCode,strPrgrammingPassword,strMaintenancePassword) ";
@@ -310,7 +310,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                         #region For Upload Data Table
                         DataSet dsUploadData1 = new DataSet();
                         // Uploaded data is copied even when the customer insert failed, in which
-                        // case it goes to the previous customer id.
+                        // case it goes to customer id 0.
                         strSqlSelectAll = "select * from UploadedData where lngCustomerID= " + row["cust.lngCustomerID"] + "";
                         dsUploadData1 = objSourceDB.ExecuteDataSet(strSqlSelectAll, CommandType.Text);
                         if (dsUploadData1.Tables[0].Rows.Count > 0)
@@ -732,9 +732,12 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     Honeywell.Zenvefen.NFPA.ZoneInformation zoneObj = new Honeywell.Zenvefen.NFPA.ZoneInformation();
                     zoneObj.zoneDescription.strFeatureValue = zoneDescGenericStr + (i + 1).ToString();
                     objPanelObject.recordOfCompletion.lstZoneInfn.Add(zoneObj);
-                    // The same zone object is also added to the inspection list, so both lists
-                    // share it; the inspection list can then grow past 10.
-                    objPanelObject.inspectionTesting.lstZoneInfn.Add(zoneObj);
+                    // The same zone object is also added to the inspection list while it has
+                    // fewer than 10 entries, so both lists share it.
+                    if (objPanelObject.inspectionTesting.lstZoneInfn.Count <= 9)
+                    {
+                        objPanelObject.inspectionTesting.lstZoneInfn.Add(zoneObj);
+                    }
                 }
             }
             catch (Exception ex)

@@ -238,18 +238,21 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                                     // The two password columns are always written as empty
                                     // strings, so merged configurations carry no programming or
                                     // maintenance password.
-                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(strData) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
+                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(strData) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',@dtmLastModified,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
                                 }
                                 else
                                 {
-                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(row["strConfigData"]) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
+                                    StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(row["strConfigData"]) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',@dtmLastModified,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
                                 }
                             }
                             catch(Exception ex)
                             {
-                                StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(row["strConfigData"]) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',#" + row["dtmLastModified"] + "#,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
+                                StrQuery = StrQuery + "Values(" + lngCustomerID + "," + row["lngPanelRevisionID"] + ",'" + EscapeSqlLiteral(row["strConfigData"]) + "','" + EscapeSqlLiteral(row["strConfigType"]) + "',@dtmLastModified,'" + EscapeSqlLiteral(row["cust.strPanelSecretCode"]) + "','" + "" + "','" + "" + "')";
                             }
-                            lReturnValue = objTargetDB.ExecuteQuery(StrQuery);
+                            // The last-modified date goes in as a parameter, so no culture formats it.
+                            OleDb.OleDbParameter nParamLastModified = new OleDb.OleDbParameter("@dtmLastModified", OleDb.OleDbType.Date);
+                            nParamLastModified.Value = row["dtmLastModified"];
+                            lReturnValue = objTargetDB.ExecuteQuery(StrQuery, new IDataParameter[] { nParamLastModified });
                             if (lReturnValue > 0)
                             {                              
                                 aoParamsRCSave = new IDataParameter[4];

@@ -100,11 +100,11 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     // A panel without a secret code is stored with "0000".
                     if (null == objPanelObject.strPanelSecretCode) objPanelObject.strPanelSecretCode = "0000";
                     strSQLStatement = "INSERT INTO Configuration ( lngCustomerID, lngPanelRevisionID, strConfigData, strConfigType, dtmLastModified,  strPanelSecretCode,strPrgrammingPassword,strMaintenancePassword) ";
-                    // Jet reads a date literal between # signs, formatted here by the current
-                    // culture.
-                    strSQLStatement += "Values(" + intCustomerID + "," + objPanelObject.intRevisionID + ",@strConfigData,@strConfigType,#" + DateTime.Now + "#,@strPanelSecretCode,'','')";
+                    // The date goes in as a parameter, as in the update below, so no culture
+                    // formats it.
+                    strSQLStatement += "Values(" + intCustomerID + "," + objPanelObject.intRevisionID + ",@strConfigData,@strConfigType,@dtmLastModified,@strPanelSecretCode,'','')";
 
-                    parameters = new IDataParameter[3];
+                    parameters = new IDataParameter[4];
                     OleDbParameter oleDBParameter = new OleDbParameter("@strConfigData", OleDbType.LongVarChar);
                     oleDBParameter.Value = strDataToSave;
                     parameters[0] = oleDBParameter;
@@ -113,9 +113,13 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                     oleDBParameter.Value = strConfigTypeOrTemplateName ?? "";
                     parameters[1] = oleDBParameter;
 
+                    oleDBParameter = new OleDbParameter("@dtmLastModified", OleDbType.Date);
+                    oleDBParameter.Value = DateTime.Now;
+                    parameters[2] = oleDBParameter;
+
                     oleDBParameter = new OleDbParameter("@strPanelSecretCode", OleDbType.VarChar);
                     oleDBParameter.Value = objPanelObject.strPanelSecretCode;
-                    parameters[2] = oleDBParameter;
+                    parameters[3] = oleDBParameter;
                 }
                 DataAccessLayer objDataAccess = Honeywell.Zenvefen.PKPackage.Data.DataAccess.DataAccessLayerFactory.GetDataAccessLayer(DataProviderType.Jet, strConnectionStringDownloadDB);
                 int intInsertResult = objDataAccess.ExecuteQuery(strSQLStatement, parameters);

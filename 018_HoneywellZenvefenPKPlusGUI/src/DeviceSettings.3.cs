@@ -574,8 +574,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 this.Cursor = Cursors.WaitCursor;
                 if (!this.txtAddress.Text.Equals(""))
                 {
-                    // int.Parse throws on a non-numeric address. The outer catch then swallows it
-                    // and the dialog stays open.
+                    // int.Parse throws on a non-numeric address. The outer catch then shows a
+                    // message and the dialog stays open.
                     k = int.Parse(this.txtAddress.Text);
                     if (SystemInformation.objFacp is Facp9900)
                     {
@@ -892,7 +892,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             catch (Exception)
             {
-
+                MessageBox.Show("Invalid data entered. Please Reenter.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             finally
             {
@@ -902,8 +903,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 
 
-            // This runs after every return path through the try, including failed validation, so
-            // the data-changed flag ends up true even when nothing was saved.
+            // This runs only when the try block completes without returning or throwing.
             SystemInformation.boolDataChange = true;
         }
         #endregion

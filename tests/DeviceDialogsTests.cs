@@ -213,6 +213,27 @@ namespace Tests
             }
         }
 
+        // Job: a Photo detector added at address 3, where a deleted Multicriteria Fire CO detector left its
+        // CO sensor on (Delete clears only address, type and label), is saved with its CO sensor off.
+        [Fact]
+        public void AddDevice_PhotoWhereFireCoWasDeleted_CoSensorOff()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                FireCO udtLeftOver = SystemInformation.objFacp.deviceConfigData.detector[2].fireCO;
+                udtLeftOver.CO.COEnable.strFeatureValue = "1";
+                udtLeftOver.CO.COEnable.strFeatureValueDesc = "True";
+                Ui.Dialogs(() => ((Button)Ui.Field(Ui.Field(frmConfiguration, "uctrlDetectors1"), "btnAddDevice")).PerformClick(), frm =>
+                {
+                    ((TextBox)Ui.Field(frm, "txtAddress")).Text = "3";
+                    ((ComboBox)Ui.Field(frm, "cmbDeviceType")).SelectedItem = "Photo";
+                    ((Button)Ui.Field(frm, "btnOk")).PerformClick();
+                });
+                Device udtDetector = SystemInformation.objFacp.deviceConfigData.detector[2];
+                Assert.Equal("3 Photo 0", udtDetector.DeviceAddress.strFeatureValue + " " + udtDetector.DeviceTypeDescription.strFeatureValueDesc + " " + udtDetector.fireCO.CO.COEnable.strFeatureValue);
+            }
+        }
+
         // Job: ticking one module's check box lets the user edit or delete it.
         [Fact]
         public void Modules_OneTicked_EditAndDeleteEnabled()

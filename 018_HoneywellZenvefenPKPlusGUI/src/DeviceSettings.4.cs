@@ -219,7 +219,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].DeviceSilenceable.strFeatureValue = "2";
                             }
                             // Sounder Base DSBZOne
-                            if (dt.Rows[this.iDeviceIndex]["Sounder Base Installed"].ToString() == "True")
+                            if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].sounderBase.sounderBaseInstalled.strFeatureValue == "1")
                             {
                                 SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].sounderBase.Zone1.strFeatureValue = DSBZone.Zone1.strFeatureValue;
                                 SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].sounderBase.Zone1.strFeatureValueDesc = DSBZone.Zone1.strFeatureValueDesc;

@@ -588,9 +588,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                             this.chkAlarmVerification.Enabled = false;
                                             if ((this.cmbDeviceSilenceable.SelectedItem != null) && (this.cmbDeviceSilenceable.SelectedItem.ToString() == "Yes"))
                                             {
-                                                // This branch sets SelectedText, while the others
-                                                // set SelectedItem.
-                                                this.cmbDeviceSilenceable.SelectedText = "No";
+                                                // This branch sets SelectedItem, like the others.
+                                                this.cmbDeviceSilenceable.SelectedItem = "No";
                                             }
                                             this.cmbDeviceSilenceable.Enabled = false;
                                             if (this.chkMNSOverride.Checked)
@@ -770,9 +769,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         private void DefaultDeviceOptionsForModules(int iIndex)
         {
-            // isUserDefinedType returns a bool, so the code looked up here is always 0 or 1. That
-            // call also overwrites strUserdefinedDesc and strUserdefinedValue as a side effect.
-            if (this.isInputOrOutput(Convert.ToInt32(this.isUserDefinedType(SystemInformation.objFacp.deviceConfigData.udtModuleTypes[iIndex].strVal))) == 0)
+            // The IO type is looked up by the module's type code.
+            if (this.isInputOrOutput(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.udtModuleTypes[iIndex].strVal)) == 0)
             {
                 this.chkDeviceEnabled.Checked = true;
                 this.chkWalkTestable.Checked = true;
@@ -786,7 +784,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 this.cmbDeviceSilenceable.SelectedItem = "No";
                 this.chkMNSOverride.Enabled = false;
             }
-            else if (this.isInputOrOutput(Convert.ToInt32(this.isUserDefinedType(SystemInformation.objFacp.deviceConfigData.udtModuleTypes[iIndex].strVal))) == 1)
+            else if (this.isInputOrOutput(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.udtModuleTypes[iIndex].strVal)) == 1)
             {
                 this.chkDeviceEnabled.Checked = true;
                 this.chkWalkTestable.Checked = true;
@@ -814,7 +812,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // Blank rows are taken to mark the end of the filled part of the table, and the
                 // scan stops there.
-                if (Convert.ToInt32(row["Address"]).ToString().Length == 0)
+                if (row["Address"].ToString().Trim().Length == 0)
                 {
                     return iIndex;
                 }
@@ -838,7 +836,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             int iRowIndex = -1;
             foreach (DataRow row in uctrlModules.dtModules.Rows)
             {
-                if (Convert.ToInt32(row["Address"]).ToString().Length == 0)
+                if (row["Address"].ToString().Trim().Length == 0)
                 {
                     return iIndex;
                 }

@@ -671,9 +671,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception) { }
-			// The data is always marked as changed on the way out, even after a validation message
-			// or a swallowed exception.
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+			// This runs only when the try block completes without returning or throwing.
 			SystemInformation.boolDataChange = true;
         }
 

@@ -471,11 +471,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int iTotDevices;
 
 
-                // int.Parse throws on non-numeric text in either box, and txtNoOfDevices is read
-                // even when a single device is chosen, so it must always hold a number
+                // int.Parse throws on non-numeric address text. txtNoOfDevices is read even when a
+                // single device is chosen, and the click is refused if it does not hold a number
                 // (txtAddress_TextChanged sets "1" at the last address).
                 iStrstaddress = int.Parse(txtAddress.Text);
-                iTotDevices = int.Parse(txtNoOfDevices.Text);
+                if (!int.TryParse(txtNoOfDevices.Text, out iTotDevices))
+                {
+                    MessageBox.Show("Please Enter Number of Devices", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtNoOfDevices.Focus();
+                    return;
+                }
                 
                 // The check is on start + count, so the last address used is start + count - 1. On
                 // ES200, start 95 with 5 devices gives 100, which passes and covers 95..99, while
@@ -565,7 +570,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Same parsing, range checks and loop shift as the CO button. Only the prompt text
                 // and ZoneVal differ.
                 iStrstaddress = int.Parse(txtAddress.Text);
-                iTotDevices = int.Parse(txtNoOfDevices.Text);
+                if (!int.TryParse(txtNoOfDevices.Text, out iTotDevices))
+                {
+                    MessageBox.Show("Please Enter Number of Devices", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtNoOfDevices.Focus();
+                    return;
+                }
                 
                 if (SystemInformation.objFacp is FacpES200)
                 {
@@ -641,7 +651,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Same parsing, range checks and loop shift as the CO button. Only the prompt text
                 // and ZoneVal differ.
                 iStrstaddress = int.Parse(txtAddress.Text);
-                iTotDevices = int.Parse(txtNoOfDevices.Text);
+                if (!int.TryParse(txtNoOfDevices.Text, out iTotDevices))
+                {
+                    MessageBox.Show("Please Enter Number of Devices", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtNoOfDevices.Focus();
+                    return;
+                }
                 
                 if (SystemInformation.objFacp is FacpES200)
                 {
@@ -817,7 +832,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Same parsing and loop shift as the CO button. The ES50 message here is a literal
                 // string rather than message 180.
                 iStrstaddress = int.Parse(txtAddress.Text);
-                iTotDevices = int.Parse(txtNoOfDevices.Text);
+                if (!int.TryParse(txtNoOfDevices.Text, out iTotDevices))
+                {
+                    MessageBox.Show("Please Enter Number of Devices", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtNoOfDevices.Focus();
+                    return;
+                }
 
                 if (SystemInformation.objFacp is FacpES200)
                 {

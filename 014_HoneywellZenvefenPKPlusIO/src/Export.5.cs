@@ -431,7 +431,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                         if (!(objFacp is Panel.Facp9900))
                         {
                             objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc;
-                            objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc;
+                            objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone95COActiveZone.strFeatureValueDesc;
                         }
                         objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc;
                         objExcelSheet.Cells[iRow++, iCol] = objFacp.systemConfigData.inputOutput.zone97PAS.strFeatureValueDesc;

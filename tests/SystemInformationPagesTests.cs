@@ -249,6 +249,26 @@ namespace Tests
             }
         }
 
+        // Job: a NAC stored as enabled for F2 unchecked in the NAC dialog (another one checked), OK.
+        [Fact]
+        public void FunctionKeyNacUnchecked_StoredAsDisabled()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                FunctionKeys objKey = SystemInformation.objFacp.systemConfigData.functionKeys[1];
+                objKey.NAC1.strFeatureValue = "1";
+                objKey.NAC1.strFeatureValueDesc = "True";
+                Ui.Dialogs(() => Ui.Click(Ui.Field(frmConfiguration, "uctrlFunctionKeys1"), "btnNACF2_Click"), frmNac =>
+                {
+                    ((CheckBox)Ui.Field(frmNac, "chkNac1")).Checked = false;
+                    ((CheckBox)Ui.Field(frmNac, "chkNac2")).Checked = true;
+                    ((Button)Ui.Field(frmNac, "btnOK")).PerformClick();
+                });
+                Assert.Equal("0", objKey.NAC1.strFeatureValue);
+                Assert.Equal("1", objKey.NAC2.strFeatureValue);
+            }
+        }
+
         // Job: annunciators turned on and one installed on the optional modules page, saved and read back.
         [Fact]
         public void EditOptionalModules_SavedAndReadBack()

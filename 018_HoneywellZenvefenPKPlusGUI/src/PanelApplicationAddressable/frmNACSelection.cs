@@ -48,20 +48,40 @@ namespace PanelApplicationAddressable
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValue = "1";
                }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValue = "0";
+               }
                if (chkNac2.Checked == true)
                {
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValueDesc = "True"; ;
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValue = "1";
+               }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValue = "0";
                }
                if (chkNac3.Checked == true)
                {
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValue = "1";
                }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValue = "0";
+               }
                if (chkNac4.Checked == true)
                {
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValue = "1";
+               }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValue = "0";
                }
                // Close raises FormClosing, which writes the same values again.
                Close();
@@ -116,8 +136,8 @@ namespace PanelApplicationAddressable
        }
 
        /// <summary>
-       /// Runs however the dialog closes, including the title-bar close button, so checked NACs are
-       /// stored even without OK. With nothing checked, nothing is written.
+       /// Runs however the dialog closes, including the title-bar close button, so the checked state of
+       /// every NAC is stored even without OK. With nothing checked, nothing is written.
        /// </summary>
        private void frmNACSelection_FormClosing(object sender, FormClosingEventArgs e)
        {
@@ -128,20 +148,40 @@ namespace PanelApplicationAddressable
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValue = "1";
                }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC1.strFeatureValue = "0";
+               }
                if (chkNac2.Checked == true)
                {
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValue = "1";
+               }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC2.strFeatureValue = "0";
                }
                if (chkNac3.Checked == true)
                {
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValue = "1";
                }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC3.strFeatureValue = "0";
+               }
                if (chkNac4.Checked == true)
                {
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValueDesc = "True";
                    SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValue = "1";
+               }
+               else
+               {
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValueDesc = "False";
+                   SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].NAC4.strFeatureValue = "0";
                }
            }
        }

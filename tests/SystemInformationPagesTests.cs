@@ -269,6 +269,32 @@ namespace Tests
             }
         }
 
+        // Job: of zones 1 and 2 stored as enabled for F2, zone 1 unchecked in the zone dialog (the ES50
+        // has its own), OK.
+        [Theory]
+        [InlineData("FacpES200")]
+        public void FunctionKeyZoneUnchecked_StoredAsDisabled(string strPanel)
+        {
+            using (SystemInformation frmConfiguration = Open(strPanel))
+            {
+                List<FeatureMap> lstZones = SystemInformation.objFacp.systemConfigData.functionKeys[1].ZonesFeatureMaps;
+                for (int i = 1; i <= 2; i++)
+                {
+                    FeatureMap fm = lstZones[i];
+                    fm.strFeatureValue = "1";
+                    fm.strFeatureValueDesc = "True";
+                    lstZones[i] = fm;
+                }
+                Ui.Dialogs(() => Ui.Click(Ui.Field(frmConfiguration, "uctrlFunctionKeys1"), "btnZoneF2_Click"), frmZones =>
+                {
+                    ((CheckedListBox)Ui.Field(frmZones, "chkListBoxZones")).SetItemChecked(0, false);
+                    ((Button)Ui.Field(frmZones, "btnOk")).PerformClick();
+                });
+                Assert.Equal("0", lstZones[1].strFeatureValue);
+                Assert.Equal("1", lstZones[2].strFeatureValue);
+            }
+        }
+
         // Job: annunciators turned on and one installed on the optional modules page, saved and read back.
         [Fact]
         public void EditOptionalModules_SavedAndReadBack()

@@ -105,19 +105,19 @@ namespace PanelApplicationAddressable
         }
 
         /// <summary>
-        /// Also runs after OK closes the dialog and on the title-bar close, so checked zones are
-        /// stored either way.
+        /// Also runs after OK closes the dialog and on the title-bar close, so the checked state
+        /// of every zone is stored either way.
         /// </summary>
         private void frmZoneSelection_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
-                foreach (object item in chkListBoxZones.CheckedItems)
+                for (int index = 0; index < chkListBoxZones.Items.Count; index++)
                 {
-                    int index = chkListBoxZones.Items.IndexOf(item);
+                    bool isChecked = chkListBoxZones.GetItemChecked(index);
                     FeatureMap m = SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].ZonesFeatureMaps[index + 1];
-                    m.strFeatureValue = "1";
-                    m.strFeatureValueDesc = "True";
+                    m.strFeatureValue = isChecked ? "1" : "0";
+                    m.strFeatureValueDesc = isChecked ? "True" : "False";
                     SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].ZonesFeatureMaps[index + 1] = m;
                 }
             }

@@ -273,6 +273,7 @@ namespace Tests
         // has its own), OK.
         [Theory]
         [InlineData("FacpES200")]
+        [InlineData("FacpES50")]
         public void FunctionKeyZoneUnchecked_StoredAsDisabled(string strPanel)
         {
             using (SystemInformation frmConfiguration = Open(strPanel))

@@ -95,15 +95,13 @@ namespace PanelApplicationAddressable
                 }
                 else
                 {
-                    foreach (object item in chkListBoxZones.CheckedItems)
+                    for (int i = 0; i < chkListBoxZones.Items.Count; i++)
                     {
-                        int i = chkListBoxZones.Items.IndexOf(item);
+                        bool isChecked = chkListBoxZones.GetItemChecked(i);
                         // Undo the offset used when loading: list index i is map index i + 1.
-                        // IndexOf returns the right row because every item text "Zone n" is
-                        // unique.
                         FeatureMap mapFeature = SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].ZonesFeatureMaps[i + 1];
-                        mapFeature.strFeatureValue = "1";
-                        mapFeature.strFeatureValueDesc = "True";
+                        mapFeature.strFeatureValue = isChecked ? "1" : "0";
+                        mapFeature.strFeatureValueDesc = isChecked ? "True" : "False";
                         SystemInformation.objFacp.systemConfigData.functionKeys[FuncKey].ZonesFeatureMaps[i + 1] = mapFeature;
                     }
                     this.Close();

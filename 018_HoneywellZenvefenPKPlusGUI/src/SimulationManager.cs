@@ -1098,107 +1098,107 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     }
                     //CO
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone1.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone1.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone1.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone1.strFeatureValue));
                         COBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone2.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone2.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone2.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone2.strFeatureValue));
                         COBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone3.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone3.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone3.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone3.strFeatureValue));
                         COBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone4.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone4.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone4.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone4.strFeatureValue));
                         COBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone5.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone5.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.CO.Zone5.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.CO.Zone5.strFeatureValue));
                         COBoolFlag = true;
 
                     }
                     //Heat
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone1.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone1.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone1.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone1.strFeatureValue));
                         HeatBoolFlag = true;
 
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone2.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone2.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone2.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone2.strFeatureValue));
                         HeatBoolFlag = true;
 
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone3.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone3.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone3.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone3.strFeatureValue));
                         HeatBoolFlag = true;
 
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone4.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone4.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone4.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone4.strFeatureValue));
                         HeatBoolFlag = true;
 
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone5.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone5.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Heat.Zone5.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Heat.Zone5.strFeatureValue));
                         HeatBoolFlag = true;
 
                     }
                     //Photo
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone1.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone1.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone1.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone1.strFeatureValue));
                         PhotoBoolFlag = true;
 
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone2.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone2.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone2.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone2.strFeatureValue));
                         PhotoBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone3.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone3.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone3.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone3.strFeatureValue));
                         PhotoBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone4.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone4.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone4.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone4.strFeatureValue));
                         PhotoBoolFlag = true;
 
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone5.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone5.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].fireCO.Photo.Zone5.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].fireCO.Photo.Zone5.strFeatureValue));
                         PhotoBoolFlag = true;
 
                     }
                     //SounderBase
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone1.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone1.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone1.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone1.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone1.strFeatureValue));
                         SounderBaseBoolFlag = true;
                     }
                     else
@@ -1207,36 +1207,36 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // sounder base slot decides the final flag.
                         SounderBaseBoolFlag = false;
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone2.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone2.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone2.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone2.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone2.strFeatureValue));
                         SounderBaseBoolFlag = true;
                     }
                     else
                     {
                         SounderBaseBoolFlag = false;
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone3.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone3.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone3.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone3.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone3.strFeatureValue));
                         SounderBaseBoolFlag = true;
                     }
                     else
                     {
                         SounderBaseBoolFlag = false;
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone4.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone4.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone4.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone4.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone4.strFeatureValue));
                         SounderBaseBoolFlag = true;
                     }
                     else
                     {
                         SounderBaseBoolFlag = false;
                     }
-                    if (SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone5.strFeatureValue != "")
+                    if (SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone5.strFeatureValue != null && SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone5.strFeatureValue != "")
                     {
-                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress - 1].sounderBase.Zone5.strFeatureValue));
+                        setZoneArray(Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[iDeviceAddress - 1].sounderBase.Zone5.strFeatureValue));
                         SounderBaseBoolFlag = true;
                     }
                     else
@@ -1439,13 +1439,15 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (bolMappedFlag)
                         {
                             intTemp = Convert.ToInt32(SystemInformation.objFacp.deviceConfigData.module[intAdd].DeviceAddress.strFeatureValueDesc);
-                            // Only loop 2 is offset in this method. A device on loop 3 is listed
-                            // with its raw address, so it can share a name with a loop 1 device,
-                            // for example "D10".
+                            // Loops 2 and 3 are offset here in the same way as in simulate.
                             if (SystemInformation.objFacp.deviceConfigData.module[intAdd].LoopId.strFeatureValue == "2")
                             {
                                 //  The C2000/PK220 Plus panel always support 318 devices. 
                                 intTemp = intTemp + 159;
+                            }
+                            else if (SystemInformation.objFacp.deviceConfigData.module[intAdd].LoopId.strFeatureValue == "3")
+                            {
+                                intTemp = intTemp + 318;
                             }
                             // Module names here use the prefix M and detector names use D,
                             // matching the names produced by simulate.
@@ -1495,6 +1497,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             {
                                 //  The C2000/PK220 Plus panel always support 318 devices. 
                                 intTemp = intTemp + 159;
+                            }
+                            else if (SystemInformation.objFacp.deviceConfigData.detector[intAdd].LoopId.strFeatureValue == "3")
+                            {
+                                intTemp = intTemp + 318;
                             }
                             strName = "D" + intTemp.ToString();
 

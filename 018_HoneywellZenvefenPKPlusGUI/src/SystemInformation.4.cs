@@ -44,11 +44,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // instance.
                         cntrl.Font = objFont;
                     }
-                    // The panel's children are scaled in their own pass here, in addition to the
-                    // top-level pass above.
+                    // The panel's children get the font in their own pass here. The top-level
+                    // pass above already scaled them with the panel.
                     foreach (Control cntrl in this.pnlCustomerInfo.Controls)
                     {
-                        cntrl.Scale(objSizeF);
                         cntrl.Font = objFont;
                     }
                     // Each user control adjusts its own inner layout. Some take the shared font

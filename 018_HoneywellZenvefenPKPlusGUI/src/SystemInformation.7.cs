@@ -116,13 +116,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 this.Cursor = Cursors.Default;
                 txtContextHelp.Text = "";
                 txtContextHelp.Text = "This control provides context sensitive help for all the features";
+                // Cleared only once this screen has opened, so a save that throws leaves the
+                // change pending.
+                boolDataChange = false;
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             finally
             {
-                // Cleared whether or not the save above ran or threw, so any change still pending
-                // is no longer tracked once this screen opens.
-                boolDataChange = false;
                 // Prev is hidden when there are no uploaded files or when walk test data is
                 // present. Otherwise it is shown.
                 if (!boolUploadedFilesExist || objUploadDataEnable.blnWalkTestData)

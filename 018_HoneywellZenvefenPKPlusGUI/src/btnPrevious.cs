@@ -339,11 +339,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             if (textBoxNAC1SilenceInhibitTime.Text.Length > 0)
             {
-                int iZone = Convert.ToInt32(textBoxNAC1SilenceInhibitTime.Text);
+                int iZone;
 
                 // Values outside 0 to 300 are refused. For example, 450 shows the message, keeps
                 // focus in the box and leaves the stored value unchanged.
-                if (iZone > 300 || iZone < 0)
+                if (!int.TryParse(textBoxNAC1SilenceInhibitTime.Text, out iZone) || iZone > 300 || iZone < 0)
                 {
                     MessageBox.Show("Valid range for Silence Inhibit Time is 0-300.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     SystemInformation.giveFocusBack(textBoxNAC1SilenceInhibitTime);
@@ -908,7 +908,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // Written directly rather than through the udtDefault lookup, so "1" must be
                     // the stored value for an enabled inhibit.
                     SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].oneminuteSilenceInhibit.strFeatureValue = "1";
-                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].oneminuteSilenceInhibit.strFeatureValueDesc = "1";
+                    SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].oneminuteSilenceInhibit.strFeatureValueDesc = "True";
                     SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].SilenceInhibitTime.strFeatureValue = textBoxNAC1SilenceInhibitTime.Text;
                     SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].SilenceInhibitTime.strFeatureValueDesc = textBoxNAC1SilenceInhibitTime.Text;
                     SystemInformation.boolDataChange = true;

@@ -302,8 +302,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         /// <summary>
         /// Empty text becomes "0". Outside 0-300, a message is shown, the text is selected and
-        /// nothing is written, so 301 leaves the stored time as it was. Convert.ToInt32 relies on
-        /// the KeyPress filter having kept the box numeric.
+        /// nothing is written, so 301 leaves the stored time as it was.
         /// </summary>
         private void textBoxNAC2SilenceInhibitTime_Leave(object sender, EventArgs e)
         {
@@ -313,8 +312,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             if (textBoxNAC2SilenceInhibitTime.Text.Length > 0)
             {
-                int temp = Convert.ToInt32(textBoxNAC2SilenceInhibitTime.Text);
-                if (temp > 300 || temp < 0)
+                int temp;
+                if (!int.TryParse(textBoxNAC2SilenceInhibitTime.Text, out temp) || temp > 300 || temp < 0)
                 {
                     MessageBox.Show("Valid range for Silence Inhibit Time is 0-300.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     SystemInformation.giveFocusBack(textBoxNAC2SilenceInhibitTime);
@@ -874,7 +873,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 textBoxNAC2SilenceInhibitTime.Enabled = false;
                 textBoxNAC2SilenceInhibitTime.Text = "300";
                 SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValue = "1";
-                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValueDesc = "1";
+                SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].oneminuteSilenceInhibit.strFeatureValueDesc = "True";
                 SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValue = textBoxNAC2SilenceInhibitTime.Text;
                 SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].SilenceInhibitTime.strFeatureValueDesc = textBoxNAC2SilenceInhibitTime.Text;
                 SystemInformation.boolDataChange = true;

@@ -56,7 +56,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI {
             // leaves the current choice.
             if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValueDesc != null) {
                 if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValueDesc == "Touch Tone") {
-                    rbTouchTone_2.Select();
+                    rbTouchTone_2.Checked = true;
                 }
                 else if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 67/33") {
                     rbRotary67_2.Checked = true;
@@ -92,10 +92,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI {
                     rbTouchTone1.Checked = true;
                 }
                 else if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 67/33") {
-                    rbRotary67_1.Select();
+                    rbRotary67_1.Checked = true;
                 }
                 else if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 60/40") {
-                    rbRotary62_1.Select();
+                    rbRotary62_1.Checked = true;
                 }
             }
             // Revision 4 puts both phone-line groups and their two visible buttons at fixed

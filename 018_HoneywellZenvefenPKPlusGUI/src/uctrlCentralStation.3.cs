@@ -270,8 +270,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             }
 
-            // Primary line dialing mode follows the same matching as the secondary line. The
-            // rotary choices use Select() to check the button instead of setting Checked.
+            // Primary line dialing mode follows the same matching as the secondary line.
             if (SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc != null)
             {
                 if (SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Touch Tone")
@@ -280,12 +279,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 else if (SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 67/33")
                 {
-                    rbRotary67_1.Select();
+                    rbRotary67_1.Checked = true;
                 }
                 else if (SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == strRadText1
                     || objFacp.systemConfigData.communicatorSettings.primaryCentralStation.phoneLine.strFeatureValueDesc == "Rotary 62/38")
                 {
-                    rbRotary62_1.Select();
+                    rbRotary62_1.Checked = true;
                 }
             }
             // Same Facp9050 adjustment as phone line 2: the 62/38 button is hidden, 67/33 is

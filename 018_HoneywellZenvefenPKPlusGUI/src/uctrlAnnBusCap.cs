@@ -1251,7 +1251,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 return;
 
             // ColumnIndex - 1 is the Module Type cell of the same row.
-            string strModuleType = gridAnnAddress[e.ColumnIndex - 1, e.RowIndex].Value.ToString();
+            string strModuleType = Convert.ToString(gridAnnAddress[e.ColumnIndex - 1, e.RowIndex].Value);
             int nFeatureType = 0;
             // Feature type mapping. Ann-Relay is 1 on every supported revision. Ann-I/O is 2 on
             // revision 4 and 4 on revisions 5/6. Ann-LED is 3 on revision 4 and 5 on revisions

@@ -86,9 +86,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (this.txtNoOfRings.Text != "")
                 {
-                    // int.Parse throws on text it cannot read, such as pasted letters, because the
-                    // key filter does not cover paste.
-                    int NoOfRingsCount = int.Parse(txtNoOfRings.Text);
+                    // Text that cannot be read as a number, such as pasted letters, counts as 0
+                    // here, because the key filter does not cover paste.
+                    int NoOfRingsCount;
+                    int.TryParse(txtNoOfRings.Text, out NoOfRingsCount);
                     // Values above 25 are flagged on every edit. The text is only selected and
                     // refocused, not reverted.
                     if (NoOfRingsCount > 25)
@@ -113,7 +114,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         txtNoOfRings.Text = "00";
                 // A value over 25 is reported and never stored, so the panel object keeps its
                 // previous ring count.
-                if (Convert.ToInt32(this.txtNoOfRings.Text) > 25)
+                int intRingsValue;
+                if (!int.TryParse(this.txtNoOfRings.Text, out intRingsValue) || intRingsValue > 25)
                 {
                     this.txtNoOfRings.SelectAll();
                     MessageBox.Show(CustomerDetail.arlMessages[101].ToString(), "No. Of Rings", MessageBoxButtons.OK, MessageBoxIcon.Information);

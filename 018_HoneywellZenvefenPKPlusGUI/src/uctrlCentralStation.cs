@@ -235,7 +235,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 foreach (DataGridViewRow row in gridPrimaryEventCodes.Rows)
                 {
-                    int iRowIndex = 2;
+                    int iRowIndex = Convert.ToInt32(objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
 
                     // Rows beyond the panel's eventCodes array are skipped but still counted, so
                     // iCounter always equals the grid row index.
@@ -266,14 +266,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // Restoral slot takes the Active cell.
                             if (iCounter >= 0x92 && iCounter <= 0x97)
                             {
-                                if (row.Cells["Active"].Value.ToString() != null && row.Cells["Active"].Value.ToString() != "")
+                                if (row.Cells["Restoral"].Value.ToString() != null && row.Cells["Restoral"].Value.ToString() != "")
                                 {
                                     // Insert(1, "0") adds a '0' after the first character, so "3"
                                     // becomes "30". The non-empty check before it guarantees there
                                     // is an index 1 to insert at.
                                     objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCounter].Active.strFeatureValue = (row.Cells["Restoral"].Value.ToString().Insert(1, "0"));
                                 }
-                                if (row.Cells["Restoral"].Value.ToString() != null && row.Cells["Restoral"].Value.ToString() != "")
+                                if (row.Cells["Active"].Value.ToString() != null && row.Cells["Active"].Value.ToString() != "")
                                 {
                                     objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCounter].Restoral.strFeatureValue = (row.Cells["Active"].Value.ToString().Insert(1, "0"));
                                 }

@@ -296,6 +296,27 @@ namespace Tests
             }
         }
 
+        // Job: an ES200 configuration whose F1 has its fifth operation (Communicator) enabled and F3
+        // disabled, filled into the function key page while F3's box is checked.
+        [Fact]
+        public void FunctionKeysFill_FifthOperationAndKey3Off()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                uctrlFunctionKeys objPage = (uctrlFunctionKeys)Ui.Field(frmConfiguration, "uctrlFunctionKeys1");
+                FACP objFacp = SystemInformation.objFacp;
+                List<FeatureMap> lstOperations = objFacp.systemConfigData.functionKeys[0].KeyOperations;
+                Assert.Equal(5, lstOperations.Count);
+                FeatureMap fmCommunicator = lstOperations[4];
+                fmCommunicator.strFeatureValueDesc = "True";
+                lstOperations[4] = fmCommunicator;
+                ((CheckBox)Ui.Field(objPage, "chkFuncKey3")).Checked = true;
+                objFacp.systemConfigData.functionKeys[2].FunctionKeyEnable.strFeatureValueDesc = "False";
+                Assert.Equal(0, objPage.FillControls(ref objFacp));
+                Assert.False(((CheckBox)Ui.Field(objPage, "chkFuncKey3")).Checked);
+            }
+        }
+
         // Job: annunciators turned on and one installed on the optional modules page, saved and read back.
         [Fact]
         public void EditOptionalModules_SavedAndReadBack()

@@ -91,6 +91,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 chkFuncKey3.Checked = true;
             }
+            else
+            {
+                chkFuncKey3.Checked = false;
+            }
             
             if (lstFunctionKeys[3].FunctionKeyEnable.strFeatureValueDesc == "True")
             {
@@ -213,7 +217,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // most four items, and KeyOperations[4] is never written from this page.
             for (int i = 0; i < functionKeyses[index].KeyOperations.Count; i++)
             {
-                if (functionKeyses[index].KeyOperations[i].strFeatureValueDesc == "True")
+                if (i < listBox.Items.Count && functionKeyses[index].KeyOperations[i].strFeatureValueDesc == "True")
                 {
                     // Adding to SelectedItems raises SelectedIndexChanged, and _isFirstTime keeps
                     // that from writing back while FillControls runs.

@@ -17,19 +17,19 @@ namespace Tests
         {
         }
 
-        // The configuration screen of an ES200 customer opened as the main window opens it, on the
+        // The configuration screen of an ES200 customer (or of strPanel) opened as the main window opens it, on the
         // given page: a photo detector "LOBBY" at loop 1 address 1, a pull station "DOOR" at address 2 in zone 4,
         // and what actDevices sets.
-        static SystemInformation Open(string strPage, Action<FACP> actDevices = null)
+        static SystemInformation Open(string strPage, Action<FACP> actDevices = null, string strPanel = "FacpES200")
         {
             Manager objManager = new Manager();
             objManager.fetchMessages(ref CustomerDetail.arlMessages);
             Customer objCustomer = new Customer();
             objCustomer.FirstName = "Dev";
-            objCustomer.PanelType = "FacpES200";
+            objCustomer.PanelType = strPanel;
             Assert.Equal(0, objCustomer.SaveCustomer());
             PanelRevisionAddr objRevision = new PanelRevisionAddr();
-            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref objRevision));
+            Assert.Equal(0, objManager.getPanelInformation(strPanel, ref objRevision));
             CustomerDetail.objPanelRevision = objRevision;
             FACP objFacp = FacpObject.CreatePanelObject(objRevision.intPanelType, Convert.ToInt32(objRevision.strFirmwareVersionID));
             objFacp.intRevisionID = objRevision.lngPanelRevisionID;
@@ -260,6 +260,32 @@ namespace Tests
                 Device udtModule = SystemInformation.objFacp.deviceConfigData.module[1];
                 Assert.Equal("True 4,,,, 4,,,,", gridModules[0, 0].Value + " " + string.Join(",", new[] { "Z1", "Z2", "Z3", "Z4", "Z5" }.Select(c => gridModules[c, 0].Value)) + " "
                     + string.Join(",", new[] { udtModule.Zone1, udtModule.Zone2, udtModule.Zone3, udtModule.Zone4, udtModule.Zone5 }.Select(z => z.strFeatureValue)));
+            }
+        }
+
+        // Job: on a two-loop panel (9600), the Z1 zone of a module at loop 2 address 2 emptied: that module's
+        // zone is cleared (Z1 back to 0) and "DOOR", at loop 1 address 2, keeps zone 4.
+        [Fact]
+        public void Modules_Loop2ZoneEmptied_Loop1ModuleKept()
+        {
+            using (SystemInformation frmConfiguration = Open("Modules", objFacp =>
+            {
+                Device udtModule = objFacp.deviceConfigData.module[160];
+                udtModule.LoopId.strFeatureValue = "2";
+                udtModule.DeviceAddress.strFeatureValue = udtModule.DeviceAddress.strFeatureValueDesc = "2";
+                udtModule.DeviceTypeDescription.strFeatureValue = "0";
+                udtModule.DeviceTypeDescription.strFeatureValueDesc = "Pull Station";
+                udtModule.Zone1.strFeatureValue = "5";
+            }, "636 Pt Addr."))
+            {
+                DataGridView gridModules = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlModules1"), "gridModules");
+                Assert.Equal("2 2", gridModules["Loop", 1].Value + " " + gridModules["Address", 1].Value);
+                gridModules.CurrentCell = gridModules["Z1", 1];
+                gridModules.BeginEdit(true);
+                gridModules.EditingControl.Text = "";
+                gridModules.EndEdit();
+                Device[] arrModules = SystemInformation.objFacp.deviceConfigData.module;
+                Assert.Equal("4 0", arrModules[1].Zone1.strFeatureValue + " " + arrModules[160].Zone1.strFeatureValue);
             }
         }
 

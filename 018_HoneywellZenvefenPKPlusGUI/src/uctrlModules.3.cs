@@ -47,9 +47,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // cleared too. Setting Value here raises CellValueChanged again for the same cell,
                 // which then takes the empty-value branch.
                 gridModules[e.ColumnIndex, e.RowIndex].Value = "";
-                // The module number is re-read without the loop offset, so for a loop 2 row this
-                // clears the slot at the unshifted number, not the one the row maps to.
+                // The module number is re-read and shifted for a loop 2 row, so this clears the
+                // slot the row maps to.
                 module = Convert.ToInt32(gridModules[2, e.RowIndex].Value);
+                if (gridModules[1, e.RowIndex].Value.ToString() == "2")
+                    module = module + 159;
 
                
                 SystemInformation.objFacp.deviceConfigData.module[module-1].Zone1.strFeatureValue = "";
@@ -61,9 +63,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
              else
              {
               
-                // In this branch the module is still 0 because the row's module number has not
-                // been read yet. Indexing at module - 1 gives -1, so this line depends on the
-                // array accepting that index.
+                // The row's module number read above is shifted for a loop 2 row before the
+                // slot is cleared.
+                if (gridModules[1, e.RowIndex].Value.ToString() == "2")
+                    module = module + 159;
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone1.strFeatureValue = "";
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone1.strFeatureValueDesc = "";
                 CheckForZones(gridModules.Columns[e.ColumnIndex].Name, e.RowIndex);
@@ -97,6 +100,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
               }
               else
                {
+                module = module + LoopOffset(e.RowIndex);
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone1.strFeatureValue = "";
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone1.strFeatureValueDesc = "";
 
@@ -176,8 +180,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                // When the value is emptied, this path clears the slot at the raw module number.
-                // Unlike the non-empty path, it adds no loop offset.
+                // When the value is emptied, this path clears the slot the row maps to, using the
+                // same loop offset as the non-empty path.
+                module = module + LoopOffset(e.RowIndex);
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone2.strFeatureValue = "";
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone2.strFeatureValueDesc = "";
 
@@ -251,6 +256,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     CheckForZones(gridModules.Columns[e.ColumnIndex].Name, e.RowIndex);
 
+                    module = module + LoopOffset(e.RowIndex);
                     SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone3.strFeatureValue = "";
                     SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone3.strFeatureValueDesc = "";
                 }
@@ -315,6 +321,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 CheckForZones(gridModules.Columns[e.ColumnIndex].Name, e.RowIndex);
 
+                module = module + LoopOffset(e.RowIndex);
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone4.strFeatureValue = "";
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone4.strFeatureValueDesc = "";
             
@@ -379,6 +386,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                {
                 CheckForZones(gridModules.Columns[e.ColumnIndex].Name, e.RowIndex);
 
+                module = module + LoopOffset(e.RowIndex);
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone5.strFeatureValue = "";
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].Zone5.strFeatureValueDesc = "";
             
@@ -412,6 +420,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
+                module = module + LoopOffset(e.RowIndex);
                 // An empty or null label is stored as an empty string rather than as null.
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].CustomLabel.strFeatureValue = "";
                 SystemInformation.objFacp.deviceConfigData.module[module - 1].CustomLabel.strFeatureValueDesc = "";
@@ -435,7 +444,7 @@ if (e.RowIndex >= 0)
              // selected only if every toggle passes through here.
              gridCheckBoxCell =  (DataGridViewCheckBoxCell)gridModules[0, e.RowIndex];
 
-              if (gridCheckBoxCell.Value != null)
+              if (e.ColumnIndex == 0 && gridCheckBoxCell.Value != null)
               {
                   if (gridCheckBoxCell.Value.ToString() == "True")
                       iCheckCounter++;
@@ -484,6 +493,16 @@ if (e.RowIndex >= 0)
 
     }
     }
+    private int LoopOffset(int rowIndex)
+    {
+        string strLoop = gridModules[1, rowIndex].Value.ToString();
+        if (strLoop == "2")
+            return 159;
+        else if (strLoop == "3")
+            return 318;
+        return 0;
+    }
+
     /// <summary>
     /// Accepts zones 0 to 255. An empty value returns false, so clearing a cell is treated as
     /// invalid and blanked again, which leaves it empty either way. A non-numeric string throws

@@ -179,6 +179,20 @@ namespace Tests
             }
         }
 
+        // Job: after a save, the PAS special zone ticked on the relays/zones page counts as an unsaved change (it was
+        // not, so closing lost it without asking).
+        [Fact]
+        public void SpecialZoneTickedAfterSave_MarksTheDataChanged()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                SaveAndReload(frmConfiguration);
+                CheckBox chkPas = (CheckBox)Ui.Field(Ui.Field(frmConfiguration, "uctrlRelaysZones1"), "chkZone97PAS");
+                chkPas.Checked = !chkPas.Checked;
+                Assert.True(SystemInformation.boolDataChange);
+            }
+        }
+
         // Job: an event code entered on the primary central station page reaches the central station
         // page and, with a code edited in its secondary grid and the trouble call limit (one digit is
         // stored as two), is saved and read back.

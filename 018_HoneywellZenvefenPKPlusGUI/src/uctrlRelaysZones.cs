@@ -390,6 +390,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValueDesc =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone94SuiteSilence.udtDefault[i].strDesc;
+                    SystemInformation.boolDataChange = true;
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone94SuiteSilence.strFeatureValue =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone94SuiteSilence.udtDefault[i].strVal; 
                 }
@@ -413,6 +414,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone95COActiveZone.strFeatureValueDesc =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone95COActiveZone.udtDefault[i].strDesc;
+                    SystemInformation.boolDataChange = true;
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone95COActiveZone.strFeatureValue =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone95COActiveZone.udtDefault[i].strVal;
                 }
@@ -435,6 +437,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone97PAS.strFeatureValueDesc =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone97PAS.udtDefault[i].strDesc;
+                    SystemInformation.boolDataChange = true;
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone97PAS.strFeatureValue =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone97PAS.udtDefault[i].strVal;
                 }
@@ -458,6 +461,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone98PreSignal.strFeatureValueDesc =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone98PreSignal.udtDefault[i].strDesc;
+                    SystemInformation.boolDataChange = true;
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone98PreSignal.strFeatureValue =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone98PreSignal.udtDefault[i].strVal;
                 }
@@ -481,6 +485,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValueDesc =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone99TwoStage.udtDefault[i].strDesc;
+                    SystemInformation.boolDataChange = true;
                     SystemInformation.objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValue =
                         SystemInformation.objFacp.systemConfigData.inputOutput.zone99TwoStage.udtDefault[i].strVal;
                 }
@@ -1009,6 +1014,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     SystemInformation.objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValueDesc =
                         SystemInformation.objFacp.systemConfigData.inputOutput.NonAlarmZone.udtDefault[i].strDesc;
+                    SystemInformation.boolDataChange = true;
                     SystemInformation.objFacp.systemConfigData.inputOutput.NonAlarmZone.strFeatureValue =
                         SystemInformation.objFacp.systemConfigData.inputOutput.NonAlarmZone.udtDefault[i].strVal; 
                 }

@@ -118,6 +118,25 @@ namespace Tests
             }
         }
 
+        // Job: a configuration saved with an Ann-ECC at secondary address 1; that address changed to Ann-RLY:
+        // no message, Ann-RLY stored.
+        [Fact]
+        public void SecondaryAnnBus_EccChangedToRly_Stored()
+        {
+            using (SystemInformation frmConfiguration = Open("Secondary ANN Bus", objFacp =>
+            {
+                objFacp.systemConfigData.annBus.SecondaryAnnBusEnable.strFeatureValue = "1";
+                objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.strFeatureValue = objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddressStatus.strFeatureValue = "7";
+                objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.strFeatureValueDesc = objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddressStatus.strFeatureValueDesc = "Ann-ECC";
+            }))
+            {
+                DataGridView gridAnn = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlSecondaryANNBusCap1"), "SecondaryANNdataGridView");
+                string strMessage = "";
+                Ui.Dialogs(() => gridAnn[1, 0].Value = "Ann-RLY", frm => { strMessage += frm.Text; frm.DialogResult = DialogResult.OK; });
+                Assert.Equal(" Ann-RLY", strMessage + " " + SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[0].annAddresstype.strFeatureValueDesc);
+            }
+        }
+
         // Layout: the relay dialog shows every relay's name and option whole within its client, and a
         // click at the centre of Save And Exit and of Close reaches that button.
         [Fact]

@@ -307,6 +307,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         {
                             uctrlAnnBusCap.bIsSecAnnSPGConfigured = true;
                             uctrlAnnBusCap.SecarrIndexSGPG.Add(e.RowIndex + 8);
+                            uctrlAnnBusCap.nRowIndexSecANNSGPG = e.RowIndex;
 
                         }
                     }
@@ -323,9 +324,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (e.ColumnIndex == 1)
                 {
                     string str = SecondaryANNdataGridView[e.ColumnIndex, e.RowIndex].Value.ToString();
-                    if (str == strANNAudioNew || uctrlAnnBusCap.nRowIndexECC == e.RowIndex + 8)
+                    if (str == strANNAudioNew)
                     {
-                        if (!uctrlAnnBusCap.bIsAnnEccConfigured)
+                        if (!uctrlAnnBusCap.bIsAnnEccConfigured || uctrlAnnBusCap.nRowIndexECC == e.RowIndex + 8)
                         {
                             uctrlAnnBusCap.bIsAnnAccConfigured = true;
                             if (uctrlAnnBusCap.nRowIndexECC == e.RowIndex + 8)
@@ -442,8 +443,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                     else if (strFeatureValueDescription == strAnnLc)
                     {
-                        SystemInformation.objFacp.systemConfigData.annBus.annAddress[e.RowIndex].annAddressStatus.strFeatureValue = "8";
-                        SystemInformation.objFacp.systemConfigData.annBus.annAddress[e.RowIndex].annAddressStatus.strFeatureValueDesc = strFeatureValueDescription;
+                        SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[e.RowIndex].annAddressStatus.strFeatureValue = "8";
+                        SystemInformation.objFacp.systemConfigData.annBus.secondaryaAnnAddress[e.RowIndex].annAddressStatus.strFeatureValueDesc = strFeatureValueDescription;
                     }
                     else if (strFeatureValueDescription == "Not Installed")
                     {

@@ -704,6 +704,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         iActualModuleNumb = iModuleNumb + 159;
                     }
+                    else if (iLoopNumber == 3)
+                    {
+                        iActualModuleNumb = iModuleNumb + 318;
+                    }
                     else
                     {
                         iActualModuleNumb = iModuleNumb;

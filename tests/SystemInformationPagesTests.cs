@@ -536,6 +536,25 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200, 99999999999 pasted into Delay Timer and left brings the 0-180 message (the Leave handler
+        // threw an overflow).
+        [Fact]
+        public void Es200DelayTimerTooLarge_RangeMessage()
+        {
+            List<string> lstMessages = new List<string>();
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objSettings = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                Ui.Dialogs(() => Type(objSettings, "txtDelayTimer", "99999999999"), frmDialog =>
+                {
+                    lstMessages.Add((string)Ui.Field(frmDialog, "msgbox_text"));
+                    frmDialog.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal(new[] { "Valid range for Delay timer is 0-180." }, lstMessages);
+                ((TextBox)Ui.Field(objSettings, "txtDelayTimer")).Text = "0"; // else leaving it again on closing asks again
+            }
+        }
+
         // Rule: saved and closed (the closing form validates every control under Mono), the
         // configuration keeps its fault times; the 9050's central station page, unused and empty
         // on an ES200, stores none.

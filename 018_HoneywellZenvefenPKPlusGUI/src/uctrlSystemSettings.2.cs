@@ -638,9 +638,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (bl)
                     {
 
-                        // int.Parse throws on a value too large for Int32 (for example a pasted
-                        // "99999999999"), and this handler has no catch around it.
-                        int int32 = int.Parse(txtDelayTimer.Text);
+                        // A value that does not parse as Int32 (for example a pasted
+                        // "99999999999") is treated as out of range.
+                        int int32;
+                        if (!int.TryParse(txtDelayTimer.Text, out int32))
+                            int32 = int.MaxValue;
                         // The allowed range is 0 to 180. Anything higher keeps focus in the field
                         // and is not stored. Digit-only keys cannot produce a negative value.
                         if (int32 > 180)

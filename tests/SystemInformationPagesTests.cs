@@ -501,6 +501,20 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200 with Canadian Option ticked, Suite Resound Timer emptied and left stores 1, the lowest value
+        // of its 1-10 range (it stored 0).
+        [Fact]
+        public void Es200SuiteResoundEmptied_StoresOne()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                object objSettings = Ui.Field(frmConfiguration, "uctrlSystemSettings1");
+                ((CheckBox)Ui.Field(objSettings, "chkCanadianOption")).Checked = true;
+                Type(objSettings, "txtSuiteResoundTimer", "");
+                Assert.Equal("1", SystemInformation.objFacp.systemConfigData.generalSystemSettings.SuiteResoundTimer.strFeatureValue);
+            }
+        }
+
         // Job: with Canadian Option ticked, 40 typed into Suite Silence Timer and the focus moved on brings the 1-30
         // message once (it came back after every OK under Mono), then the box has the focus with 40 selected.
         [Fact]

@@ -550,10 +550,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             if (!SystemInformation.bFirstTimeLoading)
             {
-                // An empty field is stored as 0.
+                // An empty field is replaced with 1, the lower bound of the 1-10 range.
                 if (txtSuiteResoundTimer.Text == "")
                 {
-                    txtSuiteResoundTimer.Text = "0";
+                    txtSuiteResoundTimer.Text = "1";
                 }
                 else
                 {

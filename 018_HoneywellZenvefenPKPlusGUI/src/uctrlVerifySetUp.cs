@@ -370,8 +370,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // The CO set uses the same empty-or-"0" test as the detector's own zones.
                         if (((strCOZone1 == "" || strCOZone1 == "0") & (strCOZone2 == "" & strCOZone3 == "" & strCOZone4 == "") & strCOZone == ""))
                         {
-                            continue;
                         }
+                        else
+                        {
                         if (strCOZone1 != "" && !(arrOutputZones[Convert.ToInt32(strCOZone1)]))
                         {
                             strInputWarning = frameWarningString(iCounter, Convert.ToInt32(strCOZone1), bInputChecks, 0);
@@ -397,6 +398,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             strInputWarning = frameWarningString(iCounter, Convert.ToInt32(strCOZone), bInputChecks, 0);
                             arlWarningsForInputDevice.Add(strInputWarning);
                         }
+                        }
 
                     }
 
@@ -411,8 +413,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         if (((strHeatZone1 == "" || strHeatZone1 == "0") & (strHeatZone2 == "" & strHeatZone3 == "" & strHeatZone4 == "") & strHeatZone == ""))
                         {
-                            continue;
                         }
+                        else
+                        {
                         if (strHeatZone1 != "" && !(arrOutputZones[Convert.ToInt32(strHeatZone1)]))
                         {
                             strInputWarning = frameWarningString(iCounter, Convert.ToInt32(strHeatZone1), bInputChecks, 0);
@@ -438,6 +441,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             strInputWarning = frameWarningString(iCounter, Convert.ToInt32(strHeatZone), bInputChecks, 0);
                             arlWarningsForInputDevice.Add(strInputWarning);
                         }
+                        }
                     }
 
                     if (fireCO.Photo.PhotoEnable.strFeatureValueDesc == "True")
@@ -450,8 +454,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         if (((strPhotoZone1 == "" || strPhotoZone1 == "0") & (strPhotoZone2 == "" & strPhotoZone3 == "" & strPhotoZone4 == "") & strPhotoZone == ""))
                         {
-                            continue;
                         }
+                        else
+                        {
                         if (strPhotoZone1 != "" && !(arrOutputZones[Convert.ToInt32(strPhotoZone1)]))
                         {
                             strInputWarning = frameWarningString(iCounter, Convert.ToInt32(strPhotoZone1), bInputChecks, 0);
@@ -476,6 +481,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         {
                             strInputWarning = frameWarningString(iCounter, Convert.ToInt32(strPhotoZone), bInputChecks, 0);
                             arlWarningsForInputDevice.Add(strInputWarning);
+                        }
                         }
                     }
 

@@ -25,7 +25,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI {
                 // Adds one row per event, then pads to 22 rows so a short list still fills the
                 // grid. For example, 5 events give 5 + 17 rows. With no events the grid stays
                 // empty and nothing is parsed.
-                gridWalkTest.Rows.Add(objFacp.walktestData.WalktestEvents.Count);
+                if (objFacp.walktestData.WalktestEvents.Count > 0)
+                    gridWalkTest.Rows.Add(objFacp.walktestData.WalktestEvents.Count);
                 if (objFacp.walktestData.WalktestEvents.Count > 0 && objFacp.walktestData.WalktestEvents.Count < 22)
                     gridWalkTest.Rows.Add(22 - objFacp.walktestData.WalktestEvents.Count);
                 if (objFacp.walktestData.WalktestEvents.Count > 0) {

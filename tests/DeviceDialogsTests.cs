@@ -118,6 +118,25 @@ namespace Tests
             }
         }
 
+        // Job: a configuration saved with an Ann-S/PG at primary address 1; that address changed to Ann-RLY,
+        // address 2 to Ann-S/PG: no message, address 2 stored as Ann-S/PG.
+        [Fact]
+        public void PrimaryAnnBus_LoadedSpgMoved_NewSpgTaken()
+        {
+            using (SystemInformation frmConfiguration = Open("Primary ANN Bus", objFacp =>
+            {
+                objFacp.systemConfigData.annBus.AnnBusEnable.strFeatureValue = "1";
+                objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValue = objFacp.systemConfigData.annBus.annAddress[0].annAddressStatus.strFeatureValue = "3";
+                objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValueDesc = objFacp.systemConfigData.annBus.annAddress[0].annAddressStatus.strFeatureValueDesc = "Ann-S/PG";
+            }))
+            {
+                DataGridView gridAnn = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1"), "PrimaryANNdataGridView");
+                string strMessage = "";
+                Ui.Dialogs(() => { gridAnn[1, 0].Value = "Ann-RLY"; gridAnn[1, 1].Value = "Ann-S/PG"; }, frm => { strMessage += frm.Text; frm.DialogResult = DialogResult.OK; });
+                Assert.Equal(" Ann-S/PG", strMessage + " " + SystemInformation.objFacp.systemConfigData.annBus.annAddress[1].annAddresstype.strFeatureValueDesc);
+            }
+        }
+
         // Job: a configuration saved with an Ann-ECC at secondary address 1; that address changed to Ann-RLY:
         // no message, Ann-RLY stored.
         [Fact]

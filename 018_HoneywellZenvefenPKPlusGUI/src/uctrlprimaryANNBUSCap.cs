@@ -187,7 +187,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
                         for (int i = 0; i < objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.udtDefault.Length; i++)
                         {
-                            if(objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.strFeatureValueDesc != strAnnLc)
+                            if(objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.udtDefault[i].strDesc != strAnnLc)
                             ColType.Items.Add(objFacp.systemConfigData.annBus.annAddress[0].annAddresstype.udtDefault[i].strDesc);
                         }
                     }
@@ -522,6 +522,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             {
                                 uctrlAnnBusCap.bIsAnnSPGConfigured = true;
                                 uctrlAnnBusCap.arrIndexSGPG.Add(e.RowIndex);
+                                uctrlAnnBusCap.nRowIndexANNSGPG = e.RowIndex;
                             }
                         }
                     }

@@ -411,10 +411,15 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // simulating a click on its button. The return for case 10 skips this.
                 btnInputOutput.PerformClick();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                System.Windows.Forms.MessageBox.Show("Unable to load configurtaion data.\n" + ex.Message,
+                    "Load Panel Configuration Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
-                // The finally block runs on every path, including errors that were swallowed, so
+                // The finally block runs on every path, including errors that were reported, so
                 // the form is always maximized and the loading flag is cleared.
                 this.WindowState = FormWindowState.Maximized;
                 boolForFirstTimeLoading = true;

@@ -602,8 +602,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     try
                                     {
                                         // Both the ten-space marker and an empty string count as a
-                                        // blank noun. boolnegative is not cleared between rows of
-                                        // this grid; it is only reset before the second grid.
+                                        // blank noun. The row flags are cleared at the start of
+                                        // each row.
+                                        boolnegative = false;
+                                        boolNounChecked = false;
+                                        boolAdjectiveChecked = false;
                                         if (udtFACPForDataPopulation.ConfigData.inputOutput.zone[iFirstFiveCount].zoneNoun.strFeatureValue == "          ")
                                         {
                                             boolnegative = true;
@@ -616,9 +619,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         if (udtFACPForDataPopulation.ConfigData.inputOutput.zone[iFirstFiveCount].zoneNoun.strFeatureValue != "          ")
                                         {
 
-                                            // boolNounChecked is a field and is not reset in this
-                                            // method, so once any zone matches, it stays true for
-                                            // the zones that follow.
+                                            // boolNounChecked is a field; it is reset at the start
+                                            // of each row.
                                             for (int iDefaults = 0; iDefaults < udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneNoun.udtDefault.Length; ++iDefaults)
                                             {
                                                 if (udtFACPForDataPopulation.ConfigData.inputOutput.zone[iFirstFiveCount].zoneNoun.strFeatureValue == udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneNoun.udtDefault[iDefaults].strVal)
@@ -688,9 +690,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                             //check if the adjective is part of existing time else write it
                                             for (int iDefaults = 0; iDefaults < udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneAdjective.udtDefault.Length; ++iDefaults)
                                             {
-                                                // boolAdjectiveChecked is also a field that is never
-                                                // reset here, so one match carries over to later
-                                                // rows in both grids.
+                                                // boolAdjectiveChecked is also a field; it is reset
+                                                // at the start of each row.
                                                 if (udtFACPForDataPopulation.ConfigData.inputOutput.zone[iFirstFiveCount].zoneAdjective.strFeatureValue == udtFACPForDataPopulation.ConfigData.inputOutput.zone[0].zoneAdjective.udtDefault[iDefaults].strVal)
                                                 {
                                                     boolAdjectiveChecked = true;
@@ -911,6 +912,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                     try
                                     {
+                                        boolnegative = false;
+                                        boolNounChecked = false;
+                                        boolAdjectiveChecked = false;
                                         if (udtFACPForDataPopulation.ConfigData.inputOutput.zone[iFirstFiveCount].zoneNoun.strFeatureValue == "          ")
                                         {
                                             boolnegative = true;
@@ -1047,9 +1051,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     }
                                     #endregion
 
-                                    // This uses the same fallback as the first grid. Because
-                                    // boolnegative is not reset per row, a blank noun in an
-                                    // earlier row of this grid also triggers it.
+                                    // This uses the same fallback as the first grid.
+                                    // boolnegative is reset per row, so only this row's noun
+                                    // counts.
                                     if (boolnegative == true && dataGridViewRow.Cells["AdjectiveLastFive"].Value.ToString() == "N/A")
                                     {
                                         dataGridViewRow.Cells["CustomLabelLastFive"].Value = udtFACPForDataPopulation.ConfigData.inputOutput.zone[iFirstFiveCount].zoneDescription.strFeatureValue.ToString();
@@ -1134,8 +1138,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     try
                                     {
                                         // In the last-five grid, a presignal zone sets the same
-                                        // first-five flag, and a PAS zone clears it instead of
-                                        // setting the PAS flag.
+                                        // first-five flag, and a PAS zone sets the first-five
+                                        // PAS flag.
                                         if (dataGridViewRow.Cells["PassPreSignalLastFive"].Value.ToString() == "Presignal")
                                         {
                                             boolPreSetOnFirstFive = true;
@@ -1143,7 +1147,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                         else
                                             if (dataGridViewRow.Cells["PassPreSignalLastFive"].Value.ToString().ToUpper() == "POSITIVE ALARM SEQUENCE")
                                             {
-                                                boolPreSetOnFirstFive = false;
+                                                boolPasSetOnFirstFive = true;
                                             }
                                     }
                                     catch (Exception ne)

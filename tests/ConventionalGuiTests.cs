@@ -202,6 +202,34 @@ namespace Tests
             }
         }
 
+        // Rule: a zone of the last five with alarm verification enabled keeps it when its type becomes
+        // N O Contact (only types other than 2-Wire Det and N O Contact turn verification off).
+        [Fact]
+        public void LastFiveZone_TypeChangedToNOContact_KeepsVerification()
+        {
+            Type typTests = typeof(PanelConfigurationTests);
+            MethodInfo mthAnswering = typTests.GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            Customer objCustomer = (Customer)typTests.GetMethod("NewCustomer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typTests.GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            try
+            {
+                var udtVerification = PanelConfigutaion.udtFACPForDataPopulation.ConfigData.inputOutput.zone[5].zoneVerification;
+                string strOn = udtVerification.udtDefault.First(d => d.strVal == "1").strDesc;
+                objScreen.gridZoneLastFive["TypeLastFive", 0].Value = "2-Wire Det";
+                objScreen.gridZoneLastFive["AlarmVerficationLastFive", 0].Value = strOn;
+                Assert.Equal("1", udtVerification.strFeatureValue);
+                objScreen.gridZoneLastFive["TypeLastFive", 0].Value = "N O Contact";
+                Assert.Equal(strOn, objScreen.gridZoneLastFive["AlarmVerficationLastFive", 0].Value);
+                Assert.Equal(strOn, udtVerification.strFeatureValueDesc);
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

@@ -42,10 +42,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // A null Type cell makes ToString throw here. The outer catch then
                             // shows the exception text, and none of the write-back below runs.
                             string s = gridZoneLastFive[2, e.RowIndex].Value.ToString();
-                            if (s != "2 Wire Det" || s!= "N O Contact")
+                            if (s != "2-Wire Det" && s != "N O Contact")
                             {
-                                // Runs on every Type change in rows 0-4, before the switch has
-                                // stored the new zone function. When the stored verification value
+                                // Runs when a Type change in rows 0-4 picks a type other than 2-Wire
+                                // Det or N O Contact, before the switch has stored the new zone
+                                // function. When the stored verification value
                                 // is "1", the verification cell is set to "Disable". That
                                 // assignment re-enters for column 7, which writes the Disable
                                 // description and its code to zoneVerification.

@@ -18,7 +18,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private void gridNacEventsSecondary_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Any exception is swallowed. A cell whose Value is null throws on ToString, so the
+            // Any exception is reported to the user. A cell whose Value is null throws on ToString, so the
             // configuration keeps its old code while boolValueUpdated has already been set.
             try
             {
@@ -166,7 +166,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception ex)
             {
-                // do nothing
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
@@ -180,7 +180,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private void gridUploadDownLoadSecondary_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // As in the notification circuit handler, failures are swallowed. A null cell value
+            // As in the notification circuit handler, failures are reported to the user. A null cell value
             // leaves the old code in place after the change flag is already set.
             try
             {
@@ -276,7 +276,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception ex)
             {
-                // do nothing
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

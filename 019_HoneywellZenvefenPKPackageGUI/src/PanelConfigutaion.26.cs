@@ -696,7 +696,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 i = Convert.ToInt32(charTest);
-                if (i >= 65 || i <= 90 || i >= 49 || i <= 57 || i == 8)
+                if ((i >= 65 && i <= 90) || (i >= 48 && i <= 57) || i == 8)
                 {
                     return true;
                 }

@@ -85,6 +85,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (ComboNoun != null)
                     {
                         ComboNoun.DropDownStyle = ComboBoxStyle.DropDownList;
+                        ComboNoun.SelectedIndexChanged -= new EventHandler(ComboAdjective_Index);
+                        ComboNoun.SelectedIndexChanged -= new EventHandler(ComboNoun_Index);
                         ComboNoun.SelectedIndexChanged +=
                             new EventHandler(ComboNoun_Index);
 
@@ -98,6 +100,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     if (ComboAdjective != null)
                     {
                         ComboAdjective.DropDownStyle = ComboBoxStyle.DropDownList;
+                        ComboAdjective.SelectedIndexChanged -= new EventHandler(ComboNoun_Index);
+                        ComboAdjective.SelectedIndexChanged -= new EventHandler(ComboAdjective_Index);
                         ComboAdjective.SelectedIndexChanged +=
                             new EventHandler(ComboAdjective_Index);
                     }

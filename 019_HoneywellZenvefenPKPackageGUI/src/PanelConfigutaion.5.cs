@@ -51,6 +51,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // DropDownList restricts the editing combo box to its listed items, so no free
                     // text can be entered.
                     ComboNounLastFive.DropDownStyle = ComboBoxStyle.DropDownList;
+                    ComboNounLastFive.SelectedIndexChanged -= new EventHandler(ComboAdjectiveLastFive_Index);
+                    ComboNounLastFive.SelectedIndexChanged -= new EventHandler(ComboNounLastFive_Index);
                     ComboNounLastFive.SelectedIndexChanged += new EventHandler(ComboNounLastFive_Index);
                 }
             }
@@ -61,6 +63,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 if (ComboAdjectiveLastFive != null)
                 {
                     ComboAdjectiveLastFive.DropDownStyle = ComboBoxStyle.DropDownList;
+                    ComboAdjectiveLastFive.SelectedIndexChanged -= new EventHandler(ComboNounLastFive_Index);
+                    ComboAdjectiveLastFive.SelectedIndexChanged -= new EventHandler(ComboAdjectiveLastFive_Index);
                     ComboAdjectiveLastFive.SelectedIndexChanged += new EventHandler(ComboAdjectiveLastFive_Index);
                 }
             }
@@ -71,6 +75,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 TextBoxCustomLabelLastFive = e.Control as TextBox;
                 if (TextBoxCustomLabelLastFive != null)
                 {
+                    TextBoxCustomLabelLastFive.KeyPress -= new KeyPressEventHandler(TextBoxCustomLabelLastFive_Press);
                     TextBoxCustomLabelLastFive.KeyPress += new KeyPressEventHandler(TextBoxCustomLabelLastFive_Press);
                 }
             }
@@ -383,7 +388,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     break;
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception)
+                        {
+                            MessageBox.Show("Error genrated while saving configuration to database", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                        }
                     }
                     else if (DialogResult == DialogResult.Cancel)
                     {

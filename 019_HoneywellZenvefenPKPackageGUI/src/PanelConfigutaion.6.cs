@@ -237,10 +237,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.systemOffNormalRestoral.strFeatureValue = "00000";
                                     gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value = "00000";
                                     break;
-                                // Row 14 only updates the cell here; the configuration field for
-                                // this row is not written by this case, so the cell and the stored
-                                // value can differ after a double-click.
                                 case 14:
+                                    udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faultsRestoral.twentyFourHrTest.strFeatureValue = "000RP";
                                     gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value = "000RP";
                                     break;
                                 case 15:

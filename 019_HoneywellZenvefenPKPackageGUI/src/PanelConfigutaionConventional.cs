@@ -283,7 +283,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
         /// <summary>
         /// Copies an edited upload/download event code into the primary phone event codes. This
-        /// handler has no try/catch, so an exception from a null cell Value is not caught here.
+        /// handler has no try/catch; a cell left empty (null Value) is not written.
         /// </summary>
         private void gridUploadDownLoadOnPrimaryEvents_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -297,6 +297,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // Cell changes made while the primary format is being switched are not written
                 // back.
                 if (boolCommPrimaryChanged == true)
+                    return;
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && gridUploadDownLoadOnPrimaryEvents[e.ColumnIndex, e.RowIndex].Value == null)
                     return;
                 int intRowIndex = e.RowIndex;
                 int intColIndex = e.ColumnIndex;

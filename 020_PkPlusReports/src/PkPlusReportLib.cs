@@ -64,6 +64,11 @@ namespace PkPlusReports
                     // the Crystal or IO failure unchanged.
                     throw;
                 }
+                finally
+                {
+                    RHLocalReport.Close();
+                    RHLocalReport.Dispose();
+                }
             }
             else if (iReportType == 2)
             {
@@ -136,6 +141,8 @@ namespace PkPlusReports
         static public bool GenerateReportUplodDwnldDifferences(string strXMLFileName, string strReportFileName, string strPanelType, ref UpldDwnldDiff objUpldDwnld)
         {
             DiffUdDd UpldDwnldDiffeLocalReport = new DiffUdDd();
+            try
+            {
             DataSet DSTempReportField = new DataSet();
             using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
                 DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
@@ -172,6 +179,12 @@ namespace PkPlusReports
                 catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
             }
             return true;
+            }
+            finally
+            {
+                UpldDwnldDiffeLocalReport.Close();
+                UpldDwnldDiffeLocalReport.Dispose();
+            }
         }
         /// <summary>
         /// Snapshot report for an annunciator. Which detail sections show depends first on the
@@ -180,6 +193,8 @@ namespace PkPlusReports
         static public bool GenerateReport(string strXMLFileName, string strReportFileName, AnnInfo objAnnInfo, string strPanelType)
         {
             PkPlusReport AnnSnapshotReport = new PkPlusReport();
+            try
+            {
             DataSet DSTempReportField = new DataSet();
             using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
                 DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
@@ -331,6 +346,12 @@ namespace PkPlusReports
                 catch (System.ComponentModel.Win32Exception) { } // no program opens the document (none does under Mono): the report stays written
             }
             return true;
+            }
+            finally
+            {
+                AnnSnapshotReport.Close();
+                AnnSnapshotReport.Dispose();
+            }
         }
         /// <summary>
         /// Visibility flags for the snapshot and configuration reports. true shows the matching
@@ -368,9 +389,10 @@ namespace PkPlusReports
         /// </summary>
         static public bool GenerateLatestConfigurationReport(string strXMLFileName, string strReportFileName, AnnInfo objAnnInfo, string strPanelType)
         {
+            PkPlusReportEvo AnnSnapshotReport = null;
             try
             {
-                PkPlusReportEvo AnnSnapshotReport = new PkPlusReportEvo();
+                AnnSnapshotReport = new PkPlusReportEvo();
                 DataSet DSTempReportField = new DataSet();
                 using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
                     DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
@@ -522,6 +544,14 @@ namespace PkPlusReports
                 MessageBox.Show(exp.StackTrace);
                 throw;
             }
+            finally
+            {
+                if (AnnSnapshotReport != null)
+                {
+                    AnnSnapshotReport.Close();
+                    AnnSnapshotReport.Dispose();
+                }
+            }
         }
 
         /// <summary>
@@ -530,9 +560,10 @@ namespace PkPlusReports
         /// </summary>
         static public bool GenerateReportDifference(string strXMLFileName, string strReportFileName, ref CompareInfo objCompareInfo, string strPanelType)
         {
+            CompareDifference ReportDifference = null;
             try
             {
-                CompareDifference ReportDifference = new CompareDifference();
+                ReportDifference = new CompareDifference();
                 DataSet DSTempReportField = new DataSet();
                 using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
                     DSTempReportField.ReadXml(objXmlReader); //Temp is the inget file name
@@ -591,6 +622,14 @@ namespace PkPlusReports
             {
                 throw;
             }
+            finally
+            {
+                if (ReportDifference != null)
+                {
+                    ReportDifference.Close();
+                    ReportDifference.Dispose();
+                }
+            }
         }
         /// <summary>
         /// Comparison section switches: true shows the section, false hides it. bModules has an
@@ -647,6 +686,11 @@ namespace PkPlusReports
                     MessageBox.Show(e.StackTrace);
                     throw;
                 }
+                finally
+                {
+                    verifysetup.Close();
+                    verifysetup.Dispose();
+                }
             }
             return true;
         }
@@ -669,9 +713,10 @@ namespace PkPlusReports
         /// </summary>
         static public bool GenerateReportForEventCodeDev(string strXMLFileName, string strReportFileName, bool bIsDataPresent)
         {
+            PkPlusReports.EvtCodDeviceTypeMap EvtCodReport = null;
             try
             {
-                PkPlusReports.EvtCodDeviceTypeMap EvtCodReport = new PkPlusReports.EvtCodDeviceTypeMap();
+                EvtCodReport = new PkPlusReports.EvtCodDeviceTypeMap();
                 DataSet DSEvtCodInfo = new DataSet();
                 using (StreamReader objXmlReader = new StreamReader(strXMLFileName)) // a path string would be read as a URI: its backslashes become separators
                     DSEvtCodInfo.ReadXml(objXmlReader); //Temp is the inget file name
@@ -706,6 +751,14 @@ namespace PkPlusReports
             {
                 MessageBox.Show(e.StackTrace);
                 throw;
+            }
+            finally
+            {
+                if (EvtCodReport != null)
+                {
+                    EvtCodReport.Close();
+                    EvtCodReport.Dispose();
+                }
             }
         }
     }

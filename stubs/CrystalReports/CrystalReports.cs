@@ -104,6 +104,17 @@ namespace CrystalDecisions.CrystalReports.Engine
             catch (Exception) { } // no libc (Windows): the shell opens the file itself
         }
 
+        /// <summary>Releases the bound data set; the exported file stays.</summary>
+        public void Close()
+        {
+            dsSource = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
         [DllImport("libc", SetLastError = true)]
         private static extern int chmod(string strPath, int intMode);
 

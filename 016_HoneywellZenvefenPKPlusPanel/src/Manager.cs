@@ -448,10 +448,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 bool blnValueUpdated = false;
                 FACP objFacp = new FACP();
 
-                // Default ROC and IT blobs from a new FACP. Each row's blobs are serialized again
-                // before that row is written.
-                byte[] bytROC = (byte[])objBlob.SerializeObject(objFacp.recordOfCompletion);
-                byte[] bytIT = (byte[])objBlob.SerializeObject(objFacp.inspectionTesting);
+                // Each row's ROC and IT blobs are serialized before that row is written.
+                byte[] bytROC;
+                byte[] bytIT;
                 IDataParameter[] actualParams = null;
 
                 DataSet dsConfigSet = new DataSet();

@@ -13,9 +13,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         public delegate int loopProtocolChanged(int selectedindex, out string DisplayMessage);
 
 
-        /// <summary>
-        /// Static, so a single value is shared by every settings control in the process.
-        /// </summary>
         public event CanadianOptionStateChanged canadianValue;
         public event LiteConnectOptionChanged liteConnectOption;
         public event loopProtocolChanged loopProtocol;

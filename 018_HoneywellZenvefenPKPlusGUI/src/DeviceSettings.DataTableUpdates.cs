@@ -365,18 +365,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 // part replaces the detector's CO settings as a whole, so the
                                 // event and zones stored earlier are dropped before being written
                                 // again below.
-                                Honeywell.Zenvefen.PKPlus.Panel.FireCO objfireHeat = new Honeywell.Zenvefen.PKPlus.Panel.FireCO();
+                                Honeywell.Zenvefen.PKPlus.Panel.FireCO objfireCO = new Honeywell.Zenvefen.PKPlus.Panel.FireCO();
                                 if (chkCO.Checked)
                                 {
-                                    objfireHeat.CO.COEnable.strFeatureValue = "1";
-                                    objfireHeat.CO.COEnable.strFeatureValueDesc = "True";
-                                    SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].fireCO.CO = objfireHeat.CO;
+                                    objfireCO.CO.COEnable.strFeatureValue = "1";
+                                    objfireCO.CO.COEnable.strFeatureValueDesc = "True";
+                                    SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].fireCO.CO = objfireCO.CO;
                                 }
                                 else
                                 {
-                                    objfireHeat.CO.COEnable.strFeatureValue = "0";
-                                    objfireHeat.CO.COEnable.strFeatureValueDesc = "False";
-                                    SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].fireCO.CO = objfireHeat.CO;
+                                    objfireCO.CO.COEnable.strFeatureValue = "0";
+                                    objfireCO.CO.COEnable.strFeatureValueDesc = "False";
+                                    SystemInformation.objFacp.deviceConfigData.detector[iDeviceAddress].fireCO.CO = objfireCO.CO;
                                 }
                                 if (bCoEvent = true)
                                 {

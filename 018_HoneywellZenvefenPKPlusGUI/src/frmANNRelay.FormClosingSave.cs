@@ -22,8 +22,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				// Feature types 1 and 10 are the only ones that save the relay grid. No later
 				// branch matches them, so for these types the grid save is the only write before
 				// boolDataChange is set.
-				if((intFeatureType == 1)|| 
-					(intFeatureType==10))
+				if((intFeatureType == (int)FeatureType.AnnRelay)|| 
+					(intFeatureType==(int)FeatureType.AnnRelayFireFighter))
 				{
 					saveANNRelayInformation();
 				}
@@ -37,7 +37,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					// Each radio button maps to a fixed code string. That string must also appear
 					// as a strVal in the matching udtDefault table, or its description is not
 					// filled in.
-					if(intFeatureType == 2)
+					if(intFeatureType == (int)FeatureType.AnnIo)
 					{
 						// radZone0_19 stores code "0". The same code goes into annAddressStatus so
 						// the status entry mirrors the feature just chosen.
@@ -116,7 +116,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							}
 						}
 					}
-					else if(intFeatureType == 3)
+					else if(intFeatureType == (int)FeatureType.AnnLed)
 					{
 						// LED codes fall into three groups. The zone ranges use "0" to "4" in
 						// order, from radZone0_10 to radZone40_49. The point ranges use "26" to
@@ -343,13 +343,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							}
 						}
 					}
-					else if((intFeatureType == 4) ||(intFeatureType == 40))
+					else if((intFeatureType == (int)FeatureType.AnnIov4) ||(intFeatureType == (int)FeatureType.AnnIoZoomedInCabinet))
 					{
 						// Types 4 and 40 ignore the radio buttons in this handler and hand the
 						// work to fillANNIOVersion4_0. The secondary branch makes the same call.
 						fillANNIOVersion4_0();
 					}
-					else if((intFeatureType == 5) || (intFeatureType == 50))
+					else if((intFeatureType == (int)FeatureType.AnnLedV4) || (intFeatureType == (int)FeatureType.AnnLedZoomedInCabinet))
 					{
 						// Types 5 and 50 likewise hand the work to fillANNLEDVersion4_0 instead of
 						// reading the radio buttons.
@@ -367,7 +367,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					// branch, written into secondaryaAnnAddress instead of annAddress. The two
 					// branches must stay in step. A code changed in only one of them would make
 					// primary and secondary store different values for the same radio button.
-					if(intFeatureType == 2)
+					if(intFeatureType == (int)FeatureType.AnnIo)
 					{
 						if(radZone0_19.Checked)
 						{
@@ -433,7 +433,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							}
 						}
 					}
-					else if(intFeatureType == 3)
+					else if(intFeatureType == (int)FeatureType.AnnLed)
 					{
 						// The secondary LED codes match the primary ones: "0" to "4" for zone
 						// ranges, "26" to "30" for point ranges, and "131", "132", "140" and "141"
@@ -652,13 +652,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							}
 						}
 					}
-					else if((intFeatureType == 4) || (intFeatureType == 40))
+					else if((intFeatureType == (int)FeatureType.AnnIov4) || (intFeatureType == (int)FeatureType.AnnIoZoomedInCabinet))
 					{
 						// The same call is used for types 4 and 40 on both annunciators, so this
 						// handler holds nothing secondary-specific for them.
 						fillANNIOVersion4_0();
 					}
-					else if((intFeatureType == 5) || (intFeatureType == 50))
+					else if((intFeatureType == (int)FeatureType.AnnLedV4) || (intFeatureType == (int)FeatureType.AnnLedZoomedInCabinet))
 					{
 						// The same call is used for types 5 and 50 on both annunciators.
 						fillANNLEDVersion4_0();

@@ -27,7 +27,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // I/O feature codes are "0" for zones 0-19, "1" for points 1-30 and "2" for points
                 // 31-50. Codes are stored as strings, so they are compared against
                 // udtDefault[].strVal by string equality.
-                if (intFeatureType == 2) //IO
+                if (intFeatureType == (int)FeatureType.AnnIo) //IO
                 {
                     if (radZone0_19.Checked)
                     {
@@ -73,7 +73,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                 }
-                else if (intFeatureType == 3) //LED
+                else if (intFeatureType == (int)FeatureType.AnnLed) //LED
                 {
                     // LED feature codes run "0" to "9" in the order the options are tested: zones
                     // 0-10, zones 11-19, points 1-10, 11-20, 21-30, 31-40 and 41-50, then zone in
@@ -202,14 +202,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                 }
-                else if (intFeatureType == 4) //ANNIO
+                else if (intFeatureType == (int)FeatureType.AnnIov4) //ANNIO
                 {
                     // Types 4 and 5 have no option-to-code mapping here. Both branches call the
                     // same fill methods, so those methods decide for themselves whether a primary
                     // or secondary address is written.
                     fillANNIOVersion4_0();
                 }
-                else if (intFeatureType == 5) //ANNLED
+                else if (intFeatureType == (int)FeatureType.AnnLedV4) //ANNLED
                 {
                     fillANNLEDVersion4_0();
                 }
@@ -218,7 +218,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // Secondary annunciator. It uses the same codes and lookup as the primary branch
                 // above, applied to secondaryaAnnAddress.
-                if (intFeatureType == 2) //IO
+                if (intFeatureType == (int)FeatureType.AnnIo) //IO
                 {
                     if (radZone0_19.Checked)
                     {
@@ -258,7 +258,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                 }
-                else if (intFeatureType == 3) //LED
+                else if (intFeatureType == (int)FeatureType.AnnLed) //LED
                 {
                     if (radZone0_10.Checked)
                     {
@@ -382,11 +382,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                 }
-                else if (intFeatureType == 4) //ANNIO
+                else if (intFeatureType == (int)FeatureType.AnnIov4) //ANNIO
                 {
                     fillANNIOVersion4_0();
                 }
-                else if (intFeatureType == 5) //ANNLED
+                else if (intFeatureType == (int)FeatureType.AnnLedV4) //ANNLED
                 {
                     fillANNLEDVersion4_0();
                 }

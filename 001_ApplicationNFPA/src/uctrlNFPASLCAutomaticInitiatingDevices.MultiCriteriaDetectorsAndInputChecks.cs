@@ -22,16 +22,16 @@ namespace ApplicationNFPA
             // sets SystemInformation.boolDataChange and the other path sets
             // PanelConfigutaion.boolValueUpdated. Each is skipped while that side's loading flag
             // is set, so filling the controls from a saved record is not counted as a user change.
-            if (bIsAddressable)//For INC680929598
+            if (bIsAddressable)
             {
-                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)//For INC715316781
+                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)
                 {
                     Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolDataChange = true;
                 }
             }
             else
             {
-                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)//For INC715316782
+                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)
                 {
                     Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.boolValueUpdated = true;
                 }
@@ -85,16 +85,16 @@ namespace ApplicationNFPA
         {
             // This is the same dirty marking as in the coverage handler. It must stay ahead of the
             // record write so that a change from the user is flagged even if the write throws.
-            if (bIsAddressable)//For INC680929598
+            if (bIsAddressable)
             {
-                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)//For INC715316781
+                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)
                 {
                     Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolDataChange = true;
                 }
             }
             else
             {
-                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)//For INC715316782
+                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)
                 {
                     Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.boolValueUpdated = true;
                 }
@@ -127,16 +127,16 @@ namespace ApplicationNFPA
         private void chkConvDevicesMultiDetector_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (bIsAddressable)//For INC680929598
+            if (bIsAddressable)
             {
-                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)//For INC715316781
+                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)
                 {
                     Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolDataChange = true;
                 }
             }
             else
             {
-                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)//For INC715316782
+                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)
                 {
                     Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.boolValueUpdated = true;
                 }
@@ -165,16 +165,16 @@ namespace ApplicationNFPA
         private void chkCodedMultiDetector_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (bIsAddressable)//For INC680929598
+            if (bIsAddressable)
             {
-                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)//For INC715316781
+                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)
                 {
                     Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolDataChange = true;
                 }
             }
             else
             {
-                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)//For INC715316782
+                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)
                 {
                     Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.boolValueUpdated = true;
                 }
@@ -203,16 +203,16 @@ namespace ApplicationNFPA
         private void chkTransmitterMultiDetector_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (bIsAddressable)//For INC680929598
+            if (bIsAddressable)
             {
-                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)//For INC715316781
+                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)
                 {
                     Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolDataChange = true;
                 }
             }
             else
             {
-                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)//For INC715316782
+                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)
                 {
                     Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.boolValueUpdated = true;
                 }
@@ -241,16 +241,16 @@ namespace ApplicationNFPA
         private void chkNotApplbleMultiDetector_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (bIsAddressable)//For INC680929598
+            if (bIsAddressable)
             {
-                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)//For INC715316781
+                if (!Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bFirstTimeLoading)
                 {
                     Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.boolDataChange = true;
                 }
             }
             else
             {
-                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)//For INC715316782
+                if (!Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.bIsPanelLoading)
                 {
                     Honeywell.Zenvefen.PKPackage.GUI.PanelConfigutaion.boolValueUpdated = true;
                 }

@@ -58,7 +58,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
         /// </summary>
         public bool ParseZoneStatus(byte[] packRxPacket, ref FACP facp)
         {
-            string bittionity = null;
+            string strStatusBits = null;
             bool blnBitPropIteration = false;
             int nZone = 0;
             try
@@ -80,7 +80,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                             {
                                 // A zero byte skips the base-2 conversion and maps straight to six
                                 // cleared flags.
-                                bittionity = "000000";
+                                strStatusBits = "000000";
                             }
                             else
                             {
@@ -88,26 +88,26 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                 // kept. Example: 0x05 gives "00000101", then "000101". Position 5
                                 // (zoneActive) and position 3 (zoneFreezeCondition) read "1", and
                                 // the rest read "0".
-                                bittionity = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
-                                if (bittionity.Length < 8)
+                                strStatusBits = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
+                                if (strStatusBits.Length < 8)
                                 {
-                                    bittionity = bittionity.PadLeft(8, '0');
+                                    strStatusBits = strStatusBits.PadLeft(8, '0');
                                 }
-                                bittionity = bittionity.Substring(2, 6);
+                                strStatusBits = strStatusBits.Substring(2, 6);
                             }
                             // The string position selects the field. Position 5 is bit 0 of the
                             // byte and position 0 is bit 5. Each flag is stored as the text "0" or
                             // "1".
-                            for (int zefg = bittionity.Length - 1; zefg != -1; zefg--)
+                            for (int intBitPosition = strStatusBits.Length - 1; intBitPosition != -1; intBitPosition--)
                             {
-                                switch (zefg)
+                                switch (intBitPosition)
                                 {
-                                    case 5: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneActive.strFeatureValue = bittionity.Substring(zefg, 1); break;
-                                    case 4: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneComboSupervisory.strFeatureValue = bittionity.Substring(zefg, 1); break;
-                                    case 3: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneFreezeCondition.strFeatureValue = bittionity.Substring(zefg, 1); break;
-                                    case 2: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneOpenCircuitCondition.strFeatureValue = bittionity.Substring(zefg, 1); break;
-                                    case 1: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneMaintenance.strFeatureValue = bittionity.Substring(zefg, 1); break;
-                                    case 0: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneDisabled.strFeatureValue = bittionity.Substring(zefg, 1); break;
+                                    case 5: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneActive.strFeatureValue = strStatusBits.Substring(intBitPosition, 1); break;
+                                    case 4: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneComboSupervisory.strFeatureValue = strStatusBits.Substring(intBitPosition, 1); break;
+                                    case 3: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneFreezeCondition.strFeatureValue = strStatusBits.Substring(intBitPosition, 1); break;
+                                    case 2: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneOpenCircuitCondition.strFeatureValue = strStatusBits.Substring(intBitPosition, 1); break;
+                                    case 1: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneMaintenance.strFeatureValue = strStatusBits.Substring(intBitPosition, 1); break;
+                                    case 0: facp.SystemStatusData.zonesStatus.zoneStatusProperties[nZone].zoneDisabled.strFeatureValue = strStatusBits.Substring(intBitPosition, 1); break;
                                 }
                             }
                             blnBitPropIteration = false;
@@ -149,7 +149,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
         {
 
             int nPanelStatus = 0;
-            string bittionity = null;
+            string strStatusBits = null;
             try
             {
                 if (packRxPacket.Length != 0)
@@ -175,16 +175,16 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                         // going to nacStatus[0]. Example: 0x05 gives "00000101",
                                         // then "0101", so NAC 1 and NAC 3 (index 0 and 2) read
                                         // "1".
-                                        bittionity = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
-                                        if (bittionity.Length < 8)
+                                        strStatusBits = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
+                                        if (strStatusBits.Length < 8)
                                         {
-                                            bittionity = bittionity.PadLeft(8, '0');
+                                            strStatusBits = strStatusBits.PadLeft(8, '0');
                                         }
-                                        bittionity = bittionity.Substring(4, 4);
-                                        facp.SystemStatusData.panelStatus.nacStatus[3].nACOn.strFeatureValue = bittionity.Substring(0, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[2].nACOn.strFeatureValue = bittionity.Substring(1, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[1].nACOn.strFeatureValue = bittionity.Substring(2, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[0].nACOn.strFeatureValue = bittionity.Substring(3, 1);
+                                        strStatusBits = strStatusBits.Substring(4, 4);
+                                        facp.SystemStatusData.panelStatus.nacStatus[3].nACOn.strFeatureValue = strStatusBits.Substring(0, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[2].nACOn.strFeatureValue = strStatusBits.Substring(1, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[1].nACOn.strFeatureValue = strStatusBits.Substring(2, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[0].nACOn.strFeatureValue = strStatusBits.Substring(3, 1);
                                     }
                                     break;
                                 case 1:
@@ -197,16 +197,16 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                     }
                                     else
                                     {
-                                        bittionity = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
-                                        if (bittionity.Length < 8)
+                                        strStatusBits = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
+                                        if (strStatusBits.Length < 8)
                                         {
-                                            bittionity = bittionity.PadLeft(8, '0');
+                                            strStatusBits = strStatusBits.PadLeft(8, '0');
                                         }
-                                        bittionity = bittionity.Substring(4, 4);
-                                        facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenced.strFeatureValue = bittionity.Substring(0, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenced.strFeatureValue = bittionity.Substring(1, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenced.strFeatureValue = bittionity.Substring(2, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[0].nACSilenced.strFeatureValue = bittionity.Substring(3, 1);
+                                        strStatusBits = strStatusBits.Substring(4, 4);
+                                        facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenced.strFeatureValue = strStatusBits.Substring(0, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenced.strFeatureValue = strStatusBits.Substring(1, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenced.strFeatureValue = strStatusBits.Substring(2, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[0].nACSilenced.strFeatureValue = strStatusBits.Substring(3, 1);
 
                                     }
                                     break;
@@ -220,16 +220,16 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                                     }
                                     else
                                     {
-                                        bittionity = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
-                                        if (bittionity.Length < 8)
+                                        strStatusBits = Utility.DecimalToBase(int.Parse(packRxPacket[index].ToString()), 2);
+                                        if (strStatusBits.Length < 8)
                                         {
-                                            bittionity = bittionity.PadLeft(8, '0');
+                                            strStatusBits = strStatusBits.PadLeft(8, '0');
                                         }
-                                        bittionity = bittionity.Substring(4, 4);
-                                        facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenceInhibited.strFeatureValue = bittionity.Substring(0, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenceInhibited.strFeatureValue = bittionity.Substring(1, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenceInhibited.strFeatureValue = bittionity.Substring(2, 1);
-                                        facp.SystemStatusData.panelStatus.nacStatus[0].nACSilenceInhibited.strFeatureValue = bittionity.Substring(3, 1);
+                                        strStatusBits = strStatusBits.Substring(4, 4);
+                                        facp.SystemStatusData.panelStatus.nacStatus[3].nACSilenceInhibited.strFeatureValue = strStatusBits.Substring(0, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[2].nACSilenceInhibited.strFeatureValue = strStatusBits.Substring(1, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[1].nACSilenceInhibited.strFeatureValue = strStatusBits.Substring(2, 1);
+                                        facp.SystemStatusData.panelStatus.nacStatus[0].nACSilenceInhibited.strFeatureValue = strStatusBits.Substring(3, 1);
 
                                     }
                                     break;

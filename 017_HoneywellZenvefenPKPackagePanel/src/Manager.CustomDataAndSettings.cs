@@ -149,7 +149,7 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
             }
         }
 
-        public int updateSecretCode_FixFor9410(string strSecretCode, int intCustomerId)
+        public int updateSecretCodeIfUnset(string strSecretCode, int intCustomerId)
         {
             try
             {

@@ -128,9 +128,9 @@ namespace Honeywell.Zenvefen.PKPackage.Panel
                 {
                     // A code of one character or less is sent on as "0000" for this customer.
                     if (null != objPanelObject.strPanelSecretCode && objPanelObject.strPanelSecretCode.Length > 1)
-                        updateSecretCode_FixFor9410(objPanelObject.strPanelSecretCode, intCustomerID);
+                        updateSecretCodeIfUnset(objPanelObject.strPanelSecretCode, intCustomerID);
                     else
-                        updateSecretCode_FixFor9410("0000", intCustomerID);
+                        updateSecretCodeIfUnset("0000", intCustomerID);
 
                     //Now Updating the RecordOfCompletion and InspectionTesting BLOB field
                     if (enmFACPType == FACPType.Template)

@@ -703,18 +703,17 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
         #region Header
 
         /// <summary>
-        /// Builds the 4-byte frame header: 0x10, the response-type byte, SOH, then the complement
-        /// of 0x01 (255 - 1 = 0xFE). An unrecognised response type leaves byte 1 as 0x00.
+        /// Builds the 4-byte frame header: DLE (0x10), the response-type byte, SOH, then the complement
+        /// of SOH (255 - 1 = 0xFE). An unrecognised response type leaves byte 1 as 0x00.
         /// </summary>
         public byte[] getHeaderInfo(string strResponseType)
         {
 
-            byte bytSOH = 0x01;
             byte[] bytHeader = new byte[4];
 
             try
             {
-                bytHeader[0] = 0x10;
+                bytHeader[0] = DLE;
 
                 switch (strResponseType)
                 {
@@ -728,7 +727,7 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                         bytHeader[1] = NAK;
                         break;
                 }
-                byte bytComplement = System.Convert.ToByte(255 - bytSOH);
+                byte bytComplement = System.Convert.ToByte(255 - SOH);
                 bytHeader[2] = SOH;
                 bytHeader[3] = bytComplement;
                 return bytHeader;

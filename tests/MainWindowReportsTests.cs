@@ -12,8 +12,8 @@ using frmCompareResults = Honeywell.Zenvefen.PKPlus.GUI.frmCompareResults;
 
 namespace Tests
 {
-    // The main window's report and compare jobs (issue #12) and the addressable compare screen
-    // (issue #13), run from the menus of CustomerDetail on the databases App.config names.
+    // The main window's report and compare jobs and the addressable compare screen,
+    // run from the menus of CustomerDetail on the databases App.config names.
     // The addressable customers are made on AddressableDbFixture's databases, as the other
     // addressable classes make theirs, whichever class ran before.
     public class MainWindowReportsTests : IClassFixture<AddressableDbFixture>

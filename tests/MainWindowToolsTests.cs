@@ -16,7 +16,7 @@ using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace Tests
 {
-    // The main window's tools (issue #12): export/import of a customer's configuration, import of
+    // The main window's tools: export/import of a customer's configuration, import of
     // all customers, migration, backup/restore, client/server switch, password, last
     // configuration date and user manual, run from the menu handlers of the shown CustomerDetail
     // on the test databases that ConventionalTests sets up.

@@ -285,7 +285,7 @@ namespace Tests
             ds.Close();
         }
 
-        // Job (#57): ES200 over Ethernet on the upload/download screen as CustomerDetail opens it:
+        // ES200 over Ethernet on the upload/download screen as CustomerDetail opens it:
         // custom type names R6SMOKE/R6MONITOR saved and downloaded (Point Programming sends them),
         // renamed in the saved configuration, then All Configuration uploaded (Yes to overwrite):
         // the configuration screen's device rows carry the names the panel sent.

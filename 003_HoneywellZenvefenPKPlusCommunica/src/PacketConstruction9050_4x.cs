@@ -923,19 +923,19 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             // byte is 4, and it has the same field layout as an addressed record,
                             // including the 21-space label and 0xFF for zones 2 to 5.
                             byteRequest[dCount++] = 0x00;
-                            byteRequest[dCount++] = (byte)4;
+                            byteRequest[dCount++] = 4;
                             if (!(udtFACP is Facp9050))
                                 byteRequest[dCount++] = 0x00;
                             byteRequest[dCount++] = 0x00;
-                            byteRequest[dCount++] = (byte)1;
+                            byteRequest[dCount++] = 1;
                             byteRequest[dCount++] = 0x00;
                             byteRequest[dCount++] = 0x00;
-                            byteRequest[dCount++] = (byte)1;
+                            byteRequest[dCount++] = 1;
                             // Convert.ToByte("0") produces the number 0 here, not the ASCII
                             // character '0'.
                             byteRequest[dCount++] = System.Convert.ToByte("0");
-                            byteRequest[dCount++] = (byte)1;
-                            byteRequest[dCount++] = (byte)1;
+                            byteRequest[dCount++] = 1;
+                            byteRequest[dCount++] = 1;
                             DeviceDescFormatted = encoding.GetBytes(strCustomLabel);
                             if (DeviceDescFormatted.Length != 0)
                             {
@@ -1078,24 +1078,24 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             byteRequest[dCount++] = 0x00;
                             if (ProtocolManager.iFirmwareVer_For_Panels == 1)
                             {
-                                byteRequest[dCount++] = (byte)18;
+                                byteRequest[dCount++] = 18;
                             }
                             else
                             {
                                 if (udtFACP is Facp9050)
                                     byteRequest[dCount++] = (byte)nMonitorReferenceValue;
                                 else
-                                    byteRequest[dCount++] = (byte)32;
+                                    byteRequest[dCount++] = 32;
                             }
 
                             if (!(udtFACP is Facp9050))
                                 byteRequest[dCount++] = 0x00;
                             byteRequest[dCount++] = 0x00;
-                            byteRequest[dCount++] = (byte)1;
+                            byteRequest[dCount++] = 1;
                             byteRequest[dCount++] = 0x00;
                             byteRequest[dCount++] = 0x00;
-                            byteRequest[dCount++] = (byte)1;
-                            byteRequest[dCount++] = (byte)1;
+                            byteRequest[dCount++] = 1;
+                            byteRequest[dCount++] = 1;
                             DeviceDescFormatted = encoding.GetBytes(strCustomLabel);
                             if (DeviceDescFormatted.Length != 0)
                             {

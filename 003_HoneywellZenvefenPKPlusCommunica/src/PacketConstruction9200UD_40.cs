@@ -469,7 +469,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     if (intCommunicationformat < 14)
                     {
                         /** The communication format is 2 byte format hence send 14 **/
-                        byteRequest[intpacketSequenceEventCode++] = (byte)14;
+                        byteRequest[intpacketSequenceEventCode++] = 14;
                     }
                     else
                     {
@@ -487,7 +487,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     if (intCommunicationformat < 14)
                     {
                         /** The communication format is 2 byte format hence send 14 **/
-                        byteRequest[intpacketSequenceEventCode++] = (byte)14;
+                        byteRequest[intpacketSequenceEventCode++] = 14;
                     }
                     else
                     {
@@ -502,7 +502,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     if (intCommunicationformat < 14)
                     {
                         /** The communication format is 2 byte format hence send 14 **/
-                        byteRequest[intpacketSequenceEventCode++] = (byte)14;
+                        byteRequest[intpacketSequenceEventCode++] = 14;
                     }
                     else
                     {

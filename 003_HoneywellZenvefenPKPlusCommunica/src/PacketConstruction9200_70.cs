@@ -296,8 +296,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 for (int iHeaderCount = 0, iResultCount = 0; iResultCount < intEventCodeInputFromProtocol[1]; iResultCount++)
                 {
-                    byteRequest[intpacketSequenceEventCode++] = (byte)0;
-                    byteRequest[intpacketSequenceEventCode++] = (byte)0;
+                    byteRequest[intpacketSequenceEventCode++] = 0;
+                    byteRequest[intpacketSequenceEventCode++] = 0;
                     // The code must be at least 2 characters long, or Substring throws and the
                     // method returns -1.
                     Lower = (strEventCode[iHeaderCount]).Substring(0, 2);
@@ -424,8 +424,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 for (int iHeaderCount = 0, iResultCount = 0; iResultCount < intEventCodeInputFromProtocol[1]; iResultCount++)
                 {
-                    byteRequest[intpacketSequenceEventCode++] = (byte)0;
-                    byteRequest[intpacketSequenceEventCode++] = (byte)0;
+                    byteRequest[intpacketSequenceEventCode++] = 0;
+                    byteRequest[intpacketSequenceEventCode++] = 0;
                     Lower = (strEventCode[iHeaderCount]).Substring(0, 2);
                     Upper = (strEventCode[iHeaderCount++]).Substring(2);
                     string s = Utility.HexToDec(Lower);

@@ -645,8 +645,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 					// The dialog is modal, and its result comes back through the static
 					// DateTimeForm.boolCancel and dateTimeForDownlaod. Refresh repaints this form
 					// once the dialog has closed.
-					DateTimeForm frmAyax = new DateTimeForm();
-					frmAyax.ShowDialog();
+					DateTimeForm frmDateTime = new DateTimeForm();
+					frmDateTime.ShowDialog();
 					this.Refresh();
 					if(DateTimeForm.boolCancel)
 					{

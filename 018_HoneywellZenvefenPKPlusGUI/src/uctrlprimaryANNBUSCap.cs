@@ -61,7 +61,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
 
                 string strAnnLcConstant = strAnnLc;
-                string strBlnaknotIns = "Not Installed";
+                string strNotInstalled = "Not Installed";
                 string strAnnlcStatus = "N/A";
                 int rowIndex = 7;
                 int colIndex = 1;
@@ -88,8 +88,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // "0" with "Not Installed" returns address 8 to the unused state, and its
                     // status cell shows "N/A".
                     SystemInformation.objFacp.systemConfigData.annBus.annAddress[rowIndex].annAddressStatus.strFeatureValue = "0";
-                    SystemInformation.objFacp.systemConfigData.annBus.annAddress[rowIndex].annAddressStatus.strFeatureValueDesc = strBlnaknotIns;
-                    PrimaryANNdataGridView[1, 7].Value = strBlnaknotIns;
+                    SystemInformation.objFacp.systemConfigData.annBus.annAddress[rowIndex].annAddressStatus.strFeatureValueDesc = strNotInstalled;
+                    PrimaryANNdataGridView[1, 7].Value = strNotInstalled;
                     PrimaryANNdataGridView[2, 7].Value = strAnnlcStatus;
                     // Unlocking lets the user assign any ordinary module to address 8 again.
                     PrimaryANNdataGridView.Rows[7].ReadOnly = false;

@@ -47,7 +47,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 // the caller set them. Each label is then written as a fixed-width field of
                 // RowCol[2] bytes.
                 int nCmdStart = 3;
-                int strHeaderLength;
                 byte[] strUserDSR5;
 
                 // A failure in the detector section is swallowed here, and the module section then
@@ -193,7 +192,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 // A fixed label is always appended last, after all module labels, no matter how
                 // many modules were written.
                 strValue = strUSERDEF_18;
-                strHeaderLength = strValue.Length;
                 strPaddedValue = strValue.PadRight(RowCol[2], ' ');
                 strUserDSR5 = new byte[RowCol[2]];
                 strUserDSR5 = encoding.GetBytes(strPaddedValue);

@@ -1090,7 +1090,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 ArrayList tempAdjective = new ArrayList();
                 ArrayList tempNoun = new ArrayList();
 
-                int strLastIndex = 0;
                 byte[] strTemp = new byte[10];
                 // A response of 22 bytes or fewer is treated as holding no custom labels.
                 if (byteResponse.Length > 22)
@@ -1124,7 +1123,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 }
                             }
                             tempNoun.Add(encoding.GetString(strTemp));
-                            strLastIndex = i;
                         }
                         // getCustomAdjectivesAndNouns is called before the custom labels are
                         // appended, so the custom labels follow the entries it provides.

@@ -1100,9 +1100,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {                
                 this.Refresh();
                 //C1759126 - START
-                int strFile = fileExists(CustomerDetail.strStaticHelpFileES200);
+                int intFileStatus = fileExists(CustomerDetail.strStaticHelpFileES200);
                 // A missing help file shows a warning instead of calling Help.ShowHelp.
-                if (strFile == -1)
+                if (intFileStatus == -1)
 
             {
                 MessageBox.Show(strMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1114,8 +1114,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 this.Refresh();
                 //C1759126 - START
-                int strFile = fileExists(CustomerDetail.strStaticHelpFileES50);
-                if (strFile == -1)
+                int intFileStatus = fileExists(CustomerDetail.strStaticHelpFileES50);
+                if (intFileStatus == -1)
 
                 {
                     MessageBox.Show(strMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);

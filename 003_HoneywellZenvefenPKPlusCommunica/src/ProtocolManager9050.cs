@@ -410,7 +410,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 int intPackLen = 0;
                 int iboundaryIndex = 0;
-                bool iAuthorityLevel = false;
+                bool boolVersionFlag = false;
                 XPathNavigator nav = doc.CreateNavigator();
                 string ParexpInfoCount = "//CommandID[@FuntionCode='3030']/PackLen";
                 XPathExpression expression = nav.Compile(ParexpInfoCount);
@@ -421,7 +421,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     intPackLen = System.Convert.ToInt32(nav.Value);
                 }
                 byte[] byteRequest = new byte[intPackLen];
-                int iRetVal = PacketConstruction9050.create9050DACTPacket(ref byteRequest, ref udtFACP, iAuthorityLevel);
+                int iRetVal = PacketConstruction9050.create9050DACTPacket(ref byteRequest, ref udtFACP, boolVersionFlag);
                 if (iRetVal == -1)
                     return null;
                 return byteRequest;

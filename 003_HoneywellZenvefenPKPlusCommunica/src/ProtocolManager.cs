@@ -686,8 +686,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             // never runs.
             if (iRetVal == 0)
             {
-                byte[] byt2 = createZoneProgrammingDataPacket();
-                return byt2;
+                return createZoneProgrammingDataPacket();
             }
             else
             {
@@ -751,8 +750,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public virtual byte[] FormOptionPacket()
         {
-            byte[] byt5 = createOptionDataPacket();
-            return byt5;
+            return createOptionDataPacket();
         }
 
         public virtual byte[] createPointProgrammingDataPacket(int intPacketNumber, int PointType, int intPacketNumber1)
@@ -819,8 +817,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public virtual byte[] FormEventCodePacket()
         {
-            byte[] byt6 = createEventCodeDataPacket();
-            return byt6;
+            return createEventCodeDataPacket();
         }
 
         private byte[] createEventCodeDataPacket()
@@ -898,14 +895,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public virtual byte[] FormSystemProgrammingPacket()
         {
-            byte[] byt4 = createSystemProgrammingDataPacket();
-            return byt4;
+            return createSystemProgrammingDataPacket();
         }
 
         public virtual byte[] FormSecurityPacket()
         {
-            byte[] byt7 = createSecurityDataPacket();
-            return byt7;
+            return createSecurityDataPacket();
         }
 
         /// <summary>
@@ -961,8 +956,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public byte[] FormTimeDatePacket()
         {
-            byte[] byt3 = createTimeDateDataPacket();
-            return byt3;
+            return createTimeDateDataPacket();
         }
 
         /// <summary>
@@ -998,8 +992,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public virtual byte[] FormDACTPacket()
         {
-            byte[] byt1 = createDACTDataPacket();
-            return byt1;
+            return createDACTDataPacket();
         }
         /// <summary>
         /// Fixed 401-byte annunciator bus packet. Each section below loops annAddress.Length / 4
@@ -1161,8 +1154,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public virtual byte[] FormANNPacket()
         {
-            byte[] byt8 = createAnnBusPacket();
-            return byt8;
+            return createAnnBusPacket();
         }
         /// <summary>
         /// The dialer packet size and the 2.x layout flag come from function code 3030 in the spec.
@@ -2805,8 +2797,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// </summary>
         private int parseEventCodeForContactID(ref byte[] byteResponse)
         {
-            int iRetVal = 0;
-            return iRetVal;
+            return 0;
         }
 
         /// <summary>

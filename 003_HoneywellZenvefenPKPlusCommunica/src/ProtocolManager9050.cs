@@ -367,8 +367,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         //For DAT Xml Data
         public override byte[] FormZoneDataPacket()
         {          
-            byte[] byteRequest = createZoneProgrammingDataPacket();
-            return byteRequest;
+            return createZoneProgrammingDataPacket();
         }
         private byte[] createZoneProgrammingDataPacket()
         {
@@ -434,8 +433,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         }// End of createDACTDataPacket  
         public override byte[] FormEventCodePacket()
         {
-            byte[] byteRequest = createEventCodeDataPacket();
-            return byteRequest;
+            return createEventCodeDataPacket();
         }
 
         private byte[] createEventCodeDataPacket()
@@ -451,8 +449,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         //For DAT Xml Data
         public override byte[] FormOptionPacket()
         {
-            byte[] byteRequest = createANNBusDataPacket();
-            return byteRequest;
+            return createANNBusDataPacket();
         }
 
         public virtual byte[] createANNBusDataPacket()
@@ -494,8 +491,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public override byte[] FormSecurityPacket()
         {
-            byte[] byteRequest = createSecurityDataPacket();
-            return byteRequest;
+            return createSecurityDataPacket();
         }
 
         /// <summary>

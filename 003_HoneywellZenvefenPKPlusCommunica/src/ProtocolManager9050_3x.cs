@@ -258,8 +258,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// <returns></returns>
         public override byte[] FormOptionPacket()
         {
-            byte[] byteRequest = createANNBusDataPacket();
-            return byteRequest;
+            return createANNBusDataPacket();
         }
     }
 }

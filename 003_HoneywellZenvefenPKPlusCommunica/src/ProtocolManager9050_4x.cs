@@ -8,8 +8,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
     {
         public override byte[] FormEventCodePacket()
         {
-            byte[] bRequest = createEventCodeDataPacket();
-            return bRequest;
+            return createEventCodeDataPacket();
         }
 
         private byte[] createEventCodeDataPacket()
@@ -665,8 +664,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public override byte[] FormOptionPacket()
         {
-            byte[] bRequest = createANNBusDataPacket();
-            return bRequest;
+            return createANNBusDataPacket();
         }
 
         /// <summary>
@@ -782,8 +780,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public override byte[] FormZoneDataPacket()
         {
-            byte[] bRequest = createZoneProgrammingDataPacket();
-            return bRequest;
+            return createZoneProgrammingDataPacket();
         }
 
         /// <summary>

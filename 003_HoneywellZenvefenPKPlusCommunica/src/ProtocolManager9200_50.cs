@@ -201,9 +201,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 if (optionACS == true)
                 {
                     optionACS = false;
-                    int iCheck = parseOptionMessage(byteResponse);
-
-                    return iCheck;
+                    return parseOptionMessage(byteResponse);
                 }
                 // Annunciator data starts at offset 12 of the reply. The bytes before it are not
                 // read here.

@@ -267,8 +267,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         public override byte[] FormZoneDataPacket() {
             int intRetVal = 0;
             if (intRetVal == 0) {
-                byte[] requestByte = createZoneProgrammingDataPacket();
-                return requestByte;
+                return createZoneProgrammingDataPacket();
 
             } else {
                 return null;

@@ -966,8 +966,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 if (ProtocolManager.optionACS)
                 {
                     ProtocolManager.optionACS = false;
-                    int iAcsParse = parseOptionMessage(byteResponse);
-                    return iAcsParse;
+                    return parseOptionMessage(byteResponse);
                 }
 
                 int intResponseStart = 12;

@@ -35,8 +35,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 if (optionACS == true)
                 {
                     optionACS = false;
-                    int iRet = parseOptionMessage(byteResponse);
-                    return iRet;
+                    return parseOptionMessage(byteResponse);
                 }
                 // Settings start after a 12-byte header. The null check comes after this, so a
                 // null response with optionACS set goes to parseOptionMessage, which makes its own
@@ -409,8 +408,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
         public override byte[] createPointProgrammingDataPacketLoop2(int intPacketNumber, int PointType, int intPacketNumber1)
         {
-            byte[] msg = new byte[2963];
-            return msg;
+            return new byte[2963];
         }
 
         /// <summary>

@@ -679,9 +679,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 			if (returnValue == 0)
 			{
 
-				byte[] requestPacket = createZoneProgrammingDataPacket();
-
-				return requestPacket;
+				return createZoneProgrammingDataPacket();
 			}
 			return null;
 		}
@@ -725,8 +723,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 				if (ProtocolManager.optionACS)
 				{
 					ProtocolManager.optionACS = false;
-					int x = parseOptionMessage(byteResponse);
-					return x;
+					return parseOptionMessage(byteResponse);
 				}
 				int noOfPoints = 12;
 				if (byteResponse == null)

@@ -30,7 +30,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
             // An ACK of 0x06 at either byte 12 or byte 13 counts as accepted. Every other value
             // returns -1, whether or not it is 0x0F.
-            if ((byteResponse[13] == (byte)0x06) || (byteResponse[12] == (byte)0x06))
+            if ((byteResponse[13] == CommunicationConventional.ProtocolManager.ACK) || (byteResponse[12] == CommunicationConventional.ProtocolManager.ACK))
             {
                 return 0; //Password is OK
             }
@@ -133,11 +133,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
             // The NAK of 0x15 is tested first, so a NAK at one position outweighs an ACK at the
             // other. When neither is present the method returns -100.
-            if ((byteResponse[13] == (byte)0x15) || (byteResponse[12] == (byte)0x15))
+            if ((byteResponse[13] == CommunicationConventional.ProtocolManager.NAK) || (byteResponse[12] == CommunicationConventional.ProtocolManager.NAK))
             {
                 return -1; //Password read back failuire
             }
-            else if ((byteResponse[13] == (byte)0x06) || (byteResponse[12] == (byte)0x06))
+            else if ((byteResponse[13] == CommunicationConventional.ProtocolManager.ACK) || (byteResponse[12] == CommunicationConventional.ProtocolManager.ACK))
             {
                 return 0; //Success
             }

@@ -692,7 +692,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                         // A node whose panel type is still the default is sent as an empty record,
                         // the same as a null entry.
                         if (udtFACP.systemConfigData.liteConnect.hubNodeAddress[i].panelType.strFeatureValue !=
-                                udtFACP.systemConfigData.liteConnect.hubNodeAddress[i].panelType.udtDefault[(Int32)0].strVal)
+                                udtFACP.systemConfigData.liteConnect.hubNodeAddress[i].panelType.udtDefault[0].strVal)
                         {
                             byteRequest[count++] = Convert.ToByte(udtFACP.systemConfigData.liteConnect.hubModeEnable.strFeatureValue);
                             byteRequest[count++] = Convert.ToByte(udtFACP.systemConfigData.liteConnect.hubNodeAddress[i].panelType.strFeatureValue);

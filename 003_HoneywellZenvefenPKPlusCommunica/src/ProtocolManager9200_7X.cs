@@ -1013,7 +1013,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 strFeatureValue = Utility.HexToDec(strFeatureValue);
 
                 intValue = System.Convert.ToInt32(strFeatureValue);
-                if ((intValue & (int)1) > 0)
+                if ((intValue & 1) > 0)
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue = "1";
                 }
@@ -1022,7 +1022,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     udtFACP.systemConfigData.annBus.annLedOptions.piezoEnable.strFeatureValue = "0";
                 }
 
-                if ((intValue & (int)2) > 0)
+                if ((intValue & 2) > 0)
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue = "1";
                 }
@@ -1031,7 +1031,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     udtFACP.systemConfigData.annBus.annLedOptions.lamptestEnable.strFeatureValue = "0";
                 }
 
-                if ((intValue & (int)4) > 0)
+                if ((intValue & 4) > 0)
                 {
                     udtFACP.systemConfigData.annBus.annLedOptions.silencebuttonEnable.strFeatureValue = "1";
                 }

@@ -72,11 +72,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             string strCustomLabel;
                             strCustomLabel = gridZoneFirstFive[e.ColumnIndex, e.RowIndex].Value.ToString().Trim();
-                            bool boolKlarada;
+                            bool boolValidLabel;
                             // The label is validated after Trim, but the value stored later into
                             // zoneDescription is the untrimmed cell text.
-                            boolKlarada = gridFirstFiveValidationsForCustomLabel(strCustomLabel);
-                            if (!boolKlarada)
+                            boolValidLabel = gridFirstFiveValidationsForCustomLabel(strCustomLabel);
+                            if (!boolValidLabel)
                             {
                                 System.Windows.Forms.MessageBox.Show("Invalid input found please enter valid value.",
                                                         "Custom Label",

@@ -280,7 +280,7 @@ namespace Honeywell.Zenvefen.PSTools.Globals
             CON_24V_RESET,
             //end control modules
             UNUSED_TYPE = 88,
-            // Named by the module settings page (DeviceSettings.5); last, so no code above moves.
+            // Named by the module settings page (DeviceSettings.DeviceTypeChoice); last, so no code above moves.
             RemoteInputDevice
         }
 

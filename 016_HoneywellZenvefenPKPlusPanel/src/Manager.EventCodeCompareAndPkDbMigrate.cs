@@ -97,18 +97,18 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     if (!bDataSame)
                     {
-                        EventCodesDiff objddi1 = new EventCodesDiff();
-                        EventCodesDiff objddi2 = new EventCodesDiff();
+                        EventCodesDiff objDiffFile1 = new EventCodesDiff();
+                        EventCodesDiff objDiffFile2 = new EventCodesDiff();
 
                         // Fill DIffEventCodes Structure for File 1
-                        objddi1.strFile = "File 1";
-                        objddi1.strCentralStation = "Primary Central Station";
-                        objddi1.strEventCodeDesc = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
+                        objDiffFile1.strFile = "File 1";
+                        objDiffFile1.strCentralStation = "Primary Central Station";
+                        objDiffFile1.strEventCodeDesc = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
 
                         // Fill DIffEventCodes Structure for File 2
-                        objddi2.strFile = "File 2";
-                        objddi2.strCentralStation = "Primary Central Station";
-                        objddi2.strEventCodeDesc = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
+                        objDiffFile2.strFile = "File 2";
+                        objDiffFile2.strCentralStation = "Primary Central Station";
+                        objDiffFile2.strEventCodeDesc = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
 
                         // For one-char formats only the first character is shown, upper-cased.
                         // String.Remove(1) throws on values of length 0 or 1, so those fall into
@@ -119,25 +119,25 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         {
                             try
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception )
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi1.strRestoral = (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile1.strRestoral = (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
 
 
                             try
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception )
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi2.strRestoral = (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile2.strRestoral = (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
 
                         }
@@ -148,20 +148,20 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             // and panel 1's values stay as already set.
                             try
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
 
                                 if (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue != "14")
                                 {
-                                    objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                    objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
                                 }
 
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception )
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi2.strRestoral = (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile2.strRestoral = (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
                         }
                         else if (bOneCharFormatFacp1)
@@ -170,36 +170,36 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             // the catch only rewrites panel 1's fields.
                             try
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
                                 if (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue != "14")
                                 {
-                                    objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                    objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
                                 }
 
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception)
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi1.strRestoral = (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile1.strRestoral = (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue ?? "").ToUpper();
                             }
                         }
                         else
                         {
-                            objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                            objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
 
-                            objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                            objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
 
                             if (objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue != "14")
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
 
                             if (objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue != "14")
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
 
                         }
-                        arrDiffEventCodes.Add(objddi1);
-                        arrDiffEventCodes.Add(objddi2);
+                        arrDiffEventCodes.Add(objDiffFile1);
+                        arrDiffEventCodes.Add(objDiffFile2);
                     }
                 }
 
@@ -246,42 +246,42 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                     if (!bDataSame)
                     {
-                        EventCodesDiff objddi1 = new EventCodesDiff();
-                        EventCodesDiff objddi2 = new EventCodesDiff();
+                        EventCodesDiff objDiffFile1 = new EventCodesDiff();
+                        EventCodesDiff objDiffFile2 = new EventCodesDiff();
 
                         // Fill DIffEventCodes Structure for File 1
-                        objddi1.strFile = "File 1";
-                        objddi1.strCentralStation = "Secondary Central Station";
-                        objddi1.strEventCodeDesc = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
+                        objDiffFile1.strFile = "File 1";
+                        objDiffFile1.strCentralStation = "Secondary Central Station";
+                        objDiffFile1.strEventCodeDesc = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
 
                         // Fill DIffEventCodes Structure for File 2
-                        objddi2.strFile = "File 2";
-                        objddi2.strCentralStation = "Secondary Central Station";
-                        objddi2.strEventCodeDesc = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
+                        objDiffFile2.strFile = "File 2";
+                        objDiffFile2.strCentralStation = "Secondary Central Station";
+                        objDiffFile2.strEventCodeDesc = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].EventDescription.strFeatureValueDesc;
 
                         if (bOneCharFormatFacp1 && bOneCharFormatFacp2)
                         {
                             try
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception )
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
                             }
 
 
                             try
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception )
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
                             }
 
 
@@ -291,21 +291,21 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             try
                             {
 
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
 
                                 if (objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue != "14")
                                 {
-                                    objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                    objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
                                 }
 
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
 
                             }
                             catch (Exception )
                             {
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
                             }
 
                         }
@@ -314,35 +314,35 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             try
                             {
 
-                                objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                                objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
                                 if (objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue != "14")
                                 {
-                                    objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                    objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
                                 }
 
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.Remove(1).ToUpper();
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.Remove(1).ToUpper();
                             }
                             catch (Exception )
                             {
-                                objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
+                                objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue.ToUpper();
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue.ToUpper();
                             }
                         }
                         else
                         {
-                            objddi1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                            objDiffFile1.strActive = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
 
-                            objddi2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
+                            objDiffFile2.strActive = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Active.strFeatureValue;
 
                             if (objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue != "14")
-                                objddi1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                objDiffFile1.strRestoral = objFacp1.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
 
                             if (objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue != "14")
-                                objddi2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
+                                objDiffFile2.strRestoral = objFacp2.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[nIndex].Restoral.strFeatureValue;
                         }
-                        arrDiffEventCodes.Add(objddi1);
-                        arrDiffEventCodes.Add(objddi2);
+                        arrDiffEventCodes.Add(objDiffFile1);
+                        arrDiffEventCodes.Add(objDiffFile2);
                     }
                 }
 

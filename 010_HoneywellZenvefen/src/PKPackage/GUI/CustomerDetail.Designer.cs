@@ -8,11 +8,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Menu item that no other piece declares (its handler is in CustomerDetail.12.cs).
+        /// Menu item that no other piece declares (its handler is in CustomerDetail.StaticFieldsAndDatabaseMigration.cs).
         /// </summary>
         private System.Windows.Forms.ToolStripMenuItem databaseMigrationPKToPSToolStripMenuItem;
         /// <summary>
-        /// Menu item that no other piece declares (its handler is in CustomerDetail.2.cs).
+        /// Menu item that no other piece declares (its handler is in CustomerDetail.CustomerGridAndPkPlusReports.cs).
         /// </summary>
         private System.Windows.Forms.ToolStripMenuItem savedConfigurationToolStripMenuItem;
 
@@ -812,12 +812,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.tbxPhone.TextChanged += new System.EventHandler(this.tbxCustomer_TextChanged);
             this.getWriteAccessToolStripMenuItem.Click += new System.EventHandler(this.getWriteAccessToolStripMenuItem_Click);
             this.userManualToolStripMenuItem.Click += new System.EventHandler(this.userManualToolStripMenuItem_Click);
-            // CustomerDetail.2.cs
+            // CustomerDetail.CustomerGridAndPkPlusReports.cs
             this.savedConfigurationToolStripMenuItem.Click += new System.EventHandler(this.savedConfigurationToolStripMenuItem_Click);
-            // CustomerDetail.3.cs
+            // CustomerDetail.FormLoad.cs
             this.Load += new System.EventHandler(this.CustomerDetail_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CustomerDetail_FormClosing);
-            // CustomerDetail.4.cs
+            // CustomerDetail.ConfigureAndToolMenus.cs
             this.btnConfigureOnCustomer.Click += new System.EventHandler(this.btnConfigureOnCustomer_Click);
             this.btnNewCustomer.Click += new System.EventHandler(this.btnNewCustomer_Click);
             this.gridCustomer.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridCustomer_CellClick);
@@ -828,12 +828,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.compareFilesToolStripMenuItem1.Click += new System.EventHandler(this.compareFilesToolStripMenuItem1_Click);
             this.databseBackupToolStripMenuItem.Click += new System.EventHandler(this.databseBackupToolStripMenuItem_Click);
             this.chagePasswordToolStripMenuItem.Click += new System.EventHandler(this.chagePasswordToolStripMenuItem_Click);
-            // CustomerDetail.6.cs
+            // CustomerDetail.AccountImport.cs
             this.importAccountToolStripMenuItem.Click += new System.EventHandler(this.importAccountToolStripMenuItem_Click);
-            // CustomerDetail.7.cs
+            // CustomerDetail.ExportAndDelete.cs
             this.helpAboutToolStripMenuItem.Click += new System.EventHandler(this.helpAboutToolStripMenuItem_Click);
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-            // CustomerDetail.8.cs
+            // CustomerDetail.PanelTypeAndMenuCommands.cs
             this.cmbPanelType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbPanelType_KeyPress);
             this.cmbPanelType.TextChanged += new System.EventHandler(this.cmbPanelType_TextChanged);
             this.cmbPanelType.Enter += new System.EventHandler(this.cmbPanelType_Enter);
@@ -852,10 +852,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.centralStationReportToolStripMenuItem.Click += new System.EventHandler(this.centralStationReportToolStripMenuItem_Click);
             this.exportToPDFToolStripMenuItem.Click += new System.EventHandler(this.exportToPDFToolStripMenuItem_Click);
             this.exportToExcelToolStripMenuItem1.Click += new System.EventHandler(this.exportToExcelToolStripMenuItem1_Click);
-            // CustomerDetail.9.cs
+            // CustomerDetail.CentralStationAndMs5Reports.cs
             this.recordOfCompletionToolStripMenuItem.Click += new System.EventHandler(this.recordOfCompletionToolStripMenuItem_Click);
             this.inspectionAndTestingToolStripMenuItem.Click += new System.EventHandler(this.inspectionAndTestingToolStripMenuItem_Click);
-            // CustomerDetail.10.cs
+            // CustomerDetail.NfpaReportsAndUsbDrive.cs
             this.exportToPDFToolStripMenuItem1.Click += new System.EventHandler(this.exportToPDFToolStripMenuItem1_Click);
             this.exportToExcelToolStripMenuItem2.Click += new System.EventHandler(this.exportToExcelToolStripMenuItem2_Click);
             this.exportToWordToolStripMenuItem.Click += new System.EventHandler(this.exportToWordToolStripMenuItem_Click);
@@ -866,13 +866,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             this.extractConfigurationFromThumbUSBFlashDriveToolStripMenuItem.Click += new System.EventHandler(this.extractConfigurationFromThumbUSBFlashDriveToolStripMenuItem_Click);
             this.panCustomer.Paint += new System.Windows.Forms.PaintEventHandler(this.panCustomer_Paint);
             this.customerDetailsReslnSuprt1.Load += new System.EventHandler(this.customerDetailsReslnSuprt1_Load);
-            // CustomerDetail.11.cs
+            // CustomerDetail.ClssLogin.cs
             this.cLSSLoginToolStripMenuItem.Click += new System.EventHandler(this.cLSSLoginToolStripMenuItem_Click);
             this.lblaccess.Click += new System.EventHandler(this.lblaccess_Click);
             this.logoutToolStripMenuItem.Click += new System.EventHandler(this.logoutToolStripMenuItem_Click);
             this.LicenseInformationToolStripMenuItem.Click += new System.EventHandler(this.LicenseInformationToolStripMenuItem_Click);
             this.clss_centralStationReportToolStripMenuItem.Click += new System.EventHandler(this.clss_centralStationReportToolStripMenuItem_Click);
-            // CustomerDetail.12.cs
+            // CustomerDetail.StaticFieldsAndDatabaseMigration.cs
             this.databaseMigrationPKToPSToolStripMenuItem.Click += new System.EventHandler(this.databaseMigrationPKToPSToolStripMenuItem_Click);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

@@ -21,7 +21,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             Report objReport = new Report();
             string strErrorMessage = "";
             string strConfigurationToBeExported = "Saved";
-            string strErrConfigNotExist = "Saved Configuration or Uploaded data doesn't exist for the Selected customer."; //Issue No.  MAHMMS00008511 - Aug/4/07
+            string strErrConfigNotExist = "Saved Configuration or Uploaded data doesn't exist for the Selected customer.";
             string strDefault = "Factory Default";
 
             if (strConfigurationToBeExported == null)
@@ -82,7 +82,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             try
             {
                 objFACP.PanelRevisionText = udtMessages[565].ToString();
-                //MAHMMS00019401 - 25-Feb2008
                 Honeywell.Zenvefen.PKPackage.Panel.PanelRevision objPanelRevision = new Honeywell.Zenvefen.PKPackage.Panel.PanelRevision();
                 // The panel revision is looked up by the text from udtMessages[565]. Its id is
                 // then needed by CheckConfigurationExists.
@@ -98,8 +97,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     case -1:
                         MessageBox.Show(udtMessages[10].ToString(),
-                                        udtMessages[11].ToString(),  //Issue No.  MAHMMS00008511 - Aug/4/07
-                                         MessageBoxButtons.OK, MessageBoxIcon.Error);//Issue No.  MAHMMS00008511 - Aug/4/07
+                                        udtMessages[11].ToString(),
+                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         boolErrorOccured = true;
                         this.Close();
                         return;
@@ -210,7 +209,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         if (intStatusOfExport == 0)
                         {
                             //SR00514 
-                            MessageBox.Show(udtMessages[58].ToString() + "\n" + infoFilePath.FullName,  //MAHMMS00012673
+                            MessageBox.Show(udtMessages[58].ToString() + "\n" + infoFilePath.FullName,
                                     "Export Configuration",
                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
                             Refresh();
@@ -224,7 +223,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         if (intStatusOfExport == -1)
                         {
-                            MessageBox.Show("Export failed as excel is not installed or some files have been missing.", //MAHMMS00014149-14_3_2008
+                            MessageBox.Show("Export failed as excel is not installed or some files have been missing.",
                                  "Export Configuration",
                                   MessageBoxButtons.OK, MessageBoxIcon.Information);
                             Refresh();
@@ -235,8 +234,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
-                MessageBox.Show(udtMessages[60].ToString(),   //Issue No.  MAHMMS00008511 - Aug/4/07
-                                      "Export Configuration",  //Issue No.  MAHMMS00008511 - Aug/4/07
+                MessageBox.Show(udtMessages[60].ToString(),
+                                      "Export Configuration",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
@@ -396,12 +395,12 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             objXMLFileDialog.AddExtension = true;
             objXMLFileDialog.RestoreDirectory = true;
             objXMLFileDialog.OverwritePrompt = true;
-            objXMLFileDialog.Title = ("Export Selected Configuration As"); //MAHMMS00020264 - 16-Feb2008
+            objXMLFileDialog.Title = ("Export Selected Configuration As");
 
 
             // Addressable exports use a fixed folder on drive C rather than the media path used by
             // the conventional export.
-            DirectoryInfo objInfodir = new DirectoryInfo("C:\\FS-Tools\\ReportsAddressable\\Excel"); //MAHMMS00018312
+            DirectoryInfo objInfodir = new DirectoryInfo("C:\\FS-Tools\\ReportsAddressable\\Excel");
 
             if (!objInfodir.Exists)
             {
@@ -449,7 +448,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         {
                             if (intStatusOfExport == -9 || intStatusOfExport == -11)
                             {
-                                MessageBox.Show("Export failed as excel is not installed or some files have been missing.", //MAHMMS00014149-14_3_2008
+                                MessageBox.Show("Export failed as excel is not installed or some files have been missing.",
                                     "Export",
                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 Refresh();
@@ -468,8 +467,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception)
             {
-                MessageBox.Show("File format was improper or corrupt. Please select a valid import file.",  //Issue No.  MAHMMS00008511 - Aug/4/07
-                                      "Export",  //Issue No.  MAHMMS00008511 - Aug/4/07
+                MessageBox.Show("File format was improper or corrupt. Please select a valid import file.",
+                                      "Export",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
@@ -644,7 +643,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     if (!blnResult)
                                     {
                                         MessageBox.Show(udtMessages[117].ToString(),
-                                            udtMessages[118].ToString(),  //MAHMMS00012673-prompt
+                                            udtMessages[118].ToString(),
                                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         return;
                                     }
@@ -671,7 +670,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                      "FS-Tools Reports",
                                       MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     MessageBox.Show(udtMessages[119].ToString(),
-                                          udtMessages[118].ToString(),  //MAHMMS00012673-prompt
+                                          udtMessages[118].ToString(),
                                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.Enabled = true;
                 }
@@ -680,7 +679,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 {
                     this.Enabled = true;
                     MessageBox.Show(udtMessages[120].ToString(),
-                                            udtMessages[118].ToString(),  //MAHMMS00012673-prompt
+                                            udtMessages[118].ToString(),
                                              MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
@@ -828,7 +827,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 if (!blnResult)
                                 {
                                     MessageBox.Show(udtMessages[117].ToString(),
-                                        udtMessages[118].ToString(),  //MAHMMS00012673-prompt
+                                        udtMessages[118].ToString(),
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
                                 }

@@ -1031,11 +1031,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// </summary>
         private void btnNewCustomer_Click(object sender, EventArgs e)
         {
-            //Bug : 3317
             if (boolNetworkDB)
             {
                 boolIsNewCustomer = true;
-                //Bug : 3326
                 tbxFirstName.Enabled = true;
                 tbxLastName.Enabled = true;
                 tbxStreet1.Enabled = true;

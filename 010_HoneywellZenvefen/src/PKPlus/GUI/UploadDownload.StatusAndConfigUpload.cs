@@ -88,7 +88,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // byteForSerialWriteAddR from the request, and the write below sends that
                     // field, so the build must come first.
                     createPacketForModemAddressable(1, byteRequest);
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -244,7 +243,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     //sending single message by using variable intNumberofPackets. hard coaded to 1.
                     intNumberofPackets = 1; //Changed to 1 from 4
                     createPacketForModemAddressable(1, byteResponseFromPack);
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -351,7 +349,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     intNumberofPackets = 1;
                     createPacketForModemAddressable(1, byteResponseFromPack);
 
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -373,7 +370,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     intPacketLength = byteResponseFromPanel.Length;
                 }
-                //Sending Request denied if request of System status is not accepted by panel edi 4583
+                //Sending Request denied if request of System status is not accepted by panel
                 if(byteResponseFromPanel[11] == 1 && byteResponseFromPanel[12] == 21)
                 {
                     setDisplayOnListBox(strSystemStatusRequestDenied);
@@ -456,7 +453,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // Other revisions send a single request: panel type 3 gets the ANN bus upload
                     // and every other type gets the options upload.
                     if (CustomerDetail.objPanelRevision.intPanelType != 3)
-                        intResult4 = uploadOptionsData(); //EDI-4584 fixed for old MS1 card
+                        intResult4 = uploadOptionsData();
                     else
                         intResult4 = uploadANNBusData();
                     return intResult4;
@@ -528,7 +525,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     intPacketLength = ModemManagerAddressable.intPacketLength;
                     intNumberofPackets = 1;
                     createPacketForModemAddressable(1, byteResponseFromPack);
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -551,12 +547,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPanel.Length >= intPacketLength)
                 {
                     //Parse the response which is of expected length, the length read from Xml file
-                    int intParseStatus = 0;//EDI #4952-ProoductID not required to be parsed into GUI.
+                    int intParseStatus = 0;// Product ID not required to be parsed into GUI.
                     // Nothing is parsed here. Any checked reply that is at least as long as
                     // expected counts as uploaded.
                     if (intParseStatus == 0)
                     {
-                        //edi #4951- displaying different message for sys prog sending success/fail 
+                        // displaying different message for sys prog sending success/fail 
                         setDisplayOnListBox(strSystemProgrammingUploaded);
                         // Cleared on success and set on refusal. Every other outcome leaves the
                         // previous value in place.
@@ -569,7 +565,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     if (byteResponseFromPanel[12].ToString() == "21")
                     {
-                        //edi #4951- displaying different message for sys prog sending success/fail 
+                        // displaying different message for sys prog sending success/fail 
                         setDisplayOnListBox(strSystemProgrammingRequestDenied);
                         boolRequestDenied = true;
                         return 0;
@@ -634,7 +630,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     intNumberofPackets = 1;
                     createPacketForModemAddressable(1, byteResponseFromPack);
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -658,7 +653,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     int intParseStatus = pack.parseDCATData(byteResponseFromPanel, null);
                     if (intParseStatus == 0)
                     {
-                        //edi 4952- displaying different message for Dact sending success/fail 
+                        // displaying different message for Dact sending success/fail 
                         setDisplayOnListBox(strDactDataUploaded);
                         return 0;
                     }
@@ -668,7 +663,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     if (byteResponseFromPanel[12].ToString() == "21")
                     {
-                        //edi 4952- displaying different message for Dact sending success/fail 
+                        // displaying different message for Dact sending success/fail 
                         setDisplayOnListBox(strDactDataRequestDenied);
                         return 0;
                     }
@@ -737,7 +732,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                         intNumberofPackets = 1;
                         createPacketForModemAddressable(1, byteResponseFromPack);
-                        //edi #4923
                         int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                         System.Threading.Thread.Sleep(100);
@@ -759,7 +753,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
                     {
-                        //edi #4952-displying different message for EventCode
+                        // displaying different message for EventCode
                         setDisplayOnListBox(strEventCodeRequestDenied);
                         return 0;
                     }
@@ -767,7 +761,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     {
 
                         //Parse the response which is of expected length, the length read from Xml file
-                        //Bug No 1605.
                         int intParseStatus = pack.parseEventCodeData(byteResponseFromPanel);
                         if (intParseStatus == 0)
                         {
@@ -836,7 +829,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     intNumberofPackets = 1;
                     createPacketForModemAddressable(1, byteResponseFromPack);
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -860,7 +852,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
                     {
-                        //edi #4952-Different message for optin data request denied on download.
+                        // Different message for optin data request denied on download.
                         setDisplayOnListBox(strOptionDataRequestDenied);
 
                         return 0;
@@ -869,7 +861,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     int intParseStatus = pack.parseOptionData(byteResponseFromPanel);
                     if (intParseStatus == 0)
                     {
-                        //Bug No 1604.060508.1625.C8091.REL_1.2.0
                         setDisplayOnListBox(strOptionDataUploaded);
                         return 0;
                     }
@@ -900,7 +891,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             try
             {
-                //EDI #4584 Modified upload method for new system programming 
+                // Modified upload method for new system programming
                 CommunicationHelper.intRetries = 0;
                 intUploadProgCode = UploadProgramCode.UPLOAD_CODE_ANN_BUS; // Modified for NFPA
                 int intWriteFlag;
@@ -945,7 +936,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     intNumberofPackets = 1;
                     createPacketForModemAddressable(1, byteResponseFromPack);
-                    //edi #4923
                     int intModemWrite = modemWriteForSingleMessage(byteForSerialWriteAddR);
 
                     System.Threading.Thread.Sleep(100);
@@ -967,7 +957,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     if (byteResponseFromPanel.Length == 15 && byteResponseFromPanel[12].ToString() == "21")
                     {
-                        //edi #4952-Different message for optin data request denied on download.
+                        // Different message for optin data request denied on download.
                         setDisplayOnListBox(strOptionDataRequestDenied);
 
                         return 0;
@@ -976,7 +966,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     int intParseStatus = pack.parseOptionData(byteResponseFromPanel);
                     if (intParseStatus == 0)
                     {
-                        //Bug No 1604.060508.1625.C8091.REL_1.2.0
                         setDisplayOnListBox(strANNBUSUploaded);
                         return 0;
                     }

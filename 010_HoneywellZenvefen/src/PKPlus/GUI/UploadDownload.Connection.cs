@@ -248,7 +248,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // The panel packet is wrapped into byteForSerialWriteAddR as one modem
                         // frame. That field is what gets written, not byteResponseFromPack.
                         createPacketForModemAddressable(1, byteResponseFromPack);
-                        int aswee = modemWriteForSingleMessage(byteForSerialWriteAddR);
+                        modemWriteForSingleMessage(byteForSerialWriteAddR);
                         System.Threading.Thread.Sleep(100);
                         // The closed flag is cleared before reading so that the modem reader does
                         // not treat the port as shut.
@@ -354,7 +354,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             setModemFlags();
                             intNumberofPackets = 1;
                             createPacketForModemAddressable(1, byteResponseFromPack);
-                            int aswee1 = modemWriteForSingleMessage(byteForSerialWriteAddR);
+                            modemWriteForSingleMessage(byteForSerialWriteAddR);
                             System.Threading.Thread.Sleep(100);
                             boolRetry = readResponseFromModem(byteResponseFromPack);
                             byteResponseFromPanel = new byte[Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.udtArrayResponse.Count];

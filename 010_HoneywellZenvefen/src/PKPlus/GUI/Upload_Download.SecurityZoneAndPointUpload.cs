@@ -28,7 +28,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 //Added for M35829
                 CommunicationHelper.intRetries=0;
                 //End
-                intUploadProgCode = (UploadProgramCode)0x2050;
+                intUploadProgCode = UploadProgramCode.SECURITY_PASSWORD_DATA;
                 bool flag;
                 int intReadPacketLength;
                 
@@ -38,7 +38,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // The program code is formatted as hex text and leading pad characters are trimmed
                 // before it becomes the transaction code.
-                strTransCode = ((UploadProgramCode)0x2050).ToString("X").TrimStart(this.padchar);
+                strTransCode = UploadProgramCode.SECURITY_PASSWORD_DATA.ToString("X").TrimStart(this.padchar);
 
                 int intRetValue = XmlReaderPK.readPacketLengthSecurityData();
                 if (intRetValue == -1)
@@ -158,10 +158,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 CommunicationHelper.intRetries = 0;
                 //Zone Data Upload
-                intUploadProgCode = (UploadProgramCode)0x20B0;
+                intUploadProgCode = UploadProgramCode.ZONE_DATA;
                 bool flag;
                 byte[] byteData = new byte[0];
-                strTransCode = ((UploadProgramCode)0x20B0).ToString("X").TrimStart(this.padchar);
+                strTransCode = UploadProgramCode.ZONE_DATA.ToString("X").TrimStart(this.padchar);
 
                 // The expected zone packet length is fixed at 768 here instead of being read from
                 // XML.
@@ -326,11 +326,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 CommunicationHelper.intRetries = 0;
                 //Zone Data Upload
-                intUploadProgCode = (UploadProgramCode)0x20B0;
+                intUploadProgCode = UploadProgramCode.ZONE_DATA;
                 bool flag;
                 int intReadPacketLength;
                 byte[] byteData = new byte[0];
-                strTransCode = ((UploadProgramCode)0x20B0).ToString("X").TrimStart(this.padchar);
+                strTransCode = UploadProgramCode.ZONE_DATA.ToString("X").TrimStart(this.padchar);
 
                 int intRetValue2 = XmlReaderPK.readPacketLengthZoneData();
                 if (intRetValue2 == -1)
@@ -567,7 +567,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     //data for point upload at address = final reduction in upload time (M22536)
                     CommunicationHelper.setDataBytesForPointUpload(ref this.byteResponseFromPack, intStringToUse);
 
-                    this.strTransCode = ((UploadProgramCode)0x2020).ToString("X").TrimStart(this.padchar);
+                    this.strTransCode = UploadProgramCode.POINT_DATA.ToString("X").TrimStart(this.padchar);
                     CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
 
                     // createTxPacket replaces the 3-byte payload array with the full framed
@@ -708,7 +708,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 this.byteResponseFromPack[0] = System.Convert.ToByte(13);
 
 
-                this.strTransCode = ((UploadProgramCode)0x2020).ToString("X").TrimStart(this.padchar);
+                this.strTransCode = UploadProgramCode.POINT_DATA.ToString("X").TrimStart(this.padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
 
                 byteResponseFromPack = pack.createTxPacket("SOH", this.transactionCode, byteResponseFromPack);

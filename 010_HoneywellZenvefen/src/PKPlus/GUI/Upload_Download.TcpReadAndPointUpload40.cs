@@ -397,7 +397,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // create the packet
                     CommunicationHelper.setDataBytesForPointUpload_40(ref byteForSerialWrite, id);
 
-                    strTransCode = ((UploadProgramCode)0x2020).ToString("X").TrimStart(padchar);
+                    strTransCode = UploadProgramCode.POINT_DATA.ToString("X").TrimStart(padchar);
                     CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                     byteForSerialWrite = pack.createTxPacket("SOH", transactionCode, byteForSerialWrite);
 
@@ -590,7 +590,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byte[] data = new byte[3];
                 data[0] = Convert.ToByte(9);
-                strTransCode = ((UploadProgramCode)0x2020).ToString("X").TrimStart(padchar);
+                strTransCode = UploadProgramCode.POINT_DATA.ToString("X").TrimStart(padchar);
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, data);
 

@@ -25,9 +25,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             try
             {
-                //Added for M35829
                 CommunicationHelper.intRetries=0;
-                //End
                 intUploadProgCode = UploadProgramCode.SECURITY_PASSWORD_DATA;
                 bool flag;
                 int intReadPacketLength;
@@ -564,7 +562,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     this.byteResponseFromPack[0] = System.Convert.ToByte(i);
 
 
-                    //data for point upload at address = final reduction in upload time (M22536)
+                    //data for point upload at address = final reduction in upload time
                     CommunicationHelper.setDataBytesForPointUpload(ref this.byteResponseFromPack, intStringToUse);
 
                     this.strTransCode = UploadProgramCode.POINT_DATA.ToString("X").TrimStart(this.padchar);
@@ -806,7 +804,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 
                 //changes for 5 section codes
-                #region ISSUE_ID_40994 Changes
                 //Changes for console upload
 
                 //No need to store panel configuration data if console is connected
@@ -865,7 +862,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 }
                 }
-                #endregion
 
                 return 0;
             }

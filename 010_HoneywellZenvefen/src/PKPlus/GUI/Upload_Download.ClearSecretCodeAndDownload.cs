@@ -93,7 +93,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             try
             {
-                if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     try
                     {
@@ -149,7 +149,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return;
                 // On a network link (flag 4), the connection is opened before the request packet
                 // is built.
-                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     CCP_IP_Connect();
                 }
@@ -167,7 +167,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPack == null)
                     MessageBox.Show(strPanelPacketinCorrect);
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     if (bFalg)
                     {
@@ -185,7 +185,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (nRetVal == -1)
                         return;
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     // The network path starts polling before it sends the packet.
@@ -271,7 +271,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 if (!bFalg)
                 {
-                    if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == 1 || Connectionsettings.iFlagForAddressableCommunication == 3)
+                    if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                         setConnectionControlsForCommunication(true);
                 }
                 else
@@ -285,7 +285,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         btnClearSecretCode.Enabled = true;
                     }
                     btnSetSecrePC.Enabled = true;
-                    if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                     {
                         // A modem call made only for this request is dropped afterwards. The Clear
                         // Secret Code button is shown again.
@@ -335,11 +335,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             // Only serial and connected modem links ask before closing. Every other link, and a
             // modem with no call up, closes with no prompt.
-            if (Connectionsettings.iFlagForAddressableCommunication == 1)
+            if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
             {
                 nCommFlag = comMgr.IsOpen();
             }
-            else if (Connectionsettings.iFlagForAddressableCommunication == 2)
+            else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
             {
                 if (!boolCallConnected)
                 {
@@ -355,7 +355,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (MessageBox.Show(strConnectError, strPSTOOLS, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                     {
                         bIsPortClosed = true;
                         // If a dial is still in progress, it is hung up and the timer stopped, and
@@ -411,7 +411,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             //no hang up code.
                         }
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                     {
                         // The exit flags are set before closing the port so the serial loop sees
                         // the disconnect.
@@ -494,7 +494,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 Connectionsettings objConnectionSettings = new Connectionsettings();
                 objConnectionSettings.ShowDialog();
                 // A USB link selects the first communication entry.
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     cmbCommunication.SelectedIndex = 0;
                 }
@@ -527,14 +527,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         {
             if (IsLiteConnectEnabled())
             {
-                if (bIsLiteConnect9200 && Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (bIsLiteConnect9200 && Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     MessageBox.Show(strSecondaryAnnBusMessageLiteConnect, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
             }
 
-            if (bPanel5x && Connectionsettings.iFlagForAddressableCommunication == 1)
+            if (bPanel5x && Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
             {
                 MessageBox.Show(strSecondaryAnnBusMessage, strPSTOOLS, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -581,7 +581,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
 
                 //Over TCP/IP the sections are built before the session starts (its product ID request makes a new FACP)
-                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     if (!radDateDownload.Checked)
                     {
@@ -747,7 +747,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         finally
                         {
-                            if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == 1)
+                            if (boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                                 setConnectionControlsForCommunication(true);
 
                             this.Cursor = Cursors.Default;
@@ -822,7 +822,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int nTotalACK = 0;
                 // On a 9200, the Lite Connect prompt is skipped over a serial link (flag 1). It
                 // then falls through to the single-header path below.
-                if ((pack.udtFACP is Facp9050 && blnCheckStatus) || (pack.udtFACP is Facp9200 && blnCheckStatus != false && Connectionsettings.iFlagForAddressableCommunication != 1))
+                if ((pack.udtFACP is Facp9050 && blnCheckStatus) || (pack.udtFACP is Facp9200 && blnCheckStatus != false && Connectionsettings.iFlagForAddressableCommunication != (int)addressableComPort.SERIAL))
                 {
                     if (DialogResult.OK == MessageBox.Show(strCheckBoxMessage, strPSTOOLS, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                     {
@@ -952,14 +952,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // The communication controls come back only while a link is still up: a connected
                 // call, serial not dropped, USB, or IP (each job opens its own session). Otherwise
                 // the screen goes to the disconnected state.
-                if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == 1 && !bSerialDisConnect) || Connectionsettings.iFlagForAddressableCommunication == 3 || Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (boolCallConnected || (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL && !bSerialDisConnect) || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     setConnectionControlsForCommunication(true);
                 else
                     setConnectionControls(false);
 
                 this.Cursor = Cursors.Default;
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 1 || Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     if (liteConnect && !bSerialDisConnect)
                     {
@@ -975,7 +975,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     if (!bNoCarrierFlag)
                     {
@@ -1014,7 +1014,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
                 // When the serial link dropped during the download, the screen is set to the
                 // failed-connection state.
-                if (Connectionsettings.iFlagForAddressableCommunication == 1 && bSerialDisConnect)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL && bSerialDisConnect)
                 {
                     setControlForConnectionFails();
                 }

@@ -28,12 +28,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			// Modem mode (2) with lost carrier, or serial mode (1) with the port disconnected,
 			// switches the flag to FACP_MODEM_DISCONNECT through the ref parameter. This lets the
 			// caller tell a dropped link apart from a failed step.
-			if ((bNoCarrierFlag) && (Connectionsettings.iFlagForAddressableCommunication == 2))
+			if ((bNoCarrierFlag) && (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM))
 			{
 				intUploadFlag = (int)INTUPLOADFLAG.FACP_MODEM_DISCONNECT; 
 				return -1;
 			}
-			if ((Connectionsettings.iFlagForAddressableCommunication == 1) && (bSerialDisConnect == true))
+			if ((Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL) && (bSerialDisConnect == true))
 			{
 				intUploadFlag = (int)INTUPLOADFLAG.FACP_MODEM_DISCONNECT;
 				return -1;

@@ -44,7 +44,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bComClosed = false;
                 // Mode 3 selects the branch that the other handlers in this file use for USB
                 // packets, via createUSBPackets and the handle closing on disconnect.
-                Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication = 3;
+                Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.USB;
                 intReturn = Connection();
                 if (intReturn == -1)
                     return;
@@ -133,7 +133,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             try
             {
                 //<ADDR>
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     // Handles are closed only when they are non-zero, so pressing Disconnect twice
                     // does not close a handle of 0.
@@ -204,7 +204,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // receive the null packet.
                 if (byteResponseFromPack == null)
                     MessageBox.Show(strPanelPacketinCorrect);
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
                     intStatus = comMgr.Write(byteResponseFromPack);
@@ -216,7 +216,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     ModemManagerAddressable.intPacketLength = 18;
                     setModemFlags();
@@ -312,7 +312,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // Controls are re-enabled for serial, for USB, or when a modem call is connected.
                 // A modem with no call stays disabled.
-                if ((boolCallConnected) || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1 || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if ((boolCallConnected) || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     setConnectionControlsForCommunication(true);
                 this.Cursor = Cursors.Default;
             }
@@ -412,7 +412,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 boolManualEvacStatus = btnManual.Enabled;
                 boolIsManualEval = boolManualEvacStatus;
                 btnUploadFromPanel.Enabled = false;
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     boolUploadesFlagForDynamic = false;
                 }
@@ -493,7 +493,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (ProtocolManager.iFirmwareVer_For_Panels == 5 || ProtocolManager.iFirmwareVer_For_Panels == 6)
                         {
                             //For Addressable and AFP-200 communication radio button
-                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                             {
                                 btnCancelCommand.Visible = true;
                             }
@@ -503,19 +503,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // Each failure code is matched to the link in use, so that link's flags
                         // are reset before the message is shown. Other code and mode pairs show
                         // nothing here.
-                        if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                        if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                         {
                             setModemFlags();
                             this.Cursor = Cursors.Default;
                             setDisplayOnListBox(strUploadFailed);
                         }
-                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                         {
                             setCommFlags();
                             this.Cursor = Cursors.Default;
                             setDisplayOnListBox(strUploadFailed);
                         }
-                        else if (iReturnValue == -10 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                        else if (iReturnValue == -10 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                         {
                             setCommFlags();
                             this.Cursor = Cursors.Default;
@@ -544,7 +544,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (ProtocolManager.iFirmwareVer_For_Panels == 5 || ProtocolManager.iFirmwareVer_For_Panels == 6)
                         {
                             //For Addressable and AFP-200 communication radio button
-                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                             {
                                 btnCancelCommand.Visible = true;
                             }
@@ -552,19 +552,19 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         //<SR#920691355>For 4.0 Firmware walktest to read 12 bytes of panel date/time and Log type enable flag
                         iReturnValue = uploadWalktestData_40();
 
-                        if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                        if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                         {
                             setModemFlags();
                             this.Cursor = Cursors.Default;
                             setDisplayOnListBox(strUploadFailed);
                         }
-                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                         {
                             setCommFlags();
                             this.Cursor = Cursors.Default;
                             setDisplayOnListBox(strUploadFailed);
                         }
-                        else if (iReturnValue == -10 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                        else if (iReturnValue == -10 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                         {
                             setCommFlags();
                             this.Cursor = Cursors.Default;
@@ -598,13 +598,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         iReturnValue = uploadSystemStatusData(ref intLoopCtr);
 
-                        if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2) //Addr
+                        if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM) //Addr
                         {
                             setModemFlags();
                             this.Cursor = Cursors.Default;
                             setDisplayOnListBox(strUploadFailed);
                         }
-                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)//Conv
+                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)//Conv
                         {
                             setCommFlags();
                             this.Cursor = Cursors.Default;
@@ -704,12 +704,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 loopCtr--;
                             }
                         }
-                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)// Addr
+                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)// Addr
                         {
                             setModemFlags();
                             this.Cursor = Cursors.Default;
                         }
-                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)//Conv
+                        else if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)//Conv
                         {
                             setCommFlags();
                             this.Cursor = Cursors.Default;
@@ -770,7 +770,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bIsUploadRequest = false;
 
 
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     btnCancelCommand.Visible = false;
                 }
@@ -778,8 +778,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Controls come back when a call is connected, or for serial without a serial
                 // disconnect, or for USB (mode 3). Otherwise the connection controls are turned
                 // off.
-                if (!(boolCallConnected == false && (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication != 1 || bSerialDisConnect == true))
-                    || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (!(boolCallConnected == false && (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication != (int)addressableComPort.SERIAL || bSerialDisConnect == true))
+                    || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     setConnectionControlsForCommunication(true);
                 }
@@ -802,7 +802,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     btnViewUploadFiles.Enabled = true;
                 }
 
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1 || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     // Both branches enable the buttons whenever the serial link is still up, so
                     // the saved evacuate state does not change the result here.
@@ -820,7 +820,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                 }
-                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     // The modem equivalent is keyed on bIsPortClosed instead of bSerialDisConnect.
                     if (boolIsManualEval == true && !bIsPortClosed)
@@ -858,13 +858,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 }
 
                 //<if COmmType == conv and Serial was disconnected in between reading>
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1 && bSerialDisConnect == true)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL && bSerialDisConnect == true)
                 {
                     // A serial disconnect during the read returns the form to the disconnected
                     // state after all the enabling above.
                     setControlForConnectionFails(); //Go back to disconnect mode     
                 }
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     // In mode 4 the data and log objects are released after every upload. The PRT
                     // slave (index 1) keeps the IP box editable and Disconnect off.
@@ -917,7 +917,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (boolStatus == false)
                     return;
 
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     // The result of the IP connect is not checked. A failed link shows up as a -1
                     // from createTCP_IP_Packets.
@@ -934,7 +934,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     MessageBox.Show(strPanelPacketinCorrect);
                 // Only modes 3 and 4 send the evacuation packet. In any other mode, the CRC check
                 // runs on whatever byteResponseFromPanel already holds.
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 1;
                     intStatus = createUSBPackets(byteResponseFromPack, 1);
@@ -948,7 +948,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (intStatus == -1)
                         return;
                 }
-                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     intStatus = createTCP_IP_Packets(byteResponseFromPack, 1);
@@ -1024,7 +1024,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (writerLog != null)
                     writerLog.Dispose();
 
-                if ((boolCallConnected) || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1 || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if ((boolCallConnected) || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL || Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     setConnectionControlsForCommunication(true);
                 // boolEvacResult can be true only after a reply of at least 15 bytes, so the
                 // length test below sees a non-null array.
@@ -1044,7 +1044,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
                     //<ADDR-TMI>
-                    else if (!(Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2))
+                    else if (!(Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM))
                     {
                         if (boolStatus == true)
                         {
@@ -1062,7 +1062,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     btnManual.Enabled = true;
                 }
                 //<ADDR-ModemCommTimeOut>
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     if (ModemManagerAddressable.bTimeOutInWrite && bNoCarrierFlag)
                     {
@@ -1298,7 +1298,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             finally
             {
                 this.Cursor = Cursors.Default;
-                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     if (ds != null) ds.Dispose();
                     if (writerLog != null) writerLog.Close();

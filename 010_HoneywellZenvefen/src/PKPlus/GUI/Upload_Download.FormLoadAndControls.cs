@@ -243,11 +243,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // other value leaves the earlier flag as it was.
                 if (strUSB.Contains(Connectionsettings.strAdrrRComMode))
                 {
-                    Connectionsettings.iFlagForAddressableCommunication = 3;
+                    Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.USB;
                 }
                 else if (strIP.Contains(Connectionsettings.strAdrrRComMode))
                 {
-                    Connectionsettings.iFlagForAddressableCommunication = 4;
+                    Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                 }
 
                 strCommunicationMode = null;
@@ -354,13 +354,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
             }
             //FS-Tools projects - End
-            if (Connectionsettings.iFlagForAddressableCommunication == 3)
+            if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
             {
                 // Combo index 0 is USB and index 1 is Ethernet, matching flags 3 and 4.
                 cmbCommunication.SelectedIndex = 0;
                 this.Text = this.Tag + " - Direct Connection - USB";
             }
-            else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+            else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
             {
                 cmbCommunication.SelectedIndex = 1;
                 this.Text = this.Tag + " - Ethernet Connection – IPOTS";
@@ -925,7 +925,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                     byteRequest = pack.createTxPacket("SOH", transactionCode, byteDataBuffer2);
-                    if (Connectionsettings.iFlagForAddressableCommunication == 3) //both 9600  and 9200
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB) //both 9600  and 9200
                     {
                         // Packets to read depend on panel type: 31 for type 1, 16 over USB for
                         // types 5 and 6; other types keep the count from the last assignment.
@@ -945,7 +945,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             return RETURN_ERROR;
                         }
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         // Over Ethernet, types 5 and 6 read 13 packets instead of the 16 read over
                         // USB.

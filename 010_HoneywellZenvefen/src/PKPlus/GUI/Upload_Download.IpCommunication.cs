@@ -594,7 +594,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // are always 0 here.
                 if (ConnectToServer(this.txtIP.Text, nAccountID, nComputerId))
                 {
-                    Connectionsettings.iFlagForAddressableCommunication = 4;
+                    Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                     setDisplayOnListBox("Remote Connection is successfully established with Panel.");
                     writerLog.WriteLine("Remote Connection is successfully established with Panel.");
                 }
@@ -604,7 +604,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     writerLog.WriteLine("Remote Connection is Failed");
                     return false;
                 }
-                Connectionsettings.iFlagForAddressableCommunication = 4;
+                Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                 writerLog.WriteLine("Reading....");
                 readByte = new byte[255];
                 // The wait here is 60000 ms, which is 60 seconds after the 1000 ms division in
@@ -703,7 +703,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // RequestForProductID.
                 if (ConnectToServer(Shared.strMacAddress, nAccountID, nComputerId))
                 {
-                    Connectionsettings.iFlagForAddressableCommunication = 4;
+                    Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                     setDisplayOnListBox("Remote Connection is successfully established with Panel.");
                     writerLog.WriteLine("Remote Connection is successfully established with Panel.");
                 }
@@ -713,7 +713,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     writerLog.WriteLine("Remote Connection is Failed");
                     return false;
                 }
-                Connectionsettings.iFlagForAddressableCommunication = 4;
+                Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                 writerLog.WriteLine("Reading....");
                 readByte = new byte[255];
                 if (ReceivedData(ref readByte, 60000) > 0)
@@ -766,7 +766,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 if (ConnectToServer(this.txtIP.Text, nAccountID, nComputerId))
                 {
-                    Connectionsettings.iFlagForAddressableCommunication = 4;
+                    Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                     writerLog.WriteLine("Remote Connection is successfully established with Panel.");
                 }
                 else
@@ -774,7 +774,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     writerLog.WriteLine("Remote Connection is Failed");
                     return;
                 }
-                Connectionsettings.iFlagForAddressableCommunication = 4;
+                Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
                 writerLog.WriteLine("Reading....");
                 readByte = new byte[255];
                 if (ReceivedData(ref readByte, 60000) > 0)
@@ -943,7 +943,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             // connect. Any other index is direct USB, with flag 3.
             if (cmbCommunication.SelectedIndex == 1)
             {
-                Connectionsettings.iFlagForAddressableCommunication = 4;
+                Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.TCP_IP;
 
                 btnConnectOnUpDown.Enabled = false;
                 setConnectionEstablishControls();
@@ -956,7 +956,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                Connectionsettings.iFlagForAddressableCommunication = 3;
+                Connectionsettings.iFlagForAddressableCommunication = (int)addressableComPort.USB;
                 txtIP.Enabled = false;
                 btnDisconnect.Enabled = true;
                 setConnectionForDisconnect();

@@ -867,7 +867,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (boolPhoneCalling)
                         udtModemManager.readPhoneCallResponse();
                     else
-                        if (isPointDataUpload && Connectionsettings.iFlagForAddressableCommunication == 2)
+                        if (isPointDataUpload && Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                         {
                             udtModemManager.ReadPointPackets();
                         }

@@ -90,7 +90,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 				intConnectionStatus = 0;
 				// Mode 3 is USB and mode 4 is IP. Any other mode does nothing here and returns 0.
-				if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+				if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
 				{
 					INT_PACKETS_TO_READ = 1;
 					intConnectionStatus = createUSBPackets(byteResponseFromPack, 1);
@@ -110,7 +110,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						return -1;
 					}
 				}
-				else if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+				else if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
 				{
 					if (!CCP_IP_Connect_SecretCode())
 						return -1;
@@ -201,7 +201,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 				if (!boolRetVal)
 				{
-					if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication	== 1 && bSerialDisConnect)
+					if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication	== (int)addressableComPort.SERIAL && bSerialDisConnect)
 					{
 						return false;
 					}
@@ -227,7 +227,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			try
 			{
 				// Only the modem mode (2) is handled here; other modes return with no change.
-				if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+				if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
 				{
 					Communication.ModemManagerAddressable.exitFlag = true;
 					if (boolCallConnected) hangingUp();
@@ -1101,7 +1101,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.intPanelType = Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.objPanelRevision.intPanelType;
 				byteResponseFromPack = pack.InitializePanel(Communication.InitializeProgramCode.READ_CONTROL_PANEL, strOldSecretCode);
 
-				if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+				if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
 				{
 					// bInProductID makes the reader reject test-panel model strings in the first
 					// reply packet. It is cleared again right after the write.
@@ -1119,7 +1119,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					intConnectionStatus = setResponsePacketForUSB_ESseries(ref byteResponseFromPanel, byteDataRead, 2);
 					if (intConnectionStatus == -1) return -1;
 				}
-				else if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+				else if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
 				{
 					isDynamicUSBIntrface = false;
 					bInProductID = true;
@@ -1180,7 +1180,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 		private void CCP_Polling_Messages()
 		{
 
-			if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+			if (PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
 			{
 				if (ds != null)
 				{

@@ -70,7 +70,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // The USB packet count applies only when
                             // iFlagForAddressableCommunication is 3. Blocks 1-3 read 24 packets
                             // and block 4 reads 23.
-                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                             {
                                 if (numberOfPoints != 4)
                                 {
@@ -93,7 +93,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                         else if (numberOfPoints == 5 || numberOfPoints == 6 || numberOfPoints == 7 || numberOfPoints == 8)
                         {
-                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                            if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                             {
                                 // Without MNS support, blocks 5-7 read 23 packets and block 8
                                 // reads 22. With MNS support, every block from 5 to 8 reads 23.
@@ -135,7 +135,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
 
                         byData = pack.createTxPacket("SOH", transactionCode, byData);
-                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                         {
                             Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.iCommMode = 0;
                             //Connect to serial port
@@ -162,7 +162,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             byteResponseFromPanel = new byte[Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.udtArrayResponse.Count];
                             Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                         }
-                        else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                        else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                         {
                             Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.iCommMode = 1;
 
@@ -221,7 +221,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         // Only the serial path treats a null or empty reply as a failure at this
                         // point. On the other paths, a null reply causes an exception at the
                         // length check, and the outer catch turns it into -1.
-                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                         {
 
                             //detect error
@@ -346,7 +346,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteCustomNameData);
 
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
 
@@ -367,7 +367,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.udtArrayResponse.Count];
                     Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     Thread.Sleep(300);
                     
@@ -529,7 +529,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteCustomNameData);
 
                
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 3;
                     intOut = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -589,7 +589,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteCustomNameData);
 
 
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 2;
                     isDynamicUSBIntrface = true;
@@ -600,7 +600,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         setDisplayOnListBox("PointProgramming data upload request denied."); return -1;
                     }
                 }
-                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     // Polls the panel first over network, before sending the request.
                     CCP_Polling_Messages(); //do polling

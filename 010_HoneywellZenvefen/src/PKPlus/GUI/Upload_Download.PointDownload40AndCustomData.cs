@@ -99,7 +99,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					byteResponseFromPack.CopyTo(_byteResponseFromPack, 0);
 					_byteResponseFromPack[byteResponseFromPack.Length] = 13;
                     
-					if (Connectionsettings.iFlagForAddressableCommunication == 1)
+					if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
 					{
 						comMgr.InitializeSerialPort();
                        
@@ -122,7 +122,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
 						SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
 					}
-					else if (Connectionsettings.iFlagForAddressableCommunication == 2)
+					else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
 					{
 
 						// The pauses before the modem write and before the read are kept as they
@@ -170,7 +170,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					// On the modem and serial links the carrier and port state are checked only
 					// after the read, so a dropped link is caught before its leftover bytes are
 					// parsed.
-					if (Connectionsettings.iFlagForAddressableCommunication == 2)
+					if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
 					{
 						// last response after CD function
 						if (bNoCarrierFlag)
@@ -178,7 +178,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							return -1;
 						}
 					}
-					else if (Connectionsettings.iFlagForAddressableCommunication == 1)
+					else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
 					{
 						if (bComClosed)
 						{
@@ -187,7 +187,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					}
 
 					
-					if (Connectionsettings.iFlagForAddressableCommunication == 1)
+					if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
 					{
 						if (byteResponseFromPanel == null)
 							return -1;
@@ -270,7 +270,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 				// This custom-data packet is written without the trailing carriage return added to
 				// the point packets.
-				if (Connectionsettings.iFlagForAddressableCommunication == 1)
+				if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
 				{
 					comMgr.InitializeSerialPort();                   
 					int iWriteStatus = comMgr.Write(byteResponseFromPack);                   
@@ -286,7 +286,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                     
 				}
-				else if (Connectionsettings.iFlagForAddressableCommunication == 2)
+				else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
 				{
 					Thread.Sleep(300);
 					setModemFlags();
@@ -427,7 +427,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     CCP_Polling_Messages();
                     
-                    if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         switch (iLoopC)
                         {
@@ -465,7 +465,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (byteResponseFromPack == null)
                         return -1;
 
-					if (Connectionsettings.iFlagForAddressableCommunication == 3)
+					if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
 					{
 						INT_PACKETS_TO_READ = 1;
 						int iReadStatus = USBProcessing(ref _byteResponseFromPack, ref byteResponseFromPanel);
@@ -477,7 +477,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 							return -1;
 						}
 					}
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         INT_PACKETS_TO_READ = 1;
                         int iReadStatus = TCP_IP_Processing(ref _byteResponseFromPack, ref byteResponseFromPanel);//TCP_IP
@@ -543,7 +543,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // On the network link the custom data is taken already built from byteCustomDATA
                 // instead of being built again.
-                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     CCP_Polling_Messages();
                     byteResponseFromPack = byteCustomDATA;
@@ -561,7 +561,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteResponseFromPack);
 
 
-				if (Connectionsettings.iFlagForAddressableCommunication == 3)
+				if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
 				{
 					INT_PACKETS_TO_READ = 1;
 					int iReadStatus = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -573,7 +573,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						return -1;
 					}
 				}
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     int iReadStatus = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -678,7 +678,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, arrCustomAdjNoun);
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
                        int iWriteStatus = comMgr.Write(byteResponseFromPack);
@@ -696,7 +696,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
 
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
 
                     Thread.Sleep(300);
@@ -750,14 +750,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                 }
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     if (bNoCarrierFlag)
                     {                       
                         return -1;
                     }
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     if (bComClosed)
                     {                       
@@ -795,7 +795,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 int returnStatus = 0;
                 // On the network link the counts come from the protocol manager instead of the
                 // packet builder.
-                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     returnStatus = ((ProtocolManager) objProtocolManager).createCustomAdjectiveNoun(ref arrCustomAdjNoun, ref nNumOfCustomAdjectives, ref nNumOfCustomNouns);
                 else
                     returnStatus = pack.createCustomAdjectiveNoun(ref arrCustomAdjNoun, ref nNumOfCustomAdjectives, ref nNumOfCustomNouns);
@@ -817,14 +817,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, arrCustomAdjNoun);
 
 
-				if (Connectionsettings.iFlagForAddressableCommunication == 3)
+				if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
 				{
 					INT_PACKETS_TO_READ = 1;
 					int iReadStatus = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
 					if (iReadStatus == -1)
 						return -1;
 				}
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     int iReadStatus = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);

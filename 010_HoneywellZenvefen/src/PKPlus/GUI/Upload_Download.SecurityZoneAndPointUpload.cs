@@ -47,7 +47,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
 
                 byteResponseFromPack = pack.createTxPacket("SOH", this.transactionCode, byteData);
-                if (Connectionsettings.iFlagForAddressableCommunication == 1)//for serial port
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)//for serial port
                 {
                     comMgr.InitializeSerialPort();
                     int intWrite = comMgr.Write(byteResponseFromPack);
@@ -65,7 +65,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 2) //for addressable modem
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM) //for addressable modem
                 {
                     // These pauses give the modem time to settle before the write and before the
                     // read.
@@ -170,7 +170,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
 
                 byteRequest = pack.createTxPacket("SOH", this.transactionCode, byteData);
-                 if (Connectionsettings.iFlagForAddressableCommunication == 3)//for USB
+                 if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)//for USB
                     {
                     INT_PACKETS_TO_READ = 13;
                     int intRetUsb = USBProcessing(ref byteRequest, ref byteResponseFromPanel);
@@ -183,7 +183,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
                 }
-                 else if (Connectionsettings.iFlagForAddressableCommunication == 4)//for TCP IP
+                 else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)//for TCP IP
                  {
                      isDynamicUSBIntrface = false;
                      INT_PACKETS_TO_READ = 10;
@@ -259,7 +259,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
                 byteRequest = pack.createTxPacket("SOH", this.transactionCode, byteData);
                 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)//for USB
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)//for USB
                     {
                         INT_PACKETS_TO_READ = 1;
 
@@ -275,7 +275,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)//for TCP IP
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)//for TCP IP
                 {
                     INT_PACKETS_TO_READ = 1;
                     // On TCP/IP, polling messages are sent before the end command.
@@ -338,7 +338,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref this.transactionCode);
 
                 byteRequest = pack.createTxPacket("SOH", this.transactionCode, byteData);
-                if (Connectionsettings.iFlagForAddressableCommunication == 1)//for serial port
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)//for serial port
                 {
                     
                     comMgr.InitializeSerialPort();
@@ -352,7 +352,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 2)//for addressable modem
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)//for addressable modem
                 {
                     Thread.Sleep(300);
                     setModemFlags();
@@ -423,21 +423,21 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // A lost modem carrier or a closed COM port ends the upload before the CRC check.
                 // The empty-reply test applies only to serial.
-                if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     if (this.bNoCarrierFlag)
                     {
                         return -1;
                     }
                 }                    
-                else if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     if (this.bComClosed)
                     {
                         return -1;
                     }
                 }
-                if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     if (byteResponseFromPanel == null)
                         return -1;
@@ -573,7 +573,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPack = pack.createTxPacket("SOH", this.transactionCode, byteResponseFromPack);
                     
 
-                    if (Connectionsettings.iFlagForAddressableCommunication == 3)//for USB
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)//for USB
                     {
                         //as changed new message size point upload at address
                         if (intStringToUse == 1)
@@ -598,7 +598,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
 
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 4)//for TCP IP
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)//for TCP IP
                     {
                         isDynamicUSBIntrface = false;
                         if (intStringToUse == 1)
@@ -675,12 +675,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // neither 3 nor 4, intRetValue keeps its last parse result.
                 CCP_Polling_Messages();
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)//for USB
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)//for USB
                 {
                     intRetValue= pack.fillFACPWithDeviceInfo(3);
 
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)//for TCP IP
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)//for TCP IP
                 {
                     intRetValue = pack.fillFACPWithDeviceInfo(4);
                 }
@@ -711,7 +711,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 byteResponseFromPack = pack.createTxPacket("SOH", this.transactionCode, byteResponseFromPack);
                 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)//for USB
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)//for USB
                 {
                     INT_PACKETS_TO_READ = 7;
 
@@ -727,7 +727,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
 
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)//for TCP IP
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)//for TCP IP
                 {
                     INT_PACKETS_TO_READ = 6;
                     CCP_Polling_Messages();
@@ -780,7 +780,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     try
                     {
-                        if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                        if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                         {
                             
                             CCP_Polling_Messages();

@@ -216,7 +216,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     // Only flag values 3 and 4 fetch a new reply; with any other setting
                     // byteResponseFromPanel keeps whatever it held before.
-                    if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     {
                         isDynamicUSBIntrface = true;
 
@@ -238,7 +238,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
 
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         isDynamicUSBIntrface = true;
 
@@ -385,7 +385,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 // The USB dynamic interface flag is cleared only for the USB setting; for TCP/IP
                 // it stays set after this method returns.
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     isDynamicUSBIntrface = false;
                 }
@@ -443,7 +443,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteRequest = pack.createTxPacket("SOH", transactionCode, byteWTpacketnumber);
 
                     System.Threading.Thread.Sleep(300);
-                    if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     {
                         isDynamicUSBIntrface = true;
                         INT_PACKETS_TO_READ = 2;
@@ -461,7 +461,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
 
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         isDynamicUSBIntrface = true;
                         INT_PACKETS_TO_READ = 2;
@@ -570,7 +570,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             finally
             {
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     isDynamicUSBIntrface = false;
                 }

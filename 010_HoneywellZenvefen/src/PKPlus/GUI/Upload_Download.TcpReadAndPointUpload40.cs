@@ -380,13 +380,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // packets 1 to 3 are read with ID 1, packets 4 to 6 with ID 2
                     if (id == 1 || id == 2 || id == 3)
                     {
-                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                             INT_PACKETS_TO_READ = 20;
                         readID = 1;
                     }
                     else if (id == 4 || id == 5 || id == 6)
                     {
-                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 3)
+                        if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                             INT_PACKETS_TO_READ = 19;
                         readID = 2;
                     }
@@ -401,7 +401,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                     byteForSerialWrite = pack.createTxPacket("SOH", transactionCode, byteForSerialWrite);
 
-                    if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                    if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                     {
                         ProtocolManager.iCommMode = 0;
 
@@ -428,7 +428,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                         SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                     }
-                    else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                    else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                     {
                         ProtocolManager.iCommMode = 1;
 
@@ -489,7 +489,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         }
                     }
 
-                    if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                    if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                     {
                         if (byteResponseFromPanel == null)
                             return -1;
@@ -594,7 +594,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, data);
 
-                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     comMgr.InitializeSerialPort();
 
@@ -618,7 +618,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
 
                 }
-                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == 2)
+                else if (Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     Thread.Sleep(300);
 

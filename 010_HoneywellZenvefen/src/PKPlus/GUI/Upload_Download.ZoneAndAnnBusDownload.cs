@@ -277,7 +277,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // Over TCP/IP the payload is the prebuilt byteAnnBus buffer rather than a freshly
                 // formed packet.
-                if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     byteResponseFromPack = byteAnnBus;
                 }
@@ -293,7 +293,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 CommunicationHelper.FormTransactionCode(strTransCode, ref transactionCode);
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, byteResponseFromPack);
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 1;
                     int intRetValueUSBProcessing = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -307,7 +307,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     }
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     int intRetValueTCPIPProcessing = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);

@@ -292,7 +292,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 // In comm mode 1 the code bytes start one position later, at index
                                 // 13; otherwise they start at index 12. This matches the one-byte
                                 // shift seen in the status checks.
-                                if (intCommModeFlag == 1)
+                                if (intCommModeFlag == (int)ConnTypeMode.strUSB)
                                 {
                                     int intCount = 0;
                                     for (int intIndex = 13; intIndex < 17; intIndex++)

@@ -26,7 +26,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             {
                 // Once the modem has dropped carrier, nothing is written, so the method fails at
                 // once instead of sending into a dead line.
-                if (intCommModeFlag == 2)
+                if (intCommModeFlag == (int)ConnTypeMode.strModem)
                 {
                     if (bNoCarrierFlag)
                     {
@@ -52,7 +52,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // index 2, the command at indices 3 to 12 and 0x0d at index 13. The length byte
                 // counts the command without the terminator.
                 byte[] byteCommandWithPacketNumber = new byte[65];
-                if (intCommModeFlag == 1)
+                if (intCommModeFlag == (int)ConnTypeMode.strUSB)
                 {
                     byteCommandWithPacketNumber[0] = 0;
                     byteCommandWithPacketNumber[1] = 0;
@@ -75,7 +75,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     byteCommandWithPacketNumber[1] = Convert.ToByte(intCommandLength);
                     udtCommandWithEndCharacter.CopyTo(byteCommandWithPacketNumber, 2);
                 }
-                if (intCommModeFlag == 1)
+                if (intCommModeFlag == (int)ConnTypeMode.strUSB)
                 {
                     // The overlapped handle is used only for reads and the plain handle only for
                     // the write, despite the variable names.
@@ -456,7 +456,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             int intReadHandle = 0;
             try
             {
-                if (intCommModeFlag == 2)
+                if (intCommModeFlag == (int)ConnTypeMode.strModem)
                 {
                     if (bNoCarrierFlag)
                     {
@@ -477,7 +477,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 udtCommandWithEndCharacter[udtCommand.Length] = 0x0d;
                 int intwriteStatus;
                 byte[] byteCommandWithPacketNumber = new byte[65];
-                if (intCommModeFlag == 1)
+                if (intCommModeFlag == (int)ConnTypeMode.strUSB)
                 {
                     byteCommandWithPacketNumber[0] = 0;
                     byteCommandWithPacketNumber[1] = 0;
@@ -495,7 +495,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     byteCommandWithPacketNumber[1] = Convert.ToByte(intCommandLength);
                     udtCommandWithEndCharacter.CopyTo(byteCommandWithPacketNumber, 2);
                 }
-                if (intCommModeFlag == 1)
+                if (intCommModeFlag == (int)ConnTypeMode.strUSB)
                 {
                     intWriteHandle = usbManager.Custom_CreateFileReadOverLapped(USBAccess.devicepathName);
                     intReadHandle = usbManager.Custom_CreateFile(USBAccess.devicepathName);
@@ -700,7 +700,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         forNoCarrierCondition();
                         return false;
                     }
-                    if (intCommModeFlag == 2)
+                    if (intCommModeFlag == (int)ConnTypeMode.strModem)
                     {
                         if (bNoCarrierFlag)
                         {

@@ -689,7 +689,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                             // On a successful reply with intCommModeFlag equal to 2,
                             // flushModemBuffer reads off the leftover bytes before the result is
                             // shown.
-                            if (intCommModeFlag == 2)
+                            if (intCommModeFlag == (int)ConnTypeMode.strModem)
                             {
                                 flushModemBuffer();
                             }

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Builds the addressable configuration and fixed databases from 010_HoneywellZenvefen/Database/*.sql
+    /// Builds the addressable configuration and fixed databases from Honeywell.Zenvefen/Database/*.sql
     /// (schema, then the .data.sql reference rows) and points the appSettings the Manager reads at them.
     /// </summary>
     public class AddressableDbFixture
@@ -23,9 +23,9 @@ namespace Tests
         {
             Directory.CreateDirectory(strDir);
             string strScripts = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(strScripts, "010_HoneywellZenvefen", "Database")))
+            while (!Directory.Exists(Path.Combine(strScripts, "Honeywell.Zenvefen", "Database")))
                 strScripts = Path.GetDirectoryName(strScripts.TrimEnd('/', '\\'));
-            strScripts = Path.Combine(strScripts, "010_HoneywellZenvefen", "Database");
+            strScripts = Path.Combine(strScripts, "Honeywell.Zenvefen", "Database");
 
             SetSettings(
                 "ConnectionString", "Provider=Microsoft.Jet.OLEDB.4.0;",
@@ -75,7 +75,7 @@ namespace Tests
         }
     }
 
-    // PKPlus Manager (016) and IO (014) on the addressable databases.
+    // PKPlus Manager (PKPlus/Panel) and IO (PKPlus/IO) on the addressable databases.
     public class AddressableTests : IClassFixture<AddressableDbFixture>
     {
         readonly AddressableDbFixture _db;

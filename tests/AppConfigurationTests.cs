@@ -9,7 +9,7 @@ namespace Tests
     public class AppConfigurationTests
     {
         static string Exe => Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "006_HoneywellZenvefenPKPackageConfig", "bin", "Debug", "net48", "AppConfiguration.exe");
+            "..", "..", "..", "..", "AppConfiguration", "bin", "Debug", "net48", "AppConfiguration.exe");
 
         static int Run(params string[] args)
         {

@@ -59,7 +59,7 @@ namespace Tests
                 }
                 // Every appSetting of the app's App.config, with its service address moved to this port.
                 var appConfig = new XmlDocument();
-                appConfig.Load(Path.Combine(root, "010_HoneywellZenvefen", "App.config"));
+                appConfig.Load(Path.Combine(root, "Honeywell.Zenvefen", "App.config"));
                 SetSettings(appConfig.SelectNodes("//appSettings/add").Cast<XmlElement>()
                     .ToDictionary(e => e.GetAttribute("key"), e => e.GetAttribute("value").Replace("http://127.0.0.1:8089/", Url)));
             }

@@ -346,7 +346,7 @@ namespace Tests
             string strLinkFile = Path.Combine(NewDir(), "panel.link");
             var prcPanel = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --communicator 4711 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116") { UseShellExecute = false });
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116") { UseShellExecute = false });
             var objBefore = Tuple.Create(CustomerDetail.intCustId, CustomerDetail.strCustomerNameForCommunication, CustomerDetail.strPanelTypeForCommunication);
             try
             {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Conventional panel protocol (004): request frames with their CRC (native STLutil, stubs/STLutil),
+    // Conventional panel protocol (PKPackage/CommunicationConventional): request frames with their CRC (native STLutil, stubs/STLutil),
     // reply decoding, and the modem dialogue's packets and replies. Modem mode (intCommModeTest 1):
     // a reply is the bare frame, data from byte 12.
     public class CommConventionalTests

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Addressable panel protocol (003): request frames and their CRC (native STLutil), download
+    // Addressable panel protocol (PKPlus/Communication): request frames and their CRC (native STLutil), download
     // builders turned back into values by the upload parsers (a panel answers with the same
     // layout, data from byte 12), diagnostics parsers, the ES thumb-drive file. The protocol spec
     // files (Protocol/) and libSTLutil.so are beside the tests.

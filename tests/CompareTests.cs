@@ -11,7 +11,7 @@ using CustomerDetail = Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail;
 
 namespace Tests
 {
-    // The addressable compare screen (010 PKPlus/GUI frmCompareResults) on the databases of
+    // The addressable compare screen (PKPlus/GUI frmCompareResults) on the databases of
     // AddressableDbFixture.
     public class CompareTests : IClassFixture<AddressableDbFixture>
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Conventional screens of 010 PKPackage/GUI (compare, difference report, panel replies) on the
+    // Conventional screens of PKPackage/GUI (compare, difference report, panel replies) on the
     // conventional databases that ConventionalTests points the app at.
     public class ConventionalGuiTests
     {

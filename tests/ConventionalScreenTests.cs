@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The conventional upload/download screen (010 Upload_Download_Conventional) opened as
+    // The conventional upload/download screen (PKPackage/GUI Upload_Download_Conventional) opened as
     // CustomerDetail opens it, over the modem line to the panel stand-in (panelsim.py on a pty,
     // see PanelSimulatorTests; run with LD_PRELOAD=libptyshim.so). The screen takes the port only
     // when SerialPort.GetPortNames() lists it, which Mono reads from /dev/ttyS*: the test links

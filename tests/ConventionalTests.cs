@@ -15,8 +15,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Conventional (5/10 zone) panels: 017 Manager / Customer, 015 IOManager, 007 APInterfaces on the
-    // conventional databases that 010_HoneywellZenvefen/Database/make-databases.sh makes in the test
+    // Conventional (5/10 zone) panels: PKPackage/Panel Manager / Customer, PKPackage/IO IOManager, PKPackage/Interfaces APInterfaces on the
+    // conventional databases that Honeywell.Zenvefen/Database/make-databases.sh makes in the test
     // output folder (Database\*.mdb, with the *.data.sql reference rows).
     public class ConventionalTests
     {
@@ -31,10 +31,10 @@ namespace Tests
             // The app's appSettings (database paths) for this test domain; Manager keeps its
             // connection strings in statics, so they are set again in case Manager was loaded first.
             string strRoot = Path.GetDirectoryName(new Uri(typeof(ConventionalTests).Assembly.CodeBase).LocalPath);
-            while (!File.Exists(Path.Combine(strRoot, "010_HoneywellZenvefen", "App.config")))
+            while (!File.Exists(Path.Combine(strRoot, "Honeywell.Zenvefen", "App.config")))
                 strRoot = Path.GetDirectoryName(strRoot);
             var xmlAppConfig = new XmlDocument();
-            xmlAppConfig.Load(Path.Combine(strRoot, "010_HoneywellZenvefen", "App.config"));
+            xmlAppConfig.Load(Path.Combine(strRoot, "Honeywell.Zenvefen", "App.config"));
             var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
             foreach (XmlElement xmlSetting in xmlAppConfig.SelectNodes("//appSettings/add"))
             {

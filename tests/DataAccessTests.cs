@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Data-access layer (017 src/Data) on the OleDb (Jet) stand-in. The databases are the files that
-    // 010_HoneywellZenvefen/Database/make-databases.sh makes in the test output folder
+    // Data-access layer (PKPackage/Data/DataAccess) on the OleDb (Jet) stand-in. The databases are the files that
+    // Honeywell.Zenvefen/Database/make-databases.sh makes in the test output folder
     // (Database\*.mdb); a relative Data Source resolves against the test's base directory.
     // The parameters are plain IDataParameter objects: the layer binds them by position.
     public class DataAccessTests

@@ -28,7 +28,7 @@ namespace Tests
         static string FreshDatabases(string strPrefix)
         {
             string strDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), NewName(strPrefix));
-            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_HoneywellZenvefen", "Database", "make-databases.sh");
+            string strScript = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "Honeywell.Zenvefen", "Database", "make-databases.sh");
             System.Diagnostics.Process.Start("sh", "\"" + strScript + "\" \"" + strDir + "\"").WaitForExit();
             return strDir;
         }

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // FACP model (005), NFPA model, BlobManager and PSTools globals (012).
+    // FACP model (PKPlus/Panel), NFPA model, BlobManager and PSTools globals (PSTools/Globals).
     public class ModelTests
     {
         // Job: a FACP for each panel class is created by the factory with its table sizes.

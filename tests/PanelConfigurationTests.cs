@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The conventional configuration screen (019 PanelConfigutaion), opened as CustomerDetail opens
+    // The conventional configuration screen (PKPackage/GUI PanelConfigutaion), opened as CustomerDetail opens
     // it, on the conventional test databases that ConventionalTests sets up.
     public class PanelConfigurationTests
     {

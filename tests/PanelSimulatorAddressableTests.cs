@@ -15,7 +15,7 @@ using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 namespace Tests
 {
     // Addressable panels against the panel stand-in stubs/PanelSimulator/panelsim.py: a 9200 (4.0)
-    // on a serial pty through 003 SerialCommunicationManager and on a modem line through
+    // on a serial pty through PKPlus/Communication's SerialCommunicationManager and on a modem line through
     // ModemManagerAddressable, each request built by ProtocolManager and read as the screen's timer
     // does (ReadPackets until exitFlag; only when bytes wait, as Mono's SerialPort.Read of none
     // blocks). The process runs with LD_PRELOAD=libptyshim.so.
@@ -29,7 +29,7 @@ namespace Tests
 
         public PanelSimulatorAddressableTests(AddressableDbFixture db)
         {
-            ProtocolManager.doc = new XPathDocument(Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "9200_4.0.xml"));
+            ProtocolManager.doc = new XPathDocument(Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "9200_4.0.xml"));
             ProtocolManager.iFirmwareVer_For_Panels = 6;
             pack.createFACPForProtocol(2, 40);
         }
@@ -56,7 +56,7 @@ namespace Tests
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" " + (strOptions.Contains("tcp") ? "--product-id \"ES200   1\"" : "--panel 9200 --revision 40") + " --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "9200_4.0.xml") + "\" " + strOptions) { UseShellExecute = false, RedirectStandardOutput = true });
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "9200_4.0.xml") + "\" " + strOptions) { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             return File.ReadAllText(strLinkFile).Trim();
@@ -294,7 +294,7 @@ namespace Tests
         {
             // The later --product-id and --protocol stand for StartPanel's, as the screen reads the ES200.
             AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", StartPanel("--link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116"));
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116"));
             Customer objCustomer = new Customer { FirstName = "Ren" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Lee", PanelType = "FacpES200", PhoneNumber = "5550100" };
             Assert.Equal(0, objCustomer.SaveCustomer());
             Security.updateSecreteCode(objCustomer.CustomerID, "1234");

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Conventional panel over a modem line (004 ModemManager, ProtocolManager, CommunicationManager)
+    // Conventional panel over a modem line (PKPackage/CommunicationConventional ModemManager, ProtocolManager, CommunicationManager)
     // against the panel stand-in stubs/PanelSimulator/panelsim.py, started here on a pseudo-terminal.
     // The test process runs with LD_PRELOAD=libptyshim.so (stubs/PtyShim) so SerialPort opens the pty.
     // Each exchange is the screen's: the frame and CR in a 64-byte block after 0 and its length, the

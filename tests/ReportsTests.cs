@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Report libraries (020): a report XML in the shape FACP.WriteXml writes (customer fields, then
+    // Report libraries (PkPlusReports, MS5Report, NFPAReports): a report XML in the shape FACP.WriteXml writes (customer fields, then
     // one element per row) goes in, the exported file comes out holding what the report was fed.
     public class ReportsTests
     {

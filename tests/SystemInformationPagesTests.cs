@@ -11,7 +11,7 @@ using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace Tests
 {
-    // The pages of the addressable configuration screen (018): a downloaded configuration opened as the
+    // The pages of the addressable configuration screen (PKPlus/GUI SystemInformation): a downloaded configuration opened as the
     // main window opens it, a page edited as a user edits it, saved with the screen's Save button and
     // read back from the database.
     public class SystemInformationPagesTests : IClassFixture<AddressableDbFixture>

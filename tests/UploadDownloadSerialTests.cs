@@ -13,7 +13,7 @@ using SystemInformation = Honeywell.Zenvefen.PKPlus.GUI.SystemInformation;
 
 namespace Tests
 {
-    // The addressable upload/download screen for serial and modem links (010 PKPlus/GUI
+    // The addressable upload/download screen for serial and modem links (PKPlus/GUI
     // UploadDownload), opened as the main window's Upload/Download opens it when Connection
     // Settings names serial or modem, for a 9600 (4.0) customer against the panel stand-in
     // (panelsim.py on a pty; the process runs with LD_PRELOAD=libptyshim.so).
@@ -58,7 +58,7 @@ namespace Tests
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" --link " + strLink + " --product-id \"" + strProductId.PadRight(41) + "4.0".PadRight(130) + "\" --secret 1234 --walktest 2 --upload-length 20B0=214 --upload-length 2030=234 --upload-length 2041=412 --upload-length 2020=917 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", strProtocol) + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", strProtocol) + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             return File.ReadAllText(strLinkFile).Trim();

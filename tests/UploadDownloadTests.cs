@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Addressable upload/download screen of 010 PKPlus/GUI (Upload_Download), on the addressable
+    // Addressable upload/download screen of PKPlus/GUI (Upload_Download), on the addressable
     // databases of AddressableDbFixture; its jobs run over IP against the ES200 panel stand-in
     // (panelsim.py, see PanelSimulatorAddressableTests). Each IP job opens its own session and
     // the screen polls the panel for 6 s before each request, so these tests take minutes.
@@ -46,7 +46,7 @@ namespace Tests
             string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
             prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
                 + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "010_HoneywellZenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3") { UseShellExecute = false, RedirectStandardOutput = true });
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
                 Thread.Sleep(100);
             AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());

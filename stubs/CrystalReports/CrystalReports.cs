@@ -1,6 +1,6 @@
-// Stand-in for the report engine the report libraries (020) were written against: a plain renderer,
+// Stand-in for the report engine the report libraries (PkPlusReports, MS5Report, NFPAReports) were written against: a plain renderer,
 // compiled into the app, with only the members those libraries call. A report class (a ReportClass
-// subclass in 020) declares its sections and the rows each one shows (a table of the data set, with
+// subclass in those libraries) declares its sections and the rows each one shows (a table of the data set, with
 // an optional DataTable.Select filter); Export writes the data set given to SetDataSource to the
 // destination file: first the rows no section shows (report header), then, section by section, the
 // rows of every section not suppressed, each block as its table name, its column names and one line

@@ -70,7 +70,7 @@ UPLOAD_LENGTHS = {
 }
 DEFAULT_UPLOAD_LENGTH = {'conventional': 16, 'addressable': 64}
 # Addressable lengths come from the program's protocol spec (--protocol, e.g.
-# 010_HoneywellZenvefen/Protocol/9200_4.0.xml): PacketLength entries are whole reply frames.
+# Honeywell.Zenvefen/Protocol/9200_4.0.xml): PacketLength entries are whole reply frames.
 PROTOCOL_UPLOADS = {'SystemProgramming': 0x2010, 'ZoneData': 0x20B0, 'DACTData': 0x2030, 'OptionsData': 0x2040,
                     'SecurityData': 0x2050, 'EventcodeData': 0x2060, 'TroubleshootData': 0x2120,
                     'DetectorSensitivity': 0x20A0, 'PointStatus': 0x2130}

@@ -205,7 +205,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             }
                             #endregion
 
-                            // Bugfix 3108 - AdjCoding. for 9600. added extra line
+                            // AdjCoding. for 9600. added extra line
                             if (!(udtFACP is Facp9050))
                                 byteRequest[packetSequence++] = 0;
 
@@ -219,7 +219,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             byteRequest[packetSequence++] = Convert.ToByte(udtFACP.deviceConfigData.detector[i].DeviceWalktestable.strFeatureValue);
 
 
-                            //Bugfix 3086
                             if (udtFACP is Facp9050)
                                 byteRequest[packetSequence++] = Convert.ToByte(0);
                             else
@@ -309,7 +308,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                             // For Init Request
                             byteRequest[packetSequence++] = 0x04;	// Type11 "SUPR"
-                            // bugfix 3086
                             if (!(udtFACP is Facp9050))
                                 byteRequest[packetSequence++] = 0;
                             byteRequest[packetSequence++] = 0;	// Alarm verification 
@@ -398,7 +396,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             }
                             #endregion
 
-                            // Bugfix 3108 - AdjCoding. for 9600.  added extra line
+                            // AdjCoding. for 9600.  added extra line
                             if (!(udtFACP is Facp9050))
                                 byteRequest[packetSequence++] = 0;
                             byteRequest[packetSequence++] = Convert.ToByte(udtFACP.deviceConfigData.module[i].PreSignalEnabled.strFeatureValue);
@@ -501,7 +499,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 byteRequest[packetSequence++] = 0x20;	//9200 moniotr module DEVICE TYPE IS 0X20
                             }
 
-                            // bugfix 3108
                             if (!(udtFACP is Facp9050))
                                 byteRequest[packetSequence++] = 0;	// Lamp 
                             byteRequest[packetSequence++] = 0;	// PreSignal 
@@ -588,7 +585,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             iTypeCode = Convert.ToInt32(udtFACP.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValue);
 
                             #region "type code changes"
-                            //Bugfix 3086
                             if ((ProtocolManager.iFirmwareVer_For_Panels == 3) && (udtFACP is Facp9600))
                             {
                                 iTypeCode = PacketConstruction9200UD.version_3_xTypesDetectors(iTypeCode);
@@ -601,12 +597,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             }
                             #endregion
 
-                            // Bugfix 3108 - loop 2. for 9600. added extra line
+                            // loop 2. for 9600. added extra line
                             byteRequest[packetSequence++] = 0;
 
                             byteRequest[packetSequence++] = Convert.ToByte(udtFACP.deviceConfigData.detector[i].AlarmVerificationEnabled.strFeatureValue);
 
-                            // Bugfix 3108 - 9050 loop 2. added extra line
+                            // 9050 loop 2. added extra line
                             byteRequest[packetSequence++] = 0;
 
                             byteRequest[packetSequence++] = Convert.ToByte(udtFACP.deviceConfigData.detector[i].PreSignalEnabled.strFeatureValue);
@@ -698,7 +694,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                             // For Init Request
                             byteRequest[packetSequence++] = 0x04;	// Type11 "SUPR"
-                            // Bugfix 3108 - loop 2. for 9600. added extra line
+                            // loop 2. for 9600. added extra line
                             byteRequest[packetSequence++] = 0;
 
                             byteRequest[packetSequence++] = 0;	// Alarm verification 
@@ -765,7 +761,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             iTypeCode = Convert.ToInt32(udtFACP.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValue);
 
                             #region "type code changes"
-                            // Bugfix 3108 : Add condition
+                            // Add condition
                             if ((ProtocolManager.iFirmwareVer_For_Panels == 3) && (udtFACP is Facp9600))
                             {
                                 iTypeCode = PacketConstruction9200UD.version_3_xTypesModules(iTypeCode);
@@ -778,7 +774,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             }
                             #endregion
 
-                            // Bugfix 3108 - loop 2. for 9600. added extra line
+                            // loop 2. for 9600. added extra line
                             byteRequest[packetSequence++] = 0;
                             byteRequest[packetSequence++] = Convert.ToByte(udtFACP.deviceConfigData.module[i].PreSignalEnabled.strFeatureValue);
                             byteRequest[packetSequence++] = Convert.ToByte(udtFACP.deviceConfigData.module[i].PASEnabled.strFeatureValue);
@@ -874,7 +870,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 byteRequest[packetSequence++] = 0x20; // 9200 monitor module device type
                             }
 
-                            // Bugfix 3108 - loop 2. for 9600. added extra line
+                            // loop 2. for 9600. added extra line
                             byteRequest[packetSequence++] = 0;
 
                             byteRequest[packetSequence++] = 0;	// PreSignal
@@ -1741,7 +1737,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     Lower = arrayCustomCSEventCode[j].Substring(0, 2);
                     Upper = arrayCustomCSEventCode[j].Substring(2);
 
-                    // Bugfix 3086
                     if ((udtFACP.intRevisionID == 6 || udtFACP.intRevisionID == 5) &&
                         (ProtocolManager.iFirmwareVer_For_Panels == 5 || ProtocolManager.iFirmwareVer_For_Panels == 6))
                     {
@@ -1843,7 +1838,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 }
                                 intNoOfSkips = intNoOfSkips + 1;
                             }
-                        } //Bugfix 3086
+                        }
 
                         if ((ProtocolManager.iFirmwareVer_For_Panels == 1) && (udtFACP is Facp9200))
                         {
@@ -1963,7 +1958,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 }
                                 intNoOfSkips = intNoOfSkips + 1;
                             }
-                        } //Bugfix 3086
+                        }
 
 
 
@@ -2013,7 +2008,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     Lower = arrayCustomCSEventCode[j].Substring(0, 2);
                     Upper = arrayCustomCSEventCode[j].Substring(2);
 
-                    // Bugfix 3086
                     if ((udtFACP.intRevisionID == 6 || udtFACP.intRevisionID == 5) &&
                         (ProtocolManager.iFirmwareVer_For_Panels == 5 || ProtocolManager.iFirmwareVer_For_Panels == 6))
                     {
@@ -2177,7 +2171,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         {
             try
             {
-                //Bugfix 3086
                 if (ProtocolManager.iFirmwareVer_For_Panels <= 4)
                 {
                     if (iComFormat > 14)
@@ -2341,7 +2334,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 byteRequest[packetSequence++] = Convert.ToByte(0);
 
                 byteRequest[packetSequence++] = Convert.ToByte(udtFACP.systemConfigData.generalSystemSettings.troubleReminderEnabled.strFeatureValue);
-                //Bugfix 3086
                 if (ProtocolManager.iFirmwareVer_For_Panels == 1 || ProtocolManager.iFirmwareVer_For_Panels == 3)
                 {
                     iTemp = Convert.ToInt32(udtFACP.systemConfigData.communicatorSettings.centralStation.troubleCallLimit.strFeatureValue);
@@ -2487,7 +2479,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
 
                         if (isUserDefinedType(udtFACP.deviceConfigData.udtDetectorTypes[i].strVal, udtFACP))
                         {
-                            //Bugfix 3086
                             if (ProtocolManager.iFirmwareVer_For_Panels == 1 || ProtocolManager.iFirmwareVer_For_Panels == 3)
                             {
                                 // Firmware 1 and 3 keep two slots in reserve, so at most count − 2
@@ -2538,7 +2529,6 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     }
                     if (isUserDefinedType(udtFACP.deviceConfigData.udtModuleTypes[i].strVal, udtFACP))
                     {
-                        //Bugfix 3086
                         if (ProtocolManager.iFirmwareVer_For_Panels == 1 || ProtocolManager.iFirmwareVer_For_Panels == 3)
                         {
                             if (iCountCustomTypeSent >= iarrCustomData[1] - 2) //2 = 52 -50 = 2 Reserved User Defines points.
@@ -2625,7 +2615,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 return EntryNumber - 12;
             else if (EntryNumber >= 18 && EntryNumber <= 21)
                 return 4;
-            else if (EntryNumber == 22 || EntryNumber == 23) //Bugfix 3086 Chnaged Entry Number from 32 to 22
+            else if (EntryNumber == 22 || EntryNumber == 23) //Chnaged Entry Number from 32 to 22
                 return EntryNumber - 4;
             else if (EntryNumber == 24 || EntryNumber == 25)
                 return 18;

@@ -464,7 +464,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
 
 
-                    //<SR#920691355> Unknown system type exception handling-Part of Nuisance fixes
+                    //Unknown system type exception handling-Part of Nuisance fixes
                     string[] configType = udtManager.getConfigurationType(CustomerDetail.intCustId, CustomerDetail.objPanelRevision.lngPanelRevisionID);
                     // When no saved configuration named strSavedMessage exists for this revision,
                     // the factory default fills the FACP instead.
@@ -549,7 +549,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 btnCancelCommand.Visible = true;
                             }
                         }
-                        //<SR#920691355>For 4.0 Firmware walktest to read 12 bytes of panel date/time and Log type enable flag
+                        //For 4.0 Firmware walktest to read 12 bytes of panel date/time and Log type enable flag
                         iReturnValue = uploadWalktestData_40();
 
                         if (iReturnValue == -1 && Honeywell.Zenvefen.PKPackage.GUI.Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)

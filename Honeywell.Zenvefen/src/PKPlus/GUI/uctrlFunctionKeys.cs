@@ -211,7 +211,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // entries.
                     if (!listBox.Items.Contains(strValueToAdd)) listBox.Items.Add(strValueToAdd);
             }
-			//iTrack Bug - 20771
             if (listBox.Items.Contains("Communicator")) listBox.Items.Remove("Communicator");
             // Index 4 is added as Communicator and then removed again. The list therefore holds at
             // most four items, and KeyOperations[4] is never written from this page.
@@ -289,7 +288,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         lstboxKeyOperations1.SetSelected(i, false);
                     }
                     lstboxKeyOperations1.Enabled = false;
-                    #region iTrack Issue#18436
                     // Disabled after the deselection loop, because the handler calls raised by
                     // that loop can enable these buttons again.
                     btnNACF1.Enabled = false;
@@ -324,7 +322,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     SystemInformation.objFacp.systemConfigData.functionKeys[0].NAC3.strFeatureValue = "0";
                     SystemInformation.objFacp.systemConfigData.functionKeys[0].NAC4.strFeatureValueDesc = "False";
                     SystemInformation.objFacp.systemConfigData.functionKeys[0].NAC4.strFeatureValue = "0";
-                    #endregion
                 }
                 // Set on both paths so the configuration is marked as changed.
                 SystemInformation.boolDataChange = true;
@@ -367,7 +364,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     lstboxKeyOperations2.SetSelected(i, false);
                 }
                 lstboxKeyOperations2.Enabled = false;
-                #region iTrack Issue#18436
                 btnNACF2.Enabled = false;
                 btnZoneF2.Enabled = false;
                 SystemInformation.objFacp.systemConfigData.functionKeys[1].NAC2.strFeatureValueDesc = "False";
@@ -397,7 +393,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 SystemInformation.objFacp.systemConfigData.functionKeys[1].NAC3.strFeatureValue = "0";
                 SystemInformation.objFacp.systemConfigData.functionKeys[1].NAC4.strFeatureValueDesc = "False";
                 SystemInformation.objFacp.systemConfigData.functionKeys[1].NAC4.strFeatureValue = "0";
-                #endregion
             }
             SystemInformation.boolDataChange = true;
         }
@@ -435,7 +430,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     lstboxKeyOperations3.SetSelected(i, false);
                 }
                 lstboxKeyOperations3.Enabled = false;
-                #region iTrack Issue#18436
                 btnNACF3.Enabled = false;
                 btnZoneF3.Enabled = false;
                 SystemInformation.objFacp.systemConfigData.functionKeys[2].NAC3.strFeatureValueDesc = "False";
@@ -465,7 +459,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 SystemInformation.objFacp.systemConfigData.functionKeys[2].NAC3.strFeatureValue = "0";
                 SystemInformation.objFacp.systemConfigData.functionKeys[2].NAC4.strFeatureValueDesc = "False";
                 SystemInformation.objFacp.systemConfigData.functionKeys[2].NAC4.strFeatureValue = "0";
-                #endregion
             }
             SystemInformation.boolDataChange = true;
         }
@@ -503,7 +496,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     lstboxKeyOperations4.SetSelected(i, false);
                 }
                 lstboxKeyOperations4.Enabled = false;
-                #region iTrack Issue#18436
                 btnNACF4.Enabled = false;
                 btnZoneF4.Enabled = false;
                 SystemInformation.objFacp.systemConfigData.functionKeys[3].NAC4.strFeatureValueDesc = "False";
@@ -533,7 +525,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 SystemInformation.objFacp.systemConfigData.functionKeys[3].NAC3.strFeatureValue = "0";
                 SystemInformation.objFacp.systemConfigData.functionKeys[3].NAC4.strFeatureValueDesc = "False";
                 SystemInformation.objFacp.systemConfigData.functionKeys[3].NAC4.strFeatureValue = "0";
-                #endregion
             }
             SystemInformation.boolDataChange = true;
         }
@@ -1099,7 +1090,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (SystemInformation.objFacp is FacpES200)
             {                
                 this.Refresh();
-                //C1759126 - START
                 int intFileStatus = fileExists(CustomerDetail.strStaticHelpFileES200);
                 // A missing help file shows a warning instead of calling Help.ShowHelp.
                 if (intFileStatus == -1)
@@ -1108,12 +1098,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 MessageBox.Show(strMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
                 else System.Windows.Forms.Help.ShowHelp(this, CustomerDetail.strStaticHelpFileES200, HelpNavigator.TopicId, Convert.ToInt32(HelpIds9200.HelpID.Function_Keys).ToString());
-            //C1759126 - END
             }
             else if (SystemInformation.objFacp is FacpES50)
             {
                 this.Refresh();
-                //C1759126 - START
                 int intFileStatus = fileExists(CustomerDetail.strStaticHelpFileES50);
                 if (intFileStatus == -1)
 
@@ -1121,7 +1109,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     MessageBox.Show(strMessage, "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else System.Windows.Forms.Help.ShowHelp(this, CustomerDetail.strStaticHelpFileES50, HelpNavigator.TopicId, Convert.ToInt32(HelpIds9200.HelpID.Function_Keys).ToString());
-                //C1759126 - END
             }
         }
         #endregion

@@ -860,7 +860,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 // failure leaves the stored row untouched and returns -1.
                 byte[] btSystemInfo = objBlob.SerializeObject(objPanelObject.systemConfigData);
                 byte[] btDeviceInfo = objBlob.SerializeObject(objPanelObject.deviceConfigData);
-				//CRQ 15: RoC
+				//RoC
                 byte[] btRecordOfCompletion = objBlob.SerializeObject(objPanelObject.recordOfCompletion);
                 byte[] btInspectionTesting = objBlob.SerializeObject(objPanelObject.inspectionTesting);			
             

@@ -8,21 +8,21 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
     {
         #region Public Methods
 
-        // 179939: Fill annunciators inside FACP object
+        // Fill annunciators inside FACP object
         public int FillAnnunciators(ref FACP objFacp)
         {
             try
             {
                 // Get annuciators
                 string priAnnDescription = "Primary ANN Bus Address ";
-                string secAnnDescription = "Secondary ANN Bus Address ";  // 456668 - 21-Jun-13
+                string secAnnDescription = "Secondary ANN Bus Address ";
                 // The negations reduce to: take this branch for Facp9200, Facp9900, FacpES50,
                 // FacpES200, FacpES1000 or PanelRevisionId 6. Branch order matters because a panel
                 // matching both this and a later test only gets this layout.
                 if (!(!(objFacp is Facp9200) && objFacp.PanelRevisionId != 6 && !(objFacp is Facp9900) && !(objFacp is FacpES50) && !(objFacp is FacpES200)) || objFacp is FacpES1000)
                 {
                     int j;
-                    for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length - 1; i++)// 20-Jun-13 Fix for 456338 
+                    for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length - 1; i++)
                     {
                         Annunciator annunciator = new Annunciator();
                         annunciator.annDescription.strFeatureValue = "ACS Address " + (i + 1);
@@ -39,11 +39,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objFacp.recordOfCompletion.lstAnnunciatorNFPAInfn.Add(annunciator);
                         }
                     }
-                    j = 0;// 20-Jun-13 Fix for 456338 
+                    j = 0;
                     // Primary bus entries start right after the ACS entries, which use
                     // optionalModules.annunciators.Length - 1 slots. Setting j to 0 first has no
                     // effect.
-                    j = objFacp.systemConfigData.optionalModules.annunciators.Length - 1;// 20-Jun-13 Fix for 456338 
+                    j = objFacp.systemConfigData.optionalModules.annunciators.Length - 1;
                     // Each annunciator bus address occupies 4 array elements, so 32 elements give
                     // 8 numbered primary entries.
                     for (int i = 0; i < objFacp.systemConfigData.annBus.annAddress.Length / 4; i++)
@@ -63,8 +63,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objFacp.recordOfCompletion.lstAnnunciatorNFPAInfn.Add(annunciator);
                         }
                     }
-                    // 456668 - 21-Jun-13
-                    j = 0;// 20-Jun-13 Fix for 456338 
+                    j = 0;
                     // Secondary bus entries start after the ACS entries and 8 primary slots. With
                     // 9 optional modules they start at index 16.
                     j = objFacp.systemConfigData.optionalModules.annunciators.Length + 7;
@@ -84,7 +83,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         {
                             objFacp.recordOfCompletion.lstAnnunciatorNFPAInfn.Add(annunciator);
                         }
-                    }// End 456668
+                    }
                 }
                 else if (objFacp is Facp9050 || objFacp.PanelRevisionId == 4)
                 {
@@ -108,7 +107,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 else if (objFacp is Facp9600 || objFacp.PanelRevisionId == 5)
                 {
                     int j;
-                    for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length - 1; i++)// 20-Jun-13 Fix for 456338 
+                    for (int i = 0; i < objFacp.systemConfigData.optionalModules.annunciators.Length - 1; i++)
                     {
                         Annunciator annunciator = new Annunciator();
                         annunciator.annDescription.strFeatureValue = "ACS Address " + (i + 1);
@@ -121,8 +120,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             objFacp.recordOfCompletion.lstAnnunciatorNFPAInfn.Add(annunciator);
                         }
                     }
-                    j = 0;// 20-Jun-13 Fix for 456338 
-                    j = objFacp.systemConfigData.optionalModules.annunciators.Length - 1;// 20-Jun-13 Fix for 456338 
+                    j = 0;
+                    j = objFacp.systemConfigData.optionalModules.annunciators.Length - 1;
                     for (int i = 0; i < objFacp.systemConfigData.annBus.annAddress.Length / 4; i++)
                     {
                         Annunciator annunciator = new Annunciator();

@@ -91,7 +91,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // Flag value 1 selects the serial path. Every other value, including USB and
                 // network, takes the modem branch below.
-                if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     // The port is initialised before each write because this loop writes once per
                     // packet.
@@ -276,7 +276,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[0];
                     // USB (3) is the only transport that sends a request in this method. On any
                     // other link the response cleared above stays empty and the upload fails.
-                    if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     {
                         // INT_PACKETS_TO_READ tells USBProcessing how many packets make up the
                         // reply; point status takes 11.
@@ -292,14 +292,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             return -1;
                         }
                     }
-                    if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                     {
                         if (bNoCarrierFlag)
                         {
                             return -1;
                         }
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                     {
                         if (bComClosed)
                         {
@@ -421,7 +421,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteRequest = pack.createTxPacket("SOH", transactionCode, requestData);
                     byteResponseFromPanel = new byte[0];
 
-                    if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                    if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                     {
                         // The number of packets to read depends on the transport as well as the
                         // panel type. Type 1 needs 13 on both. Other types need 6 over USB and 5
@@ -442,7 +442,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             return -1;
                         }
                     }
-                    else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                    else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                     {
                         if (CustomerDetail.objPanelRevision.intPanelType == 1)
                             INT_PACKETS_TO_READ = 13;
@@ -537,7 +537,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // When the serial link is disconnected, the caller's flag is set to 5 through the
                 // ref parameter before failing. This lets the caller see the reason after the call
                 // returns.
-                if(Connectionsettings.iFlagForAddressableCommunication == 1 && bSerialDisConnect)
+                if(Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL && bSerialDisConnect)
                 {
                     intUploadTroubleShootFlag = 5;
                     return -1;
@@ -601,7 +601,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (byteResponseFromPack == null)
                     return -1;
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 1)     //Addressable Panel through Serial Port
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)     //Addressable Panel through Serial Port
                 {
                     comMgr.InitializeSerialPort();
                     itr = comMgr.Write(byteResponseFromPack);
@@ -622,7 +622,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     byteResponseFromPanel = new byte[SerialCommunicationManager.udtArrayResponse.Count];
                     SerialCommunicationManager.udtArrayResponse.CopyTo(byteResponseFromPanel, 0);
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 2)     //Addressable Panel through Modem Port
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)     //Addressable Panel through Modem Port
                 {
                     Thread.Sleep(300);
                     setModemFlags();
@@ -690,7 +690,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         ModemManagerAddressable.isDynamicPacket = false;
                     }
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 1;
                     ret = TCP_IP_Processing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -717,14 +717,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 2)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.MODEM)
                 {
                     if (bNoCarrierFlag)
                     {
                         return -1;
                     }
                 }
-                else if (Connectionsettings.iFlagForAddressableCommunication == 1)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.SERIAL)
                 {
                     if (bComClosed)
                     {
@@ -807,7 +807,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     return -1;
                 byteResponseFromPanel = new byte[0];
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 3;
                     ret = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -820,7 +820,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     }
                 }//if ends
-                else if (Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     INT_PACKETS_TO_READ = 2;
                     // The network path first sends the polling messages and then makes the
@@ -905,7 +905,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 byteResponseFromPack = pack.createTxPacket("SOH", transactionCode, requestData);
                
 
-                if (Connectionsettings.iFlagForAddressableCommunication == 3)
+                if (Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.USB)
                 {
                     INT_PACKETS_TO_READ = 29;
                     int ret = USBProcessing(ref byteResponseFromPack, ref byteResponseFromPanel);
@@ -918,7 +918,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         return -1;
                     }
                 }                
-                else if(Connectionsettings.iFlagForAddressableCommunication == 4)
+                else if(Connectionsettings.iFlagForAddressableCommunication == (int)addressableComPort.TCP_IP)
                 {
                     // The network path starts out reading one packet by default, and the polling
                     // messages go before the request.

@@ -58,7 +58,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 gridConfigTwo[1, iRow].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneFunction.strFeatureValueDesc;
                 gridConfigTwo[2, iRow++].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneFunction.strFeatureValue;
 
-                //REQ - If Noun is present then only we will be showing  - start(OQ3089218) -(DE8758 -point 2)
+                //REQ - If Noun is present then only we will be showing
                 gridConfigTwo[0, iRow].Value = "   Zone " + (zone + 1) + " Noun";
                 // Saves this row so the custom-label check further down can blank it. This must be
                 // taken before iRow++ moves on, because the label is only known two rows later.
@@ -76,9 +76,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     gridConfigTwo[1, iRow].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneNoun.strFeatureValue;
                     gridConfigTwo[2, iRow++].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneNoun.strFeatureValue;
                 }
-                //REQ - OQ3089218 - End
 
-                //REQ - If Adjective is present then only we will be showing  - start(OQ3089218) - DE8758 -point 2
+                //REQ - If Adjective is present then only we will be showing
                 gridConfigTwo[0, iRow].Value = "   Zone " + (zone + 1) + " Adjectives";
                 // Saves the adjective row for the same custom-label check as the noun row above.
                 iAdjec = iRow;
@@ -94,13 +93,11 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     gridConfigTwo[1, iRow].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneAdjective.strFeatureValue;
                     gridConfigTwo[2, iRow++].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneAdjective.strFeatureValue;
                 }
-                //REQ - OQ3089218 - End
 
                 gridConfigTwo[0, iRow].Value = "   Zone " + (zone + 1) + " Cutom Label";
                 gridConfigTwo[1, iRow].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneDescription.strFeatureValue;
                 gridConfigTwo[2, iRow++].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneDescription.strFeatureValue;
 
-                //REQ - OQ3089218 - Start (DE8758 -point 2)
                 if (udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneDescription.strFeatureValue == "********************")
                 {
                     gridConfigTwo[1, iNoun].Value = "";
@@ -108,7 +105,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     gridConfigTwo[1, iAdjec].Value = "";
                     gridConfigTwo[2, iAdjec].Value = "";
                 }
-                //REQ - OQ3089218 - End
                 gridConfigTwo[0, iRow].Value = "   Zone " + (zone + 1) + " PAS Pre Signal";
                 gridConfigTwo[1, iRow].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneDelay.strFeatureValueDesc;
                 gridConfigTwo[2, iRow++].Value = udtObjectTwo.ConfigData.inputOutput.zone[zone].zoneDelay.strFeatureValue;

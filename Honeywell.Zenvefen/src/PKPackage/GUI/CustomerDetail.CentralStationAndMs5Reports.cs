@@ -208,7 +208,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                         if (intStatusOfExport == 0)
                         {
-                            //SR00514 
                             MessageBox.Show(udtMessages[58].ToString() + "\n" + infoFilePath.FullName,
                                     "Export Configuration",
                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -216,7 +215,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         else if (intStatusOfExport == -100)
                         {
-                            MessageBox.Show(udtMessages[59].ToString() + strCustName,//SR00514
+                            MessageBox.Show(udtMessages[59].ToString() + strCustName,
                                  "Export Configuration",
                                   MessageBoxButtons.OK, MessageBoxIcon.Information);
                             Refresh();
@@ -290,7 +289,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             objFACP = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(objPanelRevision.intPanelType, Convert.ToInt32(objPanelRevision.strFirmwareVersionID));
             // The saved-configuration flag is stored on the panel object before the branch, so the
             // export sees it even when data is loaded from the database.
-            blnStatus = objManager.ConfigurationExists(intCustomerID, objPanelRevision.lngPanelRevisionID);//CIM499118
+            blnStatus = objManager.ConfigurationExists(intCustomerID, objPanelRevision.lngPanelRevisionID);
             objFACP.uploadDataFlags.blnSavedConfig = blnStatus;   
             {
                 if (blnStatus == false)
@@ -307,8 +306,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     // remaining panel data.
                     objFACP.intRevisionID = objPanelRevision.lngPanelRevisionID;
 
-                    if (blnStatus == true)//CIM499118 -  Code Generation Changes  - - MMD120222105 - 25/01/2012
-                        objManager.getConfigurationDataFromDB(intCustomerID, Honeywell.Zenvefen.PKPlus.Panel.FACPType.AddressableMS6, "Saved", ref objFACP); //SAMM117336
+                    if (blnStatus == true)
+                        objManager.getConfigurationDataFromDB(intCustomerID, Honeywell.Zenvefen.PKPlus.Panel.FACPType.AddressableMS6, "Saved", ref objFACP);
                 }
             }
 

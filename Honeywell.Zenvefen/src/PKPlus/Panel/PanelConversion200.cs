@@ -692,7 +692,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                             {
                                 //C05 is used to update panel's existing active event code to new panel
                                 upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Active = facporiginal.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[j].Active;
-                                upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Restoral = facporiginal.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[j].Restoral;//DFS190311
+                                upgraded.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[i].Restoral = facporiginal.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[j].Restoral;
                                 break;
                             }
                         }

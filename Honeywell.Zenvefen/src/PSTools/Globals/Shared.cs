@@ -30,10 +30,9 @@ namespace Honeywell.Zenvefen.PSTools.Globals
   public static string ErrorCode_500 = "CLSS Server could be down . Please wait for Some time and Try again.\nPlease contact support team if the problem still persists.";
   public static string Error_CorrId_Null = "Unable to perform operation because of mentioned possible reasons.\n1. You may not be connected to the internet. Please check the internet\n2. CLSS Server could be down.Please contact Support team.";
 
-  //PRB0038262 - To Display Addressable / Digital Module if Disabled using Zones
+  //To Display Addressable / Digital Module if Disabled using Zones
   public static ArrayList arListDetAddressesDisabledbyZones = new ArrayList();
   public static ArrayList arListModAddressesDisabledbyZones = new ArrayList();
-  //End PRB0038262
 
   public string IPAddress
   {

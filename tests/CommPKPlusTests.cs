@@ -370,6 +370,34 @@ namespace Tests
             Assert.Equal(new byte[] { 0x01, 0x10 }, new ArraySegment<byte>(bytCodes, 3 + 300 + 2, 2));
         }
 
+        // Job: the event code packet of the third central station (4.0 and later builders) starts
+        // with its station number 3, then its format, as stations 1 and 2 do.
+        [Theory]
+        [InlineData("9600_4.0.xml", 5, 1, 4, typeof(ProtocolManager9600LS_40))]
+        [InlineData("9600_4.0.xml", 5, 1, 4, typeof(ProtocolManager9600UD_6x))]
+        [InlineData("9200_4.0.xml", 6, 2, 30, typeof(ProtocolManager9200UD_40))]
+        [InlineData("9200_4.0.xml", 6, 2, 30, typeof(ProtocolManager9200_6X))]
+        [InlineData("9200_4.0.xml", 6, 2, 30, typeof(ProtocolManager9200_7X))]
+        public void EventCodes_ThirdStation_HeaderNamesStationThree(string strSpec, int intFirmware, int intPanelType, int intVer, Type typManager)
+        {
+            loadSpec(strSpec, intFirmware);
+            ProtocolManager pm = (ProtocolManager)Activator.CreateInstance(typManager);
+            pm.createFACPForProtocol(intPanelType, intVer);
+            pm.udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue = "15";
+            ProtocolManager.iEventCodeNumber = 3;
+            try
+            {
+                byte[] bytCodes = pm.FormEventCodePacket();
+
+                Assert.NotNull(bytCodes);
+                Assert.Equal(new byte[] { 3, 15 }, new ArraySegment<byte>(bytCodes, 0, 2));
+            }
+            finally
+            {
+                ProtocolManager.iEventCodeNumber = 1;
+            }
+        }
+
         // Job: a 9050 panel status reply gives the NAC states and the LEDs from the LED word.
         [Fact]
         public void PanelStatus9050_Reply_GivesNacsAndLeds()

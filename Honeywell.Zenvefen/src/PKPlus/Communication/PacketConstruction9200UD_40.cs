@@ -496,6 +496,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
+                    /** Sequence is three for the third central station **/
+                    byteRequest[intpacketSequenceEventCode++] = 3;
+
                     /** Obtaint the communication format for the third central station **/
                     intCommunicationformat = int.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
 

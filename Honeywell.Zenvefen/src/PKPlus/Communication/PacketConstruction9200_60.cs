@@ -389,8 +389,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         #region 9200_60_Event Code request packet
         /// <summary>
         /// Builds the event code packet for central station 1, 2 or 3. Layout: a station number
-        /// byte for stations 1 and 2 only, then a format byte, then for stations 1 and 2 exactly
-        /// 150 four-byte code entries. Station 3 gets only the format byte. Returns 0 on success
+        /// byte, then a format byte, then for stations 1 and 2 exactly 150 four-byte code
+        /// entries. Station 3 gets only the two header bytes. Returns 0 on success
         /// and -1 on any failure.
         /// </summary>
         public static int create9200_60_EventCodePacket(ref byte[] byteRequest, ref FACP udtFACP, int iCentralStationNumber)
@@ -443,6 +443,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
+                    byteRequest[intpacketSequenceEventCode++] = 3;
                     j = int.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     if (j < 14)
                     {

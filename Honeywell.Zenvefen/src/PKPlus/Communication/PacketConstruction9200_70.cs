@@ -149,6 +149,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 }
                 else if (iCentralStationNumber == 3)
                 {
+                    byteRequest[intpacketSequenceEventCode++] = (byte)(3);
                     intReportingFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     if (intReportingFormat < 14)
                         byteRequest[intpacketSequenceEventCode++] = (byte)(14);

@@ -1057,7 +1057,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                     else if (iCentralStationNumber == 3)
                     {
                         //Packet Sequence
-                        byteRequest[intpacketSequenceEventCode++] = 2;
+                        byteRequest[intpacketSequenceEventCode++] = 3;
                         intProtocol = Int32.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                         // To Pass correct value(14) to frontend value range other than 14 - 16 if pstn
                         if (intProtocol > 13 && intProtocol < 17)

@@ -1354,7 +1354,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 else if (iCentralStationNumber == 3) //Third CS
                 {
                     // Header for the third central station.
-                    byteRequest[intpacketSequenceEventCode++] = 2;
+                    byteRequest[intpacketSequenceEventCode++] = 3;
                     intWordFormat = int.Parse(udtFACP.systemConfigData.communicatorSettings.thirdCentralStation.communictaionFormat.strFeatureValue);
                     // Only 14, 15 and 16 are sent as configured.
                     if ((intWordFormat > 13) && (intWordFormat < 17))

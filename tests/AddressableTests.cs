@@ -298,6 +298,20 @@ namespace Tests
             Assert.Empty(arlZoneDiff);
         }
 
+        // Job: the configured-vs-panel difference list after an upload from a 9200 with firmware
+        // id 5 takes that firmware's rows and the firmware 11 rows, as the download list does.
+        [Fact]
+        public void UploadDifferences_9200Firmware5_TakesItsOwnAndFirmware11Rows()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp = NewPanel(objManager, 2, 40, 6);
+            ArrayList arlDiff = new ArrayList();
+
+            objManager.getFeatureDifferencesForUpload(5, ref arlDiff, objFacp);
+
+            Assert.Equal(2, arlDiff.OfType<DiffUpldDownld>().Count(d => d.strFeatureDesc == "Central station Backup reporting"));
+        }
+
         // Job: uploaded panel logs are stored, read back and deleted.
         [Fact]
         public void UploadedHistory_StoredReadDeleted()

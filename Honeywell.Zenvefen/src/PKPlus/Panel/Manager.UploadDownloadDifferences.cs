@@ -547,16 +547,15 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     dsFeatureValueMap = new DataSet();
                     if (bIs92002x == true) 
                     {
-                        // This mirrors the download filter for the 9200 family, except that the
-                        // middle range is 6 to 9. Id 5 fails both the "< 5" and "> 5" tests and
-                        // falls through to the firmware 9 query.
+                        // This mirrors the download filter for the 9200 family: ids 5 to 9 add
+                        // the firmware 11 rows, and ids of 10 and above read the firmware 9 rows.
                         if (nPanelFirmwareID == 3)
                             strFeatureValueCMD = "SELECT * FROM FeatureDiffUpload WHERE PanelFirmwareId= " + nPanelFirmwareID + " or PanelFirmwareId=11 order by FeatureID";
                         else if (nPanelFirmwareID < 5) // 920002x(1,2,3), 9005,9008,9216,9220
                         {
                             strFeatureValueCMD = "SELECT * FROM FeatureDiffUpload WHERE PanelFirmwareId= " + nPanelFirmwareID + " or PanelFirmwareId=2 or PanelFirmwareId=11 order by FeatureID";
                         }
-                        else if (nPanelFirmwareID > 5 && nPanelFirmwareID < 10)//9005,9008,9216,9220
+                        else if (nPanelFirmwareID >= 5 && nPanelFirmwareID < 10)//9005,9008,9216,9220
                             strFeatureValueCMD = "SELECT * FROM FeatureDiffUpload WHERE PanelFirmwareId= " + nPanelFirmwareID + " or PanelFirmwareId=11 order by FeatureID";
                         else //9004
                             strFeatureValueCMD = "SELECT * FROM FeatureDiffUpload WHERE PanelFirmwareId= 9 order by FeatureID";

@@ -312,6 +312,36 @@ namespace Tests
             Assert.Equal(2, arlDiff.OfType<DiffUpldDownld>().Count(d => d.strFeatureDesc == "Central station Backup reporting"));
         }
 
+        // Job: the event-code/device-type report of a 954 (9900) gives loop 3 devices the addresses
+        // after loop 2's modules: detector 5 is 641 and module 5 is 800, as loop 2's are 323 and 482.
+        [Fact]
+        public void EventCodeDeviceReport_9900Loop3DevicesFollowLoop2Modules()
+        {
+            Manager objManager = new Manager();
+            Customer objCustomer = new Customer { FirstName = "Evt" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Lee", PanelType = "954 Pt Addr.", PhoneNumber = "5550102" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            FACP objFacp = NewPanel(objManager, 4, 1, 7);
+            string[] arrLoops = { "2", "3" };
+            for (int i = 0; i < arrLoops.Length; i++)
+            {
+                objFacp.deviceConfigData.detector[i].LoopId.strFeatureValue = objFacp.deviceConfigData.module[i].LoopId.strFeatureValue = arrLoops[i];
+                objFacp.deviceConfigData.detector[i].DeviceAddress.strFeatureValue = objFacp.deviceConfigData.module[i].DeviceAddress.strFeatureValue = "5";
+                objFacp.deviceConfigData.detector[i].DeviceTypeDescription.strFeatureValue = "4";
+                objFacp.deviceConfigData.module[i].DeviceTypeDescription.strFeatureValue = "0";
+            }
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            FACP objReport = FacpObject.CreatePanelObject(4, 1);
+            objReport.intRevisionID = 7;
+            string strXml = null;
+            bool bIsDataPresent = false;
+
+            Assert.Equal(0, objManager.getCustomerInfoAndGenerateXmlEventCodeDevTypeMap(objCustomer.CustomerID, objReport, ref strXml, ref bIsDataPresent));
+            string[] arrAddresses = FACP.arrEventCdDevPriCS.Cast<FACP.EventCdDeviceMap>().Select(d => d.strLoop + " " + d.strDetMod + " " + d.strCSAddress).OrderBy(a => a).ToArray();
+            FACP.arrEventCdDevPriCS.Clear();
+            FACP.arrEventCdDevSecCS.Clear();
+            Assert.Equal(new[] { "2 Detector 323", "2 Module(Input) 482", "3 Detector 641", "3 Module(Input) 800" }, arrAddresses);
+        }
+
         // Job: uploaded panel logs are stored, read back and deleted.
         [Fact]
         public void UploadedHistory_StoredReadDeleted()

@@ -504,12 +504,12 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 {
                     if (objEvtCdDev.strDetMod.Contains("Detector"))
                     {
-                        // Loop 3: a detector is offset by 477 and a module by 636. For example, a
-                        // module at address 5 gives 641.
-                        objEvtCdDev.strCSAddress = (477 + deviceaddress).ToString();
+                        // Loop 3: a detector is offset by 636 and a module by 795. For example, a
+                        // module at address 5 gives 800.
+                        objEvtCdDev.strCSAddress = (636 + deviceaddress).ToString();
                     }
                     else
-                        objEvtCdDev.strCSAddress = (636 + deviceaddress).ToString();
+                        objEvtCdDev.strCSAddress = (795 + deviceaddress).ToString();
                 }
             }
             else if (objFacpForEventCodeDevMap is FacpES200)

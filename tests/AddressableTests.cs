@@ -597,6 +597,18 @@ namespace Tests
             Assert.Equal(ManagerNFPA.TitleStrings.SiteName, objFacp.recordOfCompletion.protectedSiteInfn.sitename.strFeatureName);
         }
 
+        // Job: the NFPA inspection and testing form captions the secondary power's notification
+        // appliances Audible and Visible, one row each.
+        [Fact]
+        public void FillNFPAIT_CaptionsAudibleAndVisibleAppliances()
+        {
+            FACP objFacp = FacpObject.CreatePanelObject(5, 1);
+
+            Assert.Equal(0, new Manager().FillNFPAIT(ref objFacp));
+            Assert.Equal("Audible", objFacp.inspectionTesting.secondaryPower.notificationAppliances.audible.entity.strFeatureName);
+            Assert.Equal("Visible", objFacp.inspectionTesting.secondaryPower.notificationAppliances.visible.entity.strFeatureName);
+        }
+
         // Job: the customers of a legacy PK database file are read for migration.
         [Fact]
         public void LegacyPKDatabase_CustomersRead()

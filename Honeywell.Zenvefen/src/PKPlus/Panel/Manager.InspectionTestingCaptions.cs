@@ -373,7 +373,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 				objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.visual.strFeatureName        = ManagerNFPA.TitleStrings.Visual;
 				objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.functional.strFeatureName    = ManagerNFPA.TitleStrings.Functional;
 				objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.comments.strFeatureName      = ManagerNFPA.TitleStrings.Comments;
-				objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.entity.strFeatureName        = "Visible";
+				objFACP.inspectionTesting.secondaryPower.notificationAppliances.visible.entity.strFeatureName        = ManagerNFPA.TitleStrings.Visible;
 
 				objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.visual.strFeatureName        = ManagerNFPA.TitleStrings.Visual;
 				objFACP.inspectionTesting.secondaryPower.notificationAppliances.audible.functional.strFeatureName    = ManagerNFPA.TitleStrings.Functional;

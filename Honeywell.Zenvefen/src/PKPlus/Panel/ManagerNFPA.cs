@@ -187,6 +187,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             public const string TwowayRadio = "Two-way Radio";
             public const string Type = "Type";
             public const string TypeOfCoverage = "Type of Coverage";
+            public const string Visible = "Visible";
             public const string Visual = "Visual";
             public const string VisualDevicesWithoutAudibleDevice = "Visual Devices Without Audible Device";
             public const string Weekly = "Weekly";

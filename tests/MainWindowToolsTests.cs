@@ -151,6 +151,36 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        static FACP FactoryPanel(int intPanelType, int intRevision)
+        {
+            FACP objFacp = FacpObject.CreatePanelObject(intPanelType, 1);
+            objFacp.intRevisionID = intRevision;
+            Assert.Equal(0, new Manager().getFeatureValueMap(intRevision));
+            new Manager().fillFacpWithFactoryDefaults(ref objFacp);
+            return objFacp;
+        }
+
+        // Job: Export to Excel shows Contact ID codes as three characters and SIA codes as two, on
+        // the sheet only: the configuration keeps its own codes.
+        [Fact]
+        public void ExportToExcel_KeepsTheEventCodesOfTheConfiguration()
+        {
+            FACP objFacp = FactoryPanel(5, 8);
+            EventCodes[] arrPrimary = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes;
+            EventCodes[] arrSecondary = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes;
+            arrPrimary[8].Active.strFeatureValue = "0110";
+            arrPrimary[9].Active.strFeatureValue = "7";
+            arrSecondary[8].Active.strFeatureValue = "5";
+            string strFile = Path.Combine(strDir, NewName("Ec") + ".xls");
+
+            new Manager().export(1, 5, strFile, ref objFacp);
+
+            string strWorkbook = File.ReadAllText(strFile);
+            Assert.Contains("<Cell ss:Index=\"2\"><Data ss:Type=\"String\">110</Data>", strWorkbook);
+            Assert.Contains("<Cell ss:Index=\"2\"><Data ss:Type=\"String\">007</Data>", strWorkbook);
+            Assert.Equal(new[] { "0110", "7", "5" }, new[] { arrPrimary[8].Active.strFeatureValue, arrPrimary[9].Active.strFeatureValue, arrSecondary[8].Active.strFeatureValue });
+        }
+
         static string LiveDb(string strKey)
         {
             string strPath = ConfigurationManager.AppSettings[strKey];

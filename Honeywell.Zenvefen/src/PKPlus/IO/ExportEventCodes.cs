@@ -9,8 +9,7 @@ namespace Honeywell.Zenvefen.PKPlus.IO
     {
         /// <summary>
         /// Writes the primary Contact ID codes into columns A and B and the secondary SIA codes
-        /// into E to G. The padding below changes strFeatureValue on the panel object itself, so
-        /// the export alters the stored configuration.
+        /// into E to G. The padding below is done on copies, so the panel object keeps its codes.
         /// </summary>
         private int ExportEventCodes(FACP objFacp)
         {
@@ -43,23 +42,24 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                         iLoopCol = 1;
                         iLoopRow++;
                         aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].EventDescription.strFeatureValueDesc;
-                        // Contact ID values are brought to three characters: a leading character
-                        // is dropped from four, and zeros are added in front of one or two. For
-                        // example "7" becomes "007" and "1234" becomes "234". Any other length is
-                        // kept as it is.
-                        if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.Length == 4)
+                        // Contact ID values are brought to three characters on the sheet only: a
+                        // leading character is dropped from four, and zeros are added in front of
+                        // one or two. For example "7" becomes "007" and "1234" becomes "234". Any
+                        // other length is kept as it is.
+                        string strActive = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue;
+                        if (strActive.Length == 4)
                         {
-                            objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.Substring(1);
+                            strActive = strActive.Substring(1);
                         }
-                        else if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.Length == 1)
+                        else if (strActive.Length == 1)
                         {
-                            objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.ToString().Insert(0, "00");
+                            strActive = strActive.ToString().Insert(0, "00");
                         }
-                        else if (objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.Length == 2)
+                        else if (strActive.Length == 2)
                         {
-                            objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.ToString().Insert(0, "0");
+                            strActive = strActive.ToString().Insert(0, "0");
                         }
-                        aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue;
+                        aWorkSheet.Cells[iLoopRow, iLoopCol++] = strActive;
                     }
 
                     iEndRange = iLoopRow;
@@ -76,26 +76,28 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                         iLoopRow++;
                         aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].EventDescription.strFeatureValueDesc;
                         // SIA active and restoral values with a single character get one leading
-                        // zero, for example "5" becomes "05".
-                        if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.Length == 1)
+                        // zero on the sheet, for example "5" becomes "05".
+                        string strSiaActive = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue;
+                        string strSiaRestoral = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue;
+                        if (strSiaActive.Length == 1)
                         {
-                            objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue.ToString().Insert(0, "0");
+                            strSiaActive = strSiaActive.ToString().Insert(0, "0");
                         }
-                        if (objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue.Length == 1)
+                        if (strSiaRestoral.Length == 1)
                         {
-                            objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue.ToString().Insert(0, "0");
+                            strSiaRestoral = strSiaRestoral.ToString().Insert(0, "0");
                         }
                         // For indexes 147 to 151 the restoral value is written in the Active/Value
                         // column and the active value in the Restoral column.
                         if (LoopCnt >= 147 && LoopCnt < 152)
                         {
-                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue;
-                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue;
+                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = strSiaRestoral;
+                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = strSiaActive;
                         }
                         else
                         {
-                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Active.strFeatureValue;
-                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue;
+                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = strSiaActive;
+                            aWorkSheet.Cells[iLoopRow, iLoopCol++] = strSiaRestoral;
 
                         }
                     }

@@ -181,6 +181,32 @@ namespace Tests
             Assert.Equal(new[] { "0110", "7", "5" }, new[] { arrPrimary[8].Active.strFeatureValue, arrPrimary[9].Active.strFeatureValue, arrSecondary[8].Active.strFeatureValue });
         }
 
+        // Job: the central-station report of a 9900 gives each loop its own block of station
+        // addresses: loop 2 modules from 478, loop 3 detectors from 637, loop 3 modules from 796.
+        [Fact]
+        public void CentralStationReport_9900Loop3HasItsOwnAddresses()
+        {
+            FACP objFacp = FactoryPanel(4, 7);
+            Action<Device, string, string> place = (objDevice, strLoop, strType) =>
+            {
+                objDevice.LoopId.strFeatureValue = strLoop;
+                objDevice.DeviceAddress.strFeatureValue = objDevice.DeviceAddress.strFeatureValueDesc = "10";
+                objDevice.DeviceTypeDescription.strFeatureValue = strType;
+            };
+            place(objFacp.deviceConfigData.detector[0], "3", "1");
+            place(objFacp.deviceConfigData.module[0], "2", "50");
+            place(objFacp.deviceConfigData.module[1], "3", "50");
+            string strFile = Path.Combine(strDir, NewName("Cs") + ".xls");
+
+            new Manager().exportCSRpt(1, 4, strFile, ref objFacp);
+
+            string strWorkbook = File.ReadAllText(strFile);
+            Func<string, string, string> row = (strLoop, strCsAddress) => "<Cell ss:Index=\"1\"><Data ss:Type=\"String\">" + strLoop + "</Data></Cell><Cell ss:Index=\"2\"><Data ss:Type=\"String\">10</Data></Cell><Cell ss:Index=\"3\"><Data ss:Type=\"String\">" + strCsAddress + "</Data>";
+            Assert.Contains(row("2", "487"), strWorkbook);
+            Assert.Contains(row("3", "646"), strWorkbook);
+            Assert.Contains(row("3", "805"), strWorkbook);
+        }
+
         static string LiveDb(string strKey)
         {
             string strPath = ConfigurationManager.AppSettings[strKey];

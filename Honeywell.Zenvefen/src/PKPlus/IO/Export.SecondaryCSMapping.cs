@@ -363,13 +363,13 @@ namespace Honeywell.Zenvefen.PKPlus.IO
 				{
 					if (device == "Detector")
 					{
-						// Loop 3 detectors share this 477 base with loop 2 modules. Both loop 2
-						// module 10 and loop 3 detector 10 give "487".
-						return (477 + deviceaddress).ToString();
+						// Loop 3 detectors start after the four blocks of loops 1 and 2, so
+						// address 10 gives "646"; loop 3 modules follow at 795.
+						return (636 + deviceaddress).ToString();
 					}
 					else
 					{
-						return (636 + deviceaddress).ToString();
+						return (795 + deviceaddress).ToString();
 					}
 				}
 			}

@@ -173,6 +173,40 @@ namespace Tests
             }
         }
 
+        // Rule: the NFPA automatic initiating devices page, filled for a conventional panel, shows the
+        // sprinkler waterflow conventional and coded flags each in its own check box.
+        [Theory]
+        [InlineData("True", "False")]
+        [InlineData("False", "True")]
+        public void NfpaWaterflowDeviceTypes_FillTheirOwnCheckBoxes(string strConventional, string strCoded)
+        {
+            Customer objCustomer = CustomerWithTwoConfigurations();
+            Manager objManager = new Manager();
+            FACP objFacp = new FACP();
+            objFacp.PanelRevisionText = "5/10 Zones Conv.";
+            objFacp.intRevisionID = objManager.getPanelRevision(objFacp.PanelRevisionText).lngPanelRevisionID;
+            Assert.Equal(0, objManager.getData(objCustomer.CustomerID, FACPType.zenvefen, "Saved", ref objFacp));
+            objFacp.recordOfCompletion.sprinklerWaterflow.deviceType.conventional.strFeatureValue = strConventional;
+            objFacp.recordOfCompletion.sprinklerWaterflow.deviceType.coded.strFeatureValue = strCoded;
+            FACP objShared = PanelConfigutaion.udtFACPForDataPopulation;
+            PanelConfigutaion.udtFACPForDataPopulation = objFacp;
+            PanelConfigutaion.bIsPanelLoading = true;
+            try
+            {
+                using (var page = new ApplicationNFPA.uctrlNFPASLCAutomaticInitiatingDevices())
+                {
+                    page.fillControlsConv(ref objFacp);
+                    Assert.Equal(strConventional == "True", page.chkConvDeviceSprinklerWaterflow.Checked);
+                    Assert.Equal(strCoded == "True", page.chkCodedDeviceSprinklerWaterflow.Checked);
+                }
+            }
+            finally
+            {
+                PanelConfigutaion.udtFACPForDataPopulation = objShared;
+                PanelConfigutaion.bIsPanelLoading = false;
+            }
+        }
+
         // Job: on the System Setup page, daylight saving enabled, the start month APRIL and week WEEK 1
         // offered by the boxes are stored (4 and 1) and come back when the saved configuration opens.
         [Fact]

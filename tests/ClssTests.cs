@@ -444,6 +444,31 @@ namespace Tests
             return objCustomer.CustomerID;
         }
 
+        // Job: a downloaded ES1000 configuration (revision 10) added as a new customer, as the CLSS
+        // download adds it, is recorded as a 1000-point upgrade, not a 50-point one.
+        [Fact]
+        public void AddedEs1000ConfigurationIsRecordedAsA1000PointUpgrade()
+        {
+            var objManager = new Honeywell.Zenvefen.PKPlus.Panel.Manager();
+            objManager.getPanelInformation("FacpES1000", ref CustomerDetail.objPanelRevision);
+            var objFacp = Honeywell.Zenvefen.PKPlus.Panel.FacpObject.CreatePanelObject(CustomerDetail.objPanelRevision.intPanelType, Convert.ToInt32(CustomerDetail.objPanelRevision.strFirmwareVersionID));
+            objFacp.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
+            Assert.Equal(10, objFacp.PanelRevisionId);
+            objManager.getFeatureValueMap(objFacp.intRevisionID);
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            var objCustomer = new Honeywell.Zenvefen.PKPlus.Panel.Customer { FirstName = "Es1000" + Guid.NewGuid().ToString("N").Substring(0, 8), PhoneNumber = "5550100", PanelType = "FacpES1000", Version = "1.0" };
+            CustomerDetail.Is50Upgraded = CustomerDetail.Is1000Upgraded = false;
+            Ui.LoadMessages();
+            try
+            {
+                using (var main = new CustomerDetail())
+                    Ui.Answering(DialogResult.Yes, () => main.addAddressableConfiguration(objFacp, objCustomer, false));
+                Assert.True(CustomerDetail.Is1000Upgraded);
+                Assert.False(CustomerDetail.Is50Upgraded);
+            }
+            finally { CustomerDetail.Is50Upgraded = CustomerDetail.Is1000Upgraded = false; }
+        }
+
         // Rule the CLSS central-station report rests on: its form, as the report menu opens it, lists
         // the sites and buildings of the customer it preselects (here the only one).
         [Fact]

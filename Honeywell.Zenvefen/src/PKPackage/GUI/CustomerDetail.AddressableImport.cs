@@ -628,7 +628,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     // save config to db
                                     int retval1000oc = udtManagerIA.updateConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", ref udtFACP1000oc);
                                 }
-                                Is50Upgraded = true;
+                                Is1000Upgraded = true;
                                 break;
                                 #endregion
                         }

@@ -313,22 +313,61 @@ namespace Tests
             Assert.Equal("No panel is associated with building 999", metaData.responseDescription);
         }
 
+        // Replies the metadata parse cannot use, an error object or metadata without its node list,
+        // give an error result.
+        [Theory]
+        [InlineData(500, "{\"Message\":\"An error has occurred.\"}")]
+        [InlineData(200, "{\"statusCode\":200,\"responseDescription\":\"Success\",\"parameterValues\":{\"brand\":\"3\",\"nodeList\":null}}")]
+        public async Task UnusableMetadataReplyGivesAnErrorResult(int status, string body)
+        {
+            string url = $"http://127.0.0.1:{FreePort()}/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            SetSettings(new Dictionary<string, string> { { "FMServiceUrl", url } });
+            try
+            {
+                var reply = Task.Run(() =>
+                {
+                    var context = listener.GetContext();
+                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(body);
+                    context.Response.StatusCode = status;
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                });
+                var metaData = await new RemoteProgrammingService().GetPanelMetaData(Token, "700");
+                Assert.Equal(status, metaData.statusCode);
+                Assert.Null(metaData.parameterValues);
+                Assert.False(string.IsNullOrEmpty(metaData.responseDescription));
+                await reply;
+            }
+            finally
+            {
+                listener.Close();
+                SetSettings(new Dictionary<string, string> { { "FMServiceUrl", _service.Url } });
+            }
+        }
+
         [Fact]
         public async Task UnreachableServiceTakesTheErrorPaths()
         {
             string closed = $"http://127.0.0.1:{FreePort()}/";
             Assert.False((await new FlexeraLicensingService().GetCustomers(closed, Token)).Status);
 
-            SetSettings(new Dictionary<string, string> { { "BaseUrl", closed } });
+            SetSettings(new Dictionary<string, string> { { "BaseUrl", closed }, { "FMServiceUrl", closed } });
             try
             {
                 var list = await new ConfigFileUploadDownload().GetListOfFiles(Token, 700);
                 Assert.Equal(StatusCode.Failure, list.StatusCode);
                 Assert.Null(list.Result);
+
+                var metaData = await new RemoteProgrammingService().GetPanelMetaData(Token, "700");
+                Assert.Null(metaData.parameterValues);
+                Assert.False(string.IsNullOrEmpty(metaData.responseDescription));
             }
             finally
             {
-                SetSettings(new Dictionary<string, string> { { "BaseUrl", _service.Url } });
+                SetSettings(new Dictionary<string, string> { { "BaseUrl", _service.Url }, { "FMServiceUrl", _service.Url } });
             }
         }
     }

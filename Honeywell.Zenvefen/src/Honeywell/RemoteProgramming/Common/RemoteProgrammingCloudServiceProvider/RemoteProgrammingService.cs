@@ -19,8 +19,8 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
     /// <summary>
     /// Client for the remote-programming cloud service. Each call builds its own HttpClient, reads
     /// its base address from app settings, and turns failures into a result object instead of
-    /// throwing. Only GetPanelMetaData and UploadConfigtoCSR can still throw from inside their
-    /// catch blocks.
+    /// throwing. Only UploadConfigtoCSR and UploadConfigtoCSRwithNotification can still throw from
+    /// inside their catch blocks.
     /// </summary>
     public class RemoteProgrammingService : IRemoteProgrammingService
     {
@@ -82,15 +82,15 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     return metaDataResponse;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // The error body is treated as a JSON string literal after Regex.Unescape. If the
-                // body is not a quoted JSON string, the deserialize throws out of this catch block
-                // and the caller sees the exception.
+                // The error body is read as a JSON string literal after Regex.Unescape. With no
+                // response (the placeholder has no content), or a body that is not a JSON string,
+                // such as an object, the exception message is the description instead.
                 var result = new MetaDataResponse<PanelMetaData>()
                 {
                     statusCode = (int)response.StatusCode,
-                    responseDescription = JsonConvert.DeserializeObject<string>(Regex.Unescape(response.Content.ReadAsStringAsync().Result))
+                    responseDescription = (response.Content == null ? null : JsonConvert.DeserializeObject(Regex.Unescape(response.Content.ReadAsStringAsync().Result)) as string) ?? ex.Message
                 };
                 return result;
             }

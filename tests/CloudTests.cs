@@ -364,6 +364,11 @@ namespace Tests
                 var metaData = await new RemoteProgrammingService().GetPanelMetaData(Token, "700");
                 Assert.Null(metaData.parameterValues);
                 Assert.False(string.IsNullOrEmpty(metaData.responseDescription));
+
+                var upload = await new RemoteProgrammingService().UploadConfigtoCSR(Token, NewFile("Closed.fsb", Bytes), "700", 0, true, "1", 3, 5);
+                Assert.False(upload.status);
+                Assert.False(string.IsNullOrEmpty(upload.message));
+                Assert.False(string.IsNullOrEmpty(await new RemoteProgrammingService().UploadConfigtoCSRwithNotification(Token, NewFile("Closed.fsb", Bytes), "700", 0, true, "1", 3, 5)));
             }
             finally
             {

@@ -19,8 +19,8 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
     /// <summary>
     /// Client for the remote-programming cloud service. Each call builds its own HttpClient, reads
     /// its base address from app settings, and turns failures into a result object instead of
-    /// throwing. Only UploadConfigtoCSR and UploadConfigtoCSRwithNotification can still throw from
-    /// inside their catch blocks.
+    /// throwing. UploadConfigtoCSR and UploadConfigtoCSRwithNotification can still throw from
+    /// inside their catch blocks when an error body is not JSON.
     /// </summary>
     public class RemoteProgrammingService : IRemoteProgrammingService
     {
@@ -468,15 +468,15 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     return result;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // The catch block re-reads the body of whatever response was stored. If no request
-                // completed, this reads the placeholder, and a parse failure here throws to the
-                // caller.
-                CSRConfigResponse result = JsonConvert.DeserializeObject<CSRConfigResponse>(await response.Content.ReadAsStringAsync());
+                // completed (the placeholder has no content), the exception message is the
+                // message; a body that is not JSON throws to the caller.
+                CSRConfigResponse result = response.Content == null ? null : JsonConvert.DeserializeObject<CSRConfigResponse>(await response.Content.ReadAsStringAsync());
                 return new CSRConfigResponse()
                 {
-                    message = result.message,
+                    message = result == null ? ex.Message : result.message,
                     status = false
                 };
             };
@@ -517,7 +517,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             }
             catch (Exception ex)
             {
-                string result = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
+                string result = response.Content == null ? null : JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync()) as string;
                 // Prefers the server's message. The exception text is used only when the body
                 // yields null or empty.
                 return string.IsNullOrEmpty(result)? ex.Message: result;

@@ -438,8 +438,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			}
 			else
 			{
-				this.boolManualEvacStatus = this.btnManual.Enabled;
-				this.setConnectionControlsForCommunication(false);
 				bool flag2 = !this.checkForDownloadPassword();
 				if (!flag2)
 				{
@@ -461,6 +459,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 						{
 							return;
 						}
+						this.boolManualEvacStatus = this.btnManual.Enabled;
+						this.setConnectionControlsForCommunication(false);
 						CommunicationHelper.intRetries = 0;
 						this.Refresh();
 						this.Cursor = Cursors.WaitCursor;

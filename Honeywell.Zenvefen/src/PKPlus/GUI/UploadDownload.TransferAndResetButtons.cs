@@ -208,16 +208,18 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 												// uploadAllConfigurationData may move the loop
 												// forward or back. The loop covers steps 1 to 6, and
 												// a -3 repeats the current step unless the port has
-												// been closed.
+												// been closed or six repeats were made already, the
+												// limit of the system status loop.
 												num2 = this.uploadAllConfigurationData(ref i);
 												bool flag22 = num2 == -3;
 												if (flag22)
 												{
-													bool flag23 = this.bIsPortClosed;
+													bool flag23 = this.bIsPortClosed || num > 5;
 													if (flag23)
 													{
 														break;
 													}
+													num++;
 													i--;
 												}
 												else

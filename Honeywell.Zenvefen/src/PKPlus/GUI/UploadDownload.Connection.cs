@@ -428,7 +428,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                         return;
                                     }
                                     // Any version string containing "4.0" is shortened to "40" so
-                                    // that Int32.Parse below succeeds. For example "4.0" becomes
+                                    // that Int32.TryParse below reads it. For example "4.0" becomes
                                     // 40.
                                     if (panelVersion.Contains("4.0"))
                                     {
@@ -449,11 +449,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     udtManager.DeleteUploadFiles(Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.intCustId);
                                     btnViewUploadFiles.Enabled = false;
                                     setConnectionControls(true);
-                                    // Int32.Parse throws for versions other than the "4.0" form
-                                    // that are not plain integers, for example "3.1". The
-                                    // exception ends the connect after the controls were already
-                                    // enabled.
-                                    Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.intVERSIONID = Int32.Parse(panelVersion);
+                                    // Versions other than the "4.0" form that are not plain
+                                    // integers, for example "3.1", give version ID 0.
+                                    Int32.TryParse(panelVersion, out Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.intVERSIONID);
                                     Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.strPanelNameForProtocol = panelName;
                                     udtManager.getPanelInformation(panelName, panelVersion, ref Honeywell.Zenvefen.PKPackage.GUI.CustomerDetail.objPanelRevision);
                                     // The protocol manager is rebuilt for the panel type. After

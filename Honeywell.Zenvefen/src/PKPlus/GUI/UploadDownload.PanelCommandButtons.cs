@@ -132,6 +132,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 		private void btnManual_Click(object sender, System.EventArgs e)
 		{
 			bool bStatus=false;
+			bool boolEvacResult=false;
 			try
 			{
 				setConnectionControlsForCommunication(false);
@@ -197,6 +198,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				}
 				if(byteResponseFromPanel.Length >= 15)
 				{
+					boolEvacResult = true;
 					btnRestoralEvacuate.Enabled = true;
 					btnManual.Enabled = false;
 					setDisplayOnListBox(strPanelEvac);
@@ -218,10 +220,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					btnRestoralEvacuate.Enabled = false;
 					btnManual.Enabled = true;
 				}
-				// byteResponseFromPanel is a field, so when this click returns before any read (a
-				// declined password, say), this test sees the reply left by the previous command
-				// and can still flip the buttons to the evacuating state.
-				if(byteResponseFromPanel != null && byteResponseFromPanel.Length >= 15 && boolCallConnected)
+				// Only a reply that started the evacuation flips the buttons to the evacuating state.
+				if(boolEvacResult && boolCallConnected)
 				{
 					btnRestoralEvacuate.Enabled = true;
 					btnManual.Enabled = false;
@@ -238,6 +238,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 		private void btnRestoralEvacuate_Click(object sender, System.EventArgs e)
 		{
 			bool bStatus = false;
+			bool boolRestoreResult = false;
 			try
 			{
 				boolManualEvacStatus=btnManual.Enabled;
@@ -314,6 +315,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				}
 				if( byteResponseFromPanel.Length >= 15) 
 				{
+					boolRestoreResult = true;
 					btnRestoralEvacuate.Enabled = false;
 					btnManual.Enabled = true;
 					setDisplayOnListBox(strRestoreEvac);
@@ -327,9 +329,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			{
 				if(boolCallConnected || Connectionsettings.iFlagForAddressableCommunication == (int)(Connectionsettings.CommunicationType.LOCAL_ADDRESSABLE))	
 					setConnectionControlsForCommunication(true);
-				// Any reply of 15 or more bytes, except the byte-12 value 11 case that sets
-				// bStatus, leaves the buttons in the restored state, a denied reply included.
-				if(byteResponseFromPanel != null && byteResponseFromPanel.Length >= 15)
+				// Only a reply that restored the panel leaves the buttons in the restored state.
+				if(boolRestoreResult)
 				{
 					if(!bStatus && boolCallConnected )
 					{

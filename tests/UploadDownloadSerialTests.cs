@@ -103,7 +103,7 @@ namespace Tests
                     finally { f.Close(); }
                 }
                 else if (f is downloadPassword)
-                    ((Button)Ui.Field(f, "btnOK")).PerformClick();
+                    ((Button)Ui.Field(f, boolDeclinePassword ? "btnCancel" : "btnOK")).PerformClick();
                 else if (f is ChangeSecretCode)
                 {
                     ((TextBox)Ui.Field(f, "tbxNewSecretCode")).Text = "4321";
@@ -455,6 +455,72 @@ namespace Tests
                 Assert.Equal(new[] { Record(0, 0x23) }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 60)));
                 Press(frm, "btnDisconnect");
                 Assert.Contains("Hung Up.", Lines(frm));
+            });
+        }
+
+        // The download password prompt declined (Cancel) instead of answered.
+        private bool boolDeclinePassword;
+
+        // Rule: Download Points that stops before sending (the download password declined, no
+        // saved configuration) gives the panel's jobs back; Download stays off without a saved
+        // configuration.
+        [Fact]
+        public void Serial_PointDataStoppedEarly_ControlsBack()
+        {
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                boolDeclinePassword = true;
+                Press(frm, "btnPointData");
+                Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+                Assert.True(Get<Button>(frm, "btnDownloadToPanel").Enabled);
+                boolDeclinePassword = false;
+                Press(frm, "btnPointData");
+                Assert.True(Get<Button>(frm, "btnUploadFromPanel").Enabled);
+                Assert.True(Get<Button>(frm, "btnPointData").Enabled);
+                Assert.False(Get<Button>(frm, "btnDownloadToPanel").Enabled);
+            });
+        }
+
+        // Rule: a panel reporting a dotted firmware version (3.1) is connected all the same: the
+        // 9600 (4.0) protocol and its configuration are built for it.
+        [Fact]
+        public void Serial_DottedFirmwareVersion_Connects()
+        {
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial", "9600  40".PadRight(41) + "3.1 "), false, frm =>
+            {
+                Press(frm, "btnConnectOnUpDown");
+                Assert.Contains("Panel name 9600  .   Panel firmware version 3.1 .", Lines(frm));
+                Assert.IsType<Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager9600LS_40>(Ui.Field(frm, "pack"));
+                Assert.NotNull(Facp(frm));
+            });
+        }
+
+        // Rule: over a connected call the evacuation buttons follow only what the panel did: a
+        // declined download password leaves them as they were (manual evacuation open before it,
+        // restore open during an evacuation), an acknowledged request swaps them.
+        [Fact]
+        public void Modem_EvacuationDeclined_ButtonsUnchanged()
+        {
+            Run(NewCustomer("Mod", "1234"), StartPanel("modem"), true, frm =>
+            {
+                Connect(frm);
+                boolDeclinePassword = true;
+                Press(frm, "btnManual");
+                Assert.True(Get<Button>(frm, "btnManual").Enabled);
+                Assert.False(Get<Button>(frm, "btnRestoralEvacuate").Enabled);
+                boolDeclinePassword = false;
+                Press(frm, "btnManual");
+                Assert.False(Get<Button>(frm, "btnManual").Enabled);
+                Assert.True(Get<Button>(frm, "btnRestoralEvacuate").Enabled);
+                boolDeclinePassword = true;
+                Press(frm, "btnRestoralEvacuate");
+                Assert.False(Get<Button>(frm, "btnManual").Enabled);
+                Assert.True(Get<Button>(frm, "btnRestoralEvacuate").Enabled);
+                boolDeclinePassword = false;
+                Press(frm, "btnRestoralEvacuate");
+                Assert.True(Get<Button>(frm, "btnManual").Enabled);
+                Assert.False(Get<Button>(frm, "btnRestoralEvacuate").Enabled);
             });
         }
     }

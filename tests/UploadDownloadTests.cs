@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.XPath;
 using Honeywell.Zenvefen.PKPackage.GUI;
 using Honeywell.Zenvefen.PKPlus.GUI;
 using Honeywell.Zenvefen.PKPlus.Panel;
@@ -482,6 +483,49 @@ namespace Tests
                 Assert.Equal(3, Connectionsettings.iFlagForAddressableCommunication);
                 Assert.EndsWith("Direct Connection - USB", frmUpload.Text);
                 Assert.True(((Button)Ui.Field(frmUpload, "btnConnectOnUpDown")).Enabled);
+            }
+        }
+
+        // Rule: a point packet whose reply fails the CRC check (a noisy serial line, the stand-in
+        // with --bad-crc) is asked again six times at most, then the 9200 or 9600 (4.0) point
+        // upload fails (-1) while the panel still answers. The panel is stopped after 20 s, so an
+        // upload that keeps asking ends too (as a failed read).
+        [Theory]
+        [InlineData("uploadPointData_40", 2, "9200_4.0.xml")]
+        [InlineData("uploadPointData_40_9600", 1, "9600_4.0.xml")]
+        public void Serial_PointUpload_BadCrcRepliesFailIt(string strMethod, int intPanelType, string strProtocol)
+        {
+            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
+                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
+            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
+            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" --link serial --bad-crc --link-file \"" + strLinkFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
+                Thread.Sleep(100);
+            XPathDocument objDoc = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc;
+            int intLink = Connectionsettings.iFlagForAddressableCommunication;
+            int intLength = Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength;
+            try
+            {
+                Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc = new XPathDocument(Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", strProtocol));
+                Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength = 0;   // no earlier read
+                UploadDownload.comMgr.setComPort(File.ReadAllText(strLinkFile).Trim());
+                Connectionsettings.iFlagForAddressableCommunication = 1;   // serial
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
+                frmScreen = new Upload_Download();
+                frmScreen.pack.createFACPForProtocol(intPanelType, 40);
+                bool boolPanelStopped = false;
+                using (new System.Threading.Timer(o => { boolPanelStopped = true; prcPanel.Kill(); }, null, 20000, Timeout.Infinite))
+                    Assert.Equal(-1, (int)Ui.Call(frmScreen, strMethod));
+                Assert.False(boolPanelStopped);
+            }
+            finally
+            {
+                UploadDownload.comMgr.closePort();
+                Connectionsettings.iFlagForAddressableCommunication = intLink;
+                Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength = intLength;
+                Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc = objDoc;
             }
         }
     }

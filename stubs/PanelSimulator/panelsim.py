@@ -26,7 +26,7 @@ its upload, in the upload readers' layouts, the ES custom names on their request
 --communicator ACCOUNT the ES panel holds an IPOTS-COM before any download.
 With --point-record N an addressable point request (packet, first, last) is answered with that
 range's N-byte records; with --sensitivity N the ES detector sensitivity upload with readings of
-detectors 1..N.
+detectors 1..N; with --bad-crc every reply on a pty goes out with a wrong CRC (a noisy line).
 
 Run:  python3 panelsim.py --link modem --link-file /tmp/panel.link --conventional \\
           --panel 5UD --revision 0310 --secret 1234
@@ -334,6 +334,8 @@ def serve_pty(panel, args):
                 break
             reply = panel.answer(frame)
             answered += 1
+            if args.bad_crc:
+                reply = reply[:-1] + bytes([reply[-1] ^ 0xFF])
             if modem:
                 # A modem reply is the frame and CR, zero-padded to at least 65 bytes (addressable:
                 # the padding before the CR, 3 bytes at least, as the serial/modem screen counts a
@@ -431,6 +433,7 @@ def main():
     parser.add_argument('--rate', type=int, default=2400, help='rate in the modem CONNECT')
     parser.add_argument('--walktest', type=int, default=0, help='walk-test events recorded before the call')
     parser.add_argument('--drop-after', type=int, help='drop the line after answering N frames')
+    parser.add_argument('--bad-crc', action='store_true', help='answer every frame with a wrong CRC (serial, modem)')
     args = parser.parse_args()
     panel = Panel(args)
     if args.link == 'tcp':

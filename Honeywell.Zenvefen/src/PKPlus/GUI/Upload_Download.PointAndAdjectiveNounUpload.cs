@@ -54,6 +54,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 byte[] byData;
 
                 int m;
+                int uploadFailedCount = 0;
 
                 
                 // pointType 1 is loop 1 and pointType 2 is loop 2. Each loop is read as eight
@@ -241,12 +242,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             byte[] byteResponseWithoutIdle = new byte[0];
                             // getCorrectPointData returns -1 or any non-zero value when the reply
                             // cannot be used; each of these steps numberOfPoints back by one so
-                            // the for-loop requests the same block again. There is no retry limit
-                            // here, so a panel that keeps sending bad data keeps the loop running.
+                            // the for-loop requests the same block again, six times at most in the
+                            // whole upload; a panel that keeps sending bad data then fails it with -1.
                             int bIsPointSame = getCorrectPointData(byteResponseFromPanel, ref byteResponseWithoutIdle);
                             if (bIsPointSame == -1)
                             {
                                 //need to request point data once more to be recieved.
+                                if (uploadFailedCount++ > 5) return -1;
                                 numberOfPoints--;
                             }
                             else
@@ -254,6 +256,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 boolOut = pack.checkCRC(byteResponseWithoutIdle);
                                 if (boolOut == false)
                                 {
+                                    if (uploadFailedCount++ > 5) return -1;
                                     numberOfPoints--;
                                 }
                                 else

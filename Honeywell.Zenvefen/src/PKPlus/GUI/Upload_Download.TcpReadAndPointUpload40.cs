@@ -353,6 +353,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 				int bytePacketLength = 0;
 				bool bRetVal = false;
 				int id;
+				int uploadFailedCount = 0;
                 CommunicationHelper.intRetries = 0;
 
 				ProtocolManager.udtDetectorConfiguration = new ArrayList();
@@ -509,8 +510,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (status == -1)
                         {
                             // Decrementing id before continue makes the loop ask for the same
-                            // packet again. No limit is set, so a panel that keeps sending bad
-                            // CRCs keeps the loop going.
+                            // packet again, six times at most in the whole upload; a panel that
+                            // keeps sending bad CRCs then fails the upload with -1.
+                            if (uploadFailedCount++ > 5)
+                                return -1;
                             id--;
                             continue;
                         }
@@ -518,6 +521,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         bRetVal = pack.checkCRC(correctDataBytes);
                         if (!bRetVal)
                         {
+                            if (uploadFailedCount++ > 5)
+                                return -1;
                             id--;
                             continue;
                         }

@@ -82,12 +82,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             //it creates and returns the SOH packet.
             byteRequest = pack.createTxPacket("SOH", transactionCode, requestData);
 
-            // The same request packet is sent again on every pass. The loop ends only on the 1/0
-            // terminator or the 1/21 denial checked below, so a panel that never sends either
-            // keeps the loop running.
+            // The same request packet is sent again on every pass. The loop ends on the 1/0
+            // terminator or the 1/21 denial checked below; a panel that sends neither in 100
+            // replies fails the upload with -1.
             while (flag)
             {
                 this.Refresh();
+                if (o == 100)
+                    return -1;
 
                 // Flag value 1 selects the serial path. Every other value, including USB and
                 // network, takes the modem branch below.

@@ -33,6 +33,27 @@ namespace Tests
                 prcPanel.Kill();
         }
 
+        // The checkout's root, found upwards from the test binaries.
+        private static string Root()
+        {
+            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
+                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
+            return strRoot;
+        }
+
+        // The panel stand-in started with strOptions; what it writes to its link file (the pty's
+        // path or the TCP port).
+        private string StartPanel(string strRoot, string strOptions)
+        {
+            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
+            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
+                + "\" " + strOptions + " --link-file \"" + strLinkFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
+                Thread.Sleep(100);
+            return File.ReadAllText(strLinkFile).Trim();
+        }
+
         // The ES200 panel stand-in (secret code 1234, two walk-test events, readings of detectors
         // 1-3) on 127.0.0.1, its
         // product ID ("0200", the firmware) and system programming as long as the screen reads
@@ -41,16 +62,10 @@ namespace Tests
         // on the Ethernet link.
         private int OpenOverIP(string strSecret, bool boolSaved)
         {
-            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
-                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
-            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
-            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
-                + "\" --link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --link-file \"" + strLinkFile + "\" --protocol \""
-                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3") { UseShellExecute = false, RedirectStandardOutput = true });
-            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
-                Thread.Sleep(100);
-            AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", File.ReadAllText(strLinkFile).Trim());
+            string strRoot = Root();
+            string strPort = StartPanel(strRoot, "--link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --protocol \""
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3");
+            AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", strPort);
 
             int intCustomerId = NewCustomer();
             Security.updateSecreteCode(intCustomerId, strSecret);
@@ -495,14 +510,8 @@ namespace Tests
         [InlineData("uploadPointData_40_9600", 1, "9600_4.0.xml")]
         public void Serial_PointUpload_BadCrcRepliesFailIt(string strMethod, int intPanelType, string strProtocol)
         {
-            string strRoot = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")))
-                strRoot = Path.GetDirectoryName(strRoot.TrimEnd('/'));
-            string strLinkFile = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
-            prcPanel = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "PanelSimulator", "panelsim.py")
-                + "\" --link serial --bad-crc --link-file \"" + strLinkFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            for (int i = 0; i < 100 && !File.Exists(strLinkFile); i++)
-                Thread.Sleep(100);
+            string strRoot = Root();
+            string strPty = StartPanel(strRoot, "--link serial --bad-crc");
             XPathDocument objDoc = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc;
             int intLink = Connectionsettings.iFlagForAddressableCommunication;
             int intLength = Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength;
@@ -510,7 +519,7 @@ namespace Tests
             {
                 Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc = new XPathDocument(Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", strProtocol));
                 Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength = 0;   // no earlier read
-                UploadDownload.comMgr.setComPort(File.ReadAllText(strLinkFile).Trim());
+                UploadDownload.comMgr.setComPort(strPty);
                 Connectionsettings.iFlagForAddressableCommunication = 1;   // serial
                 Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
                 frmScreen = new Upload_Download();

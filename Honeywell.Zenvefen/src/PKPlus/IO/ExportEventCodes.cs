@@ -53,11 +53,11 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                         }
                         else if (strActive.Length == 1)
                         {
-                            strActive = strActive.ToString().Insert(0, "00");
+                            strActive = strActive.Insert(0, "00");
                         }
                         else if (strActive.Length == 2)
                         {
-                            strActive = strActive.ToString().Insert(0, "0");
+                            strActive = strActive.Insert(0, "0");
                         }
                         aWorkSheet.Cells[iLoopRow, iLoopCol++] = strActive;
                     }
@@ -81,11 +81,11 @@ namespace Honeywell.Zenvefen.PKPlus.IO
                         string strSiaRestoral = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[LoopCnt].Restoral.strFeatureValue;
                         if (strSiaActive.Length == 1)
                         {
-                            strSiaActive = strSiaActive.ToString().Insert(0, "0");
+                            strSiaActive = strSiaActive.Insert(0, "0");
                         }
                         if (strSiaRestoral.Length == 1)
                         {
-                            strSiaRestoral = strSiaRestoral.ToString().Insert(0, "0");
+                            strSiaRestoral = strSiaRestoral.Insert(0, "0");
                         }
                         // For indexes 147 to 151 the restoral value is written in the Active/Value
                         // column and the active value in the Restoral column.

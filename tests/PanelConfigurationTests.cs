@@ -358,6 +358,41 @@ namespace Tests
             finally { Answering(DialogResult.No, () => objScreen.Close()); }
         }
 
+        // Rule: a primary system event code cleared to nothing (null) cannot be stored; the failure
+        // is shown, not dropped while the configuration keeps the old code.
+        [Fact]
+        public void SystemEventCode_ClearedOnPrimary_ShowsTheError()
+        {
+            PanelConfigutaion objScreen = Open(NewCustomer(), "Factory Default");
+            try
+            {
+                DataGridView gridEvents = Get<DataGridView>(objScreen, "gridSystemEvents");
+                Assert.True(gridEvents.Rows.Count > 0);
+                int intShown = 0;
+                Ui.Dialogs(() => gridEvents[1, 0].Value = null, form => { intShown++; form.DialogResult = DialogResult.OK; });
+                Assert.Equal(1, intShown);
+            }
+            finally { Answering(DialogResult.No, () => objScreen.Close()); }
+        }
+
+        // Rule: a secondary trouble or restoral code cleared to nothing (null) cannot be stored; the
+        // failure is shown, not dropped while the configuration keeps the old code.
+        [Theory]
+        [InlineData(1), InlineData(2)]
+        public void SystemEventCode_ClearedOnSecondary_ShowsTheError(int intColumn)
+        {
+            PanelConfigutaion objScreen = Open(NewCustomer(), "Factory Default");
+            try
+            {
+                DataGridView gridEvents = Get<DataGridView>(objScreen, "gridSystemEventsSecondary");
+                Assert.True(gridEvents.Rows.Count > 0);
+                int intShown = 0;
+                Ui.Dialogs(() => gridEvents[intColumn, 0].Value = null, form => { intShown++; form.DialogResult = DialogResult.OK; });
+                Assert.Equal(1, intShown);
+            }
+            finally { Answering(DialogResult.No, () => objScreen.Close()); }
+        }
+
         // Job: ANN-BUS enabled with a module and its description, an ANN relay, the printer port and
         // an ANN-80 option are saved and read back.
         [Fact]

@@ -18,9 +18,9 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <param name="rowIndex">Current row of the grid cell</param>
         private void SetGridCellValue(DataGridViewCellEventArgs e, int rowIndex)
         {
-            // Any exception raised by the cell lookup or by the assignments is swallowed here. A
-            // cell whose Value is null makes ToString throw before either field is assigned, so
-            // the stored code keeps its previous value and no error is shown.
+            // Any exception raised by the cell lookup or by the assignments is reported to the
+            // user. A cell whose Value is null makes ToString throw before either field is
+            // assigned, so the stored code keeps its previous value.
             try
             {
                 // Rows 0 to 23 map one to one onto fixed event fields, so the row order in
@@ -133,7 +133,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         break;
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// Method for setting the gird cell value
@@ -143,7 +146,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void SetGridCellValueForRestorals(DataGridViewCellEventArgs e, int rowIndex)
         {
             // This is handled the same way as SetGridCellValue. A null cell Value throws inside
-            // the try, nothing is written, and the previous restoral code stays in place.
+            // the try, nothing is written, the previous restoral code stays in place and the
+            // error is shown.
             try
             {
                 // The row numbers must match the case list in SetGridCellValue. If a row is added
@@ -256,7 +260,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         break;
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// Event to do grid cell value change inside grid
@@ -265,9 +272,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         /// <param name="e">Event Arguments</param>
 		private void gridSystemEventsSecondary_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-            // Exceptions from the checks or the setters are swallowed with no message. A failure
-            // after the modified flag is set leaves the flag true while the model keeps its old
-            // value, for example when an object on the udtFACPForDataPopulation path is null.
+            // The setters report their own exceptions. Exceptions from the checks are swallowed
+            // with no message. A failure after the modified flag is set leaves the flag true while
+            // the model keeps its old value, for example when an object on the
+            // udtFACPForDataPopulation path is null.
             try
             {
             // Nothing is recorded until boolForFirstTimeLoading is true. While it is false, value

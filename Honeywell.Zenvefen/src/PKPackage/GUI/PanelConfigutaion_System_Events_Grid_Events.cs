@@ -16,8 +16,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         private void gridSystemEvents_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             // Any exception in the body, including a null cell value reaching ToString, ends up in
-            // the catch below, so a failed edit leaves the configuration unchanged and shows no
-            // message.
+            // the catch below, so a failed edit leaves the configuration unchanged and shows the
+            // error.
             try
             {
                 // The handler writes nothing until the flag is true. Cell changes raised while the
@@ -381,10 +381,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (Exception ex)
             {
-                // The exception is dropped and the handler ends quietly. An edit that fails here,
-                // such as an empty cell whose Value is null, keeps the earlier code in the
-                // configuration while the grid shows the new text.
-                return;
+                // An edit that fails here, such as an empty cell whose Value is null, keeps the
+                // earlier code in the configuration while the grid shows the new text, so the
+                // error is shown.
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -568,6 +568,24 @@ namespace Tests
             Assert.NotEqual("Plant A", objRead.recordOfCompletion.protectedSiteInfn.sitename.strFeatureValue);
         }
 
+        // Job: the record of completion counts the devices of each loop: an ES1000 splits its 477
+        // slots into three loops of 159, and the one-loop ES200 has all its devices on loop 1.
+        [Theory]
+        [InlineData(7, 10, 200, "1", "1")]
+        [InlineData(5, 8, 90, "2", "0")]
+        public void FillFACPROCCommonFields_CountsTheDevicesOfEachLoop(int intPanelType, int intRevision, int intSecondSlot, string strLoop1, string strLoop2)
+        {
+            Manager objManager = new Manager();
+            FACP objFacp = NewPanel(objManager, intPanelType, 0, intRevision);
+            objFacp.deviceConfigData.detector[0].DeviceAddress.strFeatureValue = "1";
+            objFacp.deviceConfigData.detector[intSecondSlot].DeviceAddress.strFeatureValue = "2";
+
+            Assert.Equal(0, objManager.FillFACPROCCommonFields(ref objFacp));
+            Assert.Equal(strLoop1, objFacp.recordOfCompletion.signalLineCircuitsLoop1.quantity.strFeatureValue);
+            Assert.Equal(strLoop2, objFacp.recordOfCompletion.signalLineCircuitsLoop2.quantity.strFeatureValue);
+            Assert.Equal("0", objFacp.inspectionTesting.signalingLineCircuitLoop3.quantity.strFeatureValue);
+        }
+
         // Job: the saved configurations of another configuration database are appended with their customers.
         [Fact]
         public void AppendDataToConfigDB_AddsCustomersWithConfiguration()

@@ -136,8 +136,6 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
                 }
 
-                // The ES panel types enter this branch, but the counting method does not split
-                // them by loop. Each loop number therefore returns the same whole-panel total.
                 int nDevicesLoop2 = getNumberOfDevicesPresent(2, objFACP);
                 if (nDevicesLoop2 != -1)
                 {
@@ -294,6 +292,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         (objFACP is Facp9600)
                         || (objFACP.PanelRevisionId == 5)
                         || (objFACP is Facp9900)
+                        || (objFACP is FacpES1000)
                     ))
                 {
                     // On multi-loop panels, the detector and module arrays are each split into
@@ -370,10 +369,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                         }
                     }
                 }
-                else // Contigious IDs
+                else if (LoopNumber <= 1) // Contigious IDs
                 {
-                    // Panels outside the three multi-loop types count every slot regardless of the
-                    // loop number passed in.
+                    // Panels outside the multi-loop types have one loop: loop 1 (or 0, the whole
+                    // panel) counts every slot, and loops 2 and 3 hold no devices.
                     int DetectorLoop1Length = objFACP.deviceConfigData.detector.Length;
                     for (int i = 0; i < DetectorLoop1Length; i++)
                     {
@@ -394,7 +393,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     }
                 }
                 // On a multi-loop panel, a loop number other than 1, 2 or 3 matches no branch and
-                // returns 0.
+                // returns 0, as loops above 1 do on the other panels.
                 return count;
             }
             catch (Exception)

@@ -537,5 +537,45 @@ namespace Tests
                 Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc = objDoc;
             }
         }
+
+        // Rule: a second-loop point packet that the 9600 (2.0) panel answers with the bad-CRC
+        // status (NAK; the stand-in with --nak-point 5) fails the point download (-1), as a
+        // first-loop one does, and loop 2 is not reported downloaded.
+        [Fact]
+        public void Serial_PointDownload_Loop2BadCrcStatusFailsIt()
+        {
+            string strRoot = Root();
+            string strPty = StartPanel(strRoot, "--link serial --nak-point 5");
+            XPathDocument objDoc = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc;
+            int intFirmware = Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.iFirmwareVer_For_Panels;
+            PanelRevisionAddr objRevision = CustomerDetail.objPanelRevision;
+            int intLink = Connectionsettings.iFlagForAddressableCommunication;
+            int intLength = Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength;
+            try
+            {
+                Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc = new XPathDocument(Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "9600_2.0.xml"));
+                Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.iFirmwareVer_For_Panels = 2;
+                CustomerDetail.objPanelRevision = new PanelRevisionAddr { intPanelType = 1, lngPanelRevisionID = 2 };
+                Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength = 0;   // no earlier read
+                UploadDownload.comMgr.setComPort(strPty);
+                Connectionsettings.iFlagForAddressableCommunication = 1;   // serial
+                Honeywell.Zenvefen.PKPlus.GUI.SystemInformation.bIsNFPAComm = false;
+                frmScreen = new Upload_Download();
+                frmScreen.pack.createFACPForProtocol(1, 22);
+
+                Assert.Equal(-1, (int)Ui.Call(frmScreen, "downloadPointData"));
+                Assert.Contains("Point programming data for loop 1 downloaded.", Messages());
+                Assert.DoesNotContain("Point programming data for loop 2 downloaded.", Messages());
+            }
+            finally
+            {
+                UploadDownload.comMgr.closePort();
+                Connectionsettings.iFlagForAddressableCommunication = intLink;
+                Honeywell.Zenvefen.PKPlus.Communication.SerialCommunicationManager.intPacketLength = intLength;
+                CustomerDetail.objPanelRevision = objRevision;
+                Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.iFirmwareVer_For_Panels = intFirmware;
+                Honeywell.Zenvefen.PKPlus.Communication.ProtocolManager.doc = objDoc;
+            }
+        }
     }
 }

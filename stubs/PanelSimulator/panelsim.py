@@ -26,7 +26,8 @@ its upload, in the upload readers' layouts, the ES custom names on their request
 --communicator ACCOUNT the ES panel holds an IPOTS-COM before any download.
 With --point-record N an addressable point request (packet, first, last) is answered with that
 range's N-byte records; with --sensitivity N the ES detector sensitivity upload with readings of
-detectors 1..N; with --bad-crc every reply on a pty goes out with a wrong CRC (a noisy line).
+detectors 1..N; with --bad-crc every reply on a pty goes out with a wrong CRC (a noisy line);
+with --nak-point N the point download packet N (0x3020, data byte 0) is answered with NAK.
 
 Run:  python3 panelsim.py --link modem --link-file /tmp/panel.link --conventional \\
           --panel 5UD --revision 0310 --secret 1234
@@ -79,7 +80,7 @@ PROTOCOL_UPLOADS = {'SystemProgramming': 0x2010, 'ZoneData': 0x20B0, 'DACTData':
 CONVENTIONAL_SECTIONS = {81: 0x2010, 82: 0x2010, 111: 0x2030, 59: 0x2040, 280: 0x20B0, 306: 0x2060}
 # Downloads whose upload is not code - 0x1000 (addressable point packets, zones).
 DOWNLOAD_UPLOADS = {0x3021: 0x2020, 0x3023: 0x2020, 0x3080: 0x20B0}
-POINT_UPLOAD = 0x2020
+POINT_UPLOAD, POINT_DOWNLOAD = 0x2020, 0x3020
 # The ES series uploads the DACT section it downloads with 0x3030 (kept under 0x2030) with
 # 0x2142, in the upload reader's layout (es_dact_upload).
 DACT_UPLOAD, ES_DACT_UPLOAD = 0x2030, 0x2142
@@ -180,6 +181,7 @@ class Panel:
             # station on POTS (1) in ADEMCO Contact ID (2) with the account; point reporting (0).
             self.stored[DACT_UPLOAD] = [bytes([1, 1]) + bytes(40) + bytes([2]) + args.communicator.encode('ascii').ljust(6, b'\x00')]
         self.point_record = args.point_record
+        self.nak_points = args.nak_point or []
         self.sensitivity = args.sensitivity
         self.history = []
         self.clock_offset = 0.0
@@ -268,6 +270,8 @@ class Panel:
                 # three request bytes.
                 length = 3 + (data[2] - data[1] + 1) * self.point_record
             return make_frame(code, stored + bytes(max(0, length - len(stored))))
+        elif code == POINT_DOWNLOAD and data[:1] and data[0] in self.nak_points:
+            return make_frame(code, [NAK])
         elif 0x3000 <= code < 0x4000:
             upload_code = DOWNLOAD_UPLOADS.get(code, code - 0x1000)
             if self.family == 'conventional' and code == 0x3010:
@@ -434,6 +438,7 @@ def main():
     parser.add_argument('--walktest', type=int, default=0, help='walk-test events recorded before the call')
     parser.add_argument('--drop-after', type=int, help='drop the line after answering N frames')
     parser.add_argument('--bad-crc', action='store_true', help='answer every frame with a wrong CRC (serial, modem)')
+    parser.add_argument('--nak-point', type=int, action='append', metavar='N', help='answer point download packet N with NAK')
     args = parser.parse_args()
     panel = Panel(args)
     if args.link == 'tcp':

@@ -302,13 +302,13 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (byteResponseFromPanel == null || byteResponseFromPanel.Length == 0) return -1;
                         if (byteResponseFromPanel.Length >= packetLength)
                         {
-                            // Unlike the first loop, a BAD_CRC reply here is shown to the user but
-                            // does not stop the download. The loop continues and the loop-2
-                            // message is still shown.
+                            // As in the first loop, a BAD_CRC reply is shown to the user and
+                            // stops the download with -1.
                             if (byteResponseFromPanel[12] == (int)PACKETERRORS.BAD_CRC)
                             {
                                 SerialCommunicationManager.boolNACKPackRecived = false;
                                 setDisplayOnListBox(strPointDownloadRequestDenied);
+                                return -1;
                             }
                         }
                     }

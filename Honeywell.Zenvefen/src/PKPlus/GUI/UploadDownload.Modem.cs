@@ -785,11 +785,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             {
                 if (ModemManagerAddressable.objCom.IsOpen)
                 {
-                    // Past five retries the tick counter is forced to 121, which exceeds the
-                    // 70-tick budget so the next pass ends the wait.
+                    // Past five retries the tick counter is forced one past the tick budget (70
+                    // or 140), so the next check ends the wait.
                     if (intRetryCount > 5)
                     {
-                        ModemManagerAddressable.intTimeOut = 121;
+                        ModemManagerAddressable.intTimeOut = iTimeOuts + 1;
                     }
                     if (ModemManagerAddressable.intTimeOut > iTimeOuts)
                     {

@@ -398,6 +398,28 @@ namespace Tests
             }
         }
 
+        // Job: a 9050 3.x/4.x annunciator bus download with a relay status that is not a number
+        // sends 19 in that relay's status byte (after 16 option bytes, 16 IO and 16 LED bytes, each
+        // relay is a zero byte and its status); the next relay and the address types follow.
+        [Theory]
+        [InlineData("9050_3.0.xml", 30, typeof(ProtocolManager9050_3x))]
+        [InlineData("9050_4.0.xml", 40, typeof(ProtocolManager9050_4x))]
+        public void AnnBus9050_BadRelayStatus_SendsNineteen(string strSpec, int intVer, Type typManager)
+        {
+            loadSpec(strSpec, 4);
+            ProtocolManager pm = (ProtocolManager)Activator.CreateInstance(typManager);
+            pm.createFACPForProtocol(3, intVer);
+            pm.udtFACP.systemConfigData.annBus.annAddress[0].annRelay[0].annStatus.strFeatureValue = "x";
+            pm.udtFACP.systemConfigData.annBus.annAddress[0].annRelay[1].annStatus.strFeatureValue = "5";
+            pm.udtFACP.systemConfigData.annBus.annAddress[31].annAddresstype.strFeatureValue = "2";
+
+            byte[] bytAnnBus = pm.FormOptionPacket();
+
+            Assert.NotNull(bytAnnBus);
+            Assert.Equal(new byte[] { 0, 19, 0, 5 }, new ArraySegment<byte>(bytAnnBus, 48, 4));
+            Assert.Equal(2, bytAnnBus[399]);
+        }
+
         // Job: a 9050 panel status reply gives the NAC states and the LEDs from the LED word.
         [Fact]
         public void PanelStatus9050_Reply_GivesNacsAndLeds()

@@ -118,13 +118,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     // before it is written.
                                     udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue = "28";
                                 }
-                                byteRequest[iIndex++] = System.Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
+                                byteRequest[iIndex] = System.Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[i].annRelay[j].annStatus.strFeatureValue);
+                                iIndex++;
                             }
                             catch (Exception)
                             {
-                                // This writes 0x13 without advancing the index, so the next byte
-                                // written goes over it.
-                                byteRequest[iIndex] = 0x13;
+                                byteRequest[iIndex++] = 0x13;
                             }
                         }
                     }

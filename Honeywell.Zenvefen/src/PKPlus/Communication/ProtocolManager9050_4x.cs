@@ -632,14 +632,12 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                     // built.
                                     udtFACP.systemConfigData.annBus.annAddress[iCountAddress].annRelay[iCountRelay].annStatus.strFeatureValue = "28";
                                 }
-                                byteRequest[intIndex++] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[iCountAddress].annRelay[iCountRelay].annStatus.strFeatureValue);
+                                byteRequest[intIndex] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[iCountAddress].annRelay[iCountRelay].annStatus.strFeatureValue);
+                                intIndex++;
                             }
                             catch (Exception ex)
                             {
-                                // intIndex is not advanced here, so the 19 stays only until the
-                                // next relay's pad byte overwrites that slot. Every later byte in
-                                // the packet shifts back by one.
-                                byteRequest[intIndex] = 19;
+                                byteRequest[intIndex++] = 19;
                             }
                         }
                     }

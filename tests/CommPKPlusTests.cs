@@ -420,6 +420,24 @@ namespace Tests
             Assert.Equal(2, bytAnnBus[399]);
         }
 
+        // Job: an ES event code download whose secondary station holds a code of fewer than four
+        // digits (Active and Restoral left empty) cannot be built: it fails (null), and the DACT
+        // download, which carries the event codes, fails (-1) instead of sending them half built.
+        [Fact]
+        public void EventCodesES_ShortSecondaryCode_FailsDownload()
+        {
+            loadSpec("ESseries_1.0.xml", 4);
+            ProtocolManagerES_Series pm = new ProtocolManagerES_Series();
+            pm.createFACPForProtocol(5, 1);
+            pm.udtFACP.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue = "2";
+            pm.udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue = "0";
+            pm.udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[0].Active.strFeatureValue = "";
+            pm.udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[0].Restoral.strFeatureValue = "";
+
+            Assert.Null(pm.FormEventCodePacket());
+            Assert.Null(pm.FormDACTPacket());
+        }
+
         // Job: a 9050 panel status reply gives the NAC states and the LEDs from the LED word.
         [Fact]
         public void PanelStatus9050_Reply_GivesNacsAndLeds()

@@ -784,6 +784,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 //--------------------------------------------
                 // Append Event Codes...
                 byte[] eventCodePacket = createEventCodePacket(ref udtFACP);
+                if (eventCodePacket == null)
+                    return -1;
                 // The last byte of the event code buffer is not copied. The catch lets the copy
                 // continue when byteRequest is shorter than the appended data.
                 for (int i = 0; i < (eventCodePacket.Length - 1); i++)
@@ -1886,7 +1888,7 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
         /// To get the event code packet to send to the panel. This is the overriden method.
         /// </summary>
         /// <param name="udtFACP">Panel details.</param>
-        /// <returns>Returns the event code packet.</returns>
+        /// <returns>Returns the event code packet, or null when a station's codes cannot be built.</returns>
         public static byte[] createEventCodePacket(ref FACP udtFACP)
         {
             int intResult;
@@ -1943,6 +1945,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             // communication format is not used to choose between them.
                             intResult = createContactIDPacketPrimary(ref packetResult, ref udtFACP);
 
+                            if (intResult != 0)
+                                return null;
+
                             break;
 
                         case 1:
@@ -1952,6 +1957,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                             intCommunicationFormat = Int32.Parse(udtFACP.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue);
 
                             intResult = createPacketEventCodeSecondary(ref packetResult, ref udtFACP);
+
+                            if (intResult != 0)
+                                return null;
 
                             break;
 

@@ -398,10 +398,11 @@ namespace Tests
             }
         }
 
-        // Job: a 9050 3.x/4.x annunciator bus download with a relay status that is not a number
+        // Job: a 9050 annunciator bus download with a relay status that is not a number
         // sends 19 in that relay's status byte (after 16 option bytes, 16 IO and 16 LED bytes, each
         // relay is a zero byte and its status); the next relay and the address types follow.
         [Theory]
+        [InlineData("9050_3.0.xml", 1, typeof(ProtocolManager9050))]
         [InlineData("9050_3.0.xml", 30, typeof(ProtocolManager9050_3x))]
         [InlineData("9050_4.0.xml", 40, typeof(ProtocolManager9050_4x))]
         public void AnnBus9050_BadRelayStatus_SendsNineteen(string strSpec, int intVer, Type typManager)

@@ -864,13 +864,13 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                                 {
                                     udtFACP.systemConfigData.annBus.annAddress[ibus].annRelay[ic].annStatus.strFeatureValue = "28";
                                 }
-                                byteRequest[count++] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[ibus].annRelay[ic].annStatus.strFeatureValue);
+                                byteRequest[count] = Convert.ToByte(udtFACP.systemConfigData.annBus.annAddress[ibus].annRelay[ic].annStatus.strFeatureValue);
+                                count++;
                             }
                             catch (Exception excep)
                             {
-                                // When the status cannot be converted, 19 is stored at the current
-                                // position and the cursor does not move.
-                                byteRequest[count] = 19;
+                                // When the status cannot be converted, 19 is sent in its place.
+                                byteRequest[count++] = 19;
                             }
                         }
                     }

@@ -216,6 +216,32 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200 (primary ADEMCO Contact ID, format 2), a two-digit code typed into the Central Station page's
+        // primary grid is padded to the format's three digits as the page shows it and saved (it was left short and
+        // then got a leading zero, '011').
+        [Fact]
+        public void Es200PrimaryCodeTypedShort_PaddedToThreeDigits()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+                treeView1.SelectedNode = Nodes(treeView1.Nodes).First(n => n.Text == "Central Station");
+                Assert.Equal("2", SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
+                DataGridView gridPrimary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlCentralStation1"), "gridPrimaryEventCodes");
+                Assert.True(gridPrimary.Visible && gridPrimary.Enabled);
+                Assert.Equal("115", gridPrimary["Value", 0].Value);
+                gridPrimary["Value", 0].Value = "11";
+                Assert.Equal("110", gridPrimary["Value", 0].Value);
+                Assert.Equal("0110", SaveAndReload(frmConfiguration).systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[0].Active.strFeatureValue);
+            }
+        }
+
+        // Every node of a tree, depth first.
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection colNodes)
+        {
+            return colNodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
         // Job: an ANN-RLY module set on the primary ANN bus page, its relay edited in the dialog the page
         // opens (Save and Exit), saved and read back.
         [Fact]

@@ -547,47 +547,47 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                                 gridPrimaryEventCodes[e.ColumnIndex, e.RowIndex].Value = e711;
                             }
-                        }
-                        else
-                        {
-                            e711 = gridPrimaryEventCodes[e.ColumnIndex, e.RowIndex].Value.ToString();
-                            switch (strCommFmt)
+                            else
                             {
+                                e711 = gridPrimaryEventCodes[e.ColumnIndex, e.RowIndex].Value.ToString();
+                                switch (strCommFmt)
+                                {
 
-                                case 3:
-                                case 5:
-                                case 7:
-                                case 10:
-                                case 11:
-                                case 12:
-                                case 13:
-                                    if (e711.Length < 2)
-                                    {
-                                        // PadRight adds zeros after the digits, so "7" becomes
-                                        // "70".
-                                        e711 = e711.PadRight(2, '0');
-                                    }
-                                    break;
-                                case 2:
-                                case 8:
-                                case 9:
-                                case 14:
-                                    if (e711.Length < 3)
-                                    {
-                                        e711 = e711.PadRight(3, '0');
-                                    }
-                                    break;
-                                case 0:
-                                case 1:
-                                case 15:
-                                case 16:
-                                    if (e711.Length < 2)
-                                    {
-                                        e711 = e711.PadRight(2, '0');
-                                    }
-                                    break;
+                                    case 3:
+                                    case 5:
+                                    case 7:
+                                    case 10:
+                                    case 11:
+                                    case 12:
+                                    case 13:
+                                        if (e711.Length < 2)
+                                        {
+                                            // PadRight adds zeros after the digits, so "7" becomes
+                                            // "70".
+                                            e711 = e711.PadRight(2, '0');
+                                        }
+                                        break;
+                                    case 2:
+                                    case 8:
+                                    case 9:
+                                    case 14:
+                                        if (e711.Length < 3)
+                                        {
+                                            e711 = e711.PadRight(3, '0');
+                                        }
+                                        break;
+                                    case 0:
+                                    case 1:
+                                    case 15:
+                                    case 16:
+                                        if (e711.Length < 2)
+                                        {
+                                            e711 = e711.PadRight(2, '0');
+                                        }
+                                        break;
+                                }
+                                gridPrimaryEventCodes[e.ColumnIndex, e.RowIndex].Value = e711;
                             }
-                            gridPrimaryEventCodes[e.ColumnIndex, e.RowIndex].Value = e711;
                         }
 
                     }

@@ -264,6 +264,34 @@ namespace Tests
             }
         }
 
+        // Rule: with the secondary phone on SIA DCS 20, the secondary system events grid shows the
+        // configured acknowledge code, and filling the grid leaves that code in the configuration.
+        [Fact]
+        public void SecondarySiaSystemEvents_ShowTheConfiguredAcknowledgeCode()
+        {
+            Type typTests = typeof(PanelConfigurationTests);
+            MethodInfo mthAnswering = typTests.GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static);
+            Customer objCustomer = (Customer)typTests.GetMethod("NewCustomer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            PanelConfigutaion objScreen = (PanelConfigutaion)typTests.GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { objCustomer, "Factory Default" });
+            try
+            {
+                ((ComboBox)objScreen.Controls.Find("cbxCommFormatforSecondary", true)[0]).Text = "SIA DCS 20";
+                var udtAck = PanelConfigutaion.udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack;
+                udtAck.strFeatureValue = udtAck.strFeatureValueDesc = "000AK";
+                Ui.Call(objScreen, "fillEventCodesSecondarySIA");
+                DataGridView gridEvents = (DataGridView)Ui.Field(objScreen, "gridSystemEventsSecondary");
+                Assert.Equal("Acknowledge", gridEvents[0, 22].Value);
+                Assert.Equal("000AK", gridEvents[1, 22].Value);
+                Assert.Equal("000AK", udtAck.strFeatureValue);
+            }
+            finally
+            {
+                mthAnswering.Invoke(null, new object[] { DialogResult.No, (Action)(() => objScreen.Close()) });
+                PanelConfigutaion.boolValueUpdated = false;
+                CustomerDetail.intCustomerIdForConfigure = 0;
+            }
+        }
+
         // Job: compare two conventional configurations; the difference request lists exactly the
         // setting that differs, with both values.
         [Fact]

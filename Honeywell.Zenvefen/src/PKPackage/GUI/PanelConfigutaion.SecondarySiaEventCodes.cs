@@ -855,7 +855,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         }
                         else
                         {
-                            gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = "00000";
+                            gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Value = udtFACPForDataPopulation.ConfigData.optionModules.dact.centralStation.secondaryPhone.eventCodes.faults.ack.strFeatureValue;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.BackColor = Color.Khaki;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.ForeColor = Color.Black;
                             gridSystemEventsSecondary.Rows[22].Cells["ColAcyiveCodeOnSyatemEventsOnSecondaryEventCodes"].Style.SelectionBackColor = Color.Khaki;

@@ -296,9 +296,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Style.SelectionBackColor = Color.Khaki;
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Style.SelectionForeColor = Color.Black;
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Style.ForeColor = Color.Black;
-                        // Only the cell is set to the all-zero code on this path; no configuration
-                        // field is written here. The update of the configuration is left to the
-                        // checkSystemCodes call below.
+                        // Only the cell is set to the all-zero code on this path; the configuration
+                        // field takes it from the cell through gridSystemEventsSecondary_CellValueChanged.
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Value = "00000";
                         // Called for the same cell as the enable path, so both directions of the
                         // toggle end with the same check.
@@ -443,9 +442,10 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                     }
                     else
                     {
-                        // Disabling in format "2" writes the three-digit all-zero code to the cell
-                        // only. Unlike the other format, checkSystemCodes isn't called here, and
-                        // the configuration isn't updated on this path.
+                        // Disabling in format "2" writes the three-digit all-zero code to the cell;
+                        // the configuration field takes it from the cell through
+                        // gridSystemEventsSecondary_CellValueChanged. Unlike the other format,
+                        // checkSystemCodes isn't called here.
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Style.BackColor = Color.Khaki;
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Style.SelectionBackColor = Color.Khaki;
                         gridSystemEventsSecondary[e.ColumnIndex, e.RowIndex].Style.SelectionForeColor = Color.Black;

@@ -272,6 +272,49 @@ namespace Tests
             }
         }
 
+        // Rule: on a 9050 (its own dialog) and on an ES50, a module added at address 2, where "DOOR" is, or a
+        // detector added at address 1, where "LOBBY" is, is refused as an address in use, and the device
+        // there is kept; that device's row double-clicked and Ok is still saved at its own address.
+        [Theory]
+        [InlineData("50 Pt Addr.", "Modules")]
+        [InlineData("50 Pt Addr.", "Detectors")]
+        [InlineData("FacpES50", "Modules")]
+        [InlineData("FacpES50", "Detectors")]
+        public void AddDevice_AtAnAddressOfTheSameKindInUse_Refused(string strPanel, string strPage)
+        {
+            using (SystemInformation frmConfiguration = Open(strPage, null, strPanel))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrl" + strPage + "1");
+                DataGridView grid = (DataGridView)Ui.Field(objPage, "grid" + strPage);
+                string strSeen = "";
+                // Message boxes are noted and closed; Device Settings (address only when adding) gets Ok, and is noted
+                // as saved when that closes it.
+                Action<Form> onDialog = frm =>
+                {
+                    if (!(frm is DeviceSettings))
+                    {
+                        strSeen += frm.Text + ";";
+                        frm.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    if ((int)Ui.Field(frm, "iEditMode") != 1)
+                    {
+                        ((TextBox)Ui.Field(frm, "txtAddress")).Text = strPage == "Modules" ? "2" : "1";
+                        ((ComboBox)Ui.Field(frm, "cmbDeviceType")).SelectedIndex = 0;
+                    }
+                    ((Button)Ui.Field(frm, "btnOk")).PerformClick();
+                    strSeen += frm.Visible ? "open;" : "saved;";
+                    if (frm.Visible)
+                        ((Button)Ui.Field(frm, "button2")).PerformClick();
+                };
+                Ui.Dialogs(() => ((Button)Ui.Field(objPage, "btnAddDevice")).PerformClick(), onDialog);
+                Device udtDevice = strPage == "Modules" ? SystemInformation.objFacp.deviceConfigData.module[1] : SystemInformation.objFacp.deviceConfigData.detector[0];
+                strSeen += udtDevice.CustomLabel.strFeatureValue + ";";
+                Ui.Dialogs(() => Click(grid, grid.Columns["Custom Label"].Index, 0, 2), onDialog);
+                Assert.Equal("Invalid Point Address;open;" + (strPage == "Modules" ? "DOOR" : "LOBBY") + ";saved;", strSeen);
+            }
+        }
+
         // Job: ticking one module's check box lets the user edit or delete it.
         [Fact]
         public void Modules_OneTicked_EditAndDeleteEnabled()

@@ -645,10 +645,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             this.Cursor = Cursors.Default;
                             return;
                         }
-                        if (uctrlDetectors.idetector == 0)
+                        if (uctrlDetectors.idetector == 1 && iEditMode != 1)
                         {
-                            // Each address in the block must be unused. Addresses start at 1 and
-                            // the arrays at 0, so address n is at index n-1.
+                            // Each address in the block must be unused by a device of the same
+                            // kind. An edit keeps the device's own address, so it is not checked.
+                            // Addresses start at 1 and the arrays at 0, so address n is at index n-1.
                             for (int itempPoint = k; itempPoint < k + iDeviceCount; itempPoint++)
                             {
                                 if (SystemInformation.objFacp.deviceConfigData.detector[itempPoint - 1].DeviceAddress.strFeatureValue != null)
@@ -662,7 +663,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        if (uctrlDetectors.idetector == 1)
+                        if (uctrlDetectors.idetector == 0 && iEditMode != 1)
                         {
                             for (int itempPoint = k; itempPoint < k + iDeviceCount; itempPoint++)
                             {

@@ -157,7 +157,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         /*
                            check for existing addresses in the address fields
                          */
-                        if (uctrlDetectors.idetector == 0) // only to detectors
+                        if (uctrlDetectors.idetector == 1 && iEditMode != 1) // only to detectors
                         {
                             // Addresses are 1-based and the arrays are 0-based, so address i lives
                             // at index i - 1. A slot whose address text is non-empty counts as
@@ -176,9 +176,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 }
                             }
                         }
-                        // idetector 0 checks the detector array and 1 checks the module array. Any
-                        // other value skips the occupancy check.
-                        if (uctrlDetectors.idetector == 1) //only for modules
+                        // idetector 1 checks the detector array and 0 checks the module array. Any
+                        // other value, or an edit (which keeps the device's own address), skips the
+                        // occupancy check.
+                        if (uctrlDetectors.idetector == 0 && iEditMode != 1) //only for modules
                         {
                             for (int j = iStartIndex; j < iStartIndex + iDeviceCount; j++)
                             {

@@ -520,11 +520,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                     if (SystemInformation.objFacp.deviceConfigData.detector[iCounter].sounderBase.sounderBaseEnable.strFeatureValueDesc == "True")
                     {
-                        strAudibleZone1 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].fireCO.Photo.Zone1.strFeatureValue;
-                        strAudibleZone2 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].fireCO.Photo.Zone2.strFeatureValue;
-                        strAudibleZone3 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].fireCO.Photo.Zone3.strFeatureValue;
-                        strAudibleZone4 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].fireCO.Photo.Zone4.strFeatureValue;
-                        strAudibleZone = SystemInformation.objFacp.deviceConfigData.detector[iCounter].fireCO.Photo.Zone5.strFeatureValue;
+                        strAudibleZone1 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].sounderBase.Zone1.strFeatureValue;
+                        strAudibleZone2 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].sounderBase.Zone2.strFeatureValue;
+                        strAudibleZone3 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].sounderBase.Zone3.strFeatureValue;
+                        strAudibleZone4 = SystemInformation.objFacp.deviceConfigData.detector[iCounter].sounderBase.Zone4.strFeatureValue;
+                        strAudibleZone = SystemInformation.objFacp.deviceConfigData.detector[iCounter].sounderBase.Zone5.strFeatureValue;
 
                         if (((strAudibleZone1 == "" || strAudibleZone1 == "0") & (strAudibleZone2 == "" & strAudibleZone3 == "" & strAudibleZone4 == "") & strAudibleZone == ""))
                         {

@@ -178,7 +178,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     #endregion //NFPAALIGNMENT End
                 }
             }
-            else if ((strWidth > 1) && (strHeight < 1))
+            else if ((strWidth > 1) && (strHeight <= 1))
             {
                 // Handling for 1366 resolution 
 

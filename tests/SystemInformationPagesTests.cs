@@ -236,6 +236,25 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200 a secondary (SIA) code of the Central Station page double-clicked is disabled ("00");
+        // double-clicked again it gets the panel's default code back, as the page shows it and saved (it stayed "00").
+        [Fact]
+        public void Es200SecondaryCodeDisabledThenEnabled_DefaultCodeBack()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200"))
+            {
+                DataGridView gridSecondary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlCentralStation1"), "gridSecondaryEventCodes");
+                Assert.Equal("FA", gridSecondary["ActiveSec", 0].Value);
+                DataGridViewCellMouseEventArgs objDoubleClick = new DataGridViewCellMouseEventArgs(2, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Ui.Call(gridSecondary, "OnCellMouseDoubleClick", objDoubleClick);
+                Assert.Equal("00", gridSecondary["ActiveSec", 0].Value);
+                Ui.Call(gridSecondary, "OnCellMouseDoubleClick", objDoubleClick);
+                Assert.Equal(new object[] { "FA", "FH" }, new[] { gridSecondary["ActiveSec", 0].Value, gridSecondary["RestoralSec", 0].Value });
+                EventCodes objBack = SaveAndReload(frmConfiguration).systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[0];
+                Assert.Equal(new[] { "FA", "FH" }, new[] { objBack.Active.strFeatureValue, objBack.Restoral.strFeatureValue });
+            }
+        }
+
         // Every node of a tree, depth first.
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection colNodes)
         {

@@ -10,8 +10,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
     public partial class SystemInformation : Form
     {
         /// <summary>
-        /// Static lists shared by every instance of the form and the whole process; they start
-        /// empty, so readers must handle a count of zero.
+        /// Static lists shared by every instance of the form and the whole process: the default
+        /// event codes of the loaded panel's revision, in the rows of the central station grids,
+        /// refilled by loadSystemConfigurationToScreen (empty for revisions outside 5 to 10).
         /// </summary>
         public static ArrayList arrDefaultSIAActive = new ArrayList();
         public static ArrayList arrDefaultSIARestoral = new ArrayList();
@@ -89,6 +90,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 uctrlLiteConnect1.liteConnectOption += new uctrlLiteConnect.LiteConnectOptionChanged(LiteConnectChanges);
                 uctrlOptionalModules1.terminalModeChanged += new uctrlOptionalModules.TerminalMobeChanged(TerminalModeUpdate);
 
+                arrDefaultSIAActive.Clear();
+                arrDefaultSIARestoral.Clear();
+                arrdefaultContactID.Clear();
+                arrDefaultDescription.Clear();
+                objFacpManager.getEventTypeCodesFromDB_V4(objFacp.intRevisionID, ref arrDefaultSIAActive, ref arrDefaultSIARestoral, ref arrdefaultContactID, ref arrDefaultDescription);
                 uctrlCentralStation1.FillControls(ref objFacp);
                 uctrlPrimaryCentralStation1.FillControls(ref objFacp);
                 uctrlSecondaryCentralStation1.FillControls(ref objFacp);

@@ -243,7 +243,12 @@ namespace Tests
         {
             using (SystemInformation frmConfiguration = Open("FacpES200"))
             {
-                DataGridView gridSecondary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlCentralStation1"), "gridSecondaryEventCodes");
+                TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+                treeView1.SelectedNode = Nodes(treeView1.Nodes).First(n => n.Text == "Central Station");
+                object objStation = Ui.Field(frmConfiguration, "uctrlCentralStation1");
+                ((TabControl)Ui.Field(objStation, "tabControl1")).SelectedTab = (TabPage)Ui.Field(objStation, "tabPage2"); // "SIA 8/SIA 20"
+                DataGridView gridSecondary = (DataGridView)Ui.Field(objStation, "gridSecondaryEventCodes");
+                Assert.True(gridSecondary.Visible && gridSecondary.Enabled);
                 Assert.Equal("FA", gridSecondary["ActiveSec", 0].Value);
                 DataGridViewCellMouseEventArgs objDoubleClick = new DataGridViewCellMouseEventArgs(2, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Ui.Call(gridSecondary, "OnCellMouseDoubleClick", objDoubleClick);

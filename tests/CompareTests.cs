@@ -217,5 +217,20 @@ namespace Tests
                     Assert.Contains(strValue, strReport);
             }
         }
+
+        // Job: two factory-default ES200 panels (trouble call limit "Disabled", as the fixed
+        // database gives it) that differ in NAC1 Silenceable: a comparison that fails on the way
+        // returns -1, as the other compare methods do, not 0, the code for equal panels.
+        [Fact]
+        public void CompareSystemConfiguration_FailedComparison_ReturnsError()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp1 = FactoryDefaultEs200(objManager);
+            FACP objFacp2 = (FACP)objFacp1.Clone();
+            objFacp2.systemConfigData.inputOutput.nacs[0].silenceable.strFeatureValueDesc = "RELAYX";
+            ArrayList arlResults = new ArrayList();
+
+            Assert.Equal(-1, objManager.compareSystemConfiguration(objFacp1, objFacp2, ref arlResults));
+        }
     }
 }

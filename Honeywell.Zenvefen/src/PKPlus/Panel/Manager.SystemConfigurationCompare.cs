@@ -23,7 +23,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
         /// <param name="objFacp1">system 1</param>
         /// <param name="objFacp2">system 2</param>
         /// <param name="udtCompareResults">compare results</param>
-        /// <returns>1,0,2</returns>
+        /// <returns>1,0,2; -1 on an error</returns>
         public int compareSystemConfiguration(FACP objFacp1, FACP objFacp2, ref ArrayList udtCompareResults)
         {
             // Labels for the ANN Bus sub-groups; each is prefixed to the setting name, e.g. "Ann
@@ -153,7 +153,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 // Trouble Call Limit is compared as a number, so "0" and "00", or "5" and "05",
                 // count as the same value. Convert.ToInt32 turns null into 0. Text that is not a
-                // number throws FormatException, which the outer catch turns into a return of 0
+                // number throws FormatException, which the outer catch turns into a return of -1
                 // with a partly filled list.
                 strFeatureVal = "Trouble Call Limit";
                 blnTemp = false;
@@ -1849,11 +1849,10 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             }
             catch (Exception ex)
             {
-                //do nothing
             }
-            // Any exception not caught closer in ends up here and returns 0, the same code as
-            // "panels equal". The list may then hold only the entries added before the failure.
-            return 0;
+            // Any exception not caught closer in ends up here and returns -1, as the other
+            // compare methods do. The list may then hold only the entries added before the failure.
+            return (-1);
         }
     }
 }

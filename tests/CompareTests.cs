@@ -36,9 +36,9 @@ namespace Tests
 
         // What CustomerDetail and CompareFiles hold when CompareFiles opens the screen on the
         // customer's "Saved" and "Changed" configurations.
-        static void CompareSavedWithChanged(Manager objManager, Customer objCustomer)
+        static void CompareSavedWithChanged(Manager objManager, Customer objCustomer, string strRevision = "FacpES200")
         {
-            Assert.Equal(0, objManager.getPanelInformation("FacpES200", ref CustomerDetail.objPanelRevision));
+            Assert.Equal(0, objManager.getPanelInformation(strRevision, ref CustomerDetail.objPanelRevision));
             Assert.Equal(0, Ui.LoadMessages());
             CompareFiles.strFirstCustomer = CompareFiles.strSecondCustomer = objCustomer.FirstName;
             CompareFiles.intCustIdForFirstCustomer = CompareFiles.intCustIdForSecondCustomer = objCustomer.CustomerID;
@@ -231,6 +231,41 @@ namespace Tests
             ArrayList arlResults = new ArrayList();
 
             Assert.Equal(-1, objManager.compareSystemConfiguration(objFacp1, objFacp2, ref arlResults));
+        }
+
+        // Job: compare two saved 9050 configurations (2 NACs) that differ in Zone 99-Two Stage,
+        // the last row of the grid: the whole grid is filled, the row is marked and collapsed.
+        [Fact]
+        public void Compare_9050Configurations_FillsTheWholeGrid()
+        {
+            Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Nac", PanelType = "50 Pt Addr.", PhoneNumber = "5550195" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = FacpObject.CreatePanelObject(3, 30);
+            objFacp.intRevisionID = 4;
+            Assert.Equal(0, objManager.getFeatureValueMap(4));
+            objManager.fillFacpWithFactoryDefaults(ref objFacp);
+            objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValue = objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValueDesc = "0";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValue = objFacp.systemConfigData.inputOutput.zone99TwoStage.strFeatureValueDesc = "1";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            CompareSavedWithChanged(objManager, objCustomer, "50 Pt Addr.");
+
+            using (Form frmOwner = new Form())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                frmCompare.Owner = frmOwner;
+                string strBoxes = "";
+                Ui.Dialogs(() => frmCompare.Show(), f => { strBoxes += f.Text; f.DialogResult = DialogResult.OK; });
+
+                Assert.Equal("", strBoxes);
+                DataGridView gridSystemConfig = Field<DataGridView>(frmCompare, "gridSystemConfig");
+                int intRow = (int)Assert.Single(Field<ArrayList>(frmCompare, "arlSystemConfigDifferIndex").Cast<object>());
+                Assert.Equal("Zone 99-Two Stage", gridSystemConfig[0, intRow].Value.ToString().Trim());
+                Assert.False(gridSystemConfig.Rows[intRow].Visible);
+                Assert.Equal("+ Special Zones", gridSystemConfig[0, intRow - 3].Value);
+            }
         }
     }
 }

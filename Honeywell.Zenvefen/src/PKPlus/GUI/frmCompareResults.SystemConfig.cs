@@ -54,7 +54,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // Rows are allocated up front and then filled by index. The count must be at least
                 // the number of rows written for that panel type, or a write past the end throws
                 // and the outer catch ends the fill early. Revision 5 takes 176, Facp9200 takes
-                // 196, and every other panel takes 170.
+                // 196, Facp9050 takes 172, and every other panel takes 170.
                 if (objFacp1.intRevisionID == 5)
                 {
                     gridSystemConfig.Rows.Add(176);
@@ -65,6 +65,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     if (objFacp1 is Facp9200)
                     {
                         gridSystemConfig.Rows.Add(196);
+                    }
+                    else if (objFacp1 is Facp9050)
+                    {
+                        gridSystemConfig.Rows.Add(172);
                     }
                     else
                     {
@@ -498,11 +502,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 // The headers therefore sit at 25 + (n-1)*15, giving 25, 40, 55 and 70, and the
                 // NAC4 block ends at row 84.
                 const int iextCount = 25;
-                // Runs for NAC1 to NAC4, using nacs[0] to nacs[3]. The nacs array of both panels
-                // must have at least 4 entries, because an out-of-range index is not a
-                // NullReferenceException and only the outer catch would handle it.
+                // Runs for NAC1 to NAC4, using nacs[0] to nacs[3]. A panel with fewer NACs (the
+                // Facp9050 has 2) leaves the rows of the missing blocks empty, so the sections
+                // below keep their fixed rows.
                 for (int iCount = 1; iCount < 5; iCount++)
                 {
+                    if (iCount > objFacp1.systemConfigData.inputOutput.nacs.Length)
+                    {
+                        iRow += 15;
+                        continue;
+                    }
 
                     iColorRowCount = 0;
                     // blnNACData marks a row where one panel has an empty string and the other has

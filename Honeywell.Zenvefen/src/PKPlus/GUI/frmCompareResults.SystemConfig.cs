@@ -1943,12 +1943,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                 // Colouring and collapsing read the index lists built above. They run only if the
                 // fill completes, because any exception that reaches the outer catch skips both
-                // calls and leaves the grid partly filled and uncoloured.
+                // calls and leaves the grid partly filled and uncoloured; the catch reports it.
                 ColorDifferences();
                 collapseAllSystemConfig();
             }
-            catch (Exception)
+            catch (Exception caught_exc1)
             {
+                MessageBox.Show(caught_exc1.Message, "FS-Tools",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
             #endregion

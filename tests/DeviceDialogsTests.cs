@@ -315,6 +315,28 @@ namespace Tests
             }
         }
 
+        // Job: on a 9050 (its own dialog), an ES50 and an ES200, a module's row double-clicked on its label, its label
+        // and Z1 changed in Device Settings and Ok: the module and the grid keep the new label, and the module the new zone.
+        [Theory]
+        [InlineData("50 Pt Addr.")]
+        [InlineData("FacpES50")]
+        [InlineData("FacpES200")]
+        public void Modules_EditedLabelAndZone_Saved(string strPanel)
+        {
+            using (SystemInformation frmConfiguration = Open("Modules", null, strPanel))
+            {
+                DataGridView gridModules = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlModules1"), "gridModules");
+                Ui.Dialogs(() => Click(gridModules, gridModules.Columns["Custom Label"].Index, 0, 2), frm =>
+                {
+                    ((TextBox)Ui.Field(frm, "txtCustomLabel")).Text = "HALL";
+                    ((TextBox)Ui.Field(frm, "txtZone1")).Text = "7";
+                    ((Button)Ui.Field(frm, "btnOk")).PerformClick();
+                });
+                Device udtModule = SystemInformation.objFacp.deviceConfigData.module[1];
+                Assert.Equal("HALL 7 HALL", udtModule.CustomLabel.strFeatureValue + " " + udtModule.Zone1.strFeatureValue + " " + gridModules[gridModules.Columns["Custom Label"].Index, 0].FormattedValue);
+            }
+        }
+
         // Job: ticking one module's check box lets the user edit or delete it.
         [Fact]
         public void Modules_OneTicked_EditAndDeleteEnabled()

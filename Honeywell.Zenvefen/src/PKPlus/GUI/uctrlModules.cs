@@ -324,7 +324,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 {
                     int iMyIndex = 0;
                     uctrlDetectors.idetector = 0;
-                    // The double-click leaves the clicked cell in edit mode, and the grid would write its old text back over the row the dialog saves.
+                    // The double-click leaves the clicked cell in edit mode, and the grid would
+                    // write its old text back over the row the dialog saves.
                     gridModules.EndEdit();
 
                     iMyIndex = getIndexFromRowid(Convert.ToInt32(gridModules[gridModules.Columns["RowId"].Index, e.RowIndex].Value));

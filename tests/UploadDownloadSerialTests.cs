@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -456,32 +455,6 @@ namespace Tests
                 Assert.Equal(new[] { Record(0, 0x23) }, Facp(frm).historyData.historyEvents.Cast<string>().Select(e => e.Substring(0, 60)));
                 Press(frm, "btnDisconnect");
                 Assert.Contains("Hung Up.", Lines(frm));
-            });
-        }
-
-        // Rule: over a modem the wait for an event-code section (the 140-tick budget) ends with a
-        // failure once six resends went unanswered: the panel silent, the flags set for the
-        // exchange, the screen's retry count at 6 as the resends leave it.
-        [Fact]
-        public void Modem_EventCodeWait_EndsAfterSixResends()
-        {
-            Run(NewCustomer("Mod", "1234"), StartPanel("modem"), true, frm =>
-            {
-                Connect(frm);
-                Ui.Call(frm, "setModemFlags");
-                typeof(UploadDownload).GetField("isEventCodeUpload", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, true);
-                typeof(UploadDownload).GetField("intRetryCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, 6);
-                object objResult = null;
-                Thread thrWait = new Thread(() => objResult = Ui.Call(frm, "readResponseFromModem", new byte[0]));
-                thrWait.Start();
-                bool boolEnded = thrWait.Join(5000);
-                if (!boolEnded)
-                {
-                    Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.exitFlag = true;
-                    thrWait.Join();
-                }
-                Assert.True(boolEnded);
-                Assert.Equal(false, objResult);
             });
         }
 

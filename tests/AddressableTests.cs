@@ -162,6 +162,10 @@ namespace Tests
             PanelRevisionAddr objLatest = objManager.getLatestPanelRevision("9600");
             Assert.Equal("636 Pt Addr.", objLatest.strpanelRevisiontext);
             Assert.Equal("Facp9600", objLatest.strAssemblyName);
+            objLatest = objManager.getLatestPanelRevision("9200");
+            Assert.Equal(6, objLatest.lngPanelRevisionID);
+            Assert.Equal("198 Pt Addr.", objLatest.strpanelRevisiontext);
+            Assert.Equal("Facp9200", objLatest.strAssemblyName);
         }
 
         // Job: a FACP is filled with the factory defaults, event codes and device types of its revision.

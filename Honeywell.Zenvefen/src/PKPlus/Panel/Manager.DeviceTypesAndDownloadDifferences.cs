@@ -325,9 +325,9 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 PanelRevisionAddr objPanelRevisionAddr = new PanelRevisionAddr();
 
                 dsPanelRevision = new DataSet();
-                // The panel type in this query is the literal 9600, not strPanelType. When several
-                // revisions match, the loop leaves the values of the last row read.
-                string strselectquery = "SELECT * FROM PanelRevisionInfo WHERE PanelId = (Select PanelId from PanelInfo where PanelType =  '" + "9600" + "' )";
+                // Rows come in PanelRevisionId order, so the loop leaves the values of the newest
+                // revision of the panel type.
+                string strselectquery = "SELECT * FROM PanelRevisionInfo WHERE PanelId = (Select PanelId from PanelInfo where PanelType =  '" + EscapeSqlText(strPanelType) + "' ) ORDER BY PanelRevisionId";
 
                 dsPanelRevision = dataAccessFixed.ExecuteDataSet(strselectquery, CommandType.Text);
 

@@ -217,7 +217,7 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
             else
             {
                 //failed to insert record.
-                return 0;
+                return -1;
             }
 
         }

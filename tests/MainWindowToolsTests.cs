@@ -122,6 +122,39 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: an exported .fsb cut short after the panel (no customer in it) is not imported, and
+        // the user is told why.
+        [Fact]
+        public void Addressable_ImportAccountOfAShortFile_ShowsTheError()
+        {
+            string strName = NewName("Xs");
+            int intId = NewAddressableCustomer(strName);
+            string strFile = Path.Combine(strDir, strName + ".fsb");
+            var lstMessages = new List<string>();
+            CustomerDetail form = Open();
+            try
+            {
+                Select(form, intId);
+                Run(form, "exportToDiskToolStripMenuItem_Click", strFile);
+                using (FileStream objStream = File.Open(strFile, FileMode.Open))
+                {
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(objStream);
+                    objStream.SetLength(objStream.Position);
+                }
+                int intCustomers = AddressableCustomers().Length;
+
+                Run(form, "importAccountToolStripMenuItem_Click", strFile, DialogResult.Yes, f =>
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                        lstMessages.Add((string)Ui.Field(f, "msgbox_text"));
+                    return false;
+                });
+                Assert.Equal(intCustomers, AddressableCustomers().Length);
+            }
+            finally { form.Close(); }
+            Assert.Single(lstMessages);
+        }
+
         // Job: a conventional customer's saved configuration is exported to a .fsb file and to
         // Excel; importing the .fsb is refused (this tool imports addressable files only).
         [Fact]

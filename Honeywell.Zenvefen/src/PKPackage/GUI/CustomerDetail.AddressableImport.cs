@@ -28,7 +28,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 int retVal = udtManagerL.importFromBinaryFile(strFileName, ref udtImportArrayList);
 
                 // The import result is cast without checking retVal. A failed or short import
-                // throws here, and the outer catch ends the method without showing any message.
+                // throws here, and the outer catch shows the exception's message.
                 Honeywell.Zenvefen.PKPlus.Panel.FACP udtFACPL = (FACP)udtImportArrayList[0];
                 
                 //Fill DATA forCentrastation8 for old Data base
@@ -269,6 +269,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (System.Exception udtException)
             {
+                MessageBox.Show(udtException.Message, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -657,6 +658,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
             }
             catch (System.Exception udtException)
             {
+                MessageBox.Show(udtException.Message, strPS_Tools, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally

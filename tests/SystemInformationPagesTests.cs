@@ -22,9 +22,9 @@ namespace Tests
         {
         }
 
-        // A customer of the panel with its factory defaults stored as the downloaded configuration,
-        // opened on the screen.
-        SystemInformation Open(string strPanel)
+        // A customer of the panel with its factory defaults (changed by actChange, if given) stored as the
+        // downloaded configuration, opened on the screen.
+        SystemInformation Open(string strPanel, Action<FACP> actChange = null)
         {
             _manager.fetchMessages(ref CustomerDetail.arlMessages);
             Customer objCustomer = new Customer { FirstName = "Pages", PanelType = strPanel };
@@ -37,6 +37,7 @@ namespace Tests
             objFacp.intRevisionID = objRevision.lngPanelRevisionID;
             Assert.Equal(0, _manager.getFeatureValueMap(objFacp.intRevisionID));
             _manager.fillFacpWithFactoryDefaults(ref objFacp);
+            actChange?.Invoke(objFacp);
             Assert.Equal(0, _manager.insertConfigurationData(objCustomer.CustomerID, "Downloaded", FACPType.Configuration, null, ref objFacp));
 
             SystemInformation frmConfiguration = new SystemInformation();
@@ -257,6 +258,28 @@ namespace Tests
                 Assert.Equal(new object[] { "FA", "FH" }, new[] { gridSecondary["ActiveSec", 0].Value, gridSecondary["RestoralSec", 0].Value });
                 EventCodes objBack = SaveAndReload(frmConfiguration).systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[0];
                 Assert.Equal(new[] { "FA", "FH" }, new[] { objBack.Active.strFeatureValue, objBack.Restoral.strFeatureValue });
+            }
+        }
+
+        // Job: on a 9600 whose secondary central station reports 4+2 Standard (format 1, two characters), a code typed
+        // short into the Central Station page's secondary grid is padded to two characters and a cleared code becomes "00",
+        // as the page shows them and saved (they were left "5" and "0", the padding of format 0).
+        [Fact]
+        public void Secondary42StandardCodes_PaddedToTwoCharacters()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr.", f =>
+            {
+                f.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue = "1";
+                f.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValueDesc = "4+2 Standard";
+            }))
+            {
+                DataGridView gridSecondary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlCentralStation1"), "gridSecondaryEventCodes");
+                Assert.False(gridSecondary.Columns["ActiveSec"].ReadOnly);
+                gridSecondary["ActiveSec", 0].Value = "5";
+                gridSecondary["RestoralSec", 0].Value = null;
+                Assert.Equal(new object[] { "50", "00" }, new[] { gridSecondary["ActiveSec", 0].Value, gridSecondary["RestoralSec", 0].Value });
+                EventCodes objBack = SaveAndReload(frmConfiguration).systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[0];
+                Assert.Equal(new[] { "50", "00" }, new[] { objBack.Active.strFeatureValue, objBack.Restoral.strFeatureValue });
             }
         }
 

@@ -479,7 +479,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             if (SystemInformation.objFacp != null)
             {
                 string strActive = "";
+                // The secondary station's format, as FillDataGridsSecondary reads it for the panels padded below.
                 int iRowIndex = 0;
+                int.TryParse(SystemInformation.objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue, out iRowIndex);
 
                 // Padding is done only for panels other than 9900, ES200 and ES50. The data-change
                 // flag below is still set for every panel type.

@@ -232,9 +232,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         public void DisableEventCodesSecondary(int nColumn, int nRow, string strCommFmt)
         {
-            // The strCommFmt argument is replaced with "0" before it is tested. The value passed
-            // by the caller has no effect on the result.
-            strCommFmt = 0.ToString();
             if (strCommFmt == "15" || strCommFmt == "16"
                 || ((strCommFmt == "0" || strCommFmt == "1") && (SystemInformation.objFacp is Facp9900 || SystemInformation.objFacp is FacpES200 ||
                                               SystemInformation.objFacp is FacpES50)))
@@ -613,9 +610,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     if (arrEventCode.Contains(e.RowIndex))
                                     {
 
-                                        // Each branch passes a different format string to
-                                        // DisableEventCodesSecondary, which replaces it with "0"
-                                        // before testing it.
+                                        // Each branch passes its panel's three-digit format to
+                                        // DisableEventCodesSecondary.
                                         if (!(SystemInformation.objFacp is FacpES200) && !(SystemInformation.objFacp is FacpES50) &&
                                             !(SystemInformation.objFacp is Facp9900))
                                             DisableEventCodesSecondary(e.ColumnIndex, e.RowIndex, "14");

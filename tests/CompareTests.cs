@@ -233,6 +233,50 @@ namespace Tests
             Assert.Equal(-1, objManager.compareSystemConfiguration(objFacp1, objFacp2, ref arlResults));
         }
 
+        // Job: compare an ES200 configuration with one stored with shorter module and detector lists
+        // (50 of 99): the module and the detector of the first file past the second file's lists are
+        // still listed, with empty File2 rows, and marked as differing.
+        [Fact]
+        public void Compare_SecondFileWithFewerDevices_ListsTheRemainingDevices()
+        {
+            Customer objCustomer = new Customer { FirstName = "Cmp" + Guid.NewGuid().ToString("N").Substring(0, 8), LastName = "Few", PanelType = "FacpES200", PhoneNumber = "5550194" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            Manager objManager = new Manager();
+            FACP objFacp = FactoryDefaultEs200(objManager);
+            Device udtModule = objFacp.deviceConfigData.module[60];
+            udtModule.LoopId.strFeatureValue = "1";
+            udtModule.DeviceAddress.strFeatureValue = udtModule.DeviceAddress.strFeatureValueDesc = "61";
+            udtModule.DeviceTypeDescription.strFeatureValue = "0";
+            Device udtDetector = objFacp.deviceConfigData.detector[60];
+            udtDetector.LoopId.strFeatureValue = "1";
+            udtDetector.DeviceAddress.strFeatureValue = udtDetector.DeviceAddress.strFeatureValueDesc = "61";
+            udtDetector.DeviceTypeDescription.strFeatureValue = "4";
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            Array.Resize(ref objFacp.deviceConfigData.module, 50);
+            Array.Resize(ref objFacp.deviceConfigData.detector, 50);
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Changed", FACPType.Configuration, null, ref objFacp));
+
+            CompareSavedWithChanged(objManager, objCustomer);
+
+            using (Form frmOwner = new Form())
+            using (frmCompareResults frmCompare = new frmCompareResults())
+            {
+                frmCompare.Owner = frmOwner;
+                int intBoxes = 0;
+                Ui.Dialogs(() => frmCompare.Show(), f => { intBoxes++; f.DialogResult = DialogResult.OK; });
+
+                Assert.Equal(0, intBoxes);
+                DataGridView dataGridModules = Field<DataGridView>(frmCompare, "dataGridModules");
+                Assert.Equal(new object[] { "File1", "61", "File2", null }, new[] { dataGridModules[0, 0].Value, dataGridModules[2, 0].Value, dataGridModules[0, 1].Value, dataGridModules[2, 1].Value });
+                Assert.Equal(new object[] { 0, 1 }, Field<ArrayList>(frmCompare, "arlModuleDifferIndex").Cast<object>());
+                DataGridView dataGridDetectors = Field<DataGridView>(frmCompare, "dataGridDetectors");
+                Assert.Equal(new object[] { "61", null }, new[] { dataGridDetectors[2, 0].Value, dataGridDetectors[2, dataGridDetectors.Rows.Count / 2].Value });
+                Assert.Equal(Enumerable.Range(0, dataGridDetectors.Rows.Count).Cast<object>(), Field<ArrayList>(frmCompare, "arlDetectorDifferIndex").Cast<object>());
+                Assert.Equal(new[] { "61", null }, frmCompareResults.udtArrayListModules.Cast<ModulesDetectors>().Select(m => m.strAddress));
+                Assert.Equal(new[] { "61", null }, frmCompareResults.udtArrayListDetectors.Cast<ModulesDetectors>().Select(d => d.strAddress));
+            }
+        }
+
         // Job: compare two saved 9050 configurations (2 NACs) that differ in Zone 99-Two Stage,
         // the last row of the grid: the whole grid is filled, the row is marked and collapsed.
         [Fact]

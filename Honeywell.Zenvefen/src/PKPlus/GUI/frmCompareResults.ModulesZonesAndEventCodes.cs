@@ -21,6 +21,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			int i =0;
 			bool blnEqual = true;
 			bool blnAllEqual = true;
+			// A module that file 2 does not hold is compared as an empty one, so every module of
+			// file 1 is shown and compared.
+			int intModuleCount2 = objFacp2.deviceConfigData.module.Length;
+			Array.Resize(ref objFacp2.deviceConfigData.module, Math.Max(intModuleCount2, objFacp1.deviceConfigData.module.Length));
+			for (int k = intModuleCount2; k < objFacp2.deviceConfigData.module.Length; k++)
+				objFacp2.deviceConfigData.module[k] = new Device();
 
 
 			try
@@ -31,10 +37,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 					  try
 						  {
 							  // A row pair is added when either file has a non-empty device
-							  // address for module k. Both files are read at the same index k, but
-							  // the loop bound comes only from file 1's module array. If file 2
-							  // holds fewer modules, the index error is caught by the outer catch,
-							  // which ends the whole module loop.
+							  // address for module k. Both files are read at the same index k, and
+							  // the loop bound comes only from file 1's module array.
 							  if(objFacp1.deviceConfigData.module[k].DeviceAddress.strFeatureValueDesc!="" && objFacp1.deviceConfigData.module[k].DeviceAddress.strFeatureValueDesc!=null || objFacp2.deviceConfigData.module[k].DeviceAddress.strFeatureValueDesc!="" && objFacp2.deviceConfigData.module[k].DeviceAddress.strFeatureValueDesc!=null)
 							  {
 								  // Each shown module takes two grid rows: row i holds File1 and

@@ -27,6 +27,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			string str1=string.Empty;
 			string str2=string.Empty;
 			bool flag=true;
+			// A detector that File2 does not hold is compared as an empty one, so every detector
+			// of File1 is shown and compared.
+			int intDetectorCount2=objFacp2.deviceConfigData.detector.Length;
+			Array.Resize(ref objFacp2.deviceConfigData.detector,Math.Max(intDetectorCount2,objFacp1.deviceConfigData.detector.Length));
+			for(int k=intDetectorCount2;k<objFacp2.deviceConfigData.detector.Length;k++)
+				objFacp2.deviceConfigData.detector[k]=new PKPlus.Panel.Device();
 		
 			// Any exception other than NullReferenceException ends the loop here. The remaining
 			// detectors are skipped, rows already added stay in the grid and are still
@@ -34,9 +40,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			try
 			{
 				// Detectors are paired by array position, not by loop or address, and the count
-				// comes from File1's array only. If File2's array is shorter, indexing it throws
-				// IndexOutOfRangeException. The per-detector catch does not handle that, so the
-				// outer catch ends the loop.
+				// comes from File1's array only.
 				for(LabelCount=0;LabelCount<objFacp1.deviceConfigData.detector.Length;LabelCount++)
 				{
 					// The flag is reset for each detector position, so one block's result never

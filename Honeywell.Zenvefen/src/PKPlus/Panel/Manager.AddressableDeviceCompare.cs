@@ -88,8 +88,11 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 udtDiffDetectors.Clear();
                 // The loop runs over objFacp1's detector array and reads objFacp2 at the same
-                // index, so objFacp2 needs at least as many entries. A shorter array throws, the
-                // catch returns -1, and the rows added so far stay in the list.
+                // index. A detector that objFacp2 does not hold is compared as an empty one.
+                int intCount2 = objFacp2.deviceConfigData.detector.Length;
+                Array.Resize(ref objFacp2.deviceConfigData.detector, Math.Max(intCount2, objFacp1.deviceConfigData.detector.Length));
+                for (intCount = intCount2; intCount < objFacp2.deviceConfigData.detector.Length; intCount++)
+                    objFacp2.deviceConfigData.detector[intCount] = new Device();
                 for (intCount = 0; intCount < objFacp1.deviceConfigData.detector.Length; intCount++)
                 {
                     // The flags are declared outside the loop and must be reset for each position,
@@ -324,8 +327,12 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     return 0;
 
                 udtDiffModules.Clear();
-                // objFacp2's module array is read at objFacp1's indices, so it needs at least as
-                // many entries.
+                // objFacp2's module array is read at objFacp1's indices. A module that objFacp2
+                // does not hold is compared as an empty one.
+                int intCount2 = objFacp2.deviceConfigData.module.Length;
+                Array.Resize(ref objFacp2.deviceConfigData.module, Math.Max(intCount2, objFacp1.deviceConfigData.module.Length));
+                for (intCount = intCount2; intCount < objFacp2.deviceConfigData.module.Length; intCount++)
+                    objFacp2.deviceConfigData.module[intCount] = new Device();
                 for (intCount = 0; intCount < objFacp1.deviceConfigData.module.Length; intCount++)
                 {
                     blnIsMAddEmpty = false;

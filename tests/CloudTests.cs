@@ -348,6 +348,51 @@ namespace Tests
             }
         }
 
+        // Upload replies that are no upload result: the service's error text for a file that is
+        // there already, and a gateway's error page (no JSON). The CSR uploads give the failure
+        // with the exception's message instead of throwing from their catch blocks.
+        [Fact]
+        public async Task UnreadableUploadReplyGivesTheExceptionMessage()
+        {
+            var service = new RemoteProgrammingService();
+            string file = NewFile("Exists.fsb", Bytes);
+            Assert.True((await service.UploadConfigtoCSR(Token, file, "700", 0, false, "1", 3, 5)).status);
+            var again = await service.UploadConfigtoCSR(Token, file, "700", 0, false, "1", 3, 5);
+            Assert.False(again.status);
+            Assert.Contains("already exists", again.message);
+
+            string url = $"http://127.0.0.1:{FreePort()}/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            SetSettings(new Dictionary<string, string> { { "FMServiceUrl", url } });
+            try
+            {
+                var reply = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var context = listener.GetContext();
+                        context.Request.InputStream.CopyTo(Stream.Null);
+                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes("<html><body>502 Bad Gateway</body></html>");
+                        context.Response.StatusCode = 502;
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                });
+                var upload = await service.UploadConfigtoCSR(Token, NewFile("Gateway.fsb", Bytes), "700", 0, true, "1", 3, 5);
+                Assert.False(upload.status);
+                Assert.False(string.IsNullOrEmpty(upload.message));
+                Assert.False(string.IsNullOrEmpty(await service.UploadConfigtoCSRwithNotification(Token, NewFile("Gateway.fsb", Bytes), "700", 0, true, "1", 3, 5)));
+                await reply;
+            }
+            finally
+            {
+                listener.Close();
+                SetSettings(new Dictionary<string, string> { { "FMServiceUrl", _service.Url } });
+            }
+        }
+
         [Fact]
         public async Task UnreachableServiceTakesTheErrorPaths()
         {

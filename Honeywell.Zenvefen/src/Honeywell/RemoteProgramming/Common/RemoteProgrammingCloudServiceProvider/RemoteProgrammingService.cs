@@ -19,8 +19,8 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
     /// <summary>
     /// Client for the remote-programming cloud service. Each call builds its own HttpClient, reads
     /// its base address from app settings, and turns failures into a result object instead of
-    /// throwing. UploadConfigtoCSR and UploadConfigtoCSRwithNotification can still throw from
-    /// inside their catch blocks when an error body is not JSON.
+    /// throwing. GetPanelMetaData can still throw from inside its catch block when an error body
+    /// is not JSON.
     /// </summary>
     public class RemoteProgrammingService : IRemoteProgrammingService
     {
@@ -471,9 +471,9 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             catch (Exception ex)
             {
                 // The catch block re-reads the body of whatever response was stored. If no request
-                // completed (the placeholder has no content), the exception message is the
-                // message; a body that is not JSON throws to the caller.
-                CSRConfigResponse result = response.Content == null ? null : JsonConvert.DeserializeObject<CSRConfigResponse>(await response.Content.ReadAsStringAsync());
+                // completed (the placeholder has no content), or the body could not be read as
+                // the result above, the exception message is the message.
+                CSRConfigResponse result = response.Content == null || ex is JsonException ? null : JsonConvert.DeserializeObject<CSRConfigResponse>(await response.Content.ReadAsStringAsync());
                 return new CSRConfigResponse()
                 {
                     message = result == null ? ex.Message : result.message,
@@ -517,9 +517,9 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
             }
             catch (Exception ex)
             {
-                string result = response.Content == null ? null : JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync()) as string;
-                // Prefers the server's message. The exception text is used only when the body
-                // yields null or empty.
+                string result = response.Content == null || ex is JsonException ? null : JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync()) as string;
+                // Prefers the server's message. The exception text is used when there is no
+                // body, the body is no JSON string, or it yields null or empty.
                 return string.IsNullOrEmpty(result)? ex.Message: result;
             }
         }

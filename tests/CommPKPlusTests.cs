@@ -521,6 +521,37 @@ namespace Tests
             Assert.Equal("44", pm.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[0].strSensitivity);
         }
 
+        // Job: a detector sensitivity reply holding fewer records than the panel's table (only
+        // the detectors installed) is read to its last record: the 9600 before 4.0 (records from
+        // byte 12) and the 9600 LS 4.0 (from byte 13).
+        [Fact]
+        public void DetectorSensitivity_ShortReply_ReadsEachRecord()
+        {
+            loadSpec("9600_2.1.xml", 1);
+            ProtocolManager pm = new ProtocolManager();
+            pm.createFACPForProtocol(1, 4);
+            byte[] bytData = new byte[3 * 5];
+            bytData[10] = 2;
+            bytData[11] = 0x01;
+            bytData[12] = 0x05;
+            ProtocolManager9600LS_40 pmLS = new ProtocolManager9600LS_40();
+            pmLS.createFACPForProtocol(1, 4);
+            byte[] bytDataLS = new byte[1 + 3 * 5];
+            bytDataLS[11] = 2;
+            bytDataLS[12] = 0x01;
+            bytDataLS[13] = 0x05;
+
+            int intResult = pm.parseDetectorSensitity(reply(pm, bytData), 1);
+            int intResultLS = pmLS.parseDetectorSensitity(reply(pmLS, bytDataLS), 1);
+
+            Assert.Equal(0, intResult);
+            Assert.Equal("2", pm.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[2].strDetectorType);
+            Assert.Equal("261", pm.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[2].strChamberReading);
+            Assert.Equal(0, intResultLS);
+            Assert.Equal("2", pmLS.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[2].strDetectorType);
+            Assert.Equal("261", pmLS.udtFACP.detectorSensitivity.udtDetectorSensitivityMembers[2].strChamberReading);
+        }
+
         // Job: the ES thumb-drive file written from a configuration reads back into the same zones
         // and options; a file for another panel gives 5, a damaged file -1.
         [Fact]

@@ -4068,9 +4068,8 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
             {
                 int i = 12;
                 string str, strtemp;
-                // p only counts to limit the loop. Reading is done through i, so a response
-                // shorter than the count ends in the catch with -1 after partial filling.
-                for (int p = 0; p < byteResponse.Length; p = p + 5)
+                // p follows i record by record, so the loop ends when no whole record is left.
+                for (int p = i; p + 5 <= byteResponse.Length; p = p + 5)
                 {
 
                     if (counter >= 318)

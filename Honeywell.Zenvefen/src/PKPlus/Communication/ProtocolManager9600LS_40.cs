@@ -293,9 +293,9 @@ namespace Honeywell.Zenvefen.PKPlus.Communication
                 // Records start at byte 13. Each one is 5 bytes: type, two bytes of chamber
                 // reading and two bytes of sensitivity.
                 int iData = 13;
-                // This counter steps by 5 but is not tied to iData. The 159-record cap below is
-                // what stops the loop, and a short response ends in the catch, which returns -1.
-                for (int i = 0; i < byteResponse.Length; i += 5)
+                // i follows iData record by record, so the loop ends when no whole record is
+                // left, or at the 159-record cap below.
+                for (int i = iData; i + 5 <= byteResponse.Length; i += 5)
                 {
                         if (intOffset >= iStart + 159)
                         break;

@@ -159,6 +159,20 @@ namespace Tests
             Assert.Equal(new byte[] { 2, 4 }, new byte[] { bytDACT[0], bytDACT[1] });
         }
 
+        // Job: a zone status reply (status byte, voltage byte per zone) maps each voltage byte to
+        // its state: 50 Normal, 80 Over, 10 Under.
+        [Fact]
+        public void ParseZoneStatus_VoltageBytes_GiveTheirState()
+        {
+            FACP facp = new FACP();
+
+            Assert.True(new ProtocolManager().ParseZoneStatus(new byte[] { 0, 50, 0, 80, 0, 10 }, ref facp));
+
+            Assert.Equal("Normal", facp.SystemStatusData.zonesStatus.zoneStatusProperties[0].zoneVoltage.strFeatureValue);
+            Assert.Equal("Over", facp.SystemStatusData.zonesStatus.zoneStatusProperties[1].zoneVoltage.strFeatureValue);
+            Assert.Equal("Under", facp.SystemStatusData.zonesStatus.zoneStatusProperties[2].zoneVoltage.strFeatureValue);
+        }
+
         // Job: the system programming packet carries a daylight saving start month of OCTOBER (10)
         // as the month byte.
         [Fact]

@@ -391,9 +391,9 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
             try
             {
 
-                // The reading is run through the hex-to-decimal helper before the threshold test,
-                // so the thresholds apply to that helper's output, not to the raw byte.
-                string nacValueinDecimal = Utility.HexToDec(strNacValue);
+                // The reading comes as the byte's decimal text, so the thresholds apply to the
+                // raw byte, as in the combo and NAC mappings.
+                string nacValueinDecimal = strNacValue;
                 int nZoneValue = int.Parse(nacValueinDecimal);
 
                 if (nZoneValue > 77)

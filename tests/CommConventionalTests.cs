@@ -159,6 +159,28 @@ namespace Tests
             Assert.Equal(new byte[] { 2, 4 }, new byte[] { bytDACT[0], bytDACT[1] });
         }
 
+        // Job: a DACT upload with no backup account (FFFF) keeps the backup phone number 20
+        // characters wide, so the DACT download built from it keeps every later field in place:
+        // service terminal numbers at 70 to 109, line supervision at 110.
+        [Fact]
+        public void DactUpload_NoBackupAccount_DownloadKeepsOffsets()
+        {
+            ProtocolManager pm = new ProtocolManager();
+            byte[] bytData = new byte[111];
+            Encoding.ASCII.GetBytes("FFFF").CopyTo(bytData, 46);
+            bytData[110] = 1;
+            byte[] bytReply = pm.createTxPacket("SOH", new byte[] { 0x20, 0x30 }, bytData);
+
+            Assert.True(pm.TranslatePanelPackets(bytReply));
+            FACP facp = pm.udtFACPUploadConfigData;
+            facp.ConfigData.optionModules.dact.serviceTerminal.panelIDNumber.strFeatureValueDesc = "0000";
+            byte[] bytDACT = new ProtocolManager().FormDACT(ref facp);
+
+            Assert.Equal("FFFFFFFFFFFFFFFFFFFF", facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.phoneNumber.strFeatureValue);
+            Assert.Equal(new string('F', 60), Encoding.ASCII.GetString(bytDACT, 50, 60));
+            Assert.Equal(1, bytDACT[110]);
+        }
+
         // Job: a zone status reply (status byte, voltage byte per zone) maps each voltage byte to
         // its state: 50 Normal, 80 Over, 10 Under.
         [Fact]

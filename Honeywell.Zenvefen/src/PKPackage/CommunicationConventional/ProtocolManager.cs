@@ -657,10 +657,10 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
                             facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.phoneNumber.strFeatureValue = ascii.GetString(BackupPhBytes);
 
                             // A backup account of "FFFF" is treated as no backup. The phone number
-                            // is then set to sixteen 'F' characters, whatever bytes arrived.
+                            // is then set to twenty 'F' characters, whatever bytes arrived.
                             if (facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.accountCode.strFeatureValue == "FFFF")
                             {
-                                facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.phoneNumber.strFeatureValue = "FFFFFFFFFFFFFFFF";
+                                facp.ConfigData.optionModules.dact.centralStation.secondaryPhone.phoneNumber.strFeatureValue = "FFFFFFFFFFFFFFFFFFFF";
                             }
 
                             byte[] DialOutSettingsOne = new byte[20];

@@ -433,5 +433,41 @@ namespace Tests
                     .Concat(new[] { udtDevices.detector[0], udtDevices.detector[1] }.Select(d => d.AlarmVerificationEnabled.strFeatureValue)).ToArray());
             }
         }
+
+        // Job: two detectors with their CO and heat sensors on, ticked on the Detectors page, Edit and Edit Selected
+        // Pts with only Alarm Verification ticked: both get Alarm Verification and keep their CO and heat sensors and events.
+        [Fact]
+        public void EditSelectedPts_DetectorsCoAndHeatNotChosen_Kept()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors", objFacp =>
+            {
+                Device udtDetector = objFacp.deviceConfigData.detector[1];
+                udtDetector.LoopId.strFeatureValue = "1";
+                udtDetector.DeviceAddress.strFeatureValue = "2";
+                udtDetector.DeviceTypeDescription.strFeatureValue = "4";
+                foreach (Device udtDevice in new[] { objFacp.deviceConfigData.detector[0], udtDetector })
+                {
+                    udtDevice.fireCO.CO.COEnable.strFeatureValue = udtDevice.fireCO.Heat.HeatEnable.strFeatureValue = "1";
+                    udtDevice.fireCO.CO.COEvent.strFeatureValue = udtDevice.fireCO.Heat.HeatEvent.strFeatureValue = "3";
+                }
+            }))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlDetectors1");
+                DataGridView grid = (DataGridView)Ui.Field(objPage, "gridDetectors");
+                Click(grid, 0, 0, 1);
+                Click(grid, 0, 1, 1);
+                if (!true.Equals(grid[0, 1].Value))
+                    Click(grid, 0, 1, 1); // a first click on another row may only select it, as in the case above
+                Assert.Equal("True True", grid[0, 0].Value + " " + grid[0, 1].Value);
+                Ui.Dialogs(() => ((Button)Ui.Field(objPage, "btnEdit")).PerformClick(), frm =>
+                {
+                    ((CheckBox)Ui.Field(frm, "chkAlarmVerification")).Checked = true;
+                    ((Button)Ui.Field(frm, "btnEditSelectedPts")).PerformClick();
+                });
+                Device[] arrDetectors = SystemInformation.objFacp.deviceConfigData.detector;
+                Assert.Equal(new[] { "1 1 3 1 3", "1 1 3 1 3" }, arrDetectors.Take(2).Select(d => d.AlarmVerificationEnabled.strFeatureValue + " " + d.fireCO.CO.COEnable.strFeatureValue + " "
+                    + d.fireCO.CO.COEvent.strFeatureValue + " " + d.fireCO.Heat.HeatEnable.strFeatureValue + " " + d.fireCO.Heat.HeatEvent.strFeatureValue).ToArray());
+            }
+        }
     }
 }

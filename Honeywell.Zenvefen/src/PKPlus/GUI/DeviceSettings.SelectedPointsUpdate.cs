@@ -463,9 +463,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             }
                         }
 
-                        // These conditions assign true rather than compare, so the CO, heat and
-                        // photo blocks always run for every device.
-                        if (bFireCOCO = true)
+                        if (bFireCOCO == true)
                         {
                             object _object = SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO;
                             // The as-cast yields null if fireCO is not a FireCO. A null here
@@ -487,7 +485,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // the section that was just edited.
                             SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO.CO = fc.CO;
 
-                            if (bCoEvent = true)
+                            if (bCoEvent == true)
                             {
                                 // With no event selected, the stored CO event is left unchanged.
                                 if (this.cmbEventCO.SelectedItem != null)
@@ -511,7 +509,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO.CO.Zone5.strFeatureValueDesc = DCOObj.Zone5.strFeatureValueDesc;
                         }
 
-                        if (bFireCOHeat = true)
+                        if (bFireCOHeat == true)
                         {
                             object _object = SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO;
                             Honeywell.Zenvefen.PKPlus.Panel.FireCO fc = _object as Honeywell.Zenvefen.PKPlus.Panel.FireCO;
@@ -529,7 +527,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO.Heat = fc.Heat;
 
-                            if (bHeatEvent = true)
+                            if (bHeatEvent == true)
                             {
                                 if (this.cmbEventHeat.SelectedItem != null)
                                 {
@@ -550,7 +548,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO.Heat.Zone5.strFeatureValueDesc = DHeatObj.Zone5.strFeatureValueDesc;
                         }
 
-                        if (bFireCOPhoto = true)
+                        if (bFireCOPhoto == true)
                         {
                             object _object = SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO;
                             Honeywell.Zenvefen.PKPlus.Panel.FireCO fc = _object as Honeywell.Zenvefen.PKPlus.Panel.FireCO;
@@ -568,7 +566,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
                             SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].fireCO.Photo = fc.Photo;
 
-                            if (bPhotoEvent = true)
+                            if (bPhotoEvent == true)
                             {
                                 if (this.cmbEventPhoto.SelectedItem != null)
                                 {

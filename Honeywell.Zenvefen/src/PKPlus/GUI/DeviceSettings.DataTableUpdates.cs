@@ -10,8 +10,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// <summary>
         /// Copies the edited grid rows back into the shared panel configuration in
         /// SystemInformation.objFacp. Rows are taken from the one after iDeviceIndex through
-        /// iCounter, and iDeviceIndex is left at iCounter afterwards. The return value is 0 whether
-        /// the rows are written or an exception stops the loop.
+        /// iCounter, and iDeviceIndex is left at iCounter afterwards. Returns 0, or -1 when an
+        /// exception stops the loop.
         /// </summary>
         /// <summary>
         /// Adds one row to dt per device entered (txtNoOfDevices consecutive addresses from
@@ -53,9 +53,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 fillDeviceRow(dt.Rows[iEditIndex], Convert.ToInt32(dt.Rows[iEditIndex]["Address"]));
                 iDeviceIndex = iEditIndex - 1;
                 iCounter = iEditIndex;
-                updateFacp();
+                int iCheck = updateFacp();
                 iCounter = iSavedCounter;
-                return 0;
+                return iCheck;
             }
             catch (Exception)
             {
@@ -664,8 +664,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 catch (Exception)
                 {
                     // Any exception ends the pass early. Rows handled before the failure stay
-                    // written, and the return value is the same as on success.
-                    return 0;
+                    // written.
+                    return -1;
                 }
         }
     }

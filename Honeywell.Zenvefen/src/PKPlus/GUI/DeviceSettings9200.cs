@@ -98,8 +98,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 //check for valid address
                 if (false == txtAddress.Text.Equals(""))
                 {
-                    // Text that is not a number throws here. The outer catch absorbs it and the
-                    // finally restores the cursor, so the dialog stays open without a message.
+                    // Text that is not a number throws here. The outer catch shows a message and
+                    // the dialog stays open.
                     int iCheckAddress = int.Parse(txtAddress.Text);
                     // Runs after the parse, so "05" and "0" are both refused, even though "05"
                     // would parse to 5.
@@ -264,7 +264,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             return;
                         SystemInformation.boolDataChange = true;
                         //update the addresses/zones through the facp object
-                        updateFacp();
+                        if (updateFacp() == -1)
+                        {
+                            MessageBox.Show("Invalid data entered. Please Reenter.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            return;
+                        }
                         /*we then update the value of the counter variable which stores the number of 
                          * devices selected for editing.This is done in the UI as the value is being read continually from UI
                          * to assign correct address */
@@ -301,6 +305,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 catch (System.Exception)
                 {
                     Cursor = Cursors.Default;
+                    MessageBox.Show("Invalid data entered. Please Reenter.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                     
                 }
@@ -310,14 +315,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             catch (System.Exception)
             {
+                MessageBox.Show("Invalid data entered. Please Reenter.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             finally
             {
                 //The normal cursor shouldnt change to hourglass
                 this.Cursor = Cursors.Default;
             }
-            // Reached only when the outer try falls through: after a save, or after an exception
-            // taken by the outer catch. Every validation return skips it.
+            // Reached only when the outer try falls through after a save. Every validation return
+            // and the outer catch skip it.
             SystemInformation.boolDataChange = true;
         }
 

@@ -496,6 +496,26 @@ namespace Tests
             });
         }
 
+        // Rule: a point group whose reply fails the CRC check (a noisy line: after the connect the
+        // port is given to a panel answering with --bad-crc) is asked again six times at most,
+        // then the 9600 (4.0) point upload fails (-1) while the panel still answers. The panel is
+        // stopped after 20 s, so an upload that keeps asking ends too.
+        [Fact]
+        public void Serial_PointUpload_BadCrcRepliesFailIt()
+        {
+            Run(NewCustomer("Ser", "1234"), StartPanel("serial"), false, frm =>
+            {
+                Connect(frm);
+                prcPanel.Kill();
+                UploadDownload.comMgr.closePort();
+                UploadDownload.comMgr.setComPort(StartPanel("serial --bad-crc"));
+                bool boolPanelStopped = false;
+                using (new System.Threading.Timer(o => { boolPanelStopped = true; prcPanel.Kill(); }, null, 20000, Timeout.Infinite))
+                    Assert.Equal(-1, (int)Ui.Call(frm, "uploadPointData_40"));
+                Assert.False(boolPanelStopped);
+            });
+        }
+
         // Rule: over a connected call the evacuation buttons follow only what the panel did: a
         // declined download password leaves them as they were (manual evacuation open before it,
         // restore open during an evacuation), an acknowledged request swaps them.

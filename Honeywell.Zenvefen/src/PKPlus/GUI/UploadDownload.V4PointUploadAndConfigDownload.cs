@@ -46,6 +46,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 bool bStatus;
                 int intReturn = 0;
                 int intLength = 0;
+                int uploadFailedCount = 0;
                 int[] intLengthArray = new int[9];
 
                 // Fills the expected packet lengths per point group. Index 8 later sets how many
@@ -168,8 +169,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         if (iIndex == -1)
                         {
                             // Stepping loopNum back cancels the for-loop increment, so the same
-                            // group is requested again. There is no retry limit here: it repeats
-                            // until an index of 0 with a good CRC arrives.
+                            // group is requested again, six times at most in the whole upload; a
+                            // panel that keeps sending bad data then fails it with -1.
+                            if (uploadFailedCount++ > 5) return -1;
                             loopNum--;
                         }
                         else
@@ -178,6 +180,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if (bStatus == false)
                             {
                                 // A CRC failure repeats the same group in the same way.
+                                if (uploadFailedCount++ > 5) return -1;
                                 loopNum--;
                             }
                             else

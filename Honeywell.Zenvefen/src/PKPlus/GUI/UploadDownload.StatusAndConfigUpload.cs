@@ -259,10 +259,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (!receiveResponseFlag)
                     return -3;
 
-                if (byteResponseFromPanel != null)
-                {
-                    intPacketLength = byteResponseFromPanel.Length;
-                }
                 if (byteResponseFromPanel.Length >= intPacketLength)
                 {
                     //Parse the response which is of expected length, the length read from Xml file
@@ -366,10 +362,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (!receiveResponseFlag)
                     return -3;
 
-                if (byteResponseFromPanel != null)
-                {
-                    intPacketLength = byteResponseFromPanel.Length;
-                }
                 //Sending Request denied if request of System status is not accepted by panel
                 if(byteResponseFromPanel[11] == 1 && byteResponseFromPanel[12] == 21)
                 {

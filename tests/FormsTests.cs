@@ -97,7 +97,7 @@ namespace Tests
         public void AnnRelayOption_ChosenInTheDropDown_SavedAndReadBack()
         {
             object objPages = new SystemInformationPagesTests(_db);
-            using (Form frmConfiguration = (Form)Ui.Call(objPages, "Open", "FacpES200"))
+            using (Form frmConfiguration = (Form)Ui.Call(objPages, "Open", "FacpES200", null))
             {
                 object objPage = Ui.Field(frmConfiguration, "uctrlprimaryANNBUSCap1");
                 ((DataGridView)Ui.Field(objPage, "PrimaryANNdataGridView"))[1, 0].Value = "Ann-RLY";

@@ -70,6 +70,16 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 MessageBox.Show("The selected configuration could not be loaded.", "FS-Tools", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            // A detector or module that file 2 does not hold is compared as an empty one, so every
+            // device of file 1 is shown and compared: the comparisons below read file 2 at file 1's indices.
+            int intDetectorCount2 = objFacp2.deviceConfigData.detector.Length;
+            Array.Resize(ref objFacp2.deviceConfigData.detector, Math.Max(intDetectorCount2, objFacp1.deviceConfigData.detector.Length));
+            for (int k = intDetectorCount2; k < objFacp2.deviceConfigData.detector.Length; k++)
+                objFacp2.deviceConfigData.detector[k] = new Device();
+            int intModuleCount2 = objFacp2.deviceConfigData.module.Length;
+            Array.Resize(ref objFacp2.deviceConfigData.module, Math.Max(intModuleCount2, objFacp1.deviceConfigData.module.Length));
+            for (int k = intModuleCount2; k < objFacp2.deviceConfigData.module.Length; k++)
+                objFacp2.deviceConfigData.module[k] = new Device();
             // The revisions 5 and 6 (4.0 firmware) have the ANN Bus section, as in
             // Manager.compareSystemConfiguration.
             bIsV4Panel = objFacp1.intRevisionID == 5 || objFacp1.intRevisionID == 6;

@@ -21,12 +21,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			int i =0;
 			bool blnEqual = true;
 			bool blnAllEqual = true;
-			// A module that file 2 does not hold is compared as an empty one, so every module of
-			// file 1 is shown and compared.
-			int intModuleCount2 = objFacp2.deviceConfigData.module.Length;
-			Array.Resize(ref objFacp2.deviceConfigData.module, Math.Max(intModuleCount2, objFacp1.deviceConfigData.module.Length));
-			for (int k = intModuleCount2; k < objFacp2.deviceConfigData.module.Length; k++)
-				objFacp2.deviceConfigData.module[k] = new Device();
 
 
 			try

@@ -27,12 +27,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			string str1=string.Empty;
 			string str2=string.Empty;
 			bool flag=true;
-			// A detector that File2 does not hold is compared as an empty one, so every detector
-			// of File1 is shown and compared.
-			int intDetectorCount2=objFacp2.deviceConfigData.detector.Length;
-			Array.Resize(ref objFacp2.deviceConfigData.detector,Math.Max(intDetectorCount2,objFacp1.deviceConfigData.detector.Length));
-			for(int k=intDetectorCount2;k<objFacp2.deviceConfigData.detector.Length;k++)
-				objFacp2.deviceConfigData.detector[k]=new PKPlus.Panel.Device();
 		
 			// Any exception other than NullReferenceException ends the loop here. The remaining
 			// detectors are skipped, rows already added stay in the grid and are still

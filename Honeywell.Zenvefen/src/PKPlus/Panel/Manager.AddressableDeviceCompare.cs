@@ -88,11 +88,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
 
                 udtDiffDetectors.Clear();
                 // The loop runs over objFacp1's detector array and reads objFacp2 at the same
-                // index. A detector that objFacp2 does not hold is compared as an empty one.
-                int intCount2 = objFacp2.deviceConfigData.detector.Length;
-                Array.Resize(ref objFacp2.deviceConfigData.detector, Math.Max(intCount2, objFacp1.deviceConfigData.detector.Length));
-                for (intCount = intCount2; intCount < objFacp2.deviceConfigData.detector.Length; intCount++)
-                    objFacp2.deviceConfigData.detector[intCount] = new Device();
+                // index, so objFacp2 needs at least as many entries (frmCompareResults fills a
+                // shorter list up with empty detectors).
                 for (intCount = 0; intCount < objFacp1.deviceConfigData.detector.Length; intCount++)
                 {
                     // The flags are declared outside the loop and must be reset for each position,
@@ -327,12 +324,8 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                     return 0;
 
                 udtDiffModules.Clear();
-                // objFacp2's module array is read at objFacp1's indices. A module that objFacp2
-                // does not hold is compared as an empty one.
-                int intCount2 = objFacp2.deviceConfigData.module.Length;
-                Array.Resize(ref objFacp2.deviceConfigData.module, Math.Max(intCount2, objFacp1.deviceConfigData.module.Length));
-                for (intCount = intCount2; intCount < objFacp2.deviceConfigData.module.Length; intCount++)
-                    objFacp2.deviceConfigData.module[intCount] = new Device();
+                // objFacp2's module array is read at objFacp1's indices, so it needs at least as
+                // many entries (frmCompareResults fills a shorter list up with empty modules).
                 for (intCount = 0; intCount < objFacp1.deviceConfigData.module.Length; intCount++)
                 {
                     blnIsMAddEmpty = false;

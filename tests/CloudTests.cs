@@ -393,6 +393,50 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Points the service URLs at a local listener that answers one call with the status and
+        /// body given, runs it and puts the URLs back.
+        /// </summary>
+        async Task Answering(int status, string body, Func<Task> run)
+        {
+            string url = $"http://127.0.0.1:{FreePort()}/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            SetSettings(new Dictionary<string, string> { { "FMServiceUrl", url }, { "ServiceUrl", url } });
+            try
+            {
+                var reply = Task.Run(() =>
+                {
+                    var context = listener.GetContext();
+                    context.Request.InputStream.CopyTo(Stream.Null);
+                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(body);
+                    context.Response.StatusCode = status;
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                });
+                await run();
+                await reply;
+            }
+            finally
+            {
+                listener.Close();
+                SetSettings(new Dictionary<string, string> { { "FMServiceUrl", _service.Url }, { "ServiceUrl", _service.Url } });
+            }
+        }
+
+        // Find 90: a backup file the service does not find leaves the file there as it was.
+        [Fact]
+        public async Task MissingBackupFileKeepsTheLocalFile()
+        {
+            string target = NewFile("Kept.fsb", Bytes);
+            await Answering(404, "File 9 not found", async () =>
+            {
+                Assert.Equal("File 9 not found", await new RemoteProgrammingService().DownloadBackupFile(Token, 700, "9", target));
+            });
+            Assert.Equal(Bytes, File.ReadAllBytes(target));
+        }
+
         [Fact]
         public async Task UnreachableServiceTakesTheErrorPaths()
         {

@@ -804,7 +804,8 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
 
         /// <summary>
         /// Downloads one backup file to the given path, overwriting it if it exists. Like
-        /// DownloadCSRReport, it returns a full path on success and a message string otherwise.
+        /// DownloadCSRReport, it returns a full path on success and a message string otherwise;
+        /// on a failing status the file is left as it was.
         /// </summary>
         public async Task<string> DownloadBackupFile(string jwtToken, int buildingId, string fileId, string fileName)
         {
@@ -818,9 +819,8 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                 httpClient.DefaultRequestHeaders.Add("Authorization", "Bearer " + jwtToken);                
                 using (var responsemssg = await httpClient.GetAsync(Url))
                 {
-                    // Only "Bad Request" returns the body. Other failing statuses are written to
-                    // the file.
-                    if (responsemssg.ReasonPhrase == "Bad Request")
+                    // A failing status returns the body, and nothing is written to the file.
+                    if (!responsemssg.IsSuccessStatusCode)
                     {
                         return responsemssg.Content.ReadAsStringAsync().Result;
                     }

@@ -425,6 +425,17 @@ namespace Tests
             }
         }
 
+        // Find 88: a refused report request gives the service's answer, not a report file.
+        [Fact]
+        public async Task RefusedCsrReportGivesTheAnswerNotAFile()
+        {
+            await Answering(401, "Authorization has been denied for this request.", async () =>
+            {
+                var request = new UdactCSRReportRequest { buildingIds = new[] { 700 }, reportFormatTypeId = 1, fileMetaId = 1, accountNumber = "4711" };
+                Assert.Equal("Authorization has been denied for this request.", await new RemoteProgrammingService().DownloadCSRReport(Token, request));
+            });
+        }
+
         // Find 90: a backup file the service does not find leaves the file there as it was.
         [Fact]
         public async Task MissingBackupFileKeepsTheLocalFile()

@@ -569,10 +569,9 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                 var request = new StringContent(JsonConvert.SerializeObject(json), Encoding.UTF8, "application/json");
                 using (var responsemssg = await httpClient.PostAsync(Url, request))
                 {
-                    // Only a reason phrase of exactly "Bad Request" is treated as an error. Any
-                    // other failing status has its body written to the file as if it were the
-                    // report.
-                    if (responsemssg.ReasonPhrase == "Bad Request")
+                    // A failing status (Bad Request, Unauthorized, a server error) returns the
+                    // body as the message, and nothing is written to the file.
+                    if (!responsemssg.IsSuccessStatusCode)
                     {
                         return responsemssg.Content.ReadAsStringAsync().Result;
                     }

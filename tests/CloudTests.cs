@@ -448,6 +448,18 @@ namespace Tests
             Assert.Equal(Bytes, File.ReadAllBytes(target));
         }
 
+        // Find 93: a refused backup upload is a failure.
+        [Fact]
+        public async Task RefusedInventoryUploadIsAFailure()
+        {
+            await Answering(500, "{\"Message\":\"An error has occurred.\"}", async () =>
+            {
+                var upload = await new RemoteProgrammingService().UploadFiletoInventory(Token, NewFile("Refused.fsb", Bytes), "700", true);
+                Assert.NotEqual(200, upload.statusCode);
+                Assert.Null(upload.parameterValues);
+            });
+        }
+
         [Fact]
         public async Task UnreachableServiceTakesTheErrorPaths()
         {

@@ -674,9 +674,9 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     };
                     multiForm.Add(fileStreamContent);
                     response = httpClient.PostAsync(Url, multiForm).Result;
-                    // On "Bad Request" the raw body is passed through as the description,
-                    // unparsed.
-                    if (response.ReasonPhrase == "Bad Request")
+                    // On a failing status (Bad Request, Unauthorized, a server error) the raw
+                    // body is passed through as the description, unparsed.
+                    if (!response.IsSuccessStatusCode)
                     {
                         return new MetaDataResponse<FileModel>()
                         {

@@ -460,6 +460,25 @@ namespace Tests
             });
         }
 
+        // Find 95 (and Finalize, the same fault): a failed association or finalize is a failure.
+        [Fact]
+        public async Task FailedAssociationIsAFailure()
+        {
+            var service = new RemoteProgrammingService();
+            await Answering(500, "{\"Message\":\"An error has occurred.\"}", async () =>
+            {
+                var associate = await service.AssociatePanels(Token, "9", 700, 3, 5);
+                Assert.NotEqual(201, associate.statusCode);
+                Assert.Null(associate.parameterValues);
+            });
+            await Answering(401, "\"Unauthorized\"", async () =>
+            {
+                var finalize = await service.Finalize(Token, "9", 700, new PanelImportModel());
+                Assert.NotEqual(201, finalize.statusCode);
+                Assert.Null(finalize.parameterValues);
+            });
+        }
+
         [Fact]
         public async Task UnreachableServiceTakesTheErrorPaths()
         {

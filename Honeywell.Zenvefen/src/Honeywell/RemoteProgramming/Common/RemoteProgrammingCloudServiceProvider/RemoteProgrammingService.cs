@@ -723,7 +723,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     StringContent json = new StringContent(JsonConvert.SerializeObject(fileparserd));
                     json.Headers.ContentType = new MediaTypeHeaderValue("application/json");                    
                     response = await httpClient.PostAsync(Url, json);                    
-                    if (response.ReasonPhrase == "Bad Request")
+                    if (!response.IsSuccessStatusCode)
                     {
                         return new MetaDataResponse<PanelImportModel>()
                         {
@@ -775,7 +775,7 @@ namespace Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvid
                     StringContent json = new StringContent(JsonConvert.SerializeObject(request));
                     json.Headers.ContentType = new MediaTypeHeaderValue("application/json");                    
                     response = await httpClient.PostAsync(Url, json);                    
-                    if (response.ReasonPhrase == "Bad Request")
+                    if (!response.IsSuccessStatusCode)
                     {
                         return new MetaDataResponse<string>()
                         {

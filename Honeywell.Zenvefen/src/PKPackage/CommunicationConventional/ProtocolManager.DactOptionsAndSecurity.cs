@@ -356,16 +356,16 @@ namespace Honeywell.Zenvefen.PKPackage.CommunicationConventional
 
                 try
                 {
-                    // A missing or unparsable zone call is swallowed, and i is not advanced. The
-                    // relay and module bytes then start at [16], and the block ends with three
-                    // zero bytes instead of two.
+                    // A missing or unparsable zone call is swallowed and [16] stays zero, as a
+                    // blank flag above is sent as zero; i is advanced below all the same, so the
+                    // relay and module bytes keep their places.
                     int iZPMZoneCall = int.Parse(opmodules.annBus.annBusZPMZoneCall.strFeatureValue);
                     // A parsed value above 255 throws inside this inner try and is swallowed the
                     // same way, so no byte is written.
                     byDACT[i] = Convert.ToByte(iZPMZoneCall);//[16] = ~
-                    i = i + 1;
                 }
                 catch (Exception) { }
+                i = i + 1;//[17]
 
                 /* Annunciator Bus > Annunciator Bus Relay Assignments */
                 /* Annunciator Bus > Annunciator Bus Relay Assignments > Relay Type */

@@ -122,6 +122,40 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        // Job: a 954 point customer's (revision 7) exported file, brought back as the CLSS project
+        // download brings it (checkDuplicateCustomer on the file), with "override" chosen: the
+        // customer and its saved configuration are updated in place, not added again.
+        [Fact]
+        public void Addressable_ImportOverridingThe954PointCustomer_UpdatesItInPlace()
+        {
+            string strName = NewName("Xo");
+            Customer objCustomer = new Customer { FirstName = strName, LastName = "Lee", PhoneNumber = "5550100", PanelType = "954 Pt Addr.", Version = "1.0" };
+            Assert.Equal(0, objCustomer.SaveCustomer());
+            FACP objFacp = FactoryPanel(4, 7);
+            objFacp.deviceConfigData.detector[0].CustomLabel.strFeatureValue = "LOBBY";
+            Manager objManager = new Manager();
+            Assert.Equal(0, objManager.insertConfigurationData(objCustomer.CustomerID, "Saved", FACPType.Configuration, null, ref objFacp));
+            string strFile = Path.Combine(strDir, strName + ".fsb");
+            CustomerDetail form = Open();
+            try
+            {
+                Select(form, objCustomer.CustomerID, "954 Pt Addr.");
+                Run(form, "exportToDiskToolStripMenuItem_Click", strFile);
+                objFacp.deviceConfigData.detector[0].CustomLabel.strFeatureValue = "HALL";
+                Assert.Equal(0, objManager.updateConfigurationData(objCustomer.CustomerID, "Saved", ref objFacp));
+                int intCustomers = AddressableCustomers().Length;
+
+                ArrayList arlImported = new ArrayList();
+                Run(null, null, null, DialogResult.Yes, null, () => form.checkDuplicateCustomer(ref arlImported, strFile, false));
+                Assert.Equal(intCustomers, AddressableCustomers().Length);
+            }
+            finally { form.Close(); }
+            FACP objStored = FacpObject.CreatePanelObject(4, 1);
+            objStored.intRevisionID = 7;
+            Assert.Equal(0, objManager.getConfigurationDataFromDB(objCustomer.CustomerID, FACPType.Configuration, "Saved", ref objStored));
+            Assert.Equal("LOBBY", objStored.deviceConfigData.detector[0].CustomLabel.strFeatureValue);
+        }
+
         // Job: an exported .fsb cut short after the panel (no customer in it) is not imported, and
         // the user is told why.
         [Fact]

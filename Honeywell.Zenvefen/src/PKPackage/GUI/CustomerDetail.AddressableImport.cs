@@ -335,8 +335,7 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                 // grid is reloaded to show whatever that dialog stored.
                 if (_result == DialogResult.Yes)
                 {
-                    // true asks for the existing rows to be updated. In
-                    // addAddressableConfiguration only revisions 8 to 10 act on this.
+                    // true asks for the existing rows to be updated.
                     addAddressableConfiguration(udtFACPL, udtCustomerL, true);
                 }
                 else
@@ -426,9 +425,8 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
         }
 
         /// <summary>
-        /// Cases 8, 9 and 10 are the only ones that read overridecustomer. With true they update
-        /// the existing customer row and its saved configuration. With false, and in every other
-        /// case, a new customer record and configuration are inserted.
+        /// With overridecustomer true, each case updates the existing customer row and its saved
+        /// configuration. With false, a new customer record and configuration are inserted.
         /// </summary>
         public void addAddressableConfiguration(FACP udtFACP, Customer udtOjectCheckExistense, bool overridecustomer )
         {
@@ -473,12 +471,24 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                 //save info to system configuration table
                                 string strPkpConnection50 = ConfigurationManager.AppSettings["ConnectionString"] + ConfigurationManager.AppSettings["DownloadDBPathAddressable"] + ConfigurationManager.AppSettings["Credentials"];
-                                int retVal50 = udtOjectCheckExistense.SaveCustomer(strPkpConnection50);
+                                if (!overridecustomer)
+                                {
+                                    int retVal50 = udtOjectCheckExistense.SaveCustomer(strPkpConnection50);
 
-                                this.Refresh();
+                                    this.Refresh();
 
-                                // save config to db
-                                int retval50 = udtManagerIA.insertConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", FACPType.PADDRESSABLE, null, ref udtFACP50L);
+                                    // save config to db
+                                    int retval50 = udtManagerIA.insertConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", FACPType.PADDRESSABLE, null, ref udtFACP50L);
+                                }
+                                else
+                                {
+                                    int retVal50 = udtOjectCheckExistense.UpdateCustomer(udtOjectCheckExistense.CustomerID);
+
+                                    this.Refresh();
+
+                                    // save config to db
+                                    int retval50 = udtManagerIA.updateConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", ref udtFACP50L);
+                                }
                                 Is50Upgraded = true;
                                 break;
                             #endregion
@@ -499,28 +509,50 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
 
                                 //save info to system configuration table
                                 string strPkpConnection200 = ConfigurationManager.AppSettings["ConnectionString"] + ConfigurationManager.AppSettings["DownloadDBPathAddressable"] + ConfigurationManager.AppSettings["Credentials"];
-                                int retVal200 = udtOjectCheckExistense.SaveCustomer(strPkpConnection200);
+                                if (!overridecustomer)
+                                {
+                                    int retVal200 = udtOjectCheckExistense.SaveCustomer(strPkpConnection200);
 
-                                this.Refresh();
+                                    this.Refresh();
 
-                                // save config to db
-                                int retval200 = udtManagerIA.insertConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", FACPType.PADDRESSABLE, null, ref udtFACP200L);
+                                    // save config to db
+                                    int retval200 = udtManagerIA.insertConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", FACPType.PADDRESSABLE, null, ref udtFACP200L);
+                                }
+                                else
+                                {
+                                    int retVal200 = udtOjectCheckExistense.UpdateCustomer(udtOjectCheckExistense.CustomerID);
+
+                                    this.Refresh();
+
+                                    // save config to db
+                                    int retval200 = udtManagerIA.updateConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", ref udtFACP200L);
+                                }
                                 Is200Upgraded = true;
                                 break;
                             #endregion
 
                             #region 1000 Case Point Conventional Panel Upgrade
-                            // Revision 7 is always inserted as new, even when overridecustomer is
-                            // true.
                             case 7:
                                 //save info to system configuration table
                                 string strPkpConnection1000 = ConfigurationManager.AppSettings["ConnectionString"] + ConfigurationManager.AppSettings["DownloadDBPathAddressable"] + ConfigurationManager.AppSettings["Credentials"];
-                                int retVal1000 = udtOjectCheckExistense.SaveCustomer(strPkpConnection1000);
+                                if (!overridecustomer)
+                                {
+                                    int retVal1000 = udtOjectCheckExistense.SaveCustomer(strPkpConnection1000);
 
-                                this.Refresh();
+                                    this.Refresh();
 
-                                // save config to db
-                                int retval1000 = udtManagerIA.insertConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", FACPType.PADDRESSABLE, null, ref udtFACP);
+                                    // save config to db
+                                    int retval1000 = udtManagerIA.insertConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", FACPType.PADDRESSABLE, null, ref udtFACP);
+                                }
+                                else
+                                {
+                                    int retVal1000 = udtOjectCheckExistense.UpdateCustomer(udtOjectCheckExistense.CustomerID);
+
+                                    this.Refresh();
+
+                                    // save config to db
+                                    int retval1000 = udtManagerIA.updateConfigurationData(udtOjectCheckExistense.CustomerID, "Saved", ref udtFACP);
+                                }
                                 IsUpgraded = true;
                                 break;
                             #endregion

@@ -469,5 +469,45 @@ namespace Tests
                     + d.fireCO.CO.COEvent.strFeatureValue + " " + d.fireCO.Heat.HeatEnable.strFeatureValue + " " + d.fireCO.Heat.HeatEvent.strFeatureValue).ToArray());
             }
         }
+
+        // Job: two detectors without a sounder base ticked on the Detectors page, Edit, a click on Sounder Base Enabled
+        // (Installed left unticked, so Coding and Volume offer nothing) and Edit Selected Pts: the dialog closes and
+        // both detectors have their sounder base enabled.
+        [Fact]
+        public void EditSelectedPts_SounderBaseEnabledWithoutCoding_BothEnabled()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors", objFacp =>
+            {
+                Device udtDetector = objFacp.deviceConfigData.detector[1];
+                udtDetector.LoopId.strFeatureValue = "1";
+                udtDetector.DeviceAddress.strFeatureValue = "2";
+                udtDetector.DeviceTypeDescription.strFeatureValue = "4";
+            }))
+            {
+                object objPage = Ui.Field(frmConfiguration, "uctrlDetectors1");
+                DataGridView grid = (DataGridView)Ui.Field(objPage, "gridDetectors");
+                Click(grid, 0, 0, 1);
+                Click(grid, 0, 1, 1);
+                if (!true.Equals(grid[0, 1].Value))
+                    Click(grid, 0, 1, 1); // a first click on another row may only select it, as in the cases above
+                Assert.Equal("True True", grid[0, 0].Value + " " + grid[0, 1].Value);
+                string strSeen = "";
+                Ui.Dialogs(() => ((Button)Ui.Field(objPage, "btnEdit")).PerformClick(), frm =>
+                {
+                    CheckBox chkSounderBase = (CheckBox)Ui.Field(frm, "chkSounderBase");
+                    Assert.True(Ui.ControlAtCentre(frm, chkSounderBase, GetChildAtPointSkip.Invisible | GetChildAtPointSkip.Disabled) == chkSounderBase, "Sounder Base Enabled not reached by a click");
+                    IntPtr ptrAt = (IntPtr)((chkSounderBase.Height / 2 << 16) | chkSounderBase.Width / 2);
+                    Ui.Call(chkSounderBase, "WndProc", Message.Create(chkSounderBase.Handle, 0x201, (IntPtr)1, ptrAt));
+                    Ui.Call(chkSounderBase, "WndProc", Message.Create(chkSounderBase.Handle, 0x202, IntPtr.Zero, ptrAt));
+                    strSeen = chkSounderBase.Checked + " " + ((ComboBox)Ui.Field(frm, "cmbCoding")).Items.Count;
+                    ((Button)Ui.Field(frm, "btnEditSelectedPts")).PerformClick();
+                    strSeen += frm.Visible ? " open" : " closed";
+                    if (frm.Visible)
+                        ((Button)Ui.Field(frm, "button2")).PerformClick();
+                });
+                strSeen += string.Concat(SystemInformation.objFacp.deviceConfigData.detector.Take(2).Select(d => " " + d.sounderBase.sounderBaseEnable.strFeatureValue));
+                Assert.Equal("True 0 closed 1 1", strSeen);
+            }
+        }
     }
 }

@@ -188,14 +188,20 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["SounderBase Enabled"] = "Enable";
                                 SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].sounderBase.sounderBaseEnable.strFeatureValueDesc = "Enable";
                                 SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].sounderBase.sounderBaseEnable.strFeatureValue = "1";
-                                // Coding and volume are read here without a null check, so this
-                                // branch expects both combos to have a selection.
-                                dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Coding"] = this.cmbCoding.SelectedItem.ToString();
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Coding.strFeatureValue = this.cmbCoding.SelectedIndex.ToString();
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Coding.strFeatureValueDesc = this.cmbCoding.SelectedItem.ToString();
-                                dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Volume"] = this.CmbVolume.SelectedItem.ToString();
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Volume.strFeatureValue = this.CmbVolume.SelectedIndex.ToString();
-                                SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Volume.strFeatureValueDesc = this.CmbVolume.SelectedItem.ToString();
+                                // Coding and volume are taken only from a combo with a selection
+                                // (none while Installed is unticked); otherwise they stay as they were.
+                                if (this.cmbCoding.SelectedItem != null)
+                                {
+                                    dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Coding"] = this.cmbCoding.SelectedItem.ToString();
+                                    SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Coding.strFeatureValue = this.cmbCoding.SelectedIndex.ToString();
+                                    SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Coding.strFeatureValueDesc = this.cmbCoding.SelectedItem.ToString();
+                                }
+                                if (this.CmbVolume.SelectedItem != null)
+                                {
+                                    dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Volume"] = this.CmbVolume.SelectedItem.ToString();
+                                    SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Volume.strFeatureValue = this.CmbVolume.SelectedIndex.ToString();
+                                    SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Volume.strFeatureValueDesc = this.CmbVolume.SelectedItem.ToString();
+                                }
                                 dt.Rows[Convert.ToInt32(arrDeviceIndex[m])]["Wireless"] = "Disable";
                                 SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValueDesc = "Disable";
                                 SystemInformation.objFacp.deviceConfigData.detector[Convert.ToInt32(arrInHex[m])].Wireless.strFeatureValue = "0";

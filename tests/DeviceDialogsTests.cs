@@ -509,5 +509,33 @@ namespace Tests
                 Assert.Equal("True 0 closed 1 1", strSeen);
             }
         }
+
+        // Job: a detector's row double-clicked, text that is no number pasted into its Zone 1 box (the keystroke filter
+        // lets only digits be typed) and the box left: the zone message is shown and the box keeps the focus.
+        [Fact]
+        public void Detectors_ZoneTextPasted_RefusedWithMessage()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                DataGridView gridDetectors = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlDetectors1"), "gridDetectors");
+                string strSeen = "";
+                Ui.Dialogs(() => Click(gridDetectors, gridDetectors.Columns["Custom Label"].Index, 0, 2), frm =>
+                {
+                    if (!(frm is DeviceSettings))
+                    {
+                        strSeen += (string)Ui.Field(frm, "msgbox_text") + ";";
+                        frm.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    TextBox txtZone1 = (TextBox)Ui.Field(frm, "txtZone1");
+                    txtZone1.Focus();
+                    txtZone1.Text = "Z4";
+                    ((TextBox)Ui.Field(frm, "txtCustomLabel")).Focus();
+                    strSeen += txtZone1.Focused + ";";
+                    ((Button)Ui.Field(frm, "button2")).PerformClick();
+                });
+                Assert.Equal("Zone number is not in Valid Range. Please Reenter.;True;", strSeen);
+            }
+        }
     }
 }

@@ -331,9 +331,9 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 if (!string.IsNullOrEmpty(textBox.Text))
                 {
                     // The keystroke filters keep this box to digits, but text set in code or
-                    // pasted in is still parsed here.
-                    int zoneNumber = Convert.ToInt32(textBox.Text);
-                    if (zoneNumber > number || zoneNumber < 0)
+                    // pasted in is still parsed here: text that is no number is refused too.
+                    int zoneNumber;
+                    if (!int.TryParse(textBox.Text, out zoneNumber) || zoneNumber > number || zoneNumber < 0)
                     {
                         MessageBox.Show("Zone number is not in Valid Range. Please Reenter.", strPSTools, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         textBox.Focus();

@@ -371,11 +371,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                int iZone = Convert.ToInt32(txtZone1.Text);
-                if (false == inputZoneChecker(iZone))
+                int iZone;
+                if (false == int.TryParse(txtZone1.Text, out iZone) || false == inputZoneChecker(iZone))
                 {
-                    // An out-of-range value is reset only on a 9050. Other panels keep what was
-                    // typed.
+                    // A value that is not a number or out of range is reset only on a 9050.
+                    // Other panels keep what was typed.
                     if (SystemInformation.objFacp is Facp9050)
 		            {
                         txtZone1.Text = "0";
@@ -403,8 +403,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                int iZone = Convert.ToInt32(txtZone2.Text);
-                if (false == inputZoneChecker(iZone))
+                int iZone;
+                if (false == int.TryParse(txtZone2.Text, out iZone) || false == inputZoneChecker(iZone))
                 {
                     if (SystemInformation.objFacp is Facp9050)
 		            {
@@ -431,8 +431,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                int iZone = Convert.ToInt32(txtZone3.Text);
-                if (false == inputZoneChecker(iZone))
+                int iZone;
+                if (false == int.TryParse(txtZone3.Text, out iZone) || false == inputZoneChecker(iZone))
                 {
                     if (SystemInformation.objFacp is Facp9050)
 		            {
@@ -458,8 +458,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                int iZone = Convert.ToInt32(txtZone4.Text);
-                if (false == inputZoneChecker(iZone))
+                int iZone;
+                if (false == int.TryParse(txtZone4.Text, out iZone) || false == inputZoneChecker(iZone))
                 {
                     if (SystemInformation.objFacp is Facp9050)
 		            {
@@ -485,8 +485,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             }
             else
             {
-                int iZone = Convert.ToInt32(txtZone5.Text);
-                if (false == inputZoneChecker(iZone))
+                int iZone;
+                if (false == int.TryParse(txtZone5.Text, out iZone) || false == inputZoneChecker(iZone))
                 {
                     if (SystemInformation.objFacp is Facp9050)
 		            {

@@ -537,5 +537,28 @@ namespace Tests
                 Assert.Equal("Zone number is not in Valid Range. Please Reenter.;True;", strSeen);
             }
         }
+
+        // Job: Add Device on the Detectors page, Multiple Devices, text that is no number pasted into No. of Devices
+        // (the keystroke filter lets only digits be typed) and the box left: the count becomes 1, as for an empty box.
+        [Fact]
+        public void AddDevice_CountTextPasted_CountOne()
+        {
+            using (SystemInformation frmConfiguration = Open("Detectors"))
+            {
+                string strCount = null;
+                Ui.Dialogs(() => ((Button)Ui.Field(Ui.Field(frmConfiguration, "uctrlDetectors1"), "btnAddDevice")).PerformClick(), frm =>
+                {
+                    ((RadioButton)Ui.Field(frm, "rdbMultipleDevices")).PerformClick();
+                    TextBox txtNoOfDevices = (TextBox)Ui.Field(frm, "txtNoOfDevices");
+                    Assert.True(txtNoOfDevices.Enabled, "No. of Devices disabled after Multiple Devices");
+                    txtNoOfDevices.Focus();
+                    txtNoOfDevices.Text = "2A";
+                    ((TextBox)Ui.Field(frm, "txtCustomLabel")).Focus();
+                    strCount = txtNoOfDevices.Text;
+                    ((Button)Ui.Field(frm, "button2")).PerformClick();
+                });
+                Assert.Equal("1", strCount);
+            }
+        }
     }
 }

@@ -85,9 +85,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
 		public virtual void txtNoOfDevices_Leave(object sender, EventArgs e)
 		{
-			// An empty or zero count is raised to one, so there is always at least one device to
-			// add.
-			if (txtNoOfDevices.Text == "" || txtNoOfDevices.Text == "0")
+			// An empty or zero count, or text that is no number (pasted in), is raised to one, so
+			// there is always at least one device to add.
+			int iCount;
+			if (txtNoOfDevices.Text == "" || txtNoOfDevices.Text == "0" || !int.TryParse(txtNoOfDevices.Text, out iCount))
 			{
 				txtNoOfDevices.Text = "1";
 			}

@@ -334,9 +334,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         public override void txtNoOfDevices_Leave(object sender, EventArgs e)
         {
-            // Only the exact texts "" and "0" are replaced here. Non-numeric text throws in the
-            // conversions below.
-            if ("" == txtNoOfDevices.Text || "0" == txtNoOfDevices.Text)
+            // The exact texts "" and "0", and text that is no number (pasted in), are replaced
+            // here, so the conversions below always read a number.
+            int iCount;
+            if ("" == txtNoOfDevices.Text || "0" == txtNoOfDevices.Text || false == int.TryParse(txtNoOfDevices.Text, out iCount))
             {
                 txtNoOfDevices.Text = "1";
             }

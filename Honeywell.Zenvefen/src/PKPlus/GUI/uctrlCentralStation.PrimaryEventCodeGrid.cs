@@ -209,9 +209,11 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         public void DisableActiveEventCodesSecondary(int nCol, int nRow)
         {
-            // The format compared below is the string "0". With it the cell is changed only when
-            // the panel is a 9900, ES200 or ES50.
+            // The secondary station's format, as FillDataGridsSecondary reads it: 9900, ES200 and
+            // ES50 keep reading their SIA codes as format 0.
             string strCommFmt = 0.ToString();
+            if (!((SystemInformation.objFacp is Facp9900) || (SystemInformation.objFacp is FacpES200) || (SystemInformation.objFacp is FacpES50)))
+                strCommFmt = SystemInformation.objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue;
             if (strCommFmt == "15" || strCommFmt == "16"
                 || ((strCommFmt == "0" || strCommFmt == "1") && (SystemInformation.objFacp is Facp9900 || SystemInformation.objFacp is FacpES200 || SystemInformation.objFacp is FacpES50)))
             {
@@ -262,6 +264,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         public void DisableRestoralEventCodesSecondary(int nCol, int nRow)
         {
             string strCommFmt = 0.ToString();
+            if (!((SystemInformation.objFacp is Facp9900) || (SystemInformation.objFacp is FacpES200) || (SystemInformation.objFacp is FacpES50)))
+                strCommFmt = SystemInformation.objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.communictaionFormat.strFeatureValue;
             if (strCommFmt == "15" || strCommFmt == "16"
                 || ((strCommFmt == "0" || strCommFmt == "1") && (SystemInformation.objFacp is Facp9900 || SystemInformation.objFacp is FacpES200 || SystemInformation.objFacp is FacpES50)))
             {

@@ -283,6 +283,27 @@ namespace Tests
             }
         }
 
+        // Job: on a 9600 (primary ADEMCO Contact ID, format 14) a code cleared in the Central Station page's primary
+        // grid keeps its stored code and a code edited in a later row is saved (the cleared cell's null ended the
+        // save of the grid there, without a word, and the later code was lost).
+        [Fact]
+        public void Primary9600CodeCleared_LaterCodesSaved()
+        {
+            using (SystemInformation frmConfiguration = Open("636 Pt Addr."))
+            {
+                TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+                treeView1.SelectedNode = Nodes(treeView1.Nodes).First(n => n.Text == "Central Station");
+                Assert.Equal("14", SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.communictaionFormat.strFeatureValue);
+                string strStored = SystemInformation.objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[0].Active.strFeatureValue;
+                DataGridView gridPrimary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlCentralStation1"), "gridPrimaryEventCodes");
+                Assert.True(gridPrimary.Visible && gridPrimary.Enabled);
+                gridPrimary["Value", 0].Value = null;
+                gridPrimary["Value", 1].Value = "123";
+                EventCodes[] arrBack = SaveAndReload(frmConfiguration).systemConfigData.communicatorSettings.primaryCentralStation.eventCodes;
+                Assert.Equal(new[] { strStored, "0123" }, new[] { arrBack[0].Active.strFeatureValue, arrBack[1].Active.strFeatureValue });
+            }
+        }
+
         // Every node of a tree, depth first.
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection colNodes)
         {

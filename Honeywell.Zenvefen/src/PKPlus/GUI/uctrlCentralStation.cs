@@ -248,10 +248,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             // saved. It gets a leading "0", so "1A" is stored as "01A".
                             // FillDataGrids drops that first character with Substring(1) when it
                             // reloads the grid.
-                            sValue = row.Cells["Value"].Value.ToString();
+                            sValue = Convert.ToString(row.Cells["Value"].Value);
 
-                            // An empty Value cell leaves the stored code as it was. A null cell
-                            // value throws at ToString and is caught by the outer catch.
+                            // An empty or cleared (null) Value cell leaves the stored code as it
+                            // was.
                             if (sValue != null && sValue != "")
                             {
                                 objFacp.systemConfigData.communicatorSettings.primaryCentralStation.eventCodes[iCounter].Active.strFeatureValue = (sValue.Insert(0, "0"));

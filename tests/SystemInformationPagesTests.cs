@@ -304,6 +304,50 @@ namespace Tests
             }
         }
 
+        // Job: on an ES200 whose stored secondary (SIA) code of row 5 is empty, the Central Station page's secondary grid
+        // shows each later row's own event and codes (the empty row stopped the count, and every later row showed row
+        // 5's event with no codes).
+        [Fact]
+        public void Es200SecondaryCodeEmpty_LaterRowsShowTheirOwnCodes()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200", f =>
+            {
+                f.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[5].Active.strFeatureValue = "";
+                f.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[5].Restoral.strFeatureValue = "";
+            }))
+            {
+                EventCodes objStored = SystemInformation.objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[6];
+                DataGridView gridSecondary = (DataGridView)Ui.Field(Ui.Field(frmConfiguration, "uctrlCentralStation1"), "gridSecondaryEventCodes");
+                Assert.Equal(new object[] { objStored.EventDescription.strFeatureValueDesc, objStored.Active.strFeatureValue.ToUpper() },
+                    new[] { gridSecondary["DescriptionSec", 6].Value, gridSecondary["ActiveSec", 6].Value });
+            }
+        }
+
+        // Job: on an ES200 whose stored secondary (SIA) code of row 5 is empty, a later secondary code of the Central
+        // Station page disabled by double-click is saved "00" (the empty row's null cells ended the save of the grid
+        // there, without a word, and the later code was lost).
+        [Fact]
+        public void Es200SecondaryCodeEmpty_LaterCodeDisabledSaved()
+        {
+            using (SystemInformation frmConfiguration = Open("FacpES200", f =>
+            {
+                f.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[5].Active.strFeatureValue = "";
+                f.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[5].Restoral.strFeatureValue = "";
+            }))
+            {
+                TreeView treeView1 = (TreeView)Ui.Field(frmConfiguration, "treeView1");
+                treeView1.SelectedNode = Nodes(treeView1.Nodes).First(n => n.Text == "Central Station");
+                object objStation = Ui.Field(frmConfiguration, "uctrlCentralStation1");
+                ((TabControl)Ui.Field(objStation, "tabControl1")).SelectedTab = (TabPage)Ui.Field(objStation, "tabPage2"); // "SIA 8/SIA 20"
+                DataGridView gridSecondary = (DataGridView)Ui.Field(objStation, "gridSecondaryEventCodes");
+                Assert.True(gridSecondary.Visible && gridSecondary.Enabled);
+                Ui.Call(gridSecondary, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, 6, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                Assert.Equal("00", gridSecondary["ActiveSec", 6].Value);
+                EventCodes objBack = SaveAndReload(frmConfiguration).systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[6];
+                Assert.Equal(new[] { "00", "00" }, new[] { objBack.Active.strFeatureValue, objBack.Restoral.strFeatureValue });
+            }
+        }
+
         // Every node of a tree, depth first.
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection colNodes)
         {

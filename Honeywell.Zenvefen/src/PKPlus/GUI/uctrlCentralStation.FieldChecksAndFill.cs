@@ -436,7 +436,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             int intDataGridEventCount = objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes.Length;
             int intCounter = 0;
             string strActiveEventCode = "";
-            // Cell values are read with ToString(), so a null cell Value throws here.
+            // Padded and one-character cells are read with ToString(), so a null cell Value throws
+            // there; a two-character code left empty (null) is stored empty.
             foreach (DataGridViewRow row in gridSecondaryEventCodes.Rows)
             {
                 // intColumnIndex is the secondary station's format, as FillDataGridsSecondary reads it.
@@ -502,17 +503,17 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if((intCounter >= 146 && intCounter <= 151))
                             {
                                 objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intCounter].Active.strFeatureValue =
-                                row.Cells["RestoralSec"].Value.ToString();
+                                Convert.ToString(row.Cells["RestoralSec"].Value);
                                 objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intCounter].Restoral.strFeatureValue =
-                                   row.Cells["ActiveSec"].Value.ToString();
+                                   Convert.ToString(row.Cells["ActiveSec"].Value);
 
                             }
                             else
                             {
                                 objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intCounter].Active.strFeatureValue =
-                                row.Cells["ActiveSec"].Value.ToString();
+                                Convert.ToString(row.Cells["ActiveSec"].Value);
                                 objFacp.systemConfigData.communicatorSettings.secondaryCentralStation.eventCodes[intCounter].Restoral.strFeatureValue =
-                                   row.Cells["RestoralSec"].Value.ToString();
+                                   Convert.ToString(row.Cells["RestoralSec"].Value);
                             }
 
                         }

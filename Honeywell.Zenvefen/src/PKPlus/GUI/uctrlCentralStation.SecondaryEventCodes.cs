@@ -215,10 +215,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                             if (bReadOnlyCodes)
                             {
                                
-                                // This reads Value.ToString(), so a row whose code cell was left
-                                // empty throws here. The catch below then skips the rest of the
-                                // row, including count++.
-                                if (row.Cells["ActiveSec"].Value.ToString() == "00")
+                                // A code cell left empty (null) is not "00" and is shown White.
+                                if (Convert.ToString(row.Cells["ActiveSec"].Value) == "00")
                                 {
                                     row.Cells["ActiveSec"].Style.BackColor = Color.Khaki;
                                     row.Cells["ActiveSec"].Style.SelectionBackColor = Color.Khaki;
@@ -232,7 +230,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                                     row.Cells["ActiveSec"].Style.SelectionForeColor = Color.Black;
                                     row.Cells["ActiveSec"].Style.ForeColor = Color.Black;
                                 }
-                                if (row.Cells["RestoralSec"].Value.ToString() == "00")
+                                if (Convert.ToString(row.Cells["RestoralSec"].Value) == "00")
                                 {
                                     row.Cells["RestoralSec"].Style.BackColor = Color.Khaki;
                                     row.Cells["RestoralSec"].Style.SelectionBackColor = Color.Khaki;

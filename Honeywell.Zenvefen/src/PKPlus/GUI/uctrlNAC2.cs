@@ -243,9 +243,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         /// <summary>
         /// Returns true when the value is rejected, not when it is valid. A rejected box is
-        /// emptied. The range is 0-49 for 9050 and ES50, and 0-255 for 9900. Other models get no
-        /// range check here, and empty text always passes. Example: 50 fits the two-character box
-        /// but is cleared on a 9050, and 300 fits the three-character box but is cleared on a 9900.
+        /// emptied. The range is 0-49 for 9050 and ES50, and 0-255 for 9900, 9200 and ES1000. Other
+        /// models get no range check here, and empty text always passes. Example: 50 fits the
+        /// two-character box but is cleared on a 9050, and 300 fits the three-character box but is
+        /// cleared on a 9900.
         /// </summary>
         private bool ValidateZoneValue(TextBox textBox)
         {
@@ -264,7 +265,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
             }
-            else if (SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9900)
+            else if (SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9900 || SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9200 || SystemInformation.objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES1000)
             {
                 if (textBox.Text.Length > 0)
                 {
@@ -340,10 +341,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 chkMNSOverride.Visible = false;
                 chkNAC2Activate.Visible = false;
             }
-            // The MaxLength values match the zone ranges. Three digits cover 0-255 on 9900, and
-            // two digits cover the two-digit ranges of the other models. The walktest box stays
-            // hidden on every model.
-            if (objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9900)
+            // The MaxLength values match the zone ranges setLabel shows. Three digits cover 0-255
+            // on 9900, 9200 and ES1000, and two digits cover the two-digit ranges of the other
+            // models. The walktest box stays hidden on every model.
+            if (objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9900 || objFacp is Honeywell.Zenvefen.PKPlus.Panel.Facp9200 || objFacp is Honeywell.Zenvefen.PKPlus.Panel.FacpES1000)
             {
                 txtZone1.MaxLength = 3;
                 txtZone2.MaxLength = 3;

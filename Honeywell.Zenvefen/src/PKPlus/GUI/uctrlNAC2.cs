@@ -960,12 +960,14 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         }
 
         /// <summary>
-        /// Re-enables the features, but auto-silence only while silenceable is checked.
+        /// Re-enables the features, but auto-silence only while silenceable is checked, silence
+        /// inhibit only outside coding "5" and "6" (cmbNACCoding_SelectedIndexChanged locks it), and
+        /// the MNS boxes only with the Canadian option off (CanadianValue locks them).
         /// CheckNacTypeCode is called last so the sync group follows the current type code.
         /// </summary>
         private void EnableNAC()
         {
-            chkPageMinuteSilenceInhibitEnabled.Enabled = true;
+            chkPageMinuteSilenceInhibitEnabled.Enabled = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValue != "5" && SystemInformation.objFacp.systemConfigData.inputOutput.nacs[intNacIndex].coding.strFeatureValue != "6";
             chkNACSilenceable.Enabled = true;
             if (chkNACSilenceable.Checked)
             {
@@ -978,8 +980,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             cmbNACCoding.Enabled = true;
             cmbNACTypeCode.Enabled = true;
             grpZones.Enabled = true;
-            chkMNSOverride.Enabled = true;
-            chkNAC2Activate.Enabled = true;
+            chkMNSOverride.Enabled = SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue != "1";
+            chkNAC2Activate.Enabled = SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue != "1";
             chkWalktest.Enabled = true;
 
             CheckNacTypeCode();

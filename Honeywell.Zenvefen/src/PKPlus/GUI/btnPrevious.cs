@@ -374,10 +374,10 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                 chkNAC1MNSActivate.Visible = false;
 
             }
-            // MaxLength sets the digit count of a zone number. With 3 digits, up to 999 can be
-            // typed, so ValidateZoneValue also checks against 255. With 2 digits, 99 is the
-            // largest value.
-            if (objFacp is Panel.Facp9900)
+            // MaxLength sets the digit count of a zone number. With 3 digits (9900 and ES1000,
+            // whose caption setLabel makes 0-255), up to 999 can be typed, so ValidateZoneValue
+            // also checks against 255. With 2 digits, 99 is the largest value.
+            if (objFacp is Panel.Facp9900 || objFacp is Panel.FacpES1000)
             {
                 txtZone1.MaxLength = 3;
                 txtZone2.MaxLength = 3;
@@ -1139,7 +1139,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 
         /// <summary>
         /// Returns true when the value is rejected. The box is then cleared and the caller skips
-        /// the write. 9050 and ES50 accept 0 to 49, and 9900 accepts 0 to 255. Other panels rely on
+        /// the write. 9050 and ES50 accept 0 to 49, and 9900 and ES1000 accept 0 to 255. Other panels rely on
         /// the two-character limit, which caps input at 99.
         /// </summary>
         private bool ValidateZoneValue(TextBox textBox)
@@ -1159,7 +1159,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     }
                 }
             }
-            else if (SystemInformation.objFacp is Panel.Facp9900)
+            else if (SystemInformation.objFacp is Panel.Facp9900 || SystemInformation.objFacp is Panel.FacpES1000)
             {
                 if (textBox.Text.Length > 0)
                 {
@@ -1262,19 +1262,21 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         #region EnableNAC
 
         /// <summary>
-        /// Auto silence stays locked unless the NAC is silenceable, and the sync group follows the
-        /// type code. The silence inhibit time box is not touched here or in DisableNAC.
+        /// Auto silence stays locked unless the NAC is silenceable, silence inhibit stays locked for
+        /// coding "5" and "6" (cmbNACCoding's handler locks it), the MNS boxes stay locked with the
+        /// Canadian option on, and the sync group follows the type code. The silence inhibit time
+        /// box is not touched here or in DisableNAC.
         /// </summary>
         private void EnableNAC()
         {
-            chkNAC1MinuteSilenceableEnabled.Enabled = true;
+            chkNAC1MinuteSilenceableEnabled.Enabled = SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].coding.strFeatureValue != "5" && SystemInformation.objFacp.systemConfigData.inputOutput.nacs[0].coding.strFeatureValue != "6";
             chkNACSilenceable.Enabled = true;
             cmbNACCoding.Enabled = true;
 
             cmbNACTypeCode.Enabled = true;
             grpZones.Enabled = true;
-            chkMNSOverride.Enabled = true;
-            chkNAC1MNSActivate.Enabled = true;
+            chkMNSOverride.Enabled = SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue != "1";
+            chkNAC1MNSActivate.Enabled = SystemInformation.objFacp.systemConfigData.generalSystemSettings.canadianOption.strFeatureValue != "1";
             chkWalktest.Enabled = true;
             if (chkNACSilenceable.Checked)
             {

@@ -230,6 +230,23 @@ namespace Tests
             Assert.Equal(1, objManager.deleteTemplateData("Lobby Layout", 8));
         }
 
+        // Job: the factory default is stored again over an existing one; the revision's own templates stay.
+        [Fact]
+        public void Templates_FactoryDefaultStoredAgain_KeepsUserTemplate()
+        {
+            Manager objManager = new Manager();
+            FACP objFacp = NewES200(objManager);
+
+            Assert.Equal(0, objManager.InsertDefaultTemplate(8, "Factory Default", "Yes", ref objFacp));
+            Assert.Equal(0, objManager.addTemplateData(0, 8, "Reception Layout", ref objFacp));
+            Assert.Equal(0, objManager.InsertDefaultTemplate(8, "Factory Default", "Yes", ref objFacp));
+            string[] arrNames = new string[10];
+            Assert.Equal(0, objManager.getTemplateNames(ref arrNames, 8));
+            Assert.Contains("Reception Layout", arrNames);
+
+            Assert.Equal(0, objManager.deleteTemplateData("Reception Layout", 8));
+        }
+
         // Job: two configurations are compared setting by setting; panels of different revisions are not.
         [Fact]
         public void CompareSystemConfiguration_ListsChangedSetting()

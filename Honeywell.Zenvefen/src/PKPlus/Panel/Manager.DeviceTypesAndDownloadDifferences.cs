@@ -391,14 +391,14 @@ namespace Honeywell.Zenvefen.PKPlus.Panel
                 byte[] objInspectionTestingToBlob = objBlob.SerializeObject(objPanelObject.inspectionTesting);
 
                 // If a factory default already exists for this revision, it is overwritten instead
-                // of a second one being added. The UPDATE changes every Template row of the
-                // revision, including rows whose FactoryDefault is not 'Yes'.
+                // of a second one being added. The UPDATE changes only the revision's rows whose
+                // FactoryDefault is 'Yes', so the user's templates of the revision stay.
                 if (DefaultTemplateExists(iPanelRevisionId))
                 {
                     strInsertTemplate = "UPDATE Template SET FactoryDefault = @strFactoryYesorNo, TemplateName = @strTemplateName, "
                         + "TemplateSystemData = @blobsystemConfig, TemplateDeviceInfo = @blobDeviceConfig, "
                         + "TemplateRecordOfCompletion = @RecordOfCompletion, TemplateInspectionTesting = @InspectionTesting "
-                        + "WHERE PanelRevisionId = " + iPanelRevisionId;
+                        + "WHERE PanelRevisionId = " + iPanelRevisionId + " and FactoryDefault = 'Yes' ";
                 }
                 else
                 {

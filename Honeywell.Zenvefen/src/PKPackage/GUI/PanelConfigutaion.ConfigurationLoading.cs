@@ -861,8 +861,6 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     catch (Exception ne)
                                     {
                                     }
-                                    iFirstFiveCount++;
-                                    iZoneCounter++;
 
 
                                 }
@@ -870,6 +868,13 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                 { }
                                 catch (NullReferenceException)
                                 { }
+                                finally
+                                {
+                                    // A row that throws still moves both counters on, so the
+                                    // next row is labelled and filled from the next zone.
+                                    iFirstFiveCount++;
+                                    iZoneCounter++;
+                                }
                             }
 
                             #endregion
@@ -1153,15 +1158,19 @@ namespace Honeywell.Zenvefen.PKPackage.GUI
                                     catch (Exception ne)
                                     {
                                     }
-                                    iFirstFiveCount++;
-                                    iZoneCounter++;
                                 }
                                 catch (Exception excetption)
                                 {
                                     // Any exception in a last-five row is shown in full, and the
-                                    // loop moves on to the next row. The zone counters are not
-                                    // advanced, so the next row reads the same zone index again.
+                                    // loop moves on to the next row.
                                     MessageBox.Show(excetption.ToString());
+                                }
+                                finally
+                                {
+                                    // The zone counters are advanced for a row that throws too,
+                                    // so the next row reads the next zone.
+                                    iFirstFiveCount++;
+                                    iZoneCounter++;
                                 }
                             }
                             #endregion

@@ -20,6 +20,8 @@ namespace Tests
     {
         private Process prcPanel;
         private Upload_Download frmScreen;
+        // More options of the panel stand-in that OpenOverIP starts.
+        private string strPanelOptions = "";
 
         public UploadDownloadTests(AddressableDbFixture db)
         {
@@ -64,7 +66,7 @@ namespace Tests
         {
             string strRoot = Root();
             string strPort = StartPanel(strRoot, "--link tcp --port 0 --product-id \"" + "0200   1".PadRight(72) + "\" --secret 1234 --protocol \""
-                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3");
+                + Path.Combine(strRoot, "Honeywell.Zenvefen", "Protocol", "ESseries_1.0.xml") + "\" --upload-length 2010=3100 --upload-length 2142=1838 --upload-length 2041=401 --upload-length 2020=437 --point-record 116 --walktest 2 --sensitivity 3" + strPanelOptions);
             AddressableDbFixture.SetSettings("AlarmentHost", "127.0.0.1", "AlarmentPort", strPort);
 
             int intCustomerId = NewCustomer();
@@ -134,6 +136,21 @@ namespace Tests
             Assert.Contains("System programming data uploaded.", Messages());
             Assert.Contains("Uploaded data saved.", Messages());
             Assert.True(new Manager().configFilesExists(intCustomerId, "Saved"));
+        }
+
+        // Rule: a system programming reply the screen cannot read whole (3300 bytes, 42 pieces,
+        // where IP Connect reads 40) fails the upload: IP Connect reports it and saves nothing
+        // for the customer.
+        [Fact]
+        public void IP_ConnectWithUnreadableSystemProgramming_NotSaved()
+        {
+            strPanelOptions = " --upload-length 2010=3300";
+            int intCustomerId = OpenOverIP("1234", false);
+            Ui.Answering(DialogResult.Yes, () => Ui.Click(frmScreen, "btnIP_Click"));
+            Assert.Contains("Secret code verified.", Messages());
+            Assert.DoesNotContain("Uploaded data saved.", Messages());
+            Assert.Contains("Upload failed. Please Try again.", Messages());
+            Assert.False(new Manager().configFilesExists(intCustomerId, "Saved"));
         }
 
         // Jobs: download the saved configuration (factory defaults) over IP once connected, by

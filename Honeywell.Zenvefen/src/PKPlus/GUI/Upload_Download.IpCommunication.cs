@@ -847,9 +847,12 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                     // prompt), not to this one.
                     Shared.isSystemProgrammingUploadSuccessfull = false;
 
-                    // The upload is stored in the customer records only outside NFPA mode. In NFPA
-                    // mode the connected controls are set instead.
-                    if (!SystemInformation.bIsNFPAComm)
+                    // A failed upload is reported and nothing is stored. Otherwise the upload is
+                    // stored in the customer records only outside NFPA mode. In NFPA mode the
+                    // connected controls are set instead.
+                    if (iRetVal != 0)
+                        setDisplayOnListBox(strUploadFailed);
+                    else if (!SystemInformation.bIsNFPAComm)
                     {
                         pack.udtFACP.intRevisionID = CustomerDetail.objPanelRevision.lngPanelRevisionID;
                         pack.udtFACP.systemConfigData.boolUploadedConfig = true;

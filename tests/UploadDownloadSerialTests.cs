@@ -458,6 +458,27 @@ namespace Tests
             });
         }
 
+        // Rule: a modem wait counts one tick per 100 ms interval (70 ticks, about 7 s, before it
+        // asks again): the line dropped after the connect (the modem answers NO CARRIER and then
+        // nothing), the wait of Trouble Silence has counted about 25 ticks 2.5 s after it began,
+        // not twice as many. The port is then closed, which ends the wait.
+        [Fact]
+        public void Modem_LineDroppedAfterConnect_WaitCountsOneTickPerInterval()
+        {
+            Run(NewCustomer("Mod", "1234"), StartPanel("modem --drop-after 2"), true, frm =>
+            {
+                Connect(frm);
+                int intTicks = -1;
+                using (new System.Threading.Timer(o =>
+                {
+                    intTicks = Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.intTimeOut;
+                    Honeywell.Zenvefen.PKPlus.Communication.ModemManagerAddressable.objCom.Close();
+                }, null, 2500, Timeout.Infinite))
+                    Press(frm, "btnTroubleSilence");
+                Assert.InRange(intTicks, 10, 35);
+            });
+        }
+
         // The download password prompt declined (Cancel) instead of answered.
         private bool boolDeclinePassword;
 

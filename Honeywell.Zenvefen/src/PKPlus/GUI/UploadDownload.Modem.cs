@@ -757,7 +757,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         internal bool readResponseFromModem(byte[] byteRequest)
         {
-            timerModem.Elapsed += new System.Timers.ElapsedEventHandler(timerModem_Tick);
+            // setModemFlags attached timerModem_Tick to this timer.
             timerModem.Start();
             intTimerForModemRead = 100;
             if (isPointDataUpload)
@@ -900,7 +900,6 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
             boolPhoneCalling = true;
             ModemManagerAddressable.intTimeOut = 0;
             timerModem.Interval = 600;
-            timerModem.Elapsed += new System.Timers.ElapsedEventHandler(timerModem_Tick);
             timerModem.Start();
             while (ModemManagerAddressable.exitFlag == false)
             {

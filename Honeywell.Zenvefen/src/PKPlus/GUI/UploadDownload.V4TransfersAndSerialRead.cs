@@ -802,9 +802,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         //Method to read response from Serial Port
         internal bool readResponseFromCommPort(byte[] byteRequest)
         {
-            // setCommFlags has already attached this handler to the new timer, so this adds it a
-            // second time. Each elapsed interval then runs the tick twice.
-            timerSerial.Elapsed += new System.Timers.ElapsedEventHandler(timerSerial_Tick);
+            // setCommFlags attached timerSerial_Tick to this timer.
             timerSerial.Start();
             intTimerForCommRead = 800;
             // The interval comes from the modem read period, not from intTimerForCommRead.

@@ -887,9 +887,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         /// </summary>
         internal bool readResponseFromModem(Byte[] byteRequest)
         {
-            // The handler is added again on every call, so repeated calls on the same timer run
-            // timerModem_Tick once per attachment each tick.
-            timerModem.Elapsed += new System.Timers.ElapsedEventHandler(timerModem_Tick);
+            // setModemFlags attached timerModem_Tick to this timer.
             timerModem.Start();
             // The tick interval is 200 ms, 500 ms for point-data upload, and 800 ms for revision
             // 4. Revision 4 wins when both apply.

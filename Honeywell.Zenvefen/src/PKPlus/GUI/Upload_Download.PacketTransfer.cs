@@ -24,9 +24,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
 			boolPhoneCalling = true;
 			Communication.ModemManagerAddressable.intTimeOut = 0;
 			timerModem.Interval = 600;
-			// A new handler is attached on every call. A timer reused across calls will run
-			// timerModem_Tick once for each call made.
-			timerModem.Elapsed += new ElapsedEventHandler(timerModem_Tick);
+			// setModemFlags attached timerModem_Tick to this timer.
 			timerModem.Start();
 			while (!Communication.ModemManagerAddressable.exitFlag)
 			{

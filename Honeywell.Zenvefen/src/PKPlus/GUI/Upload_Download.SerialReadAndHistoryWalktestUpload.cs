@@ -66,9 +66,7 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
         internal bool readResponseFromCommPort(byte[] byteRequest)
         {
 
-            // This adds a second Elapsed handler to a timer that setCommFlags already wired, so
-            // each tick runs timerSerial_Tick twice and the timeout counter climbs by two.
-            timerSerial.Elapsed += new System.Timers.ElapsedEventHandler(timerSerial_Tick);
+            // setCommFlags attached timerSerial_Tick to this timer.
             timerSerial.Start();
 
             intTimerForCommRead = 800;
@@ -87,8 +85,8 @@ namespace Honeywell.Zenvefen.PKPlus.GUI
                         SerialCommunicationManager.intTimeOut = 51;
                     }
 
-                    // With handlers firing twice per tick this branch fires after about 26 ticks
-                    // of the configured interval with no completed response.
+                    // This branch fires after 51 ticks of the configured interval with no
+                    // completed response.
                     if (SerialCommunicationManager.intTimeOut > 50)
                     {
 
